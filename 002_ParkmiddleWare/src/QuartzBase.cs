@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using Quartz;
+using Quartz.Impl;
+
+namespace Park_middleWare
+{
+	/// <summary>
+	/// Static wrapper around a single Quartz scheduler. Jobs are tracked by name so they can be
+	/// paused, resumed or deleted later.
+	/// </summary>
+	internal class QuartzBase
+	{
+		public static Dictionary<string, JobKey> hashMap = null;
+
+		public static bool Backed = false;
+
+		/// <summary>
+		/// Must run before add. add only creates the map and never the scheduler.
+		/// </summary>
+		public static void init()
+		{
+			factory = new StdSchedulerFactory();
+			scheduler = factory.GetScheduler();
+			scheduler.Start();
+			hashMap = new Dictionary<string, JobKey>();
+		}
+
+		public static void add(IJobDetail job, ITrigger trigger, string name)
+		{
+			if (hashMap == null)
+			{
+				hashMap = new Dictionary<string, JobKey>();
+			}
+			// Adding a name that is already registered schedules nothing new and instead resumes
+			// every job except ReConnection.
+			if (!hashMap.ContainsKey(name))
+			{
+				hashMap.Add(name, job.Key);
+				scheduler.ScheduleJob(job, trigger);
+				scheduler.Start();
+			}
+			else
+			{
+				resumeAllNoReC();
+			}
+		}
+
+		public static void addReC(IJobDetail job, ITrigger trigger, string name)
+		{
+			// Only the name "ReConnection" is accepted; any other name is silently ignored.
+			if (name.Equals("ReConnection"))
+			{
+				if (!hashMap.ContainsKey(name))
+				{
+					hashMap.Add(name, job.Key);
+					scheduler.ScheduleJob(job, trigger);
+					scheduler.Start();
+				}
+				else
+				{
+					resume(name);
+				}
+			}
+		}
+
+		public static void delete(string name)
+		{
+			if (scheduler != null && hashMap.ContainsKey(name))
+			{
+				scheduler.DeleteJob(hashMap[name]);
+				hashMap.Remove(name);
+			}
+		}
+
+		public static void pause(string name)
+		{
+			if (scheduler != null && hashMap.ContainsKey(name))
+			{
+				scheduler.PauseJob(hashMap[name]);
+			}
+		}
+
+		public static void pauseAll()
+		{
+			if (scheduler != null)
+			{
+				// Only names listed in IJobDetailName are affected. Entries such as ReConnection
+				// that are not in the enum are never touched here.
+				foreach (int num in Enum.GetValues(typeof(IJobDetailName)))
+				{
+					string name = Enum.GetName(typeof(IJobDetailName), num);
+					if (hashMap.ContainsKey(name))
+					{
+						scheduler.PauseJob(hashMap[name]);
+					}
+				}
+			}
+		}
+
+		public static void pauseAllNoReC()
+		{
+			if (scheduler != null)
+			{
+				foreach (int num in Enum.GetValues(typeof(IJobDetailName)))
+				{
+					string text = Enum.GetName(typeof(IJobDetailName), num);
+					// NetWorkmonitoring is not an enum member, so this exclusion does not change
+					// which jobs are paused.
+					if (!text.Equals("NetWorkmonitoring") && hashMap.ContainsKey(text))
+					{
+						scheduler.PauseJob(hashMap[text]);
+					}
+				}
+			}
+		}
+
+		public static void resume(string name)
+		{
+			if (scheduler != null && hashMap.ContainsKey(name))
+			{
+				scheduler.ResumeJob(hashMap[name]);
+			}
+		}
+
+		public static void resumeAll()
+		{
+			if (scheduler != null)
+			{
+				foreach (int num in Enum.GetValues(typeof(IJobDetailName)))
+				{
+					string name = Enum.GetName(typeof(IJobDetailName), num);
+					if (hashMap.ContainsKey(name))
+					{
+						scheduler.ResumeJob(hashMap[name]);
+					}
+				}
+			}
+		}
+
+		public static void resumeAllNoReC()
+		{
+			if (scheduler != null)
+			{
+				foreach (int num in Enum.GetValues(typeof(IJobDetailName)))
+				{
+					string text = Enum.GetName(typeof(IJobDetailName), num);
+					if (!text.Equals("ReConnection"))
+					{
+						if (hashMap.ContainsKey(text))
+						{
+							scheduler.ResumeJob(hashMap[text]);
+						}
+
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Clears the map and shuts the scheduler down without waiting for running jobs. The
+		/// scheduler cannot be restarted afterwards, so init must be called again before further
+		/// use.
+		/// </summary>
+		public static void StopAll()
+		{
+			if (hashMap != null && hashMap.Count > 0)
+			{
+				hashMap.Clear();
+			}
+			if (scheduler != null)
+			{
+				scheduler.Shutdown(false);
+			}
+		}
+
+		public static IScheduler scheduler;
+
+		public static ISchedulerFactory factory;
+
+		public static bool BackUpQuartzFlag;
+
+		/// <summary>
+		/// The member names are used as map keys, so renaming a member changes which jobs the bulk
+		/// pause and resume calls reach.
+		/// </summary>
+		public enum IJobDetailName
+		{
+			SysUpload,
+			SoftDogQuartz,
+			HeartBeat,
+			Quartz_6,
+			Quartz_8,
+			Quartz_15,
+			Quartz_16
+		}
+	}
+}

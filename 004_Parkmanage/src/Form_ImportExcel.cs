@@ -1,0 +1,2203 @@
+using CCWin;
+using CCWin.SkinControl;
+using Park_common.config;
+using Park_common.dao;
+using Park_common.entity.plate;
+using Park_common.entity.unit;
+using Park_common.skin;
+using Park_common.unit;
+using Park_common.unit.excel;
+using Park_manage_dao.plate;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Text;
+using System.Windows.Forms;
+
+namespace Park_manage
+{
+	public partial class Form_ImportExcel : Skin_DevExpress
+	{
+		public delegate void ProgressChanger(int count);
+
+		public delegate int MethodCaller(DataRow item);
+
+		public delegate void ProgressMsg(string msg);
+
+		private Form_ImportExcel.ProgressMsg msgDelegate;
+
+		private static StringBuilder msgBuilder = new StringBuilder(10000);
+
+		private static int msgCount = 1;
+
+		private int pNumber = 0;
+
+		private int cNumber = 0;
+
+		private static readonly object syncRoot = new object();
+
+		private static int importType = 0;
+
+		public Form_ImportExcel()
+		{
+			this.InitializeComponent();
+			base.CaptionBackColorBottom = SkinConfig.titleBgColor;
+			base.CaptionBackColorTop = SkinConfig.titleBgColor;
+			base.TitleColor = SkinConfig.titleFontColor;
+			foreach (Control control in base.Controls)
+			{
+				bool flag = control is SkinButton;
+				if (flag)
+				{
+					SkinButton skinButton = (SkinButton)control;
+					skinButton.BaseColor = SkinConfig.btnColor;
+					skinButton.BorderColor = SkinConfig.btnColor;
+					skinButton.DownBaseColor = SkinConfig.btnColor2;
+					skinButton.MouseBaseColor = SkinConfig.btnColor2;
+					skinButton.ForeColor = SkinConfig.btnFontColor;
+				}
+			}
+		}
+
+		private void setProgressCount(int count)
+		{
+			this.progressBar.Properties.Minimum = 0;
+			this.progressBar.Properties.Maximum = count;
+			this.progressBar.Properties.Step = 1;
+			this.progressBar.Properties.ProgressViewStyle = DevExpress.XtraEditors.Controls.ProgressViewStyle.Broken;
+			this.progressBar.Properties.ShowTitle = true;
+			this.progressBar.Properties.PercentView = true;
+		}
+
+		private void setLogMsg(string msg)
+		{
+			bool flag = Form_ImportExcel.msgCount > 10000;
+			if (flag)
+			{
+				Form_ImportExcel.msgBuilder.Clear();
+				Form_ImportExcel.msgCount = 1;
+			}
+			else
+			{
+				Form_ImportExcel.msgBuilder.Append(msg + "\r\n");
+			}
+			Form_ImportExcel.msgCount++;
+			bool flag2 = this.txt_remark.Lines.Length > 10000;
+			if (flag2)
+			{
+				this.txt_remark.Clear();
+			}
+			this.txt_remark.Text = Form_ImportExcel.msgBuilder.ToString();
+			this.txt_remark.SelectionStart = this.txt_remark.TextLength;
+			this.txt_remark.ScrollToCaret();
+			this.txt_remark.Focus();
+		}
+
+		private void bw_DoWork(object sender, DoWorkEventArgs e)
+		{
+			BackgroundWorker bgWorker = sender as BackgroundWorker;
+			string strPath = e.Argument.ToString();
+			string text = strPath;
+			string session = "Sheet1";
+			DataTable excelTableByOleDB = WordUtil.GetExcelTableByOleDB(text, session);
+			bool personNameFlag = this.checkBox1.Checked;
+			bool flag2 = Form_ImportExcel.importType == 0;
+			if (flag2)
+			{
+				bool flag3 = excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0;
+				if (flag3)
+				{
+					string[] array = new string[]
+					{
+						"所属部门",
+						"姓名",
+						"车牌",
+						"车牌类型",
+						"车辆型号",
+						"车位数量",
+						"起效时间",
+						"到期时间",
+						"储值余额",
+						"权限组",
+						"收费标准",
+						"月租标准",
+						"性别",
+						"手机号码",
+						"居住地址",
+						"车位名称",
+						"卡号",
+						"身份证号",
+						"免费时长",
+						"楼号",
+						"单元号",
+						"户号",
+						"车辆备注",
+						"人员编号"
+					};
+					bool flag4 = ParkConfig.Dingzhi04_JaltaRoOpen == 1;
+					if (flag4)
+					{
+						array = new string[]
+						{
+							"所属部门",
+							"姓名",
+							"车牌",
+							"车牌类型",
+							"车辆型号",
+							"车位数量",
+							"起效时间",
+							"到期时间",
+							"储值余额",
+							"权限组",
+							"收费标准",
+							"月租标准",
+							"性别",
+							"手机号码",
+							"居住地址",
+							"车位名称",
+							"卡号",
+							"身份证号",
+							"免费时长",
+							"工号",
+							"科室",
+							"保留项",
+							"车辆备注",
+							"人员编号"
+						};
+					}
+					bool flag = true;
+					ResultVO resultVO = null;
+					base.BeginInvoke(this.msgDelegate, new object[]
+					{
+						"开始检测文件是否合格："
+					});
+					List<ResultVO> list = new List<ResultVO>();
+					for (int i = 0; i < excelTableByOleDB.Rows.Count; i++)
+					{
+						bool flag5 = true;
+						ResultVO resultVO2 = new ResultVO();
+						resultVO2.Code = 0;
+						resultVO2.Message = "数据校验不通过";
+						Person person = new Person();
+						person.plate = new Plate();
+						int j = 0;
+						while (j < array.Length)
+						{
+							bool flag6 = !this.checkBox2.Checked && "人员编号".Equals(array[j]);
+							if (!flag6)
+							{
+								resultVO = this.GetDataByRows(excelTableByOleDB.Rows[i], array[j]);
+								bool flag7 = resultVO.Code != 1 && !"人员编号".Equals(array[j]);
+								if (flag7)
+								{
+									flag5 = false;
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										string.Concat(new object[]
+										{
+											"第",
+											i + 1,
+											"行|列：",
+											array[j],
+											"|",
+											resultVO.Message
+										})
+									});
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										"哪行报错，就检测哪行的数据是否合格！！！"
+									});
+									break;
+								}
+								resultVO.Code = 0;
+								string text2 = array[j];
+								decimal num;
+								int num2;
+								int num3;
+								switch (text2)
+								{
+								case "人员编号":
+									person.pNumber = "";
+									bool @checked = this.checkBox2.Checked;
+									if (@checked)
+									{
+										bool flag8 = !string.IsNullOrEmpty(resultVO.Message);
+										if (flag8)
+										{
+											person.pNumber = resultVO.Message;
+										}
+									}
+									resultVO.Code = 1;
+									break;
+								case "所属部门":
+								{
+									bool flag9 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag9)
+									{
+										person.departName = resultVO.Message;
+										bool flag10 = true;
+										bool flag11 = ParkConfig.Dingzhi01_Open == 1;
+										if (flag11)
+										{
+											bool flag12 = ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && !ParkConfig.Dingzhi01_deptName.Equals(person.departName);
+											if (flag12)
+											{
+												flag10 = false;
+												resultVO.Message = string.Concat(new string[]
+												{
+													array[j],
+													":",
+													resultVO.Message,
+													"|仅有部门：",
+													ParkConfig.Dingzhi01_deptName,
+													"的权限"
+												});
+											}
+										}
+										bool flag13 = flag10;
+										if (flag13)
+										{
+											person.departId = DBHelper.ExecuteScalar("select id from Sys_Park_Depart where dName='" + Form_ImportExcel.SqlText(person.departName) + "'");
+											bool flag14 = person.departId <= 0L;
+											if (flag14)
+											{
+												int num4 = DBHelper.ExecuteScalar("select max(dOrder) from Sys_Park_Depart");
+												DBHelper.ExecuteNonQuery(string.Concat(new object[]
+												{
+													"insert into Sys_Park_Depart(dName,dOrder,dParentId) values('",
+													Form_ImportExcel.SqlText(person.departName),
+													"',",
+													num4,
+													",",
+													1,
+													")"
+												}));
+												person.departId = DBHelper.ExecuteScalar("select id from Sys_Park_Depart where dName='" + Form_ImportExcel.SqlText(person.departName) + "'");
+											}
+											bool flag15 = person.departId <= 0L;
+											if (flag15)
+											{
+												resultVO.Message = string.Concat(new string[]
+												{
+													array[j],
+													":",
+													resultVO.Message,
+													"|新增失败"
+												});
+											}
+											else
+											{
+												resultVO.Code = 1;
+											}
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								}
+								case "姓名":
+									bool flag16 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag16)
+									{
+										bool flag17 = resultVO.Message.Length > 16;
+										if (flag17)
+										{
+											resultVO.Message = string.Concat(new string[]
+											{
+												array[j],
+												":",
+												resultVO.Message,
+												"|长度太长,最多16个字"
+											});
+										}
+										else
+										{
+											person.pName = resultVO.Message;
+											resultVO.Code = 1;
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								case "车牌":
+									bool flag18 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag18)
+									{
+										person.plate.plateNumber = resultVO.Message;
+										resultVO.Code = 1;
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								case "卡号":
+									person.plate.cardNumber = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "车牌类型":
+								{
+									bool flag19 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag19)
+									{
+										bool flag20 = true;
+										bool flag21 = ParkConfig.Dingzhi01_Open == 1;
+										if (flag21)
+										{
+											bool flag22 = ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && "VIP".Equals(resultVO.Message.ToUpper());
+											if (flag22)
+											{
+												flag20 = false;
+												resultVO.Message = string.Concat(new string[]
+												{
+													array[j],
+													":",
+													resultVO.Message,
+													"|没有录入VIP车的权限"
+												});
+											}
+										}
+										bool flag23 = flag20;
+										if (flag23)
+										{
+											person.plate.authTypeStr = resultVO.Message;
+											person.plate.authType = DBHelper.ExecuteScalar("select id from V_Park_AuthType where cName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
+											bool flag24 = person.plate.authType > 0;
+											if (flag24)
+											{
+												resultVO.Code = 1;
+											}
+											else
+											{
+												resultVO.Message = string.Concat(new string[]
+												{
+													array[j],
+													":",
+													resultVO.Message,
+													"|系统不存在，请先添加"
+												});
+											}
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								}
+								case "车辆型号":
+									bool flag25 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag25)
+									{
+										person.plate.plateTypeStr = resultVO.Message;
+										person.plate.plateType = DBHelper.ExecuteScalar("select id from V_Park_PlateType where cName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
+										bool flag26 = person.plate.plateType > 0;
+										if (flag26)
+										{
+											resultVO.Code = 1;
+										}
+										else
+										{
+											resultVO.Message = string.Concat(new string[]
+											{
+												array[j],
+												":",
+												resultVO.Message,
+												"|系统不存在，请先添加"
+											});
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								case "车位数量":
+									int.TryParse(resultVO.Message, out num3);
+									bool flag27 = num3 <= 0;
+									if (flag27)
+									{
+										num3 = 1;
+									}
+									resultVO.Code = 1;
+									person.pParkSpaceCount = num3;
+									break;
+								case "免费时长":
+									int.TryParse(resultVO.Message, out num2);
+									resultVO.Code = 1;
+									person.plate.freeTime = (long)num2;
+									break;
+								case "起效时间":
+								{
+									bool flag28 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag28)
+									{
+										person.plate.beginTime = resultVO.Message;
+										DateTime t = default(DateTime);
+										DateTime.TryParse(person.plate.beginTime, out t);
+										bool flag29 = t > DateTime.MinValue;
+										if (flag29)
+										{
+											resultVO.Code = 1;
+										}
+										else
+										{
+											resultVO.Message = string.Concat(new string[]
+											{
+												array[j],
+												":",
+												resultVO.Message,
+												"|时间格式不对"
+											});
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								}
+								case "到期时间":
+								{
+									bool flag30 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag30)
+									{
+										person.plate.endTime = resultVO.Message;
+										DateTime t2 = default(DateTime);
+										DateTime.TryParse(person.plate.endTime, out t2);
+										bool flag31 = t2 > DateTime.MinValue;
+										if (flag31)
+										{
+											bool flag32 = ParkConfig.Dingzhi03_Open == 1 && ParkConfig.Dingzhi03_userName.Equals(Form_Main.user.userName);
+											if (flag32)
+											{
+												bool flag33 = (t2 - DateTime.Now).TotalMinutes > 1440.0;
+												if (flag33)
+												{
+													resultVO.Message = string.Concat(new string[]
+													{
+														array[j],
+														":",
+														resultVO.Message,
+														"|延期时长不能超过24小时"
+													});
+												}
+												else
+												{
+													resultVO.Code = 1;
+												}
+											}
+											else
+											{
+												resultVO.Code = 1;
+											}
+										}
+										else
+										{
+											resultVO.Message = string.Concat(new string[]
+											{
+												array[j],
+												":",
+												resultVO.Message,
+												"|时间格式不对"
+											});
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								}
+								case "储值余额":
+									decimal.TryParse(resultVO.Message, out num);
+									resultVO.Code = 1;
+									person.plate.balance = num;
+									break;
+								case "权限组":
+								{
+									bool flag34 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag34)
+									{
+										person.groupName = resultVO.Message;
+										resultVO.Code = 1;
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								}
+								case "收费标准":
+									bool flag35 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag35)
+									{
+										person.plate.pChargeStr = resultVO.Message;
+										person.plate.pChargeId = DBHelper.ExecuteScalar("select id from Sys_Park_ChargeStandard  where (isDel=0 or isDel is null) and  cName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
+										bool flag36 = person.plate.pChargeId > 0;
+										if (flag36)
+										{
+											resultVO.Code = 1;
+										}
+										else
+										{
+											resultVO.Message = string.Concat(new string[]
+											{
+												array[j],
+												":",
+												resultVO.Message,
+												"|系统不存在，请先添加"
+											});
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								case "月租标准":
+									bool flag37 = !string.IsNullOrEmpty(resultVO.Message);
+									if (flag37)
+									{
+										person.plate.plateStandardStr = resultVO.Message;
+										person.plate.plateStandard = DBHelper.ExecuteScalar("select id from Sys_Park_PlateStandard  where (isDel=0 or isDel is null) and  pName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
+										bool flag38 = person.plate.plateStandard > 0;
+										if (flag38)
+										{
+											resultVO.Code = 1;
+										}
+										else
+										{
+											resultVO.Message = string.Concat(new string[]
+											{
+												array[j],
+												":",
+												resultVO.Message,
+												"|系统不存在，请先添加"
+											});
+										}
+									}
+									else
+									{
+										resultVO.Message = string.Concat(new string[]
+										{
+											array[j],
+											":",
+											resultVO.Message,
+											"|数据为空"
+										});
+									}
+									break;
+								case "性别":
+									person.pSex = resultVO.Message;
+									bool flag39 = !"男".Equals(person.pSex) && !"女".Equals(person.pSex);
+									if (flag39)
+									{
+										person.pSex = "男";
+									}
+									resultVO.Code = 1;
+									break;
+								case "手机号码":
+									person.pPhone = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "居住地址":
+									person.pAddress = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "楼号":
+								case "工号":
+									person.address1 = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "单元号":
+								case "科室":
+									person.address2 = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "户号":
+								case "保留项":
+									person.address3 = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "车位名称":
+									person.plate.plateParkingSpaceName = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "身份证号":
+									person.IDCardNumber = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								case "车辆备注":
+									person.plate.pRemark = resultVO.Message;
+									resultVO.Code = 1;
+									break;
+								}
+								bool flag40 = resultVO.Code != 1 && !"人员编号".Equals(array[j]);
+								if (flag40)
+								{
+									flag5 = false;
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										string.Concat(new object[]
+										{
+											"第",
+											i + 1,
+											"行|列：",
+											array[j],
+											"|数据异常：",
+											resultVO.Message
+										})
+									});
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										"哪行报错，就检测哪行的数据是否合格！！！"
+									});
+									break;
+								}
+							}
+							j++;
+						}
+						bool flag42 = flag5;
+						if (flag42)
+						{
+							base.BeginInvoke(this.msgDelegate, new object[]
+							{
+								"第" + (i + 1) + "行|经检测数据合格！"
+							});
+							resultVO2.Code = 1;
+							resultVO2.Message = "校验成功";
+							resultVO2.data = person;
+						}
+						else
+						{
+							flag = false;
+							break;
+						}
+						list.Add(resultVO2);
+					}
+					bool flag43 = flag;
+					if (flag43)
+					{
+						base.BeginInvoke(this.msgDelegate, new object[]
+						{
+							"开始导入数据库："
+						});
+						int num5 = 0;
+						int num6 = 0;
+						for (int k = 0; k < list.Count; k++)
+						{
+							Form_ImportExcel.ProgressChanger method = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
+							base.Invoke(method, new object[]
+							{
+								list.Count
+							});
+							string text3 = "";
+							Person person2 = list[k].data as Person;
+							ResultVO resultVO3 = this.SavePerson(person2, personNameFlag);
+							bool flag44 = resultVO3.Code == 1;
+							if (flag44)
+							{
+								num5++;
+								text3 = person2.pName + "|车牌：" + person2.plate.plateNumber + "|添加成功";
+							}
+							else
+							{
+								num6++;
+								text3 = person2.pName + "|车牌：" + person2.plate.plateNumber + "|" + resultVO3.Message;
+							}
+							bgWorker.ReportProgress(k);
+							base.BeginInvoke(this.msgDelegate, new object[]
+							{
+								string.Concat(new object[]
+								{
+									"第",
+									k + 1,
+									"行  ",
+									text3
+								})
+							});
+						}
+						DBHelper.ExecuteNonQuery("update sys_park_plate set plateNumber=REPLACE ( REPLACE ( REPLACE ( REPLACE(plateNumber,CHAR(13),''),CHAR(10),''),CHAR(9),''),' ','')");
+						base.BeginInvoke(this.msgDelegate, new object[]
+						{
+							"添加完成，总共添加成功：" + num5 + "条,失败：" + num6 + "条"
+						});
+					}
+					else
+					{
+						MessageBox.Show("表格数据检测不合格！请参考检测结果改进表格", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					}
+				}
+				else
+				{
+					MessageBox.Show("表格为空或格式不对，请检查表格！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
+			}
+			else
+			{
+				bool flag45 = Form_ImportExcel.importType == 1;
+				if (flag45)
+				{
+					bool flag46 = excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0;
+					if (flag46)
+					{
+						string[] array4 = new string[]
+						{
+							"车牌号码",
+							"车牌颜色",
+							"运输量(吨)",
+							"排放阶段",
+							"发动机号",
+							"行驶证号",
+							"车辆识别代码",
+							"注册时间",
+							"车队名称",
+							"行驶证照片地址",
+							"随车清单照片地址",
+							"发动机铭牌照片地址",
+							"燃油类型",
+							"环保编号",
+							"使用性质",
+							"所有人",
+							"住址",
+							"品牌型号",
+							"发证日期",
+							"货物名称"
+						};
+						bool flag47 = true;
+						ResultVO resultVO4 = null;
+						base.BeginInvoke(this.msgDelegate, new object[]
+						{
+							"开始检测文件是否合格："
+						});
+						List<ResultVO> list2 = new List<ResultVO>();
+						for (int l = 0; l < excelTableByOleDB.Rows.Count; l++)
+						{
+							bool flag48 = true;
+							ResultVO resultVO5 = new ResultVO();
+							resultVO5.Code = 0;
+							resultVO5.Message = "数据校验不通过";
+							ParameterInfo parameterInfo = new ParameterInfo();
+							for (int m = 0; m < array4.Length; m++)
+							{
+								resultVO4 = this.GetDataByRows(excelTableByOleDB.Rows[l], array4[m]);
+								bool flag49 = resultVO4.Code != 1;
+								if (flag49)
+								{
+									flag48 = false;
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										string.Concat(new object[]
+										{
+											"第",
+											l + 1,
+											"行|列：",
+											array4[m],
+											"|",
+											resultVO4.Message
+										})
+									});
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										"哪行报错，就检测哪行的数据是否合格！！！"
+									});
+									break;
+								}
+								resultVO4.Code = 0;
+								string text4 = array4[m];
+								if (text4 != null)
+								{
+									if (!(text4 == "货物名称"))
+									{
+										if (!(text4 == "使用性质"))
+										{
+											if (!(text4 == "所有人"))
+											{
+												if (!(text4 == "住址"))
+												{
+													if (!(text4 == "品牌型号"))
+													{
+														if (!(text4 == "发证日期"))
+														{
+															if (!(text4 == "环保编号"))
+															{
+																if (!(text4 == "燃油类型"))
+																{
+																	if (!(text4 == "随车清单照片地址"))
+																	{
+																		if (!(text4 == "发动机铭牌照片地址"))
+																		{
+																			if (!(text4 == "行驶证照片地址"))
+																			{
+																				if (!(text4 == "车队名称"))
+																				{
+																					if (!(text4 == "注册时间"))
+																					{
+																						if (!(text4 == "车辆识别代码"))
+																						{
+																							if (!(text4 == "行驶证号"))
+																							{
+																								if (!(text4 == "车牌号码"))
+																								{
+																									if (!(text4 == "车牌颜色"))
+																									{
+																										if (!(text4 == "运输量(吨)"))
+																										{
+																											if (!(text4 == "排放阶段"))
+																											{
+																												if (text4 == "发动机号")
+																												{
+																													parameterInfo.engineNum = resultVO4.Message;
+																													resultVO4.Code = 1;
+																												}
+																											}
+																											else
+																											{
+																												parameterInfo.paiFangDuan = resultVO4.Message;
+																												resultVO4.Code = 1;
+																											}
+																										}
+																										else
+																										{
+																											decimal num7;
+																											decimal.TryParse(resultVO4.Message, out num7);
+																											bool flag50 = num7 < 0m;
+																											if (flag50)
+																											{
+																												resultVO4.Message = string.Concat(new string[]
+																												{
+																													array4[m],
+																													":",
+																													resultVO4.Message,
+																													"|数据必须大于0"
+																												});
+																											}
+																											else
+																											{
+																												parameterInfo.yunShuLiang = num7;
+																												resultVO4.Code = 1;
+																											}
+																										}
+																									}
+																									else
+																									{
+																										parameterInfo.plateColor = resultVO4.Message;
+																										resultVO4.Code = 1;
+																									}
+																								}
+																								else
+																								{
+																									bool flag51 = !string.IsNullOrEmpty(resultVO4.Message);
+																									if (flag51)
+																									{
+																										parameterInfo.plateNumber = resultVO4.Message;
+																										resultVO4.Code = 1;
+																									}
+																									else
+																									{
+																										resultVO4.Message = string.Concat(new string[]
+																										{
+																											array4[m],
+																											":",
+																											resultVO4.Message,
+																											"|数据为空"
+																										});
+																									}
+																								}
+																							}
+																							else
+																							{
+																								parameterInfo.driverNum = resultVO4.Message;
+																								resultVO4.Code = 1;
+																							}
+																						}
+																						else
+																						{
+																							parameterInfo.carVinNum = resultVO4.Message;
+																							resultVO4.Code = 1;
+																						}
+																					}
+																					else
+																					{
+																						parameterInfo.registeredTime = resultVO4.Message;
+																						bool flag52 = !string.IsNullOrEmpty(resultVO4.Message);
+																						if (flag52)
+																						{
+																							DateTime t3 = default(DateTime);
+																							bool flag53 = !DateTime.TryParse(resultVO4.Message, out t3);
+																							if (flag53)
+																							{
+																								resultVO4.Message = string.Concat(new string[]
+																								{
+																									array4[m],
+																									":",
+																									resultVO4.Message,
+																									"|时间格式不合格"
+																								});
+																							}
+																							else
+																							{
+																								resultVO4.Code = 1;
+																							}
+																						}
+																						else
+																						{
+																							resultVO4.Code = 1;
+																						}
+																					}
+																				}
+																				else
+																				{
+																					parameterInfo.goodsName = resultVO4.Message;
+																					resultVO4.Code = 1;
+																				}
+																			}
+																			else
+																			{
+																				parameterInfo.driverCardImage = resultVO4.Message;
+																				resultVO4.Code = 1;
+																			}
+																		}
+																		else
+																		{
+																			parameterInfo.engineImgUrl = resultVO4.Message;
+																			resultVO4.Code = 1;
+																		}
+																	}
+																	else
+																	{
+																		parameterInfo.driverCardImage2 = resultVO4.Message;
+																		resultVO4.Code = 1;
+																	}
+																}
+																else
+																{
+																	parameterInfo.fuelType = resultVO4.Message;
+																	resultVO4.Code = 1;
+																}
+															}
+															else
+															{
+																parameterInfo.greenNum = resultVO4.Message;
+																resultVO4.Code = 1;
+															}
+														}
+														else
+														{
+															parameterInfo.issueDate = resultVO4.Message;
+															bool flag54 = !string.IsNullOrEmpty(resultVO4.Message);
+															if (flag54)
+															{
+																DateTime t4 = default(DateTime);
+																bool flag55 = !DateTime.TryParse(resultVO4.Message, out t4);
+																if (flag55)
+																{
+																	resultVO4.Message = string.Concat(new string[]
+																	{
+																		array4[m],
+																		":",
+																		resultVO4.Message,
+																		"|时间格式不合格"
+																	});
+																}
+																else
+																{
+																	resultVO4.Code = 1;
+																}
+															}
+															else
+															{
+																resultVO4.Code = 1;
+															}
+														}
+													}
+													else
+													{
+														parameterInfo.vehicleModel = resultVO4.Message;
+														resultVO4.Code = 1;
+													}
+												}
+												else
+												{
+													parameterInfo.userAddress = resultVO4.Message;
+													resultVO4.Code = 1;
+												}
+											}
+											else
+											{
+												parameterInfo.ownerName = resultVO4.Message;
+												resultVO4.Code = 1;
+											}
+										}
+										else
+										{
+											parameterInfo.useCharacter = resultVO4.Message;
+											resultVO4.Code = 1;
+										}
+									}
+									else
+									{
+										parameterInfo.huowuName = resultVO4.Message;
+										resultVO4.Code = 1;
+									}
+								}
+								bool flag56 = resultVO4.Code != 1;
+								if (flag56)
+								{
+									flag48 = false;
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										string.Concat(new object[]
+										{
+											"第",
+											l + 1,
+											"行|列：",
+											array4[m],
+											"|数据异常：",
+											resultVO4.Message
+										})
+									});
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										"哪行报错，就检测哪行的数据是否合格！！！"
+									});
+									break;
+								}
+							}
+							bool flag57 = flag48;
+							if (flag57)
+							{
+								base.BeginInvoke(this.msgDelegate, new object[]
+								{
+									"第" + (l + 1) + "行|经检测数据合格！"
+								});
+								resultVO5.Code = 1;
+								resultVO5.Message = "校验成功";
+								resultVO5.data = parameterInfo;
+							}
+							else
+							{
+								flag47 = false;
+								break;
+							}
+							list2.Add(resultVO5);
+						}
+						bool flag58 = flag47;
+						if (flag58)
+						{
+							base.BeginInvoke(this.msgDelegate, new object[]
+							{
+								"开始导入数据库："
+							});
+							int num8 = 0;
+							int num9 = 0;
+							for (int n = 0; n < list2.Count; n++)
+							{
+								Form_ImportExcel.ProgressChanger method2 = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
+								base.Invoke(method2, new object[]
+								{
+									list2.Count
+								});
+								string text5 = "";
+								ParameterInfo parameterInfo2 = list2[n].data as ParameterInfo;
+								ResultVO resultVO6 = this.SaveParameterInfo(parameterInfo2);
+								bool flag59 = resultVO6.Code == 1;
+								if (flag59)
+								{
+									num8++;
+									text5 = "|车牌台账：" + parameterInfo2.plateNumber + "|添加成功";
+								}
+								else
+								{
+									num9++;
+									text5 = "|车牌台账：" + parameterInfo2.plateNumber + "|" + resultVO6.Message;
+								}
+								bgWorker.ReportProgress(n);
+								base.BeginInvoke(this.msgDelegate, new object[]
+								{
+									string.Concat(new object[]
+									{
+										"第",
+										n + 1,
+										"行  ",
+										text5
+									})
+								});
+							}
+							base.BeginInvoke(this.msgDelegate, new object[]
+							{
+								"添加完成，总共添加成功：" + num8 + "条,失败：" + num9 + "条"
+							});
+						}
+						else
+						{
+							MessageBox.Show("表格数据检测不合格！请参考检测结果改进表格", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						}
+					}
+					else
+					{
+						MessageBox.Show("表格为空或格式不对，请检查表格！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					}
+				}
+				else
+				{
+					bool flag60 = Form_ImportExcel.importType == 2;
+					if (flag60)
+					{
+						bool flag61 = excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0;
+						if (flag61)
+						{
+							string[] array6 = new string[]
+							{
+								"人员姓名",
+								"区域名称",
+								"车位名称",
+								"车位数量",
+								"开始时间",
+								"结束时间",
+								"车位地址"
+							};
+							bool flag62 = true;
+							ResultVO resultVO7 = null;
+							base.BeginInvoke(this.msgDelegate, new object[]
+							{
+								"开始检测文件是否合格："
+							});
+							List<ResultVO> list3 = new List<ResultVO>();
+							for (int num10 = 0; num10 < excelTableByOleDB.Rows.Count; num10++)
+							{
+								bool flag63 = true;
+								ResultVO resultVO8 = new ResultVO();
+								resultVO8.Code = 0;
+								resultVO8.Message = "数据校验不通过";
+								AreaSpaceInfo areaSpaceInfo = new AreaSpaceInfo();
+								for (int num11 = 0; num11 < array6.Length; num11++)
+								{
+									resultVO7 = this.GetDataByRows(excelTableByOleDB.Rows[num10], array6[num11]);
+									bool flag64 = resultVO7.Code != 1;
+									if (flag64)
+									{
+										flag63 = false;
+										base.BeginInvoke(this.msgDelegate, new object[]
+										{
+											string.Concat(new object[]
+											{
+												"第",
+												num10 + 1,
+												"行|列：",
+												array6[num11],
+												"|",
+												resultVO7.Message
+											})
+										});
+										base.BeginInvoke(this.msgDelegate, new object[]
+										{
+											"哪行报错，就检测哪行的数据是否合格！！！"
+										});
+										break;
+									}
+									resultVO7.Code = 0;
+									string text6 = array6[num11];
+									if (text6 != null)
+									{
+										if (!(text6 == "人员姓名"))
+										{
+											if (!(text6 == "区域名称"))
+											{
+												if (!(text6 == "开始时间"))
+												{
+													if (!(text6 == "结束时间"))
+													{
+														if (!(text6 == "车位名称"))
+														{
+															if (!(text6 == "车位地址"))
+															{
+																if (text6 == "车位数量")
+																{
+																	int num12;
+																	int.TryParse(resultVO7.Message, out num12);
+																	bool flag65 = num12 <= 0;
+																	if (flag65)
+																	{
+																		resultVO7.Message = string.Concat(new string[]
+																		{
+																			array6[num11],
+																			":",
+																			resultVO7.Message,
+																			"|数据必须大于0"
+																		});
+																	}
+																	else
+																	{
+																		areaSpaceInfo.spaceCount = num12;
+																		resultVO7.Code = 1;
+																	}
+																}
+															}
+															else
+															{
+																areaSpaceInfo.houseName = resultVO7.Message;
+																resultVO7.Code = 1;
+															}
+														}
+														else
+														{
+															areaSpaceInfo.spaceName = resultVO7.Message;
+															resultVO7.Code = 1;
+														}
+													}
+													else
+													{
+														areaSpaceInfo.endTime = resultVO7.Message;
+														bool flag66 = !string.IsNullOrEmpty(resultVO7.Message);
+														if (flag66)
+														{
+															DateTime t5 = default(DateTime);
+															bool flag67 = !DateTime.TryParse(resultVO7.Message, out t5);
+															if (flag67)
+															{
+																resultVO7.Message = string.Concat(new string[]
+																{
+																	array6[num11],
+																	":",
+																	resultVO7.Message,
+																	"|时间格式不合格"
+																});
+															}
+															else
+															{
+																resultVO7.Code = 1;
+															}
+														}
+														else
+														{
+															resultVO7.Code = 1;
+														}
+													}
+												}
+												else
+												{
+													areaSpaceInfo.beginTime = resultVO7.Message;
+													bool flag68 = !string.IsNullOrEmpty(resultVO7.Message);
+													if (flag68)
+													{
+														DateTime t6 = default(DateTime);
+														bool flag69 = !DateTime.TryParse(resultVO7.Message, out t6);
+														if (flag69)
+														{
+															resultVO7.Message = string.Concat(new string[]
+															{
+																array6[num11],
+																":",
+																resultVO7.Message,
+																"|时间格式不合格"
+															});
+														}
+														else
+														{
+															resultVO7.Code = 1;
+														}
+													}
+													else
+													{
+														resultVO7.Code = 1;
+													}
+												}
+											}
+											else
+											{
+												bool flag70 = !string.IsNullOrEmpty(resultVO7.Message);
+												if (flag70)
+												{
+													areaSpaceInfo.cParkAreaName = resultVO7.Message.Trim();
+													resultVO7.Code = 1;
+													areaSpaceInfo.cParkAreaId = DBHelper.ExecuteScalar("select id from Sys_Park_Area where parkName='" + Form_ImportExcel.SqlText(areaSpaceInfo.cParkAreaName) + "'");
+													bool flag71 = areaSpaceInfo.cParkAreaId <= 0;
+													if (flag71)
+													{
+														resultVO7.Code = 0;
+														resultVO7.Message = string.Concat(new string[]
+														{
+															array6[num11],
+															":",
+															resultVO7.Message,
+															"|区域名称不存在"
+														});
+													}
+												}
+												else
+												{
+													resultVO7.Message = string.Concat(new string[]
+													{
+														array6[num11],
+														":",
+														resultVO7.Message,
+														"|数据为空"
+													});
+												}
+											}
+										}
+										else
+										{
+											bool flag72 = !string.IsNullOrEmpty(resultVO7.Message);
+											if (flag72)
+											{
+												areaSpaceInfo.personName = resultVO7.Message.Trim();
+												resultVO7.Code = 1;
+												areaSpaceInfo.personId = DBHelper.ExecuteLongValue("select personId from V_Park_PlateList where pName='" + Form_ImportExcel.SqlText(areaSpaceInfo.personName) + "'");
+												bool flag73 = areaSpaceInfo.personId <= 0L;
+												if (flag73)
+												{
+													resultVO7.Code = 0;
+													resultVO7.Message = string.Concat(new string[]
+													{
+														array6[num11],
+														":",
+														resultVO7.Message,
+														"|人员姓名不存在"
+													});
+												}
+											}
+											else
+											{
+												resultVO7.Message = string.Concat(new string[]
+												{
+													array6[num11],
+													":",
+													resultVO7.Message,
+													"|数据为空"
+												});
+											}
+										}
+									}
+									bool flag74 = resultVO7.Code != 1;
+									if (flag74)
+									{
+										flag63 = false;
+										base.BeginInvoke(this.msgDelegate, new object[]
+										{
+											string.Concat(new object[]
+											{
+												"第",
+												num10 + 1,
+												"行|列：",
+												array6[num11],
+												"|数据异常：",
+												resultVO7.Message
+											})
+										});
+										base.BeginInvoke(this.msgDelegate, new object[]
+										{
+											"哪行报错，就检测哪行的数据是否合格！！！"
+										});
+										break;
+									}
+								}
+								bool flag75 = flag63;
+								if (flag75)
+								{
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										"第" + (num10 + 1) + "行|经检测数据合格！"
+									});
+									resultVO8.Code = 1;
+									resultVO8.Message = "校验成功";
+									resultVO8.data = areaSpaceInfo;
+								}
+								else
+								{
+									flag62 = false;
+									break;
+								}
+								list3.Add(resultVO8);
+							}
+							bool flag76 = flag62;
+							if (flag76)
+							{
+								base.BeginInvoke(this.msgDelegate, new object[]
+								{
+									"开始导入数据库："
+								});
+								int num13 = 0;
+								int num14 = 0;
+								for (int num15 = 0; num15 < list3.Count; num15++)
+								{
+									Form_ImportExcel.ProgressChanger method3 = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
+									base.Invoke(method3, new object[]
+									{
+										list3.Count
+									});
+									string text7 = "";
+									AreaSpaceInfo areaSpaceInfo2 = list3[num15].data as AreaSpaceInfo;
+									ResultVO resultVO9 = this.SaveSpace(areaSpaceInfo2);
+									bool flag77 = resultVO9.Code == 1;
+									if (flag77)
+									{
+										num13++;
+										text7 = "|车位信息：" + areaSpaceInfo2.personName + "|添加成功";
+									}
+									else
+									{
+										num14++;
+										text7 = "|车位信息：" + areaSpaceInfo2.personName + "|" + resultVO9.Message;
+									}
+									bgWorker.ReportProgress(num15);
+									base.BeginInvoke(this.msgDelegate, new object[]
+									{
+										string.Concat(new object[]
+										{
+											"第",
+											num15 + 1,
+											"行  ",
+											text7
+										})
+									});
+								}
+								base.BeginInvoke(this.msgDelegate, new object[]
+								{
+									"添加完成，总共添加成功：" + num13 + "条,失败：" + num14 + "条"
+								});
+							}
+							else
+							{
+								MessageBox.Show("表格数据检测不合格！请参考检测结果改进表格", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							}
+						}
+						else
+						{
+							MessageBox.Show("表格为空或格式不对，请检查表格！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						}
+					}
+				}
+			}
+			e.Cancel = true;
+		}
+
+		private ResultVO SaveSpace(AreaSpaceInfo space)
+		{
+			object syncRoot = Form_ImportExcel.syncRoot;
+			ResultVO result;
+			lock (syncRoot)
+			{
+				ResultVO resultVO = new ResultVO();
+				resultVO.Code = 0;
+				resultVO.Message = "操作失败";
+				DateTime t = default(DateTime);
+				DateTime.TryParse(space.beginTime, out t);
+				DateTime t2 = default(DateTime);
+				DateTime.TryParse(space.endTime, out t2);
+				bool flag2 = t > t2;
+				if (flag2)
+				{
+					resultVO.Message = "开始时间必须小于结束时间!";
+					result = resultVO;
+				}
+				else
+				{
+					StringBuilder stringBuilder = new StringBuilder();
+					long num = DBHelper.ExecuteScalar(string.Concat(new object[]
+					{
+						"select id from Sys_Park_Person_AreaNum where cParkAreaId=",
+						space.cParkAreaId,
+						" and personId=",
+						space.personId
+					}));
+					bool flag3 = num > 0L;
+					if (flag3)
+					{
+						stringBuilder.Append(string.Concat(new object[]
+						{
+							"update Sys_Park_Person_AreaNum set spaceCount=",
+							space.spaceCount,
+							",cParkAreaId=",
+							space.cParkAreaId,
+							",spaceName='",
+							Form_ImportExcel.SqlText(space.spaceName),
+							"',houseName='",
+							Form_ImportExcel.SqlText(space.houseName),
+							"',beginTime='",
+							t.ToString("yyyy-MM-dd HH:mm:ss"),
+							"',endTime='",
+							t2.ToString("yyyy-MM-dd HH:mm:ss"),
+							"' where id=",
+							num
+						}));
+						int num2 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
+						bool flag4 = num2 > 0;
+						if (flag4)
+						{
+							resultVO.Message = "成功";
+							resultVO.Code = 1;
+						}
+						else
+						{
+							resultVO.Message = "保存失败!";
+							result = resultVO;
+							return result;
+						}
+					}
+					else
+					{
+						stringBuilder.Append(string.Concat(new object[]
+						{
+							"insert into Sys_Park_Person_AreaNum(cParkAreaId,personId,spaceCount,spaceName,houseName,beginTime,endTime) values(",
+							space.cParkAreaId,
+							",",
+							space.personId,
+							",",
+							space.spaceCount,
+							",'",
+							Form_ImportExcel.SqlText(space.spaceName),
+							"','",
+							Form_ImportExcel.SqlText(space.houseName),
+							"','",
+							t.ToString("yyyy-MM-dd HH:mm:ss"),
+							"','",
+							t2.ToString("yyyy-MM-dd HH:mm:ss"),
+							"')"
+						}));
+						int num3 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
+						bool flag5 = num3 > 0;
+						if (flag5)
+						{
+							resultVO.Message = "成功";
+							resultVO.Code = 1;
+						}
+						else
+						{
+							resultVO.Message = "保存失败!";
+							result = resultVO;
+							return result;
+						}
+					}
+					result = resultVO;
+				}
+			}
+			return result;
+		}
+
+		private ResultVO SaveParameterInfo(ParameterInfo person)
+		{
+			object syncRoot = Form_ImportExcel.syncRoot;
+			ResultVO result;
+			lock (syncRoot)
+			{
+				ResultVO resultVO = new ResultVO();
+				resultVO.Code = 0;
+				resultVO.Message = "操作失败";
+				long num = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plateNumber) + "'");
+				bool flag2 = num <= 0L;
+				if (flag2)
+				{
+					resultVO.Message = "操作失败：此车牌未提前录入,请先录入车牌";
+					result = resultVO;
+				}
+				else
+				{
+					StringBuilder stringBuilder = new StringBuilder();
+					long num2 = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate_Parameter where plateId=" + num);
+					bool flag3 = num2 > 0L;
+					if (flag3)
+					{
+						stringBuilder.Append(string.Concat(new object[]
+						{
+							"update Sys_Park_Plate_Parameter set yunShuLiang=",
+							person.yunShuLiang,
+							","
+						}));
+						stringBuilder.Append("paiFangDuan='" + Form_ImportExcel.SqlText(person.paiFangDuan) + "',engineNum='" + Form_ImportExcel.SqlText(person.engineNum) + "',");
+						stringBuilder.Append("driverNum='" + Form_ImportExcel.SqlText(person.driverNum) + "',carVinNum='" + Form_ImportExcel.SqlText(person.carVinNum) + "',");
+						stringBuilder.Append("registeredTime='" + Form_ImportExcel.SqlText(person.registeredTime) + "',goodsName='" + Form_ImportExcel.SqlText(person.goodsName) + "',");
+						stringBuilder.Append("fuelType='" + Form_ImportExcel.SqlText(person.fuelType) + "',greenNum='" + Form_ImportExcel.SqlText(person.greenNum) + "',plateColor='" + Form_ImportExcel.SqlText(person.plateColor) + "',");
+						stringBuilder.Append("driverCardImage='" + Form_ImportExcel.SqlText(person.driverCardImage) + "',driverCardImage2='" + Form_ImportExcel.SqlText(person.driverCardImage2) + "',engineImgUrl='" + Form_ImportExcel.SqlText(person.engineImgUrl) + "',plateNumber='" + Form_ImportExcel.SqlText(person.plateNumber) + "',createTime=GetDate(),");
+						stringBuilder.Append("useCharacter='" + Form_ImportExcel.SqlText(person.useCharacter) + "',ownerName='" + Form_ImportExcel.SqlText(person.ownerName) + "',userAddress='" + Form_ImportExcel.SqlText(person.userAddress) + "',vehicleModel='" + Form_ImportExcel.SqlText(person.vehicleModel) + "',issueDate='" + Form_ImportExcel.SqlText(person.issueDate) + "',huowuName='" + Form_ImportExcel.SqlText(person.huowuName) + "' ");
+						stringBuilder.Append(" where id=" + num2);
+					}
+					else
+					{
+						stringBuilder.Append("insert into Sys_Park_Plate_Parameter(dataType,plateNumber,plateId,yunShuLiang,paiFangDuan,engineNum,");
+						stringBuilder.Append("driverNum,carVinNum,registeredTime,goodsName,driverCardImage,driverCardImage2,engineImgUrl,fuelType,greenNum,plateColor,createTime,useCharacter,ownerName,userAddress,vehicleModel,issueDate,huowuName) values(0,");
+						stringBuilder.Append(string.Concat(new object[]
+						{
+							"'",
+							Form_ImportExcel.SqlText(person.plateNumber),
+							"',",
+							num,
+							",",
+							person.yunShuLiang,
+							",'",
+							Form_ImportExcel.SqlText(person.paiFangDuan),
+							"',"
+						}));
+						stringBuilder.Append("'" + Form_ImportExcel.SqlText(person.engineNum) + "','" + Form_ImportExcel.SqlText(person.driverNum) + "','" + Form_ImportExcel.SqlText(person.carVinNum) + "',");
+						stringBuilder.Append("'" + Form_ImportExcel.SqlText(person.registeredTime) + "','" + Form_ImportExcel.SqlText(person.goodsName) + "',");
+						stringBuilder.Append("'" + Form_ImportExcel.SqlText(person.driverCardImage) + "','" + Form_ImportExcel.SqlText(person.driverCardImage2) + "','" + Form_ImportExcel.SqlText(person.engineImgUrl) + "','" + Form_ImportExcel.SqlText(person.fuelType) + "','" + Form_ImportExcel.SqlText(person.greenNum) + "','" + Form_ImportExcel.SqlText(person.plateColor) + "',GetDate(),");
+						stringBuilder.Append("'" + Form_ImportExcel.SqlText(person.useCharacter) + "','" + Form_ImportExcel.SqlText(person.ownerName) + "','" + Form_ImportExcel.SqlText(person.userAddress) + "','" + Form_ImportExcel.SqlText(person.vehicleModel) + "','" + Form_ImportExcel.SqlText(person.issueDate) + "','" + Form_ImportExcel.SqlText(person.huowuName) + "')");
+					}
+					int num3 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
+					bool flag4 = num3 > 0;
+					if (flag4)
+					{
+						resultVO.Code = 1;
+						resultVO.Message = "操作成功";
+					}
+					else
+					{
+						resultVO.Code = 0;
+						resultVO.Message = "数据库操作失败";
+					}
+					result = resultVO;
+				}
+			}
+			return result;
+		}
+
+		private ResultVO SavePerson(Person person, bool personNameFlag)
+		{
+			object syncRoot = Form_ImportExcel.syncRoot;
+			ResultVO result;
+			lock (syncRoot)
+			{
+				ResultVO resultVO = new ResultVO();
+				resultVO.Code = 0;
+				resultVO.Message = "操作失败";
+				bool flag2 = ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Open == 1 && !string.IsNullOrEmpty(ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName) && ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName.Equals(Form_Main.user.userName);
+				if (flag2)
+				{
+					int num = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
+					bool flag3 = num >= ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Count;
+					if (flag3)
+					{
+						resultVO.Message = "录入车牌超过了规定数量,禁止录入";
+						result = resultVO;
+						return result;
+					}
+				}
+				string commonValue = CommonDao.getCommonValue("limitCarCountOpen", 51000, Form_Main.user.id.ToString());
+				string commonValue2 = CommonDao.getCommonValue("limitCarCount", 51000, Form_Main.user.id.ToString());
+				int num2;
+				int.TryParse(commonValue2, out num2);
+				bool flag4 = "1".Equals(commonValue) && num2 > 0;
+				if (flag4)
+				{
+					int num3 = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList_Query where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
+					bool flag5 = num3 >= num2;
+					if (flag5)
+					{
+						resultVO.Message = "录入车牌超过了规定数量,禁止录入";
+						result = resultVO;
+						return result;
+					}
+				}
+				DateTime t;
+				DateTime.TryParse(person.plate.endTime, out t);
+				string commonValue3 = CommonDao.getCommonValue("limitCarTimeOpen", 51000, Form_Main.user.id.ToString());
+				string commonValue4 = CommonDao.getCommonValue("limitCarTime", 51000, Form_Main.user.id.ToString());
+				int num4;
+				int.TryParse(commonValue4, out num4);
+				string commonValue5 = CommonDao.getCommonValue("limitCarTimeUnit", 51000, Form_Main.user.id.ToString());
+				int num5;
+				int.TryParse(commonValue5, out num5);
+				bool flag6 = "1".Equals(commonValue3) && num4 > 0;
+				if (flag6)
+				{
+					string str = "";
+					DateTime dateTime = DateTime.Now;
+					if (num5 != 0)
+					{
+						if (num5 != 1)
+						{
+							if (num5 == 2)
+							{
+								dateTime = DateTime.Now.AddMonths(num4);
+								str = num4 + "个月";
+							}
+						}
+						else
+						{
+							dateTime = DateTime.Now.AddDays((double)num4);
+							str = num4 + "天";
+						}
+					}
+					else
+					{
+						dateTime = DateTime.Now.AddHours((double)num4);
+						str = num4 + "小时";
+					}
+					bool flag7 = t > dateTime;
+					if (flag7)
+					{
+						resultVO.Message = "有效期时间超过最大有效期时间:" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + ",禁止录入";
+						result = resultVO;
+						return result;
+					}
+				}
+				int num6 = 0;
+				bool flag8 = personNameFlag;
+				if (flag8)
+				{
+					num6 = 0;
+				}
+				else
+				{
+					bool flag9 = string.IsNullOrEmpty(person.pNumber);
+					if (flag9)
+					{
+						num6 = DBHelper.ExecuteScalar("select id from Sys_Park_Person where pName='" + Form_ImportExcel.SqlText(person.pName) + "'");
+					}
+					else
+					{
+						num6 = DBHelper.ExecuteScalar(string.Concat(new string[]
+						{
+							"select id from Sys_Park_Person where pNumber='",
+							Form_ImportExcel.SqlText(person.pNumber),
+							"' and pName='",
+							Form_ImportExcel.SqlText(person.pName),
+							"'"
+						}));
+					}
+				}
+				bool flag10 = num6 <= 0;
+				if (flag10)
+				{
+					bool flag11 = this.pNumber > 0;
+					if (flag11)
+					{
+						this.pNumber++;
+						person.pNumber = this.pNumber.ToString();
+					}
+					else
+					{
+						this.pNumber = DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person") + 1;
+						person.pNumber = this.pNumber.ToString();
+					}
+					resultVO = PersonDao.Save(person);
+					person.id = (resultVO.data as Person).id;
+				}
+				else
+				{
+					this.pNumber = DBHelper.ExecuteScalar("select pNumber from Sys_Park_Person where id=" + num6) + 1;
+					person.id = (long)num6;
+					resultVO = PersonDao.Update(person);
+				}
+				bool flag12 = resultVO == null || resultVO.Code != 1;
+				if (flag12)
+				{
+					resultVO = new ResultVO();
+					resultVO.Code = 0;
+					resultVO.Message = "人员添加失败";
+					result = resultVO;
+				}
+				else
+				{
+					person.plate.personId = (resultVO.data as Person).id;
+					person.id = person.plate.personId;
+					person.plate.createName = Form_Main.user.userName;
+					int num7 = DBHelper.ExecuteScalar("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plate.plateNumber) + "'");
+					bool flag13 = num7 <= 0;
+					if (flag13)
+					{
+						bool flag14 = this.cNumber > 0;
+						if (flag14)
+						{
+							this.cNumber++;
+							person.plate.cNumber = this.cNumber.ToString();
+						}
+						else
+						{
+							this.cNumber = DBHelper.ExecuteScalar("select MAX(cNumber) from Sys_Park_Plate") + 1;
+							person.plate.cNumber = this.cNumber.ToString();
+						}
+						resultVO = PlateDao.Save(person.plate);
+					}
+					else
+					{
+						person.plate.id = (long)num7;
+						resultVO = PlateDao.Update(person.plate);
+					}
+					bool flag15 = resultVO.Code != 1;
+					if (flag15)
+					{
+						string plateMessage = resultVO.Message;
+						resultVO = new ResultVO();
+						resultVO.Code = 0;
+						resultVO.Message = "车牌添加失败-" + plateMessage;
+						result = resultVO;
+					}
+					else
+					{
+						Plate plate = resultVO.data as Plate;
+						person.plate.id = plate.id;
+						string text = "";
+						bool flag16 = person.groupName.Contains(",");
+						if (flag16)
+						{
+							string[] array = person.groupName.Split(new char[]
+							{
+								','
+							});
+							for (int i = 0; i < array.Length; i++)
+							{
+								bool flag17 = i == 0;
+								if (flag17)
+								{
+									text += DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(array[i]) + "' ");
+								}
+								else
+								{
+									text = text + "," + DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(array[i]) + "' ");
+								}
+							}
+						}
+						else
+						{
+							text = DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(person.groupName) + "' ").ToString();
+						}
+						resultVO = PersonDao.SaveAuthGroup(person.id, text);
+						bool flag18 = resultVO.Code != 1;
+						if (flag18)
+						{
+							string groupMessage = resultVO.Message;
+							resultVO = new ResultVO();
+							resultVO.Code = 0;
+							resultVO.Message = "权限组添加失败-" + groupMessage + "|groupName=" + person.groupName;
+							result = resultVO;
+						}
+						else
+						{
+							bool flag19 = ParkConfig.ParkFix_BalanceByPerson == 1;
+							if (flag19)
+							{
+								decimal num8 = DBHelper.ExecuteDecimal(string.Concat(new object[]
+								{
+									"select max(balance) as balance  from Sys_Park_Plate where  personId=",
+									person.id,
+									" HAVING count(1)>1"
+								}));
+								bool flag20 = num8 > 0m;
+								if (flag20)
+								{
+									DBHelper.ExecuteNonQuery(string.Concat(new object[]
+									{
+										"update Sys_Park_Plate set balance=",
+										num8,
+										" where personId=",
+										person.id
+									}));
+								}
+							}
+							PlateCharge plateCharge = new PlateCharge();
+							plateCharge.balance = person.plate.balance;
+							plateCharge.freeTime = person.plate.freeTime;
+							plateCharge.personId = person.id;
+							plateCharge.personName = person.pName;
+							plateCharge.personPhone = person.pPhone;
+							plateCharge.personAddress = person.pAddress;
+							plateCharge.plateNumber = person.plate.plateNumber;
+							plateCharge.pParkSpaceCount = person.pParkSpaceCount;
+							plateCharge.plateParkingSpaceName = person.plate.plateParkingSpaceName;
+							plateCharge.createName = Form_Main.user.userName;
+							plateCharge.beginTime = person.plate.beginTime;
+							plateCharge.endTime = person.plate.endTime;
+							plateCharge.chargeType = 1;
+							plateCharge.authType = person.plate.authType;
+							plateCharge.receiveMoney = ((person.plate.balance > 0m) ? person.plate.balance : 0m);
+							plateCharge.factMoney = ((person.plate.balance > 0m) ? person.plate.balance : 0m);
+							plateCharge.remark = "Excel导入新增";
+							plateCharge.orderNumber = "M" + DateTime.Now.ToString("yyyyMMddHHmmss");
+							DateTime t2;
+							DateTime.TryParse(person.plate.beginTime, out t2);
+							DateTime t3;
+							DateTime.TryParse(person.plate.endTime, out t3);
+							bool flag21 = t3 > t2;
+							if (flag21)
+							{
+								int[] array2 = DateUtil.toResult(t2, t3, DateUtil.diffResultFormat.月);
+								int num9 = array2[0];
+								plateCharge.payCount = num9;
+							}
+							else
+							{
+								plateCharge.payCount = 0;
+							}
+							plateCharge.payUnit = "月";
+							PlateChargeDao.Save(plateCharge);
+							PlateOperationRecord plateOperationRecord = new PlateOperationRecord();
+							plateOperationRecord.personName = person.pName;
+							plateOperationRecord.personPhone = person.pPhone;
+							plateOperationRecord.personAddress = person.pAddress;
+							plateOperationRecord.plateNumber = person.plate.plateNumber;
+							plateOperationRecord.OpName = Form_Main.user.userName;
+							plateOperationRecord.beginTime = person.plate.beginTime;
+							plateOperationRecord.endTime = person.plate.endTime;
+							plateOperationRecord.personId = person.id;
+							plateOperationRecord.plateId = person.plate.id;
+							plateOperationRecord.pSex = person.pSex;
+							plateOperationRecord.departId = person.departId;
+							plateOperationRecord.pParkSpaceCount = person.pParkSpaceCount;
+							plateOperationRecord.pNumber = person.pNumber;
+							plateOperationRecord.plateType = person.plate.plateType;
+							plateOperationRecord.plateParkingSpaceName = person.plate.plateParkingSpaceName;
+							plateOperationRecord.authType = person.plate.authType;
+							plateOperationRecord.pChargeId = person.plate.pChargeId;
+							plateOperationRecord.plateStandard = 0;
+							plateOperationRecord.balance = person.plate.balance;
+							plateOperationRecord.cNumber = person.plate.cNumber;
+							plateOperationRecord.pRemark = person.plate.pRemark;
+							plateOperationRecord.cardNumber = person.plate.cardNumber;
+							plateOperationRecord.groupName = person.groupName;
+							plateOperationRecord.OpType = 9;
+							plateOperationRecord.OpContent = "Excel导入新增";
+							PlateOperationRecordDao.Save(plateOperationRecord);
+							result = resultVO;
+						}
+					}
+				}
+			}
+			return result;
+		}
+
+		private ResultVO GetDataByRows(DataRow dataRow, string title)
+		{
+			ResultVO resultVO = new ResultVO();
+			resultVO.Code = 0;
+			resultVO.Message = "解析异常";
+			ResultVO result;
+			try
+			{
+				bool flag = dataRow.Table.Columns.Contains(title);
+				if (flag)
+				{
+					resultVO.Code = 1;
+					resultVO.Message = ((dataRow[title] != null) ? dataRow[title].ToString() : "");
+				}
+				else
+				{
+					resultVO.Message = "找不到列：" + title;
+				}
+			}
+			catch (Exception ex)
+			{
+				resultVO.Message = ex.Message;
+			}
+			result = resultVO;
+			return result;
+		}
+
+		private static string SqlText(string value)
+		{
+			return (value != null) ? value.Replace("'", "''") : value;
+		}
+
+		private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			this.progressBar.PerformStep();
+		}
+
+		private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			bool cancelled = e.Cancelled;
+			if (cancelled)
+			{
+				base.BeginInvoke(this.msgDelegate, new object[]
+				{
+					"导入Excel成功"
+				});
+			}
+			else
+			{
+				bool flag = e.Error != null;
+				if (flag)
+				{
+					MessageBox.Show(e.Error.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
+				else
+				{
+					base.BeginInvoke(this.msgDelegate, new object[]
+					{
+						"导入Excel失败"
+					});
+				}
+			}
+		}
+
+		private void btn_cancel_Click(object sender, EventArgs e)
+		{
+			this.DialogResult = DialogResult.Cancel;
+			this.Close();
+		}
+
+		private void btn_import_Click(object sender, EventArgs e)
+		{
+			bool flag = !string.IsNullOrEmpty(this.txt_fileName.Text);
+			if (flag)
+			{
+				Form_ImportExcel.importType = 0;
+				this.txt_remark.Text = "";
+				Form_ImportExcel.msgBuilder.Clear();
+				this.btn_import.Enabled = false;
+				string text = this.txt_fileName.Text;
+				bool flag2 = !this.bw.IsBusy;
+				if (flag2)
+				{
+					this.bw.RunWorkerAsync(text);
+				}
+			}
+			else
+			{
+				bool flag3 = !string.IsNullOrEmpty(this.txt_fileName2.Text);
+				if (flag3)
+				{
+					Form_ImportExcel.importType = 1;
+					this.txt_remark.Text = "";
+					Form_ImportExcel.msgBuilder.Clear();
+					this.btn_import.Enabled = false;
+					string text2 = this.txt_fileName2.Text;
+					bool flag4 = !this.bw.IsBusy;
+					if (flag4)
+					{
+						this.bw.RunWorkerAsync(text2);
+					}
+				}
+				else
+				{
+					bool flag5 = !string.IsNullOrEmpty(this.txt_fileName3.Text);
+					if (flag5)
+					{
+						Form_ImportExcel.importType = 2;
+						this.txt_remark.Text = "";
+						Form_ImportExcel.msgBuilder.Clear();
+						this.btn_import.Enabled = false;
+						string text3 = this.txt_fileName3.Text;
+						bool flag6 = !this.bw.IsBusy;
+						if (flag6)
+						{
+							this.bw.RunWorkerAsync(text3);
+						}
+					}
+					else
+					{
+						MessageBox.Show("请选择需要导入的Excel文件!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					}
+				}
+			}
+		}
+
+		private void btn_importFile_Click(object sender, EventArgs e)
+		{
+			OpenFileDialog openFileDialog = new OpenFileDialog();
+			openFileDialog.Filter = "Excel文件|*.xls|Excel文件|*.xlsx";
+			bool flag = openFileDialog.ShowDialog() == DialogResult.OK;
+			if (flag)
+			{
+				string fileName = openFileDialog.FileName;
+				this.txt_fileName.Text = fileName;
+				this.txt_remark.Text = "";
+				Form_ImportExcel.msgBuilder.Clear();
+			}
+		}
+
+		private void Form_ImportExcel_Load(object sender, EventArgs e)
+		{
+			this.txt_remark.Text = "";
+			Form_ImportExcel.msgBuilder.Clear();
+			this.msgDelegate += new Form_ImportExcel.ProgressMsg(this.setLogMsg);
+		}
+
+		private void simpleButton1_Click(object sender, EventArgs e)
+		{
+			bool flag = MessageBox.Show("这是导入车辆台账,必须先导入车辆,请确定是否导入台账?", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes);
+			if (flag)
+			{
+				OpenFileDialog openFileDialog = new OpenFileDialog();
+				openFileDialog.Filter = "Excel文件|*.xls|Excel文件|*.xlsx";
+				bool flag2 = openFileDialog.ShowDialog() == DialogResult.OK;
+				if (flag2)
+				{
+					string fileName = openFileDialog.FileName;
+					this.txt_fileName2.Text = fileName;
+					this.txt_remark.Text = "";
+					Form_ImportExcel.msgBuilder.Clear();
+				}
+			}
+		}
+
+		private void simpleButton1_Click_1(object sender, EventArgs e)
+		{
+			bool flag = MessageBox.Show("这是导入车库车位信息,必须先导入车辆,请确定是否导入车库车位信息?", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes);
+			if (flag)
+			{
+				OpenFileDialog openFileDialog = new OpenFileDialog();
+				openFileDialog.Filter = "Excel文件|*.xls|Excel文件|*.xlsx";
+				bool flag2 = openFileDialog.ShowDialog() == DialogResult.OK;
+				if (flag2)
+				{
+					string fileName = openFileDialog.FileName;
+					this.txt_fileName3.Text = fileName;
+					this.txt_remark.Text = "";
+					Form_ImportExcel.msgBuilder.Clear();
+				}
+			}
+		}
+	}
+}

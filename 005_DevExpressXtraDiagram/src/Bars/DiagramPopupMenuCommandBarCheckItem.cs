@@ -1,0 +1,12 @@
+namespace DevExpress.XtraDiagram.Bars {
+	public abstract class DiagramPopupMenuCommandBarCheckItem : DiagramCommandBarCheckItem {
+		/// <summary>
+		/// Returning false keeps these items off ribbon pages, leaving them for popup menus.
+		/// </summary>
+		protected override bool AddToRibbonPage {
+			get {
+				return false;
+			}
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using DevExpress.Diagram.Core;
+using DevExpress.XtraDiagram.Bars;
+using DevExpress.XtraDiagram.Localization;
+
+namespace DevExpress.XtraDiagram.Commands {
+	public class DiagramCutCommand : SimpleXtraDiagramCommand {
+		/// <summary>
+		/// Binds the shared core cut command to the Cut command id.
+		/// </summary>
+		public DiagramCutCommand(DiagramControl control) : base(control, DiagramCommandsBase.CutCommand, DiagramCommandId.Cut) {
+		}
+	}
+}

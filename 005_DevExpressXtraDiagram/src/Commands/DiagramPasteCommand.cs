@@ -1,0 +1,13 @@
+using DevExpress.Diagram.Core;
+using DevExpress.XtraDiagram.Bars;
+using DevExpress.XtraDiagram.Localization;
+
+namespace DevExpress.XtraDiagram.Commands {
+	public class DiagramPasteCommand : SimpleXtraDiagramCommand {
+		/// <summary>
+		/// Binds the shared core paste command to the Paste command id.
+		/// </summary>
+		public DiagramPasteCommand(DiagramControl control) : base(control, DiagramCommandsBase.PasteCommand, DiagramCommandId.Paste) {
+		}
+	}
+}

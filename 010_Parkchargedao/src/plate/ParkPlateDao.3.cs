@@ -1,0 +1,712 @@
+using Park_bill;
+using Park_bill.bill;
+using Park_bill.bill.daoBD;
+using Park_common.config;
+using Park_common.entity.chargeSys;
+using Park_common.entity.control;
+using Park_common.entity.inout;
+using Park_common.unit;
+using Park_common.util;
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace Park_charge_dao.plate
+{
+    public partial class ParkPlateDao
+    {
+        /// <summary>
+        /// Sums the seconds spent in the small section of one stay, from its records in ascending
+        /// time order. Any row whose time fails to parse counts as DateTime.MinValue. A failed or
+        /// empty query yields 0.
+        /// </summary>
+        private static long GetSmallParkHour(ParkPlateInfo park)
+        {
+            long result = 0L;
+            DataTable dataTable = null;
+            try
+            {
+                dataTable = DBHelper.ExecuteDataTable("select * from Sys_Park_InParkRecords_small  where InParkRecordId=" + park.inParkId + " order by InOutTime asc");
+            }
+            catch (Exception)
+            {
+            }
+            if (dataTable != null && dataTable.Rows.Count > 0)
+            {
+                string text = "";
+                DateTime dateTime = DateTime.MinValue;
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result2);
+                    string text2 = dataTable.Rows[i]["InOutControlName"].ToString();
+                    bool flag = true;
+                    // Two rows in a row on the same channel do not close a stretch. The later row
+                    // then replaces the open start, so only the last pass through that channel
+                    // counts.
+                    if (!string.IsNullOrEmpty(text) && text.Equals(text2))
+                    {
+                        flag = false;
+                    }
+                    if (flag && dateTime > DateTime.MinValue)
+                    {
+                        Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + text + "|后通道：" + text2 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result2.ToString("yyyy-MM-dd HH:mm:ss"));
+                        // A pass on a different channel closes the open stretch. For example,
+                        // channel A at 10:00 and channel B at 10:30 add 1800 s. Both trackers are
+                        // reset, so the next row opens a new stretch rather than chaining on from
+                        // B.
+                        result += (long)(result2 - dateTime).TotalSeconds;
+                        text = "";
+                        dateTime = DateTime.MinValue;
+                    }
+                    else
+                    {
+                        dateTime = result2;
+                        text = text2;
+                    }
+                }
+                // A trailing open stretch is counted up to now only when no closed stretch was
+                // found at all. If even one pair closed, a later unmatched entry adds nothing.
+                if (result == 0L && dateTime > DateTime.MinValue)
+                {
+                    result += (long)(DateTime.Now - dateTime).TotalSeconds;
+                    Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + text + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过地库入口通道，直接到了出口");
+                }
+            }
+            return result;
+        }
+        /// <summary>
+        /// Returns the seconds spent passing channels of records with plateState 7 and eventID 0
+        /// since the entry time, less any stretches the vehicle's group is allowed. The result is
+        /// never negative.
+        /// </summary>
+        private static long GetNoAuthParkHour(ParkPlateInfo park)
+        {
+            long num = 0L;
+            long num2 = 0L;
+            DataTable dataTable = null;
+            try
+            {
+                dataTable = DBHelper.ExecuteDataTable("select * from Sys_Park_InOutRecords  where plateState=7 and eventID=0 and passTime>='" + park.InParkTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and plateNumber='" + (park.plateNumber ?? "").Replace("'", "''") + "' order by passTime asc");
+            }
+            catch (Exception)
+            {
+            }
+            if (dataTable != null && dataTable.Rows.Count > 0)
+            {
+                int num3 = 0;
+                // The group level is 0 when Dingzhi05_JaltaRoOpen is off or no group name is
+                // found. It is 2 when the name holds either floor keyword and 1 for any other
+                // name. Level 0 never subtracts anything.
+                if (ParkConfig.Dingzhi05_JaltaRoOpen == 1)
+                {
+                    string text = DBHelper.ExecuteValue("select aName from V_Park_AuthGroupName where personId=" + park.personInfo.id);
+                    if (!string.IsNullOrEmpty(text))
+                    {
+                        if (text.Contains("负一层") || text.Contains("负二层"))
+                        {
+                            num3 = 2;
+                        }
+                        else
+                        {
+                            num3 = 1;
+                        }
+                    }
+                }
+                string text2 = "";
+                DateTime dateTime = DateTime.MinValue;
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    DateTime.TryParse(dataTable.Rows[i]["passTime"].ToString(), out DateTime result);
+                    string text3 = dataTable.Rows[i]["passControlName"].ToString();
+                    bool flag = true;
+                    // Unlike GetSmallParkHour, every row becomes the start of the next pair. For
+                    // example, different channels at 10:00, 10:20 and 10:50 count 1200 + 1800 =
+                    // 3000 s.
+                    if (!string.IsNullOrEmpty(text2) && text2.Equals(text3))
+                    {
+                        flag = false;
+                    }
+                    if (flag && dateTime > DateTime.MinValue)
+                    {
+                        if (ParkConfig.Dingzhi05_JaltaRoOpen == 1)
+                        {
+                            // Level 2 allows the stretch from one of the listed entrances to one
+                            // of the listed exits. Level 1 allows the reverse direction, from an
+                            // exit to an entrance.
+                            if (num3 == 2)
+                            {
+                                if (("1#楼地下室入口".Equals(text2) || "北门地下室右入口1".Equals(text2) || "北门地下室右入口2".Equals(text2)) && ("1#楼地下室出口".Equals(text3) || "北门中地下室出口1".Equals(text3) || "北门中地下室出口2".Equals(text3)))
+                                {
+                                    Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + text2 + "|后通道：" + text3 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
+                                    num2 += (long)(result - dateTime).TotalSeconds;
+                                }
+                            }
+                            else if (num3 == 1 && ("1#楼地下室入口".Equals(text3) || "北门地下室右入口1".Equals(text3) || "北门地下室右入口2".Equals(text3)) && ("1#楼地下室出口".Equals(text2) || "北门中地下室出口1".Equals(text2) || "北门中地下室出口2".Equals(text2)))
+                            {
+                                Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + text2 + "|后通道：" + text3 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
+                                num2 += (long)(result - dateTime).TotalSeconds;
+                            }
+                        }
+                        Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + text2 + "|后通道：" + text3 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
+                        // The whole gap is always added here, even when it was just recorded as
+                        // allowed. The allowed total is taken off once at the end.
+                        num += (long)(result - dateTime).TotalSeconds;
+                    }
+                    dateTime = result;
+                    text2 = text3;
+                }
+                // As in GetSmallParkHour, time open up to now is only added when nothing else was
+                // counted.
+                if (num == 0L && dateTime > DateTime.MinValue)
+                {
+                    num += (long)(DateTime.Now - dateTime).TotalSeconds;
+                    Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + text2 + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过无权限通道，直接到了出口");
+                }
+            }
+            // Subtracting the allowed seconds can go below zero when allowed stretches are longer
+            // than the counted ones. The clamp keeps the result at 0 or above.
+            num -= num2;
+            if (num < 0L)
+            {
+                num = 0L;
+            }
+            return num;
+        }
+        /// <summary>
+        /// Counts distinct calendar days on which a gap of at least 120 minutes was seen. When
+        /// isCurr is true, only a day equal to today's date can be counted. The result is therefore
+        /// 0 or 1 when isCurr holds.
+        /// </summary>
+        private static int GetSmallParkHourByDingZhi(long inParkId, DateTime beginTime, DateTime payBeginTime, bool isCurr)
+        {
+            int num = 120;
+            DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00", out DateTime dateTime);
+            DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime dateTime2);
+            int result = 0;
+            DataTable dataTable = null;
+            List<string> list = new List<string>();
+            try
+            {
+                dataTable = DBHelper.ExecuteDataTable("select * from Sys_Park_InParkRecords_small  where InParkRecordId=" + inParkId + " order by InOutTime asc");
+            }
+            catch (Exception)
+            {
+            }
+            if (dataTable != null && dataTable.Rows.Count > 0)
+            {
+                // The reference time starts at beginTime. Only rows whose cIOType is not 1 move it
+                // forward.
+                DateTime dateTime3 = beginTime;
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result2);
+                    _ = dataTable.Rows[i]["InOutControlName"].ToString();
+                    int.TryParse(dataTable.Rows[i]["cParkAreaId"].ToString(), out int _);
+                    int.TryParse(dataTable.Rows[i]["cIOType"].ToString(), out int result3);
+                    string item2 = result2.ToString("yyyy-MM-dd");
+                    if (result3 == 1)
+                    {
+                        // This branch runs only while the reference time is still beginTime. The
+                        // gap is measured forward from beginTime to a type-1 row.
+                        if (dateTime3 == beginTime && result2 >= dateTime3)
+                        {
+                            int num2 = (int)(result2 - dateTime3).TotalMinutes;
+                            if (num2 >= num)
+                            {
+                                if (isCurr)
+                                {
+                                    if (result2 >= dateTime && result2 <= dateTime2 && !list.Contains(item2))
+                                    {
+                                        list.Add(item2);
+                                    }
+                                }
+                                else if (!list.Contains(item2))
+                                {
+                                    list.Add(item2);
+                                }
+                            }
+                        }
+                        else if (dateTime3 >= result2)
+                        {
+                            int num3 = (int)(dateTime3 - result2).TotalMinutes;
+                            if (num3 >= num)
+                            {
+                                if (isCurr)
+                                {
+                                    if (result2 >= dateTime && result2 <= dateTime2 && !list.Contains(item2))
+                                    {
+                                        list.Add(item2);
+                                    }
+                                }
+                                else if (!list.Contains(item2))
+                                {
+                                    list.Add(item2);
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        dateTime3 = result2;
+                        // A last row whose type is not 1 is measured against now. For example, a
+                        // row at 08:00 with the time now at 10:30 gives 150 minutes, which counts.
+                        if (i == dataTable.Rows.Count - 1)
+                        {
+                            int num4 = (int)(DateTime.Now - result2).TotalMinutes;
+                            if (num4 >= num)
+                            {
+                                if (isCurr)
+                                {
+                                    if (result2 >= dateTime && result2 <= dateTime2 && !list.Contains(item2))
+                                    {
+                                        list.Add(item2);
+                                    }
+                                }
+                                else if (!list.Contains(item2))
+                                {
+                                    list.Add(item2);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            else
+            {
+                // With no small-section rows, the day count depends only on payBeginTime. If at
+                // least 120 minutes have passed, every date from payBeginTime's day through today
+                // counts. For example, 22:00 yesterday to 01:00 today gives 180 minutes and 2
+                // days. isCurr is not applied here.
+                int num5 = (int)(DateTime.Now - payBeginTime).TotalMinutes;
+                if (num5 >= num)
+                {
+                    DateTime.TryParse(payBeginTime.ToString("yyyy-MM-dd") + " 00:00:00", out DateTime result4);
+                    DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime result5);
+                    for (DateTime dateTime4 = result4; dateTime4 < result5; dateTime4 = dateTime4.AddDays(1.0))
+                    {
+                        string item3 = dateTime4.ToString("yyyy-MM-dd");
+                        if (!list.Contains(item3))
+                        {
+                            list.Add(item3);
+                        }
+                    }
+                }
+            }
+            result = list.Count;
+            return result;
+        }
+        /// <summary>
+        /// Splits the stay into per-area segments for charging, with the entry channel's area
+        /// appended last as the main area. If AreasList is null, the method returns with an empty
+        /// list. If there are no small-section rows, the list is set to null.
+        /// </summary>
+        private static ParkPlateInfo ChargeMoneyBy(ParkPlateInfo park)
+        {
+            park.areasPassesList = new List<AreasPassMoneyInfo>();
+            AreasPassMoneyInfo areasPassMoneyInfo = new AreasPassMoneyInfo();
+            areasPassMoneyInfo.AreaId = DBHelper.ExecuteScalar("select cParkAreaId from Sys_Park_Control where cName='" + (park.InParkControlName ?? "").Replace("'", "''") + "'");
+            if (AreasList == null)
+            {
+                return park;
+            }
+            areasPassMoneyInfo.ChargeStandardId = (AreasList.ContainsKey(areasPassMoneyInfo.AreaId) ? AreasList[areasPassMoneyInfo.AreaId].ChargeStandardId : 0);
+            AreasPass areasPass = new AreasPass();
+            areasPass.inTime = park.InParkTime;
+            areasPass.outTime = park.OutParkTime;
+            areasPass.inControlName = park.InParkControlName;
+            areasPass.outControlName = park.OutParkControlName;
+            areasPassMoneyInfo.areasPass = areasPass;
+            DataTable dataTable = null;
+            try
+            {
+                dataTable = DBHelper.ExecuteDataTable("select * from Sys_Park_InParkRecords_small  where InParkRecordId=" + park.inParkId + " order by InOutTime asc");
+            }
+            catch (Exception)
+            {
+            }
+            if (dataTable != null && dataTable.Rows.Count > 0)
+            {
+                DateTime dateTime = DateTime.MinValue;
+                DateTime dateTime2 = DateTime.MinValue;
+                AreasPass areasPass2 = null;
+                int num = 0;
+                DateTime dateTime3 = DateTime.MinValue;
+                DateTime dateTime4 = DateTime.MinValue;
+                for (int i = 0; i < dataTable.Rows.Count; i++)
+                {
+                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result);
+                    string text = dataTable.Rows[i]["InOutControlName"].ToString();
+                    int.TryParse(dataTable.Rows[i]["cParkAreaId"].ToString(), out int result2);
+                    // Rows tagged with the main area get their area re-read from V_Park_Control by
+                    // channel name, so a segment can be billed under a different area.
+                    if (result2 == areasPassMoneyInfo.AreaId)
+                    {
+                        result2 = DBHelper.ExecuteScalar("select cParkAreaId from V_Park_Control where cName='" + text.Replace("'", "''") + "'");
+                    }
+                    int.TryParse(dataTable.Rows[i]["cIOType"].ToString(), out int result3);
+                    if (result3 == 1)
+                    {
+                        dateTime3 = result;
+                        // The gap between a type-other row and the next type-1 row goes to the
+                        // main area. It counts only when ParkTemp_ChargeByAreas_overTime is
+                        // positive and the gap is at least that many seconds.
+                        if (dateTime4 > DateTime.MinValue && dateTime3 > dateTime4)
+                        {
+                            int num2 = (int)(dateTime3 - dateTime4).TotalSeconds;
+                            if (num2 >= ParkConfig.ParkTemp_ChargeByAreas_overTime && ParkConfig.ParkTemp_ChargeByAreas_overTime > 0)
+                            {
+                                num += num2;
+                            }
+                            dateTime4 = DateTime.MinValue;
+                            dateTime3 = DateTime.MinValue;
+                        }
+                        // A type-1 row opens a segment only when none is open. Repeated type-1
+                        // rows keep the first opening time.
+                        if (areasPass2 == null)
+                        {
+                            if (dateTime == DateTime.MinValue)
+                            {
+                                DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out dateTime);
+                            }
+                            areasPass2 = new AreasPass();
+                            areasPass2.inControlName = dataTable.Rows[i]["InOutControlName"].ToString();
+                            areasPass2.inTime = result;
+                            areasPass2.in_cParkAreaId = result2;
+                        }
+                        if (i == dataTable.Rows.Count - 1)
+                        {
+                            DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result4);
+                            dateTime2 = result4;
+                        }
+                    }
+                    else
+                    {
+                        dateTime4 = result;
+                        DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result5);
+                        dateTime2 = result5;
+                        // A closing row with no open segment is skipped, but it still updates the
+                        // last-row time used for the tail.
+                        if (areasPass2 == null)
+                        {
+                            continue;
+                        }
+                        areasPass2.outControlName = dataTable.Rows[i]["InOutControlName"].ToString();
+                        areasPass2.outTime = result;
+                        areasPass2.out_cParkAreaId = result2;
+                        AreasPassMoneyInfo areasPassMoneyInfo2 = new AreasPassMoneyInfo();
+                        areasPassMoneyInfo2.AreaId = result2;
+                        areasPassMoneyInfo2.ChargeStandardId = (AreasList.ContainsKey(areasPassMoneyInfo2.AreaId) ? AreasList[areasPassMoneyInfo2.AreaId].ChargeStandardId : 0);
+                        // Despite its name, parkHours holds seconds here.
+                        areasPassMoneyInfo2.parkHours = (int)(areasPass2.outTime - areasPass2.inTime).TotalSeconds;
+                        areasPassMoneyInfo2.areasPass = areasPass2;
+                        park.areasPassesList.Add(areasPassMoneyInfo2);
+                        areasPass2 = null;
+                    }
+                }
+                // The main area gets the time before the first opening plus the time from the last
+                // row to exit. For example, in at 08:00, first opening at 09:00, last row at 11:00
+                // and out at 12:00 give 3600 + 3600 = 7200 s, plus any gaps. If the first opening
+                // is not after the entry, the whole stay is used instead.
+                if (dateTime > park.InParkTime && dateTime2 > park.InParkTime)
+                {
+                    if (dateTime > park.InParkTime)
+                    {
+                        num += (int)(dateTime - park.InParkTime).TotalSeconds;
+                    }
+                    if (dateTime2 > park.InParkTime && dateTime2 < park.OutParkTime)
+                    {
+                        num += (int)(park.OutParkTime - dateTime2).TotalSeconds;
+                    }
+                }
+                else
+                {
+                    num = (int)(park.OutParkTime - park.InParkTime).TotalSeconds;
+                }
+                areasPassMoneyInfo.parkHours = num;
+                // The main segment's outTime is made up as inTime plus the counted seconds, not a
+                // real pass time.
+                areasPassMoneyInfo.areasPass.outTime = areasPassMoneyInfo.areasPass.inTime.AddSeconds(num);
+                park.areasPassesList.Add(areasPassMoneyInfo);
+            }
+            else
+            {
+                park.areasPassesList = null;
+            }
+            return park;
+        }
+        /// <summary>
+        /// Fills park from its entry record, its payments and its discounts. If the entry row is
+        /// missing, park is returned unchanged. Any field that fails to parse keeps the type's
+        /// default.
+        /// </summary>
+        public static ParkPlateInfo GetInParkRecords(ParkPlateInfo park)
+        {
+            DataTable dataTable = null;
+            try
+            {
+                dataTable = DBHelper.ExecuteDataTable("select * from Sys_Park_InParkRecords where id =" + park.inParkId);
+            }
+            catch (Exception)
+            {
+            }
+            if (dataTable != null && dataTable.Rows.Count > 0)
+            {
+                int.TryParse(dataTable.Rows[0]["plateState"].ToString(), out int result);
+                park.plateState_In = (EnumUtil.TPARK_PLATE_STATE)result;
+                try
+                {
+                    DateTime.TryParse(dataTable.Rows[0]["stopTime"].ToString(), out DateTime result2);
+                    park.stopTime = result2;
+                }
+                catch (Exception)
+                {
+                }
+                DateTime.TryParse(dataTable.Rows[0]["InParkTime"].ToString(), out DateTime result3);
+                park.InParkTime = result3;
+                park.parkInOutOrder = dataTable.Rows[0]["parkInOutOrder"].ToString();
+                park.plateColor = dataTable.Rows[0]["plateColor"].ToString();
+                park.cardNumber = dataTable.Rows[0]["cardNumber"].ToString();
+                park.sysRecordId = dataTable.Rows[0]["sysRecordId"].ToString();
+                park.carColor = dataTable.Rows[0]["carColor"].ToString();
+                park.chassisNumber = dataTable.Rows[0]["chassisNumber"].ToString();
+                park.personPhone = dataTable.Rows[0]["personPhone"].ToString();
+                park.personName = dataTable.Rows[0]["personName"].ToString();
+                int.TryParse(dataTable.Rows[0]["cardType"].ToString(), out int result4);
+                park.cardType = result4;
+                int.TryParse(dataTable.Rows[0]["autopay"].ToString(), out int result5);
+                park.autopay = result5;
+                long.TryParse(dataTable.Rows[0]["auto_limitTime"].ToString(), out long result6);
+                park.auto_limitTime = result6;
+                long.TryParse(dataTable.Rows[0]["CarDetailId"].ToString(), out long result7);
+                park.CarDetailId = result7;
+                int.TryParse(dataTable.Rows[0]["pay_model"].ToString(), out int result8);
+                park.pay_model = result8;
+                decimal.TryParse(dataTable.Rows[0]["autopaylimit"].ToString(), out decimal result9);
+                park.autopaylimit = result9;
+                park.noLicenceUserId = dataTable.Rows[0]["noLicenceUserId"].ToString();
+                park.InParkControlName = dataTable.Rows[0]["InParkControlName"].ToString();
+                long.TryParse(dataTable.Rows[0]["InParkControlNumber"].ToString(), out long result10);
+                park.InParkControlNumber = result10;
+                park.InParkUserName = dataTable.Rows[0]["InParkUserName"].ToString();
+                park.InParkControlImageName = dataTable.Rows[0]["InParkControlImageName"].ToString();
+                park.InParkControlImageNameCopy = park.InParkControlImageName.Replace("Plate", "PlateCopy");
+                park.monitoringInPic = dataTable.Rows[0]["monitoringInPic"].ToString();
+                int.TryParse(dataTable.Rows[0]["ChargeStandardId"].ToString(), out int result11);
+                park.ChargeStandardId = result11;
+                park.InParkRemark = dataTable.Rows[0]["InParkRemark"].ToString();
+                park.freeRemark = dataTable.Rows[0]["freeRemark"].ToString();
+                int.TryParse(dataTable.Rows[0]["locking"].ToString(), out int result12);
+                park.locking = result12;
+                park.lockingKey = dataTable.Rows[0]["lockingKey"].ToString();
+                decimal.TryParse(dataTable.Rows[0]["creditsMoney"].ToString(), out decimal result13);
+                park.creditsMoney = result13;
+                park.credits_origin_desc = dataTable.Rows[0]["credits_origin_desc"].ToString();
+                DateTime.TryParse(dataTable.Rows[0]["chargeTime"].ToString(), out DateTime result14);
+                park.chargeTime = result14;
+                DateTime.TryParse(dataTable.Rows[0]["SpaceTo1Time"].ToString(), out DateTime result15);
+                park.SpaceTo1Time = result15;
+                int.TryParse(dataTable.Rows[0]["SpaceTo1State"].ToString(), out int result16);
+                park.SpaceTo1State = result16;
+                decimal.TryParse(dataTable.Rows[0]["freeMoney"].ToString(), out decimal result17);
+                park.freeMoney = result17;
+                DateTime.TryParse(dataTable.Rows[0]["InParkTime2"].ToString(), out DateTime result18);
+                park.InParkTime2 = result18;
+                park.InParkControlName2 = dataTable.Rows[0]["InParkControlName2"].ToString();
+                long.TryParse(dataTable.Rows[0]["InParkControlNumber2"].ToString(), out long result19);
+                park.InParkControlNumber2 = result19;
+                park.InParkUserName2 = dataTable.Rows[0]["InParkUserName2"].ToString();
+                park.InParkControlImageName2 = dataTable.Rows[0]["InParkControlImageName2"].ToString();
+                int.TryParse(dataTable.Rows[0]["ChargeStandardId2"].ToString(), out int result20);
+                park.ChargeStandardId2 = result20;
+                DateTime.TryParse(dataTable.Rows[0]["OutParkTime2"].ToString(), out DateTime result21);
+                park.OutParkTime2 = result21;
+                park.OutParkControlName2 = dataTable.Rows[0]["OutParkControlName2"].ToString();
+                long.TryParse(dataTable.Rows[0]["OutParkControlNumber2"].ToString(), out long result22);
+                park.OutParkControlNumber2 = result22;
+                park.OutParkUserName2 = dataTable.Rows[0]["OutParkUserName2"].ToString();
+                park.OutParkControlImageName2 = dataTable.Rows[0]["OutParkControlImageName2"].ToString();
+                DataTable dataTable2 = null;
+                try
+                {
+                    dataTable2 = DBHelper.ExecuteDataTable("select * from V_Park_InParkRecords_payDetail where InParkID=" + park.inParkId + " order by ChargeTime desc");
+                }
+                catch (Exception)
+                {
+                }
+                if (dataTable2 != null && dataTable2.Rows.Count > 0)
+                {
+                    park.payDetailList = new List<PayDetail>();
+                    for (int i = 0; i < dataTable2.Rows.Count; i++)
+                    {
+                        PayDetail payDetail = new PayDetail();
+                        int.TryParse(dataTable2.Rows[i]["id"].ToString(), out int result23);
+                        payDetail.id = result23;
+                        payDetail.InParkID = park.inParkId;
+                        payDetail.plateNumber = dataTable2.Rows[i]["plateNumber"].ToString();
+                        payDetail.InParkTime = dataTable2.Rows[i]["InParkTime"].ToString();
+                        int.TryParse(dataTable2.Rows[i]["prepayType"].ToString(), out int result24);
+                        payDetail.prepayType = result24;
+                        decimal.TryParse(dataTable2.Rows[i]["prePayMoney"].ToString(), out decimal result25);
+                        payDetail.prePayMoney = result25;
+                        payDetail.prepayTypeStr = dataTable2.Rows[i]["prepayTypeStr"].ToString();
+                        payDetail.ChargeName = dataTable2.Rows[i]["ChargeName"].ToString();
+                        payDetail.ChargeTime = dataTable2.Rows[i]["ChargeTime"].ToString();
+                        // Payments are sorted newest first, so row 0 is the latest. chargeTime
+                        // only moves later, up to that payment's time.
+                        if (i == 0)
+                        {
+                            DateTime.TryParse(payDetail.ChargeTime, out DateTime result26);
+                            if (park.chargeTime <= DateTime.MinValue || park.chargeTime < result26)
+                            {
+                                park.chargeTime = result26;
+                            }
+                        }
+                        payDetail.yunOrderNumber = dataTable2.Rows[i]["yunOrderNumber"].ToString();
+                        payDetail.orderNumber = dataTable2.Rows[i]["orderNumber"].ToString();
+                        park.payDetailList.Add(payDetail);
+                    }
+                }
+                else
+                {
+                    park.payDetailList = null;
+                }
+                dataTable2 = null;
+                try
+                {
+                    dataTable2 = DBHelper.ExecuteDataTable("select * from V_Park_InParkRecords_freeDetail where InParkID=" + park.inParkId + " order by ChargeTime desc");
+                }
+                catch (Exception)
+                {
+                }
+                if (dataTable2 != null && dataTable2.Rows.Count > 0)
+                {
+                    park.freeInfoList = new List<FreeInfo>();
+                    decimal num = 0m;
+                    int num2 = 0;
+                    int num3 = 0;
+                    for (int i = 0; i < dataTable2.Rows.Count; i++)
+                    {
+                        FreeInfo freeInfo = new FreeInfo();
+                        int.TryParse(dataTable2.Rows[i]["id"].ToString(), out int result27);
+                        freeInfo.id = result27;
+                        freeInfo.InParkID = park.inParkId;
+                        freeInfo.plateNumber = dataTable2.Rows[i]["plateNumber"].ToString();
+                        freeInfo.InParkTime = dataTable2.Rows[i]["InParkTime"].ToString();
+                        int.TryParse(dataTable2.Rows[i]["freeType"].ToString(), out int result28);
+                        freeInfo.freeType = result28;
+                        decimal.TryParse(dataTable2.Rows[i]["freeAMoney"].ToString(), out decimal result29);
+                        freeInfo.freeAMoney = result29;
+                        decimal.TryParse(dataTable2.Rows[i]["freeMoney"].ToString(), out decimal result30);
+                        freeInfo.freeMoney = result30;
+                        int.TryParse(dataTable2.Rows[i]["freeDiscount"].ToString(), out int result31);
+                        freeInfo.freeDiscount = result31;
+                        int.TryParse(dataTable2.Rows[i]["freeTime"].ToString(), out int result32);
+                        freeInfo.freeTime = result32;
+                        freeInfo.freeTypeStr = dataTable2.Rows[i]["freeTypeStr"].ToString();
+                        freeInfo.ChargeName = dataTable2.Rows[i]["ChargeName"].ToString();
+                        freeInfo.ChargeTime = dataTable2.Rows[i]["ChargeTime"].ToString();
+                        DateTime.TryParse(freeInfo.ChargeTime, out DateTime result33);
+                        // Discounts are also sorted newest first, so chargeTime2 is the time of
+                        // the latest discount.
+                        if (i == 0)
+                        {
+                            park.chargeTime2 = result33;
+                        }
+                        freeInfo.orderNumber = dataTable2.Rows[i]["orderNumber"].ToString();
+                        freeInfo.freeTitle = dataTable2.Rows[i]["freeTitle"].ToString();
+                        freeInfo.freeNum = dataTable2.Rows[i]["freeNum"].ToString();
+                        freeInfo.freeRemark = dataTable2.Rows[i]["freeRemark"].ToString();
+                        int.TryParse(dataTable2.Rows[i]["limitTime"].ToString(), out int result34);
+                        freeInfo.limitTime = result34;
+                        int.TryParse(dataTable2.Rows[i]["orderState"].ToString(), out int result35);
+                        freeInfo.orderState = result35;
+                        // A discount adds to the totals only when notAddDiscounts is 0 and it is
+                        // still valid. A limitTime of 0 or less, or 999999, means no expiry.
+                        // Otherwise the discount lapses limitTime minutes after ChargeTime; for
+                        // example, 10:00 with 30 minutes is valid until 10:30.
+                        if (ParkConfig.notAddDiscounts == 0 && (freeInfo.limitTime <= 0 || freeInfo.limitTime == 999999 || !(DateTime.Now > result33.AddMinutes(freeInfo.limitTime))))
+                        {
+                            switch (freeInfo.freeType)
+                            {
+                                case 1:
+                                    num2 += freeInfo.freeTime;
+                                    break;
+                                case 2:
+                                    num += freeInfo.freeMoney;
+                                    break;
+                                case 3:
+                                    num3 += freeInfo.freeDiscount;
+                                    // Once the discount percentages sum to 100 or more, the total
+                                    // drops back to 0 rather than being capped.
+                                    if (num3 >= 100)
+                                    {
+                                        num3 = 0;
+                                    }
+                                    break;
+                            }
+                        }
+                        park.freeInfoList.Add(freeInfo);
+                    }
+                    if (ParkConfig.notAddDiscounts == 0 && park.freeInfoList != null && park.freeInfoList.Count > 0)
+                    {
+                        // The second pass puts each type's total on the first valid entry of that
+                        // type. Later valid entries of types 1 and 2 get limitTime -1. Validity is
+                        // checked against the clock again, so an entry can lapse between the two
+                        // passes.
+                        for (int i = 0; i < park.freeInfoList.Count; i++)
+                        {
+                            DateTime.TryParse(park.freeInfoList[i].ChargeTime, out DateTime result36);
+                            if (park.freeInfoList[i].limitTime <= 0 || park.freeInfoList[i].limitTime == 999999 || !(DateTime.Now > result36.AddMinutes(park.freeInfoList[i].limitTime)))
+                            {
+                                switch (park.freeInfoList[i].freeType)
+                                {
+                                    case 1:
+                                        if (num2 > 0)
+                                        {
+                                            park.freeInfoList[i].freeTime = num2;
+                                            num2 = 0;
+                                        }
+                                        else
+                                        {
+                                            park.freeInfoList[i].limitTime = -1;
+                                        }
+                                        break;
+                                    case 2:
+                                        if (num > 0m)
+                                        {
+                                            park.freeInfoList[i].freeMoney = num;
+                                            num = 0m;
+                                        }
+                                        else
+                                        {
+                                            park.freeInfoList[i].limitTime = -1;
+                                        }
+                                        break;
+                                    case 3:
+                                        // The total is set to 0 after the first type-3 entry.
+                                        // Later type-3 entries therefore get a discount of 0
+                                        // instead of being marked -1.
+                                        if (num3 >= 0)
+                                        {
+                                            park.freeInfoList[i].freeDiscount = num3;
+                                            num3 = 0;
+                                        }
+                                        else
+                                        {
+                                            park.freeInfoList[i].limitTime = -1;
+                                        }
+                                        break;
+                                }
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    park.freeInfoList = null;
+                }
+            }
+            return park;
+        }
+    }
+}

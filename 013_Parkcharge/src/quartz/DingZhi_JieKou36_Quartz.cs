@@ -1,0 +1,60 @@
+using Newtonsoft.Json;
+using Park_common.Tools;
+using Quartz;
+using System;
+using System.IO;
+using System.ServiceProcess;
+using Park_common.config;
+using Park_charge.定制项目.接口1_高新区接口;
+using Newtonsoft.Json.Linq;
+using System.Speech.Synthesis;
+using Park_common;
+using Park_charge.company.专用;
+using EncryDogUtil;
+using System.Security.Policy;
+using Park_common.tyd;
+using Aliyun.OSS;
+using Page;
+using System.Net.NetworkInformation;
+using ParkV8;
+using Park_LargeBtn;
+using Park_manage;
+using Park_manage.util;
+using Park_manage.YZCamera.direction;
+using Park_manage.YZCamera;
+using Park_charge.otherPay.定制项目._2022.接口36_青岛平台对接;
+
+namespace Park_charge.Quartz
+{
+    /// <summary>
+    /// Quartz job that uploads parking state every minute and sends the heartbeat every ten
+    /// minutes.
+    /// </summary>
+    class DingZhi_JieKou36_Quartz : IJob
+    {
+        public void Execute(IJobExecutionContext context)
+        {
+            DingZhi_JieKou36_Upload.UploadParkingState();
+            // The trigger fires once a minute at second 0, so this matches exactly once in each
+            // tenth minute.
+            if (DateTime.Now.Minute % 10 == 0)
+            {
+                DingZhi_JieKou36_Upload.UploadHeartbeat();
+            }
+        }
+
+        /// <summary>
+        /// Registers the job to fire once a minute. Moving to a faster cron would make the
+        /// ten-minute heartbeat fire more than once per matching minute.
+        /// </summary>
+        public static void Start()
+        {
+            IJobDetail job = JobBuilder.Create<DingZhi_JieKou36_Quartz>().WithIdentity("job_JieKou36_TimeQuartz", "group_JieKou36_TimeQuartz").Build();
+            ITrigger trigger = TriggerBuilder.Create()
+                .WithIdentity("trigger_JieKou36_TimeQuartz", "group_JieKou36_TimeQuartz")
+                .WithCronSchedule("0 0/1 * * * ?")
+                .Build();
+            QuartzBase.add(job, trigger, Convert.ToString(QuartzBase.IJobDetailName.DingZhi_JieKou36_TimeQuartz));
+        }
+    }
+}

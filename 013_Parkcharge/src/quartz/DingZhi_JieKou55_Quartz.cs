@@ -1,0 +1,58 @@
+using Newtonsoft.Json;
+using Park_common.Tools;
+using Quartz;
+using System;
+using System.IO;
+using System.ServiceProcess;
+using Park_common.config;
+using Park_charge.定制项目.接口1_高新区接口;
+using Newtonsoft.Json.Linq;
+using System.Speech.Synthesis;
+using Park_common;
+using Park_charge.company.专用;
+using EncryDogUtil;
+using System.Security.Policy;
+using Park_common.tyd;
+using Aliyun.OSS;
+using Page;
+using System.Net.NetworkInformation;
+using ParkV8;
+using Park_LargeBtn;
+using Park_manage;
+using Park_manage.util;
+using Park_manage.YZCamera.direction;
+using Park_manage.YZCamera;
+using Park_manage.定制项目._2024;
+using System.Data.SqlClient;
+using Park_charge.otherPay.定制项目.接口40_宣达智能平台;
+using Park_manage.定制项目._2023.接口53_南通通行宝平台.接口56_连云港佳翔;
+using Park_charge.otherPay.定制项目._2023.接口55_无锡市智慧停车;
+
+namespace Park_charge.Quartz
+{
+    /// <summary>
+    /// Quartz job that queries orders on each firing.
+    /// </summary>
+    class DingZhi_JieKou55_Quartz : IJob
+    {
+        public void Execute(IJobExecutionContext context)
+        {
+            DingZhi_JieKou55_Upload.queryOrders();
+
+        } 
+
+        /// <summary>
+        /// Registers the job to fire once a minute, at second 0. This is the only schedule for the
+        /// order query here, so orders are picked up at most about a minute after they appear.
+        /// </summary>
+        public static void Start()
+        {
+            IJobDetail job = JobBuilder.Create<DingZhi_JieKou55_Quartz>().WithIdentity("job_JieKou55_TimeQuartz", "group_JieKou55_TimeQuartz").Build();
+            ITrigger trigger = TriggerBuilder.Create()
+            .WithIdentity("trigger_JieKou55_TimeQuartz", "group_JieKou55_TimeQuartz")
+            .WithCronSchedule("0 0/1 * * * ?")
+            .Build();
+            QuartzBase.add(job, trigger, Convert.ToString(QuartzBase.IJobDetailName.DingZhi_JieKou55_TimeQuartz));
+        }
+    }
+}
