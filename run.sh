@@ -1,0 +1,16 @@
+#!/bin/bash
+# Starts one program: ./run.sh charge|manage|middleware|dbconfig
+# Builds when needed, puts Config.ini and the SQLite database beside the executables, runs it under Mono.
+cd "$(dirname "$0")"
+case "$1" in
+  charge) exe=Park_charge.exe ;;
+  manage) exe=Park_manage.exe ;;
+  middleware) exe=Park_middleWare.exe ;;
+  dbconfig) exe=数据库管理.exe ;;
+  *) echo "usage: ./run.sh charge|manage|middleware|dbconfig"; exit 2 ;;
+esac
+[ -f "bin/$exe" ] || ./build.sh || exit 1
+[ -f bin/Config.ini ] || cp setup/Config.ini bin/Config.ini
+[ -f bin/SQLite_Park_DB.db ] || python3 -c "import sqlite3,sys; c=sqlite3.connect(sys.argv[1]); c.executescript(open(sys.argv[2],encoding='utf-8').read()); c.commit()" bin/SQLite_Park_DB.db setup/SQLite_Park_DB.sql || exit 1
+export MONO_IOMAP=all
+if [ -z "$DISPLAY" ]; then exec xvfb-run -a mono "bin/$exe"; else exec mono "bin/$exe"; fi
