@@ -38,10 +38,13 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
+        private ImageAlignToText imageToTextAlignment;
+
+        /// <summary>RightCenter puts the image right of the text.</summary>
         public ImageAlignToText ImageToTextAlignment
         {
-            get { return ImageAlignToText.RightCenter; }
-            set { TextImageRelation = TextImageRelation.TextBeforeImage; }
+            get { return imageToTextAlignment; }
+            set { imageToTextAlignment = value; TextImageRelation = TextImageRelation.TextBeforeImage; }
         }
     }
 

@@ -631,8 +631,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void Attach(DataGridView grid)
         {
             base.Attach(grid);
+            // Mono's DataGridView drops the selection on a Ctrl+click: keep it and toggle the clicked row.
+            int[] kept = null;
+            grid.MouseDown += (s, e) => kept = Control.ModifierKeys == Keys.Control && grid.MultiSelect ? GetSelectedRows() : null;
             grid.CellMouseClick += (s, e) =>
             {
+                if (kept != null && e.RowIndex >= 0)
+                {
+                    foreach (int row in kept) grid.Rows[row].Selected = true;
+                    grid.Rows[e.RowIndex].Selected = !kept.Contains(e.RowIndex);
+                }
                 if (e.RowIndex >= 0) RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
             };
             grid.RowPostPaint += (s, e) =>
@@ -653,8 +661,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.MultiSelect = OptionsSelection.MultiSelect;
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (IndicatorWidth > 0) grid.RowHeadersWidth = IndicatorWidth;
-            if (Appearance.Row.Font != null) grid.DefaultCellStyle.Font = Appearance.Row.Font;
-            if (Appearance.HeaderPanel.Font != null) grid.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+            // Rows and headers as high as their font asks: Mono draws no line that does not fit whole.
+            Font row = Appearance.Row.Font, header = Appearance.HeaderPanel.Font;
+            if (row != null)
+            {
+                grid.DefaultCellStyle.Font = row;
+                grid.RowTemplate.Height = row.Height * 3 / 2;
+            }
+            if (header != null)
+            {
+                grid.ColumnHeadersDefaultCellStyle.Font = header;
+                grid.ColumnHeadersHeight = header.Height * 3 / 2;
+            }
             if (OptionsView.EnableAppearanceEvenRow) grid.RowsDefaultCellStyle.BackColor = Appearance.EvenRow.BackColor;
             if (OptionsView.EnableAppearanceOddRow) grid.AlternatingRowsDefaultCellStyle.BackColor = Appearance.OddRow.BackColor;
             if (!Appearance.FocusedRow.BackColor.IsEmpty) grid.DefaultCellStyle.SelectionBackColor = Appearance.FocusedRow.BackColor;
@@ -674,8 +692,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 decimal sum = 0;
                 for (int r = 0; r < Grid.Rows.Count; r++)
                 {
-                    object cell = GetRowCellValue(r, item.FieldName);
-                    if (cell != null && cell != DBNull.Value) sum += Convert.ToDecimal(cell);
+                    decimal cell;
+                    if (decimal.TryParse(Convert.ToString(GetRowCellValue(r, item.FieldName)), out cell)) sum += cell;
                 }
                 value = sum;
             }
