@@ -83,10 +83,7 @@ namespace DevExpress.Utils
     {
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; }
     }
 
     /// <summary>Display format of a column: a .NET format string applied to the cell value.</summary>

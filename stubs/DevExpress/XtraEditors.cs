@@ -180,7 +180,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
@@ -189,11 +188,9 @@ namespace DevExpress.XtraEditors.Controls
             SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled,
             string toolTip, object tag, object superTip, bool enableImageTransparency)
         {
-            Kind = kind;
             Caption = caption;
         }
 
-        public ButtonPredefines Kind { get; }
         public string Caption { get; }
     }
 

@@ -101,7 +101,7 @@ namespace DevExpress.XtraGrid
         private void Export(IWorkbook book, string filePath)
         {
             ColumnView view = (ColumnView)mainView;
-            GridColumn[] columns = view.ShownColumns();
+            GridColumn[] columns = view.Shown.ToArray();
             ISheet sheet = book.CreateSheet("Sheet1");
             IRow header = sheet.CreateRow(0);
             for (int c = 0; c < columns.Length; c++)
@@ -232,10 +232,13 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
+        /// <summary>Widens the column to its contents and keeps that width.</summary>
         public void BestFit()
         {
             DataGridViewColumn column = View?.GridColumnOf(this);
-            if (column != null) column.DataGridView.AutoResizeColumn(column.Index, DataGridViewAutoSizeColumnMode.AllCells);
+            if (column == null) return;
+            column.DataGridView.AutoResizeColumn(column.Index, DataGridViewAutoSizeColumnMode.AllCells);
+            width = column.Width;
         }
     }
 
@@ -395,11 +398,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn FocusedColumn
         {
             get { return Grid?.CurrentCell?.OwningColumn.Tag as GridColumn; }
-        }
-
-        internal GridColumn[] ShownColumns()
-        {
-            return Shown.ToArray();
         }
 
         internal DataGridViewColumn GridColumnOf(GridColumn column)
@@ -625,7 +623,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void BestFitColumns()
         {
-            Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            Shown.ForEach(c => c.BestFit());
         }
 
         internal override void Attach(DataGridView grid)
