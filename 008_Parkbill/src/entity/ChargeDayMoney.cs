@@ -3,7 +3,7 @@ namespace Park_bill.entity
     /// <summary>
     /// Settings for multi-day stays and free time, shared by every ChargeInfo type.
     /// </summary>
-    internal class ChargeDayMoney
+    public class ChargeDayMoney
     {
         /// <summary>
         /// Decimal amount. The other members are plain integer settings.

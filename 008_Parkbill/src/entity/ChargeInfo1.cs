@@ -3,7 +3,7 @@ namespace Park_bill.entity
     /// <summary>
     /// Fee settings with tiered basic times and amounts, add-on pricing, limits and free time.
     /// </summary>
-    internal class ChargeInfo1
+    public class ChargeInfo1
     {
         public int basicMode { get; set; }
 

@@ -4,7 +4,7 @@ namespace Park_bill.entity
     /// Fee settings with a basic time and amount, add-on steps, and up to five numbered tiers,
     /// JieTi2 through JieTi6.
     /// </summary>
-    internal class ChargeInfo2
+    public class ChargeInfo2
     {
         public decimal basic_2_money { get; set; }
 

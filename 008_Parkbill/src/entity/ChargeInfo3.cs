@@ -3,7 +3,7 @@ namespace Park_bill.entity
     /// <summary>
     /// Fee settings made of a basic time and amount plus add-on amounts.
     /// </summary>
-    internal class ChargeInfo3
+    public class ChargeInfo3
     {
         public int basic_3_time { get; set; }
 

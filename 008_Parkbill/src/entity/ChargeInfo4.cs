@@ -4,7 +4,7 @@ namespace Park_bill.entity
     /// Fee settings split into day and night periods. Each period has its own start and end, tiered
     /// times and amounts, and per-count pricing.
     /// </summary>
-    internal class ChargeInfo4
+    public class ChargeInfo4
     {
         public int days { get; set; }
 

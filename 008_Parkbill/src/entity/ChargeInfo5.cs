@@ -4,7 +4,7 @@ namespace Park_bill.entity
     /// Fee settings holding twenty-four numbered amounts, basic_5_money1 through basic_5_money24,
     /// plus free-time, add-on and maximum settings.
     /// </summary>
-    internal class ChargeInfo5
+    public class ChargeInfo5
     {
         public decimal basic_5_money1 { get; set; }
 

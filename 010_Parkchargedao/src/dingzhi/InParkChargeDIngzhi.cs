@@ -1,9 +1,6 @@
 using Newtonsoft.Json.Linq;
-using Park_charge_dao.control;
 using Park_charge_dao.plate;
 using Park_common.config;
-using Park_common.entity.InOut;
-using Park_common.entity.iicparkunit;
 using Park_common.entity.unit;
 using Park_common.logs;
 using Park_common.unit;

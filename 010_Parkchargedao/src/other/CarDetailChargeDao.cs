@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using Park_bill.entity;
-using Park_charge_dao.user;
 using Park_common.config;
-using Park_common.dao.park;
 using Park_common.entity.park;
 using Park_common.entity.unit;
 using Park_common.logs;

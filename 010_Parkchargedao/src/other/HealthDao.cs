@@ -5,7 +5,6 @@ using Park_common.entity.control;
 using Newtonsoft.Json.Linq;
 using Park_common.logs;
 using Park_common.unit;
-using Park_common.entity.passTalk;
 using Park_common.config;
 using Park_common.entity.unit;
 using System.Data.SqlClient;

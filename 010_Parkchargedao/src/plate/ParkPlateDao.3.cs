@@ -1,12 +1,9 @@
 using Park_bill;
-using Park_bill.bill;
-using Park_bill.bill.daoBD;
 using Park_common.config;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.inout;
 using Park_common.unit;
-using Park_common.util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -94,10 +91,10 @@ namespace Park_charge_dao.plate
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
                 int num3 = 0;
-                // The group level is 0 when Dingzhi05_JaltaRoOpen is off or no group name is
+                // The group level is 0 when Dingzhi05_JiDaOpen is off or no group name is
                 // found. It is 2 when the name holds either floor keyword and 1 for any other
                 // name. Level 0 never subtracts anything.
-                if (ParkConfig.Dingzhi05_JaltaRoOpen == 1)
+                if (ParkConfig.Dingzhi05_JiDaOpen == 1)
                 {
                     string text = DBHelper.ExecuteValue("select aName from V_Park_AuthGroupName where personId=" + park.personInfo.id);
                     if (!string.IsNullOrEmpty(text))
@@ -128,7 +125,7 @@ namespace Park_charge_dao.plate
                     }
                     if (flag && dateTime > DateTime.MinValue)
                     {
-                        if (ParkConfig.Dingzhi05_JaltaRoOpen == 1)
+                        if (ParkConfig.Dingzhi05_JiDaOpen == 1)
                         {
                             // Level 2 allows the stretch from one of the listed entrances to one
                             // of the listed exits. Level 1 allows the reverse direction, from an

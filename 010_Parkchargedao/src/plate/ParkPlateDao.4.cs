@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Park_common.entity.chargeConfig;
 using Park_common.entity.chargeSys;
 using Park_common.entity.plate;
 using Park_common.unit;
@@ -9,13 +8,10 @@ using System.Data;
 using System.Globalization;
 using System.Text;
 using Park_common.config;
-using Park_common.entity.detail;
-using Park_common.unit.crypto;
 using Park_common.entity.unit;
 using System.Linq;
 using System.Linq.Expressions;
 using Park_common.entity.inAuthTime;
-using Park_bill.logs;
 using Park_charge_dao.other;
 
 namespace Park_charge_dao.plate

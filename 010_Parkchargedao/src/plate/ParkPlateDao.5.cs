@@ -11,7 +11,6 @@ using Park_common.entity.park;
 using Newtonsoft.Json;
 using Park_common.logs;
 using Park_common.entity.unit;
-using Park_common.entity.device;
 
 namespace Park_charge_dao.plate
 {
@@ -801,16 +800,6 @@ namespace Park_charge_dao.plate
             DBHelper.ExecuteNonQuery(sqlsb.ToString());
         }
         #endregion
-
-        /// <summary>
-        /// SQL字符串值转义单引号
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            // Doubling single quotes keeps a value inside its quoted SQL literal. A null stays
-            // null, which concatenates as '' in the statement.
-            return value == null ? null : value.Replace("'", "''");
-        }
 
         /// <summary>
         /// 数值字符串转为SQL数值文本，非数值返回null

@@ -2,13 +2,10 @@ using Newtonsoft.Json;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
-using Park_common.entity.colligate;
 using Park_common.entity.control;
 using Park_common.entity.inAuthTime;
 using Park_common.logs;
-using Park_common.util;
 using Park_common.unit;
-using Park_bill.park;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -37,15 +34,6 @@ namespace Park_charge_dao.plate
             insert.Append(beforeBalance + "," + useBalance + "," + afterBalance + ",'" + EscapeSql(park.OutParkControlName) + "','" + EscapeSql(park.OutParkUserName) + "',GetDate()");
             insert.Append(",'"+ EscapeSql(cardNumber) + "',"+ cardType +")");
             DBHelper.ExecuteNonQuery(insert.ToString());
-        }
-
-        /// <summary>
-        /// Doubles single quotes so text can sit inside a quoted SQL literal. Null passes through
-        /// as null, which concatenates as an empty string.
-        /// </summary>
-        private static string EscapeSql(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
         public static Dictionary<long, List<AuthGroupControl>> AuthGroupList = new Dictionary<long, List<AuthGroupControl>>();

@@ -1,12 +1,6 @@
 using Park_bill;
-using Park_common.contant;
-using Park_common.ctrl;
-using Park_common.entity.bil;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
-using Park_common.entity.exit;
-using Park_common.utils;
-using Park_common.ParkMap;
 
 namespace Park_charge_dao.plate
 {

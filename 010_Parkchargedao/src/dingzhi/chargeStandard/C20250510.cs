@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using Park_charge_dao.plate.holiday;
-using Park_common.entity.tb;
 using Park_common.logs;
 using Park_common.unit;
 using System;

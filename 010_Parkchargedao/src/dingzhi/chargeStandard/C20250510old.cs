@@ -1,15 +1,11 @@
 using System;
 using Newtonsoft.Json.Linq;
-using Park_charge_dao.control;
 using Park_charge_dao.plate;
 using Park_common.config;
-using Park_common.entity.InOut;
 using Park_common.entity.unit;
 using Park_common.logs;
 using Park_common.unit;
 using System.Linq;
-using Park_common.entity.iicparkunit;
-using Park_common.entity.passTalk;
 
 namespace Park_charge_dao.dingzhi.chargeStandard
 {

@@ -1,4 +1,4 @@
-using Park_common.entity.chargeSys; using Park_common.entity.control; using Park_common.entity.guard; using Park_common.unit; using Newtonsoft.Json; using System; using System.Collections.Generic; using System.Data; using System.Linq; using System.Text;
+using Park_common.entity.chargeSys; using Park_common.entity.control; using Park_common.unit; using Newtonsoft.Json; using System; using System.Collections.Generic; using System.Data; using System.Linq; using System.Text;
 namespace Park_charge_dao.plate.deptSpace
 {
     /// <summary>

@@ -10,9 +10,7 @@ using Park_common.logs;
 using Park_common.config;
 using Newtonsoft.Json.Converters;
 using Park_common.entity;
-using Park_common.entity.vo;
 using Park_common.entity.control;
-using Park_bill.dao;
 using System.Data;
 using Park_common.entity.plate;
 

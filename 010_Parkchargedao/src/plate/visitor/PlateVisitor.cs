@@ -1,4 +1,3 @@
-using Park_bill.visitor;
 using Park_common.entity.chargeSys;
 using Park_common.logs;
 using Park_common.unit;
@@ -9,7 +8,6 @@ using Newtonsoft.Json;
 using Park_common.entity;
 using Park_common.config;
 using Park_common.enums;
-using Park_common.net;
 
 namespace Park_charge_dao.plate.visitor
 {

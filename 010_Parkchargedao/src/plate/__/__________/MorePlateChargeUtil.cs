@@ -1,7 +1,6 @@
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
-using Park_common.entity.colligate;
 using Park_common.entity.control;
 using Park_common.logs;
 using Park_common.unit;
