@@ -7,9 +7,10 @@ using CCWin;
 
 using Park_common;
 using Park_common.unit;
+using Park_charge.unit;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_middleWare.logs;
+using Park_common.logs;
 using Park_middleWare.config;
 using Park_middleWare.other;
 using Park_middleWare.other._5;

@@ -1,12 +1,12 @@
 using Park_common.config;
 using Park_middleWare.config;
 using Park_middleWare.other;
-using Park_middleWare.logs;
+using Park_common.logs;
 using Park_middleWare.quartz;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using Park_middleWare.util;
+using Park_charge.unit;
 
 namespace Park_middleWare
 {

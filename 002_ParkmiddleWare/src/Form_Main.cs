@@ -2,7 +2,6 @@ using CCWin;
 using Park_common;
 using Park_common.config;
 using Park_manage_dao;
-using Park_middleWare.WebSocket;
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;

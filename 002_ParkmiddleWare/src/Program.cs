@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Park_common.config;
 using Park_common.unit;
 
-using Park_middleWare.logs;
+using Park_common.logs;
 
 namespace Park_middleWare
 {

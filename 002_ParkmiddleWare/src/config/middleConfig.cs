@@ -488,7 +488,7 @@ namespace Park_middleWare.config
             }
             catch (Exception ex)
             {
-                Park_middleWare.logs.Log.Error("ParkConfig初始化异常：" + ex.Message);
+                Park_common.logs.Log.Error("ParkConfig初始化异常：" + ex.Message);
             }
         }
     }

@@ -1,14 +1,15 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_middleWare.config;
-using Park_middleWare.logs;
+using Park_common.logs;
 using Park_middleWare.other.result;
 using Park_middleWare.util;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using HttpUtil = Park_middleWare.util.HttpUtil;
+using HttpUtil = Park_charge.unit.HttpUtil;
+using ImageUtil = Park_charge.unit.ImageUtil;
 
 namespace Park_middleWare.other
 {

@@ -5,9 +5,9 @@ using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Security;
 using Park_common.unit;
 using Park_middleWare.config;
-using Park_middleWare.logs;
+using Park_common.logs;
 using Park_middleWare.other.result;
-using Park_middleWare.util;
+using Park_charge.unit;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -548,7 +548,7 @@ namespace Park_middleWare.other
         /// <param name="str"></param>
         /// <param name="IV"></param>
         /// <returns></returns>
-        private static string AesEncrypt(string Key, string str, string IV)
+        internal static string AesEncrypt(string Key, string str, string IV)
         {
             try
             {

@@ -1,8 +1,8 @@
 using Newtonsoft.Json.Linq;
 using Park_common.unit;
 using Park_middleWare.config;
-using Park_middleWare.logs;
-using Park_middleWare.util;
+using Park_common.logs;
+using Park_charge.unit;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -80,7 +80,7 @@ namespace Park_middleWare.other._10_selvabex
                                          dt.Rows[i]["InParkControlImageName"].ToString();
                         // The image is reduced with a limit argument of 99. The data-URI prefix is
                         // removed next, so only the base64 payload goes in the JSON.
-                        string picInfo = Park_middleWare.util.ImageUtil.GetThumImageToBase64_LimitSize(picPath,99);
+                        string picInfo = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(picPath,99);
                         picInfo = picInfo.Replace("data:image/jpg;base64,", "");
                         dic.Add("picture", picInfo);
 
@@ -174,7 +174,7 @@ namespace Park_middleWare.other._10_selvabex
                         dic.Add("log_time", Park_common.unit.DateUtil.GetTimeSpan(logTime).ToString());
                         string picPath = Park_common.config.ParkConfig.ParkImgUrl +
                                          dt.Rows[i]["OutParkControlImageName"].ToString();
-                        string picInfo = Park_middleWare.util.ImageUtil.GetThumImageToBase64_LimitSize(picPath,99);
+                        string picInfo = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(picPath,99);
                         picInfo = picInfo.Replace("data:image/jpg;base64,", "");
                         dic.Add("picture", picInfo);
 

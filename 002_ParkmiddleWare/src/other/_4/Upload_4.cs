@@ -39,7 +39,7 @@ namespace Park_middleWare.other._4
             // key added after it is not covered by the signature.
             queryArgs.Add("Sign", Sign_4.CreateSign(queryArgs, Park_middleWare.config.middleConfig.SysUpload4_SecretKey));
 
-            String response = Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/auth/token", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
+            String response = Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/auth/token", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
             if (!String.IsNullOrEmpty(response))
             {
                 Newtonsoft.Json.Linq.JObject jsonObject = null;
@@ -49,7 +49,7 @@ namespace Park_middleWare.other._4
                 }
                 catch (Exception e)
                 {
-                    Park_middleWare.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
+                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
                 }
                 if (jsonObject != null)
                 {
@@ -97,7 +97,7 @@ namespace Park_middleWare.other._4
             queryArgs.Add("RefreshToken", Park_middleWare.config.middleConfig.SysUpload4_RefreshToken);
             queryArgs.Add("Sign", Sign_4.CreateSign(queryArgs, Park_middleWare.config.middleConfig.SysUpload4_SecretKey));
 
-            String response = Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/auth/refresh", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
+            String response = Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/auth/refresh", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
             if (!String.IsNullOrEmpty(response))
             {
                 Newtonsoft.Json.Linq.JObject jsonObject = null;
@@ -107,7 +107,7 @@ namespace Park_middleWare.other._4
                 }
                 catch (Exception e)
                 {
-                    Park_middleWare.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
+                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
                 }
                 if (jsonObject != null)
                 {
@@ -263,7 +263,7 @@ namespace Park_middleWare.other._4
                             //先上传图片
                             UploadPhoto(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["InParkControlImageName"].ToString(), SessionId, 1, ParkFreeNum);
 
-                            String response = Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/in", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
+                            String response = Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/in", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
                             // The counters object is created on first use. Every attempt that does
                             // not return RetCode "0" counts as a failure, including an empty reply
                             // or one that cannot be parsed.
@@ -281,7 +281,7 @@ namespace Park_middleWare.other._4
                                 }
                                 catch (Exception e)
                                 {
-                                    Park_middleWare.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
+                                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
                                 }
                                 if (jsonObject != null)
                                 {
@@ -428,7 +428,7 @@ namespace Park_middleWare.other._4
                             //先上传图片
                             UploadPhoto(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["OutParkControlImageName"].ToString(), SessionId, 2, ParkFreeNum);
 
-                            String response = Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/out", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
+                            String response = Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/out", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
                             if (Form_Main.uploadResult.result_4 == null)
                             {
                                 Form_Main.uploadResult.result_4 = new Park_middleWare.other.result.Result_Count();
@@ -443,7 +443,7 @@ namespace Park_middleWare.other._4
                                 }
                                 catch (Exception e)
                                 {
-                                    Park_middleWare.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
+                                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
                                 }
                                 if (jsonObject != null)
                                 {
@@ -552,7 +552,7 @@ namespace Park_middleWare.other._4
                                 queryArgs.Add("RealCharge", (Int32)((nowPayMoney + prePayMoney) * 100));
                                 queryArgs.Add("PayCharge", (Int32)(receiveMoney * 100));
                                 queryArgs.Add("Sign", Sign_4.CreateSign(queryArgs, Park_middleWare.config.middleConfig.SysUpload4_SecretKey));
-                                Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/offlinePay", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
+                                Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/offlinePay", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
                             }
 
                         }
@@ -581,7 +581,7 @@ namespace Park_middleWare.other._4
             map.Add("PlateId", PlateNumber);
             //原图路径
             String iamgeUrl = Park_common.config.ParkConfig.ParkImgUrl + ControlImageName;
-            String imageBase64 = Park_middleWare.util.ImageUtil.GetThumImageToBase64(iamgeUrl);
+            String imageBase64 = Park_charge.unit.ImageUtil.GetThumImageToBase64(iamgeUrl);
             // The data URI prefix is stripped so only the raw base64 text is sent. Any other
             // prefix is left in place.
             imageBase64 = imageBase64.Replace("data:image/jpg;base64,", "");
@@ -598,7 +598,7 @@ namespace Park_middleWare.other._4
             map.Add("Sign", Sign_4.CreateSign(map, Park_middleWare.config.middleConfig.SysUpload4_SecretKey));
 
 
-            String resp = Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/photo", map);
+            String resp = Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/photo", map);
             if (!String.IsNullOrEmpty(resp))
             {
                 Newtonsoft.Json.Linq.JObject jsonObject = null;
@@ -608,7 +608,7 @@ namespace Park_middleWare.other._4
                 }
                 catch (Exception e)
                 {
-                    Park_middleWare.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + resp);
+                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + resp);
                 }
                 if (jsonObject != null)
                 {
@@ -617,13 +617,13 @@ namespace Park_middleWare.other._4
                         String retCode = jsonObject.GetValue("RetCode").ToString();
                         if ("0".Equals(retCode))
                         {
-                            Park_middleWare.logs.Log.Debug("上传图片 " + map["ImageName"] + " 成功");
+                            Park_common.logs.Log.Debug("上传图片 " + map["ImageName"] + " 成功");
                             return true;
                         }
                     }
                 }
             }
-            Park_middleWare.logs.Log.Debug("上传图片 " + map["ImageName"] + " 失败");
+            Park_common.logs.Log.Debug("上传图片 " + map["ImageName"] + " 失败");
             return false;
         }
         /// <summary>
@@ -680,7 +680,7 @@ namespace Park_middleWare.other._4
                             queryArgs.Add("PayType", 0);
                             queryArgs.Add("OperatorId", dt.Rows[i]["createName"].ToString());
                             queryArgs.Add("Sign", Sign_4.CreateSign(queryArgs, Park_middleWare.config.middleConfig.SysUpload4_SecretKey));
-                            String response = Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/monthlyUserRecharge", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
+                            String response = Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/monthlyUserRecharge", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
                             if (!String.IsNullOrEmpty(response))
                             {
                                 Newtonsoft.Json.Linq.JObject jsonObject = null;
@@ -690,7 +690,7 @@ namespace Park_middleWare.other._4
                                 }
                                 catch (Exception e)
                                 {
-                                    Park_middleWare.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
+                                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + response);
                                 }
                                 if (jsonObject != null)
                                 {
@@ -742,7 +742,7 @@ namespace Park_middleWare.other._4
                         queryArgs.Add("OnlineStatus", 0);
                         queryArgs.Add("DeviceStatus", 0);
                         queryArgs.Add("Sign", Sign_4.CreateSign(queryArgs, Park_middleWare.config.middleConfig.SysUpload4_SecretKey));
-                        Park_middleWare.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/deviceStatus", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
+                        Park_charge.unit.HttpUtil.PostByJson(Park_middleWare.config.middleConfig.SysUpload4_Url + "/parking/deviceStatus", Newtonsoft.Json.JsonConvert.SerializeObject(queryArgs));
                         //延时300毫秒
                         Park_common.unit.DateUtil.Delay(300);
                     }

@@ -3,9 +3,9 @@ using Newtonsoft.Json.Linq;
 using Park_common.config;
 using Park_common.unit;
 using Park_middleWare.config;
-using Park_middleWare.logs;
+using Park_common.logs;
 using Park_middleWare.other.result;
-using Park_middleWare.util;
+using Park_charge.unit;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -444,7 +444,7 @@ namespace Park_middleWare.other._7
         {
             // The dictionary is cloned so that trimming ImgData for the log cannot alter the
             // payload that is actually posted.
-            Dictionary<string, Object> newDic = (Dictionary<string, Object>)HttpUtil.CloneObject(dic);
+            Dictionary<string, Object> newDic = (Dictionary<string, Object>)SysUtil.CloneObject(dic);
             Dictionary<string, Object> BaseInfo = null;
             foreach (KeyValuePair<string, Object> kv in newDic)
             {

@@ -5,7 +5,7 @@ using Park_common.entity.plate;
 using Park_common.entity.unit;
 using Park_common.unit;
 using Park_manage_dao.plate;
-using Park_middleWare.logs;
+using Park_common.logs;
 using System;
 using System.Collections.Generic;
 using System.Data;

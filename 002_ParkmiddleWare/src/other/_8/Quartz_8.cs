@@ -1,6 +1,6 @@
 using System;
 using Quartz;
-using Park_middleWare.logs;
+using Park_common.logs;
 using Newtonsoft.Json;
 using Park_middleWare.config;
 using Park_common.unit;

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
 using HPSocketCS;
-using Park_middleWare.logs;
+using Park_common.logs;
 
 namespace Park_middleWare.other._8
 {

@@ -1,5 +1,5 @@
 using Park_common.unit;
-using Park_middleWare.logs;
+using Park_common.logs;
 using System;
 using System.Collections.Generic;
 using System.Data;

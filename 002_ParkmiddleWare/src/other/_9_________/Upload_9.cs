@@ -1,10 +1,10 @@
 using Park_common.unit;
-using Park_manage_dao.dao.park;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_middleWare.config;
-using Park_middleWare.logs;
+using Park_common.logs;
 using Park_middleWare.util;
+using Park_charge.unit;
 using System;
 using System.Collections.Generic;
 using System.Data;

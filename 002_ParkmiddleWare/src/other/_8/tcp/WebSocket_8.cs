@@ -1,6 +1,6 @@
 using System;
 using WebSocket4Net;
-using Park_middleWare.logs;
+using Park_common.logs;
 using SuperSocket.ClientEngine;
 
 namespace Park_middleWare.other._8.tcp

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Park_charge
 {
-    internal class MyProto1
+    public class MyProto
     {
         ///<summary>
         /// 命令协议
@@ -117,7 +117,7 @@ namespace Park_charge
             /// 请求、响应
             ///</summary>
             [global::ProtoBuf.ProtoMember(2, Name = @"commandName")]
-            public MyProto1.CommandNames commandName { get; set; }
+            public MyProto.CommandNames commandName { get; set; }
 
             ///<summary>
             /// 消息uuid
@@ -138,11 +138,11 @@ namespace Park_charge
             /// in field 9. Do not derive one from the other when building or dispatching a Command.
             /// </summary>
             [global::ProtoBuf.ProtoMember(3, Name = @"timeSyncResponse")]
-            public MyProto1.TimeSyncResponse timeSyncResponse
+            public MyProto.TimeSyncResponse timeSyncResponse
             {
                 // Returns null whenever another body case is active, so callers can probe each
                 // property without a cast exception.
-                get { return __pbn__MessageBody.Is(3) ? ((MyProto1.TimeSyncResponse)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(3) ? ((MyProto.TimeSyncResponse)__pbn__MessageBody.Object) : null; }
                 // Assigning replaces the whole union with this case, even when the value is null;
                 // the discriminator then still reads 3.
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(3, value); }
@@ -163,9 +163,9 @@ namespace Park_charge
             /// setter replaces the union.
             /// </summary>
             [global::ProtoBuf.ProtoMember(4, Name = @"uploadVehicleAccessRecordRequest")]
-            public MyProto1.UploadVehicleAccessRecordRequest uploadVehicleAccessRecordRequest
+            public MyProto.UploadVehicleAccessRecordRequest uploadVehicleAccessRecordRequest
             {
-                get { return __pbn__MessageBody.Is(4) ? ((MyProto1.UploadVehicleAccessRecordRequest)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(4) ? ((MyProto.UploadVehicleAccessRecordRequest)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(4, value); }
             }
             /// <summary>
@@ -181,72 +181,72 @@ namespace Park_charge
             public void ResetuploadVehicleAccessRecordRequest() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 4); }
 
             [global::ProtoBuf.ProtoMember(5, Name = @"uploadVehicleAccessRecordResponse")]
-            public MyProto1.UploadVehicleAccessRecordResponse uploadVehicleAccessRecordResponse
+            public MyProto.UploadVehicleAccessRecordResponse uploadVehicleAccessRecordResponse
             {
-                get { return __pbn__MessageBody.Is(5) ? ((MyProto1.UploadVehicleAccessRecordResponse)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(5) ? ((MyProto.UploadVehicleAccessRecordResponse)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(5, value); }
             }
             public bool ShouldSerializeuploadVehicleAccessRecordResponse() { return __pbn__MessageBody.Is(5); }
             public void ResetuploadVehicleAccessRecordResponse() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 5); }
 
             [global::ProtoBuf.ProtoMember(6, Name = @"issueEmergencyManagementRequest")]
-            public MyProto1.IssueEmergencyManagementRequest issueEmergencyManagementRequest
+            public MyProto.IssueEmergencyManagementRequest issueEmergencyManagementRequest
             {
-                get { return __pbn__MessageBody.Is(6) ? ((MyProto1.IssueEmergencyManagementRequest)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(6) ? ((MyProto.IssueEmergencyManagementRequest)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(6, value); }
             }
             public bool ShouldSerializeissueEmergencyManagementRequest() { return __pbn__MessageBody.Is(6); }
             public void ResetissueEmergencyManagementRequest() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 6); }
 
             [global::ProtoBuf.ProtoMember(7, Name = @"issueEmergencyManagementResponse")]
-            public MyProto1.IssueEmergencyManagementResponse issueEmergencyManagementResponse
+            public MyProto.IssueEmergencyManagementResponse issueEmergencyManagementResponse
             {
-                get { return __pbn__MessageBody.Is(7) ? ((MyProto1.IssueEmergencyManagementResponse)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(7) ? ((MyProto.IssueEmergencyManagementResponse)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(7, value); }
             }
             public bool ShouldSerializeissueEmergencyManagementResponse() { return __pbn__MessageBody.Is(7); }
             public void ResetissueEmergencyManagementResponse() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 7); }
 
             [global::ProtoBuf.ProtoMember(8, Name = @"queryEmergencyManagementResponse")]
-            public MyProto1.QueryEmergencyManagementResponse queryEmergencyManagementResponse
+            public MyProto.QueryEmergencyManagementResponse queryEmergencyManagementResponse
             {
-                get { return __pbn__MessageBody.Is(8) ? ((MyProto1.QueryEmergencyManagementResponse)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(8) ? ((MyProto.QueryEmergencyManagementResponse)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(8, value); }
             }
             public bool ShouldSerializequeryEmergencyManagementResponse() { return __pbn__MessageBody.Is(8); }
             public void ResetqueryEmergencyManagementResponse() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 8); }
 
             [global::ProtoBuf.ProtoMember(9, Name = @"uploadVehicleRequest")]
-            public MyProto1.UploadVehicleRequest uploadVehicleRequest
+            public MyProto.UploadVehicleRequest uploadVehicleRequest
             {
-                get { return __pbn__MessageBody.Is(9) ? ((MyProto1.UploadVehicleRequest)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(9) ? ((MyProto.UploadVehicleRequest)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(9, value); }
             }
             public bool ShouldSerializeuploadVehicleRequest() { return __pbn__MessageBody.Is(9); }
             public void ResetuploadVehicleRequest() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 9); }
 
             [global::ProtoBuf.ProtoMember(10, Name = @"uploadVehicleResponse")]
-            public MyProto1.UploadVehicleResponse uploadVehicleResponse
+            public MyProto.UploadVehicleResponse uploadVehicleResponse
             {
-                get { return __pbn__MessageBody.Is(10) ? ((MyProto1.UploadVehicleResponse)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(10) ? ((MyProto.UploadVehicleResponse)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(10, value); }
             }
             public bool ShouldSerializeuploadVehicleResponse() { return __pbn__MessageBody.Is(10); }
             public void ResetuploadVehicleResponse() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 10); }
 
             [global::ProtoBuf.ProtoMember(11, Name = @"authenticationRequest")]
-            public MyProto1.AuthenticationRequest authenticationRequest
+            public MyProto.AuthenticationRequest authenticationRequest
             {
-                get { return __pbn__MessageBody.Is(11) ? ((MyProto1.AuthenticationRequest)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(11) ? ((MyProto.AuthenticationRequest)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(11, value); }
             }
             public bool ShouldSerializeauthenticationRequest() { return __pbn__MessageBody.Is(11); }
             public void ResetauthenticationRequest() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 11); }
 
             [global::ProtoBuf.ProtoMember(12, Name = @"authenticationResponse")]
-            public MyProto1.AuthenticationResponse authenticationResponse
+            public MyProto.AuthenticationResponse authenticationResponse
             {
-                get { return __pbn__MessageBody.Is(12) ? ((MyProto1.AuthenticationResponse)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(12) ? ((MyProto.AuthenticationResponse)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(12, value); }
             }
             public bool ShouldSerializeauthenticationResponse() { return __pbn__MessageBody.Is(12); }
@@ -257,18 +257,18 @@ namespace Park_charge
             /// here. Reusing 13 or 14 for a new body would have to agree with the peer's schema.
             /// </summary>
             [global::ProtoBuf.ProtoMember(15, Name = @"uploadNonMachineryRequest")]
-            public MyProto1.UploadNonMachineryRequest uploadNonMachineryRequest
+            public MyProto.UploadNonMachineryRequest uploadNonMachineryRequest
             {
-                get { return __pbn__MessageBody.Is(15) ? ((MyProto1.UploadNonMachineryRequest)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(15) ? ((MyProto.UploadNonMachineryRequest)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(15, value); }
             }
             public bool ShouldSerializeuploadNonMachineryRequest() { return __pbn__MessageBody.Is(15); }
             public void ResetuploadNonMachineryRequest() { global::ProtoBuf.DiscriminatedUnionObject.Reset(ref __pbn__MessageBody, 15); }
 
             [global::ProtoBuf.ProtoMember(16, Name = @"uploadNonMachineryResponse")]
-            public MyProto1.UploadNonMachineryResponse uploadNonMachineryResponse
+            public MyProto.UploadNonMachineryResponse uploadNonMachineryResponse
             {
-                get { return __pbn__MessageBody.Is(16) ? ((MyProto1.UploadNonMachineryResponse)__pbn__MessageBody.Object) : null; }
+                get { return __pbn__MessageBody.Is(16) ? ((MyProto.UploadNonMachineryResponse)__pbn__MessageBody.Object) : null; }
                 set { __pbn__MessageBody = new global::ProtoBuf.DiscriminatedUnionObject(16, value); }
             }
             public bool ShouldSerializeuploadNonMachineryResponse() { return __pbn__MessageBody.Is(16); }
@@ -303,7 +303,7 @@ namespace Park_charge
             /// A direct cast of the stored field number; a number with no entry above would still
             /// cast and fall through a switch on this enum.
             /// </summary>
-            public MyProto1.Command.MessageBodyOneofCase MessageBodyCase { get { return (MyProto1.Command.MessageBodyOneofCase)__pbn__MessageBody.Discriminator; } }
+            public MyProto.Command.MessageBodyOneofCase MessageBodyCase { get { return (MyProto.Command.MessageBodyOneofCase)__pbn__MessageBody.Discriminator; } }
         }
 
         ///<summary>

@@ -10,7 +10,7 @@ namespace Park_charge.unit
     /// Helpers that shrink images, re-encode them as JPEG and turn them into Base64 text; the
     /// public methods return null or an empty string instead of throwing.
     /// </summary>
-    class ImageUtil
+    public class ImageUtil
     {
         /// <summary>
         /// 图形压缩到固定阀值
@@ -173,7 +173,7 @@ namespace Park_charge.unit
             }
             catch (Exception er)
             {
-                Park_charge.logs.RunLog.Save("图片base64异常：" + er.Message);
+                Park_common.logs.Log.Debug("图片base64异常：" + er.Message);
             }
             return "";
         }
@@ -217,7 +217,7 @@ namespace Park_charge.unit
             }
             catch (Exception er)
             {
-                Park_charge.logs.NetWorkLog.Save("图片转base64异常:" + er.Message);
+                Park_common.logs.Log.Info("图片转base64异常:" + er.Message);
             }
             finally
             {
@@ -232,7 +232,7 @@ namespace Park_charge.unit
                 }
                 catch (Exception er)
                 {
-                    Park_charge.logs.NetWorkLog.Save("图片转base64异常2:" + er.Message);
+                    Park_common.logs.Log.Info("图片转base64异常2:" + er.Message);
                 }
             }
             return "";
@@ -259,8 +259,8 @@ namespace Park_charge.unit
             }
             catch (Exception er)
             {
-                Park_charge.logs.NetWorkLog.Save("图片转base64异常2:" + er.Message);
-                Park_charge.logs.RunLog.Save("图片ImageToBase64异常：" + er.Message);
+                Park_common.logs.Log.Info("图片转base64异常2:" + er.Message);
+                Park_common.logs.Log.Debug("图片ImageToBase64异常：" + er.Message);
                 return "";
             }
             finally
@@ -284,7 +284,7 @@ namespace Park_charge.unit
 
             if (!File.Exists(sFile))
             {
-                Park_charge.logs.Log.Debug("压缩图片不存在: " + sFile);
+                Park_common.logs.Log.Debug("压缩图片不存在: " + sFile);
                 return false;
             }
 
@@ -392,7 +392,7 @@ namespace Park_charge.unit
             }
             catch (System.Exception er)
             {
-                Park_charge.logs.Log.Debug("压缩异常: " + er.Message);
+                Park_common.logs.Log.Debug("压缩异常: " + er.Message);
                 return false;
             }
             finally

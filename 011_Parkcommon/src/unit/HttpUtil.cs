@@ -5,7 +5,7 @@ using System.Text;
 using System.Net;
 using System.IO;
 using Newtonsoft.Json;
-using Park_charge.logs;
+using Park_common.logs;
 
 namespace Park_charge.unit
 {
@@ -14,7 +14,7 @@ namespace Park_charge.unit
     /// return "", some return the exception message as if it were the body, and Post(url) and
     /// Get(url) let exceptions reach the caller.
     /// </summary>
-    class HttpUtil
+    public class HttpUtil
     {
         /// <summary>
         /// http post请求
@@ -193,7 +193,7 @@ namespace Park_charge.unit
             {
                 // The url is written into the log line so that failures can be traced to an
                 // endpoint.
-                NetWorkLog.Save("http请求异常：|"+url+"| " + e.Message);
+                Log.Info("http请求异常：|"+url+"| " + e.Message);
             }
             return "";
 
@@ -267,7 +267,7 @@ namespace Park_charge.unit
             }
             catch (Exception e)
             {
-                NetWorkLog.Save("PostForm异常：" + e.Message);
+                Log.Info("PostForm异常：" + e.Message);
             }
             return "";
 
@@ -315,7 +315,7 @@ namespace Park_charge.unit
             }
             catch (Exception e)
             {
-                NetWorkLog.Save("PostForm异常：" + e.Message);
+                Log.Info("PostForm异常：" + e.Message);
             }
             return "";
 
@@ -472,13 +472,13 @@ namespace Park_charge.unit
 
                 // The full response body is logged on every successful call, so large replies make
                 // the log grow by the same amount.
-                Park_charge.logs.NetWorkLog.Save("上传服务器返回：" + text);
+                Log.Info("上传服务器返回：" + text);
 
 
             }
             catch (Exception e)
             {
-                Park_charge.logs.NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                Log.Info("url:" + url + " |访问异常：" + e.Message);
             }
             return responseStr;
         }
@@ -531,7 +531,7 @@ namespace Park_charge.unit
             }
             catch (Exception e)
             {
-                Park_charge.logs.NetWorkLog.Save("url:"+url+ " |访问异常：" + e.Message);
+                Log.Info("url:"+url+ " |访问异常：" + e.Message);
             }
             return responseStr;
         }
@@ -583,7 +583,7 @@ namespace Park_charge.unit
             }
             catch (Exception e)
             {
-                Park_charge.logs.NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                Log.Info("url:" + url + " |访问异常：" + e.Message);
             }
             return responseStr;
         }
@@ -802,7 +802,7 @@ namespace Park_charge.unit
             catch (Exception ex)
             {
 
-                NetWorkLog.Save("下载图片异常："+ex.Message);
+                Log.Info("下载图片异常："+ex.Message);
                 return false;
             }
         }
@@ -949,7 +949,7 @@ namespace Park_charge.unit
             {
                 // Only WebException (connection, timeout or HTTP error status) is logged and
                 // turned into "". Other exceptions propagate.
-                NetWorkLog.Save("接收服务端数据异常：" + ex.Message);
+                Log.Info("接收服务端数据异常：" + ex.Message);
             }
             return "";
         }

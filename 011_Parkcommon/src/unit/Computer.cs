@@ -9,7 +9,7 @@ namespace Park_charge.unit
     /// <summary>
     /// Sets the Windows clock from a date string through the Win32 SetLocalTime call.
     /// </summary>
-    class ComputerDate
+    public class ComputerDate
     {
         /// <summary>
         /// 更改同步时间方法
@@ -82,7 +82,7 @@ namespace Park_charge.unit
 
 
 
-    class CPUUtil
+    public class CPUUtil
     {
         /// <summary>
         /// Returns used physical memory as a whole-number percent text. Any WMI or parse failure
