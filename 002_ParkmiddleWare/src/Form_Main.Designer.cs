@@ -305,7 +305,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload1_Url.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload1_Url.Name = "textBox_SysUpload1_Url";
-            this.textBox_SysUpload1_Url.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload1_Url.Size = new System.Drawing.Size(370, 23);
             this.tabPage1.Controls.Add(this.textBox_SysUpload1_Url);
             // 
             // label2
@@ -321,7 +321,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload1_QYID.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload1_QYID.Name = "textBox_SysUpload1_QYID";
-            this.textBox_SysUpload1_QYID.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload1_QYID.Size = new System.Drawing.Size(370, 23);
             this.tabPage1.Controls.Add(this.textBox_SysUpload1_QYID);
             // 
             // label3
@@ -337,12 +337,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload1_QYName.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload1_QYName.Name = "textBox_SysUpload1_QYName";
-            this.textBox_SysUpload1_QYName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload1_QYName.Size = new System.Drawing.Size(370, 23);
             this.tabPage1.Controls.Add(this.textBox_SysUpload1_QYName);
             // 
             // label4
             // 
-            this.label4.Location = new System.Drawing.Point(540, 303);
+            this.label4.Location = new System.Drawing.Point(540, 47);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(60, 23);
             this.label4.Text = "成功：";
@@ -351,7 +351,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess1
             // 
-            this.label_SysSuccess1.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess1.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess1.Name = "label_SysSuccess1";
             this.label_SysSuccess1.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess1.Text = "0";
@@ -359,7 +359,7 @@ namespace Park_middleWare
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(540, 333);
+            this.label5.Location = new System.Drawing.Point(540, 77);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(60, 23);
             this.label5.Text = "失败：";
@@ -368,7 +368,7 @@ namespace Park_middleWare
             // 
             // label_SysFail1
             // 
-            this.label_SysFail1.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail1.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail1.Name = "label_SysFail1";
             this.label_SysFail1.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail1.Text = "0";
@@ -402,7 +402,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload2_Url.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload2_Url.Name = "textBox_SysUpload2_Url";
-            this.textBox_SysUpload2_Url.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload2_Url.Size = new System.Drawing.Size(370, 23);
             this.tabPage2.Controls.Add(this.textBox_SysUpload2_Url);
             // 
             // label7
@@ -418,7 +418,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload2_Key.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload2_Key.Name = "textBox_SysUpload2_Key";
-            this.textBox_SysUpload2_Key.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload2_Key.Size = new System.Drawing.Size(370, 23);
             this.tabPage2.Controls.Add(this.textBox_SysUpload2_Key);
             // 
             // label8
@@ -434,7 +434,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload2_CName.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload2_CName.Name = "textBox_SysUpload2_CName";
-            this.textBox_SysUpload2_CName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload2_CName.Size = new System.Drawing.Size(370, 23);
             this.tabPage2.Controls.Add(this.textBox_SysUpload2_CName);
             // 
             // linkLabel1
@@ -448,7 +448,7 @@ namespace Park_middleWare
             // 
             // label9
             // 
-            this.label9.Location = new System.Drawing.Point(540, 303);
+            this.label9.Location = new System.Drawing.Point(540, 47);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(60, 23);
             this.label9.Text = "成功：";
@@ -457,7 +457,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess2
             // 
-            this.label_SysSuccess2.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess2.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess2.Name = "label_SysSuccess2";
             this.label_SysSuccess2.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess2.Text = "0";
@@ -465,7 +465,7 @@ namespace Park_middleWare
             // 
             // label10
             // 
-            this.label10.Location = new System.Drawing.Point(540, 333);
+            this.label10.Location = new System.Drawing.Point(540, 77);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(60, 23);
             this.label10.Text = "失败：";
@@ -474,7 +474,7 @@ namespace Park_middleWare
             // 
             // label_SysFail2
             // 
-            this.label_SysFail2.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail2.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail2.Name = "label_SysFail2";
             this.label_SysFail2.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail2.Text = "0";
@@ -508,7 +508,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload3_Url.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload3_Url.Name = "textBox_SysUpload3_Url";
-            this.textBox_SysUpload3_Url.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload3_Url.Size = new System.Drawing.Size(370, 23);
             this.tabPage3.Controls.Add(this.textBox_SysUpload3_Url);
             // 
             // label12
@@ -524,7 +524,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload3_appKey.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload3_appKey.Name = "textBox_SysUpload3_appKey";
-            this.textBox_SysUpload3_appKey.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload3_appKey.Size = new System.Drawing.Size(370, 23);
             this.tabPage3.Controls.Add(this.textBox_SysUpload3_appKey);
             // 
             // label13
@@ -540,7 +540,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload3_publicKey.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload3_publicKey.Name = "textBox_SysUpload3_publicKey";
-            this.textBox_SysUpload3_publicKey.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload3_publicKey.Size = new System.Drawing.Size(370, 23);
             this.tabPage3.Controls.Add(this.textBox_SysUpload3_publicKey);
             // 
             // label14
@@ -556,7 +556,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload3_xqbm.Location = new System.Drawing.Point(150, 134);
             this.textBox_SysUpload3_xqbm.Name = "textBox_SysUpload3_xqbm";
-            this.textBox_SysUpload3_xqbm.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload3_xqbm.Size = new System.Drawing.Size(370, 23);
             this.tabPage3.Controls.Add(this.textBox_SysUpload3_xqbm);
             // 
             // label15
@@ -572,7 +572,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload3_xqName.Location = new System.Drawing.Point(150, 164);
             this.textBox_SysUpload3_xqName.Name = "textBox_SysUpload3_xqName";
-            this.textBox_SysUpload3_xqName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload3_xqName.Size = new System.Drawing.Size(370, 23);
             this.tabPage3.Controls.Add(this.textBox_SysUpload3_xqName);
             // 
             // checkBox_SysUpload3_CarInfo
@@ -602,7 +602,7 @@ namespace Park_middleWare
             // 
             // label16
             // 
-            this.label16.Location = new System.Drawing.Point(540, 303);
+            this.label16.Location = new System.Drawing.Point(540, 47);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(60, 23);
             this.label16.Text = "成功：";
@@ -611,7 +611,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess3
             // 
-            this.label_SysSuccess3.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess3.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess3.Name = "label_SysSuccess3";
             this.label_SysSuccess3.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess3.Text = "0";
@@ -619,7 +619,7 @@ namespace Park_middleWare
             // 
             // label17
             // 
-            this.label17.Location = new System.Drawing.Point(540, 333);
+            this.label17.Location = new System.Drawing.Point(540, 77);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(60, 23);
             this.label17.Text = "失败：";
@@ -628,7 +628,7 @@ namespace Park_middleWare
             // 
             // label_SysFail3
             // 
-            this.label_SysFail3.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail3.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail3.Name = "label_SysFail3";
             this.label_SysFail3.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail3.Text = "0";
@@ -662,7 +662,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload4_Url.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload4_Url.Name = "textBox_SysUpload4_Url";
-            this.textBox_SysUpload4_Url.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload4_Url.Size = new System.Drawing.Size(370, 23);
             this.tabPage4.Controls.Add(this.textBox_SysUpload4_Url);
             // 
             // label19
@@ -678,7 +678,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload4_AppId.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload4_AppId.Name = "textBox_SysUpload4_AppId";
-            this.textBox_SysUpload4_AppId.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload4_AppId.Size = new System.Drawing.Size(370, 23);
             this.tabPage4.Controls.Add(this.textBox_SysUpload4_AppId);
             // 
             // label20
@@ -694,7 +694,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload4_SecretKey.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload4_SecretKey.Name = "textBox_SysUpload4_SecretKey";
-            this.textBox_SysUpload4_SecretKey.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload4_SecretKey.Size = new System.Drawing.Size(370, 23);
             this.tabPage4.Controls.Add(this.textBox_SysUpload4_SecretKey);
             // 
             // label21
@@ -710,7 +710,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload4_UserName.Location = new System.Drawing.Point(150, 134);
             this.textBox_SysUpload4_UserName.Name = "textBox_SysUpload4_UserName";
-            this.textBox_SysUpload4_UserName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload4_UserName.Size = new System.Drawing.Size(370, 23);
             this.tabPage4.Controls.Add(this.textBox_SysUpload4_UserName);
             // 
             // label22
@@ -726,7 +726,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload4_PassWord.Location = new System.Drawing.Point(150, 164);
             this.textBox_SysUpload4_PassWord.Name = "textBox_SysUpload4_PassWord";
-            this.textBox_SysUpload4_PassWord.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload4_PassWord.Size = new System.Drawing.Size(370, 23);
             this.tabPage4.Controls.Add(this.textBox_SysUpload4_PassWord);
             // 
             // button1
@@ -749,7 +749,7 @@ namespace Park_middleWare
             // 
             // label23
             // 
-            this.label23.Location = new System.Drawing.Point(540, 303);
+            this.label23.Location = new System.Drawing.Point(540, 47);
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(60, 23);
             this.label23.Text = "成功：";
@@ -758,7 +758,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess4
             // 
-            this.label_SysSuccess4.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess4.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess4.Name = "label_SysSuccess4";
             this.label_SysSuccess4.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess4.Text = "0";
@@ -766,7 +766,7 @@ namespace Park_middleWare
             // 
             // label24
             // 
-            this.label24.Location = new System.Drawing.Point(540, 333);
+            this.label24.Location = new System.Drawing.Point(540, 77);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(60, 23);
             this.label24.Text = "失败：";
@@ -775,7 +775,7 @@ namespace Park_middleWare
             // 
             // label_SysFail4
             // 
-            this.label_SysFail4.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail4.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail4.Name = "label_SysFail4";
             this.label_SysFail4.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail4.Text = "0";
@@ -809,7 +809,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload5_Url.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload5_Url.Name = "textBox_SysUpload5_Url";
-            this.textBox_SysUpload5_Url.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload5_Url.Size = new System.Drawing.Size(370, 23);
             this.tabPage5.Controls.Add(this.textBox_SysUpload5_Url);
             // 
             // label26
@@ -825,7 +825,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload5_terminCode.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload5_terminCode.Name = "textBox_SysUpload5_terminCode";
-            this.textBox_SysUpload5_terminCode.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload5_terminCode.Size = new System.Drawing.Size(370, 23);
             this.tabPage5.Controls.Add(this.textBox_SysUpload5_terminCode);
             // 
             // label27
@@ -841,7 +841,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload5_parkCode.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload5_parkCode.Name = "textBox_SysUpload5_parkCode";
-            this.textBox_SysUpload5_parkCode.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload5_parkCode.Size = new System.Drawing.Size(370, 23);
             this.tabPage5.Controls.Add(this.textBox_SysUpload5_parkCode);
             // 
             // linkLabel5
@@ -855,7 +855,7 @@ namespace Park_middleWare
             // 
             // label28
             // 
-            this.label28.Location = new System.Drawing.Point(540, 303);
+            this.label28.Location = new System.Drawing.Point(540, 47);
             this.label28.Name = "label28";
             this.label28.Size = new System.Drawing.Size(60, 23);
             this.label28.Text = "成功：";
@@ -864,7 +864,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess5
             // 
-            this.label_SysSuccess5.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess5.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess5.Name = "label_SysSuccess5";
             this.label_SysSuccess5.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess5.Text = "0";
@@ -872,7 +872,7 @@ namespace Park_middleWare
             // 
             // label29
             // 
-            this.label29.Location = new System.Drawing.Point(540, 333);
+            this.label29.Location = new System.Drawing.Point(540, 77);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(60, 23);
             this.label29.Text = "失败：";
@@ -881,7 +881,7 @@ namespace Park_middleWare
             // 
             // label_SysFail5
             // 
-            this.label_SysFail5.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail5.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail5.Name = "label_SysFail5";
             this.label_SysFail5.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail5.Text = "0";
@@ -915,7 +915,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload6_Url.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload6_Url.Name = "textBox_SysUpload6_Url";
-            this.textBox_SysUpload6_Url.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload6_Url.Size = new System.Drawing.Size(370, 23);
             this.tabPage6.Controls.Add(this.textBox_SysUpload6_Url);
             // 
             // label31
@@ -931,7 +931,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload6_appKey.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload6_appKey.Name = "textBox_SysUpload6_appKey";
-            this.textBox_SysUpload6_appKey.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload6_appKey.Size = new System.Drawing.Size(370, 23);
             this.tabPage6.Controls.Add(this.textBox_SysUpload6_appKey);
             // 
             // label32
@@ -947,12 +947,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload6_appSecret.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload6_appSecret.Name = "textBox_SysUpload6_appSecret";
-            this.textBox_SysUpload6_appSecret.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload6_appSecret.Size = new System.Drawing.Size(370, 23);
             this.tabPage6.Controls.Add(this.textBox_SysUpload6_appSecret);
             // 
             // label33
             // 
-            this.label33.Location = new System.Drawing.Point(540, 303);
+            this.label33.Location = new System.Drawing.Point(540, 47);
             this.label33.Name = "label33";
             this.label33.Size = new System.Drawing.Size(60, 23);
             this.label33.Text = "成功：";
@@ -961,7 +961,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess6
             // 
-            this.label_SysSuccess6.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess6.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess6.Name = "label_SysSuccess6";
             this.label_SysSuccess6.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess6.Text = "0";
@@ -969,7 +969,7 @@ namespace Park_middleWare
             // 
             // label34
             // 
-            this.label34.Location = new System.Drawing.Point(540, 333);
+            this.label34.Location = new System.Drawing.Point(540, 77);
             this.label34.Name = "label34";
             this.label34.Size = new System.Drawing.Size(60, 23);
             this.label34.Text = "失败：";
@@ -978,7 +978,7 @@ namespace Park_middleWare
             // 
             // label_SysFail6
             // 
-            this.label_SysFail6.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail6.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail6.Name = "label_SysFail6";
             this.label_SysFail6.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail6.Text = "0";
@@ -1012,7 +1012,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload7_Url.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload7_Url.Name = "textBox_SysUpload7_Url";
-            this.textBox_SysUpload7_Url.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload7_Url.Size = new System.Drawing.Size(370, 23);
             this.tabPage7.Controls.Add(this.textBox_SysUpload7_Url);
             // 
             // label36
@@ -1028,7 +1028,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload7_IOTGateNo.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload7_IOTGateNo.Name = "textBox_SysUpload7_IOTGateNo";
-            this.textBox_SysUpload7_IOTGateNo.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload7_IOTGateNo.Size = new System.Drawing.Size(370, 23);
             this.tabPage7.Controls.Add(this.textBox_SysUpload7_IOTGateNo);
             // 
             // label37
@@ -1044,7 +1044,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload7_RegionNo.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload7_RegionNo.Name = "textBox_SysUpload7_RegionNo";
-            this.textBox_SysUpload7_RegionNo.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload7_RegionNo.Size = new System.Drawing.Size(370, 23);
             this.tabPage7.Controls.Add(this.textBox_SysUpload7_RegionNo);
             // 
             // radioButton_SysUpload7_RegionType1
@@ -1065,7 +1065,7 @@ namespace Park_middleWare
             // 
             // label38
             // 
-            this.label38.Location = new System.Drawing.Point(540, 303);
+            this.label38.Location = new System.Drawing.Point(540, 47);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(60, 23);
             this.label38.Text = "成功：";
@@ -1074,7 +1074,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess7
             // 
-            this.label_SysSuccess7.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess7.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess7.Name = "label_SysSuccess7";
             this.label_SysSuccess7.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess7.Text = "0";
@@ -1082,7 +1082,7 @@ namespace Park_middleWare
             // 
             // label39
             // 
-            this.label39.Location = new System.Drawing.Point(540, 333);
+            this.label39.Location = new System.Drawing.Point(540, 77);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(60, 23);
             this.label39.Text = "失败：";
@@ -1091,7 +1091,7 @@ namespace Park_middleWare
             // 
             // label_SysFail7
             // 
-            this.label_SysFail7.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail7.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail7.Name = "label_SysFail7";
             this.label_SysFail7.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail7.Text = "0";
@@ -1125,7 +1125,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload8_serverIP.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload8_serverIP.Name = "textBox_SysUpload8_serverIP";
-            this.textBox_SysUpload8_serverIP.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload8_serverIP.Size = new System.Drawing.Size(370, 23);
             this.tabPage8.Controls.Add(this.textBox_SysUpload8_serverIP);
             // 
             // label41
@@ -1158,12 +1158,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload8_parkUUID.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload8_parkUUID.Name = "textBox_SysUpload8_parkUUID";
-            this.textBox_SysUpload8_parkUUID.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload8_parkUUID.Size = new System.Drawing.Size(370, 23);
             this.tabPage8.Controls.Add(this.textBox_SysUpload8_parkUUID);
             // 
             // label43
             // 
-            this.label43.Location = new System.Drawing.Point(540, 303);
+            this.label43.Location = new System.Drawing.Point(540, 47);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(60, 23);
             this.label43.Text = "成功：";
@@ -1172,7 +1172,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess8
             // 
-            this.label_SysSuccess8.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess8.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess8.Name = "label_SysSuccess8";
             this.label_SysSuccess8.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess8.Text = "0";
@@ -1180,7 +1180,7 @@ namespace Park_middleWare
             // 
             // label44
             // 
-            this.label44.Location = new System.Drawing.Point(540, 333);
+            this.label44.Location = new System.Drawing.Point(540, 77);
             this.label44.Name = "label44";
             this.label44.Size = new System.Drawing.Size(60, 23);
             this.label44.Text = "失败：";
@@ -1189,7 +1189,7 @@ namespace Park_middleWare
             // 
             // label_SysFail8
             // 
-            this.label_SysFail8.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail8.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail8.Name = "label_SysFail8";
             this.label_SysFail8.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail8.Text = "0";
@@ -1223,7 +1223,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload9_HttpUrl.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload9_HttpUrl.Name = "textBox_SysUpload9_HttpUrl";
-            this.textBox_SysUpload9_HttpUrl.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload9_HttpUrl.Size = new System.Drawing.Size(370, 23);
             this.tabPage9.Controls.Add(this.textBox_SysUpload9_HttpUrl);
             // 
             // label46
@@ -1239,7 +1239,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload9_User.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload9_User.Name = "textBox_SysUpload9_User";
-            this.textBox_SysUpload9_User.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload9_User.Size = new System.Drawing.Size(370, 23);
             this.tabPage9.Controls.Add(this.textBox_SysUpload9_User);
             // 
             // label47
@@ -1255,7 +1255,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload9_Pwd.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload9_Pwd.Name = "textBox_SysUpload9_Pwd";
-            this.textBox_SysUpload9_Pwd.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload9_Pwd.Size = new System.Drawing.Size(370, 23);
             this.tabPage9.Controls.Add(this.textBox_SysUpload9_Pwd);
             // 
             // label48
@@ -1271,12 +1271,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload9_CNumber.Location = new System.Drawing.Point(150, 134);
             this.textBox_SysUpload9_CNumber.Name = "textBox_SysUpload9_CNumber";
-            this.textBox_SysUpload9_CNumber.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload9_CNumber.Size = new System.Drawing.Size(370, 23);
             this.tabPage9.Controls.Add(this.textBox_SysUpload9_CNumber);
             // 
             // label49
             // 
-            this.label49.Location = new System.Drawing.Point(540, 303);
+            this.label49.Location = new System.Drawing.Point(540, 47);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(60, 23);
             this.label49.Text = "成功：";
@@ -1285,7 +1285,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess9
             // 
-            this.label_SysSuccess9.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess9.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess9.Name = "label_SysSuccess9";
             this.label_SysSuccess9.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess9.Text = "0";
@@ -1293,7 +1293,7 @@ namespace Park_middleWare
             // 
             // label50
             // 
-            this.label50.Location = new System.Drawing.Point(540, 333);
+            this.label50.Location = new System.Drawing.Point(540, 77);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(60, 23);
             this.label50.Text = "失败：";
@@ -1302,7 +1302,7 @@ namespace Park_middleWare
             // 
             // label_SysFail9
             // 
-            this.label_SysFail9.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail9.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail9.Name = "label_SysFail9";
             this.label_SysFail9.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail9.Text = "0";
@@ -1336,7 +1336,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload10_HttpUrl.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload10_HttpUrl.Name = "textBox_SysUpload10_HttpUrl";
-            this.textBox_SysUpload10_HttpUrl.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload10_HttpUrl.Size = new System.Drawing.Size(370, 23);
             this.tabPage10.Controls.Add(this.textBox_SysUpload10_HttpUrl);
             // 
             // label52
@@ -1352,7 +1352,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload10_ParkID.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload10_ParkID.Name = "textBox_SysUpload10_ParkID";
-            this.textBox_SysUpload10_ParkID.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload10_ParkID.Size = new System.Drawing.Size(370, 23);
             this.tabPage10.Controls.Add(this.textBox_SysUpload10_ParkID);
             // 
             // label53
@@ -1368,12 +1368,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload10_ParkName.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload10_ParkName.Name = "textBox_SysUpload10_ParkName";
-            this.textBox_SysUpload10_ParkName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload10_ParkName.Size = new System.Drawing.Size(370, 23);
             this.tabPage10.Controls.Add(this.textBox_SysUpload10_ParkName);
             // 
             // label54
             // 
-            this.label54.Location = new System.Drawing.Point(540, 303);
+            this.label54.Location = new System.Drawing.Point(540, 47);
             this.label54.Name = "label54";
             this.label54.Size = new System.Drawing.Size(60, 23);
             this.label54.Text = "成功：";
@@ -1382,7 +1382,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess10
             // 
-            this.label_SysSuccess10.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess10.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess10.Name = "label_SysSuccess10";
             this.label_SysSuccess10.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess10.Text = "0";
@@ -1390,7 +1390,7 @@ namespace Park_middleWare
             // 
             // label55
             // 
-            this.label55.Location = new System.Drawing.Point(540, 333);
+            this.label55.Location = new System.Drawing.Point(540, 77);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(60, 23);
             this.label55.Text = "失败：";
@@ -1399,7 +1399,7 @@ namespace Park_middleWare
             // 
             // label_SysFail10
             // 
-            this.label_SysFail10.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail10.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail10.Name = "label_SysFail10";
             this.label_SysFail10.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail10.Text = "0";
@@ -1433,7 +1433,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload11_IPAddress.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload11_IPAddress.Name = "textBox_SysUpload11_IPAddress";
-            this.textBox_SysUpload11_IPAddress.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload11_IPAddress.Size = new System.Drawing.Size(370, 23);
             this.tabPage11.Controls.Add(this.textBox_SysUpload11_IPAddress);
             // 
             // label57
@@ -1466,12 +1466,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload11_Token.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload11_Token.Name = "textBox_SysUpload11_Token";
-            this.textBox_SysUpload11_Token.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload11_Token.Size = new System.Drawing.Size(370, 23);
             this.tabPage11.Controls.Add(this.textBox_SysUpload11_Token);
             // 
             // label59
             // 
-            this.label59.Location = new System.Drawing.Point(540, 303);
+            this.label59.Location = new System.Drawing.Point(540, 47);
             this.label59.Name = "label59";
             this.label59.Size = new System.Drawing.Size(60, 23);
             this.label59.Text = "成功：";
@@ -1480,7 +1480,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess11
             // 
-            this.label_SysSuccess11.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess11.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess11.Name = "label_SysSuccess11";
             this.label_SysSuccess11.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess11.Text = "0";
@@ -1488,7 +1488,7 @@ namespace Park_middleWare
             // 
             // label60
             // 
-            this.label60.Location = new System.Drawing.Point(540, 333);
+            this.label60.Location = new System.Drawing.Point(540, 77);
             this.label60.Name = "label60";
             this.label60.Size = new System.Drawing.Size(60, 23);
             this.label60.Text = "失败：";
@@ -1497,7 +1497,7 @@ namespace Park_middleWare
             // 
             // label_SysFail11
             // 
-            this.label_SysFail11.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail11.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail11.Name = "label_SysFail11";
             this.label_SysFail11.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail11.Text = "0";
@@ -1531,7 +1531,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload12_IP.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload12_IP.Name = "textBox_SysUpload12_IP";
-            this.textBox_SysUpload12_IP.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload12_IP.Size = new System.Drawing.Size(370, 23);
             this.tabPage12.Controls.Add(this.textBox_SysUpload12_IP);
             // 
             // label62
@@ -1564,7 +1564,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload12_ParkId.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload12_ParkId.Name = "textBox_SysUpload12_ParkId";
-            this.textBox_SysUpload12_ParkId.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload12_ParkId.Size = new System.Drawing.Size(370, 23);
             this.tabPage12.Controls.Add(this.textBox_SysUpload12_ParkId);
             // 
             // label64
@@ -1580,7 +1580,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload12_AppId.Location = new System.Drawing.Point(150, 134);
             this.textBox_SysUpload12_AppId.Name = "textBox_SysUpload12_AppId";
-            this.textBox_SysUpload12_AppId.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload12_AppId.Size = new System.Drawing.Size(370, 23);
             this.tabPage12.Controls.Add(this.textBox_SysUpload12_AppId);
             // 
             // label65
@@ -1596,7 +1596,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload12_Secret.Location = new System.Drawing.Point(150, 164);
             this.textBox_SysUpload12_Secret.Name = "textBox_SysUpload12_Secret";
-            this.textBox_SysUpload12_Secret.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload12_Secret.Size = new System.Drawing.Size(370, 23);
             this.tabPage12.Controls.Add(this.textBox_SysUpload12_Secret);
             // 
             // linkLabel6
@@ -1610,7 +1610,7 @@ namespace Park_middleWare
             // 
             // label66
             // 
-            this.label66.Location = new System.Drawing.Point(540, 303);
+            this.label66.Location = new System.Drawing.Point(540, 47);
             this.label66.Name = "label66";
             this.label66.Size = new System.Drawing.Size(60, 23);
             this.label66.Text = "成功：";
@@ -1619,7 +1619,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess12
             // 
-            this.label_SysSuccess12.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess12.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess12.Name = "label_SysSuccess12";
             this.label_SysSuccess12.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess12.Text = "0";
@@ -1627,7 +1627,7 @@ namespace Park_middleWare
             // 
             // label67
             // 
-            this.label67.Location = new System.Drawing.Point(540, 333);
+            this.label67.Location = new System.Drawing.Point(540, 77);
             this.label67.Name = "label67";
             this.label67.Size = new System.Drawing.Size(60, 23);
             this.label67.Text = "失败：";
@@ -1636,7 +1636,7 @@ namespace Park_middleWare
             // 
             // label_SysFail12
             // 
-            this.label_SysFail12.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail12.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail12.Name = "label_SysFail12";
             this.label_SysFail12.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail12.Text = "0";
@@ -1670,7 +1670,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload13_IP.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload13_IP.Name = "textBox_SysUpload13_IP";
-            this.textBox_SysUpload13_IP.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload13_IP.Size = new System.Drawing.Size(370, 23);
             this.tabPage13.Controls.Add(this.textBox_SysUpload13_IP);
             // 
             // label69
@@ -1686,12 +1686,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload13_ParkId.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload13_ParkId.Name = "textBox_SysUpload13_ParkId";
-            this.textBox_SysUpload13_ParkId.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload13_ParkId.Size = new System.Drawing.Size(370, 23);
             this.tabPage13.Controls.Add(this.textBox_SysUpload13_ParkId);
             // 
             // label70
             // 
-            this.label70.Location = new System.Drawing.Point(540, 303);
+            this.label70.Location = new System.Drawing.Point(540, 47);
             this.label70.Name = "label70";
             this.label70.Size = new System.Drawing.Size(60, 23);
             this.label70.Text = "成功：";
@@ -1700,7 +1700,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess13
             // 
-            this.label_SysSuccess13.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess13.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess13.Name = "label_SysSuccess13";
             this.label_SysSuccess13.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess13.Text = "0";
@@ -1708,7 +1708,7 @@ namespace Park_middleWare
             // 
             // label71
             // 
-            this.label71.Location = new System.Drawing.Point(540, 333);
+            this.label71.Location = new System.Drawing.Point(540, 77);
             this.label71.Name = "label71";
             this.label71.Size = new System.Drawing.Size(60, 23);
             this.label71.Text = "失败：";
@@ -1717,7 +1717,7 @@ namespace Park_middleWare
             // 
             // label_SysFail13
             // 
-            this.label_SysFail13.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail13.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail13.Name = "label_SysFail13";
             this.label_SysFail13.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail13.Text = "0";
@@ -1751,7 +1751,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_IP.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload14_IP.Name = "textBox_SysUpload14_IP";
-            this.textBox_SysUpload14_IP.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_IP.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_IP);
             // 
             // label73
@@ -1784,7 +1784,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_ParkId.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload14_ParkId.Name = "textBox_SysUpload14_ParkId";
-            this.textBox_SysUpload14_ParkId.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_ParkId.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_ParkId);
             // 
             // label75
@@ -1800,7 +1800,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_UnionId.Location = new System.Drawing.Point(150, 134);
             this.textBox_SysUpload14_UnionId.Name = "textBox_SysUpload14_UnionId";
-            this.textBox_SysUpload14_UnionId.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_UnionId.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_UnionId);
             // 
             // label76
@@ -1816,7 +1816,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_UnionName.Location = new System.Drawing.Point(150, 164);
             this.textBox_SysUpload14_UnionName.Name = "textBox_SysUpload14_UnionName";
-            this.textBox_SysUpload14_UnionName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_UnionName.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_UnionName);
             // 
             // label77
@@ -1832,7 +1832,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_ParkName.Location = new System.Drawing.Point(150, 194);
             this.textBox_SysUpload14_ParkName.Name = "textBox_SysUpload14_ParkName";
-            this.textBox_SysUpload14_ParkName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_ParkName.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_ParkName);
             // 
             // label78
@@ -1848,7 +1848,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_sKey.Location = new System.Drawing.Point(150, 224);
             this.textBox_SysUpload14_sKey.Name = "textBox_SysUpload14_sKey";
-            this.textBox_SysUpload14_sKey.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_sKey.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_sKey);
             // 
             // label79
@@ -1864,7 +1864,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_InCode.Location = new System.Drawing.Point(150, 254);
             this.textBox_SysUpload14_InCode.Name = "textBox_SysUpload14_InCode";
-            this.textBox_SysUpload14_InCode.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_InCode.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_InCode);
             // 
             // label80
@@ -1880,7 +1880,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload14_OutCode.Location = new System.Drawing.Point(150, 284);
             this.textBox_SysUpload14_OutCode.Name = "textBox_SysUpload14_OutCode";
-            this.textBox_SysUpload14_OutCode.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload14_OutCode.Size = new System.Drawing.Size(370, 23);
             this.tabPage14.Controls.Add(this.textBox_SysUpload14_OutCode);
             // 
             // linkLabel7
@@ -1894,7 +1894,7 @@ namespace Park_middleWare
             // 
             // label81
             // 
-            this.label81.Location = new System.Drawing.Point(540, 303);
+            this.label81.Location = new System.Drawing.Point(540, 47);
             this.label81.Name = "label81";
             this.label81.Size = new System.Drawing.Size(60, 23);
             this.label81.Text = "成功：";
@@ -1903,7 +1903,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess14
             // 
-            this.label_SysSuccess14.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess14.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess14.Name = "label_SysSuccess14";
             this.label_SysSuccess14.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess14.Text = "0";
@@ -1911,7 +1911,7 @@ namespace Park_middleWare
             // 
             // label82
             // 
-            this.label82.Location = new System.Drawing.Point(540, 333);
+            this.label82.Location = new System.Drawing.Point(540, 77);
             this.label82.Name = "label82";
             this.label82.Size = new System.Drawing.Size(60, 23);
             this.label82.Text = "失败：";
@@ -1920,7 +1920,7 @@ namespace Park_middleWare
             // 
             // label_SysFail14
             // 
-            this.label_SysFail14.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail14.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail14.Name = "label_SysFail14";
             this.label_SysFail14.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail14.Text = "0";
@@ -1954,7 +1954,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload15_HttpUrl.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload15_HttpUrl.Name = "textBox_SysUpload15_HttpUrl";
-            this.textBox_SysUpload15_HttpUrl.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload15_HttpUrl.Size = new System.Drawing.Size(370, 23);
             this.tabPage15.Controls.Add(this.textBox_SysUpload15_HttpUrl);
             // 
             // label84
@@ -1970,7 +1970,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload15_AesKey.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload15_AesKey.Name = "textBox_SysUpload15_AesKey";
-            this.textBox_SysUpload15_AesKey.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload15_AesKey.Size = new System.Drawing.Size(370, 23);
             this.tabPage15.Controls.Add(this.textBox_SysUpload15_AesKey);
             // 
             // label85
@@ -1986,7 +1986,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload15_ParkName.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload15_ParkName.Name = "textBox_SysUpload15_ParkName";
-            this.textBox_SysUpload15_ParkName.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload15_ParkName.Size = new System.Drawing.Size(370, 23);
             this.tabPage15.Controls.Add(this.textBox_SysUpload15_ParkName);
             // 
             // label86
@@ -2002,7 +2002,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload15_longitude.Location = new System.Drawing.Point(150, 134);
             this.textBox_SysUpload15_longitude.Name = "textBox_SysUpload15_longitude";
-            this.textBox_SysUpload15_longitude.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload15_longitude.Size = new System.Drawing.Size(370, 23);
             this.tabPage15.Controls.Add(this.textBox_SysUpload15_longitude);
             // 
             // label87
@@ -2018,12 +2018,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload15_latitude.Location = new System.Drawing.Point(150, 164);
             this.textBox_SysUpload15_latitude.Name = "textBox_SysUpload15_latitude";
-            this.textBox_SysUpload15_latitude.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload15_latitude.Size = new System.Drawing.Size(370, 23);
             this.tabPage15.Controls.Add(this.textBox_SysUpload15_latitude);
             // 
             // label88
             // 
-            this.label88.Location = new System.Drawing.Point(540, 303);
+            this.label88.Location = new System.Drawing.Point(540, 47);
             this.label88.Name = "label88";
             this.label88.Size = new System.Drawing.Size(60, 23);
             this.label88.Text = "成功：";
@@ -2032,7 +2032,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess15
             // 
-            this.label_SysSuccess15.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess15.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess15.Name = "label_SysSuccess15";
             this.label_SysSuccess15.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess15.Text = "0";
@@ -2040,7 +2040,7 @@ namespace Park_middleWare
             // 
             // label89
             // 
-            this.label89.Location = new System.Drawing.Point(540, 333);
+            this.label89.Location = new System.Drawing.Point(540, 77);
             this.label89.Name = "label89";
             this.label89.Size = new System.Drawing.Size(60, 23);
             this.label89.Text = "失败：";
@@ -2049,7 +2049,7 @@ namespace Park_middleWare
             // 
             // label_SysFail15
             // 
-            this.label_SysFail15.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail15.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail15.Name = "label_SysFail15";
             this.label_SysFail15.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail15.Text = "0";
@@ -2083,7 +2083,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload16_HttpUrl.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload16_HttpUrl.Name = "textBox_SysUpload16_HttpUrl";
-            this.textBox_SysUpload16_HttpUrl.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload16_HttpUrl.Size = new System.Drawing.Size(370, 23);
             this.tabPage16.Controls.Add(this.textBox_SysUpload16_HttpUrl);
             // 
             // label91
@@ -2099,7 +2099,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload16_Key.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload16_Key.Name = "textBox_SysUpload16_Key";
-            this.textBox_SysUpload16_Key.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload16_Key.Size = new System.Drawing.Size(370, 23);
             this.tabPage16.Controls.Add(this.textBox_SysUpload16_Key);
             // 
             // label92
@@ -2115,7 +2115,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload16_AppId.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload16_AppId.Name = "textBox_SysUpload16_AppId";
-            this.textBox_SysUpload16_AppId.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload16_AppId.Size = new System.Drawing.Size(370, 23);
             this.tabPage16.Controls.Add(this.textBox_SysUpload16_AppId);
             // 
             // label93
@@ -2131,7 +2131,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload16_parkCode.Location = new System.Drawing.Point(150, 134);
             this.textBox_SysUpload16_parkCode.Name = "textBox_SysUpload16_parkCode";
-            this.textBox_SysUpload16_parkCode.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload16_parkCode.Size = new System.Drawing.Size(370, 23);
             this.tabPage16.Controls.Add(this.textBox_SysUpload16_parkCode);
             // 
             // label94
@@ -2147,7 +2147,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload16_lng.Location = new System.Drawing.Point(150, 164);
             this.textBox_SysUpload16_lng.Name = "textBox_SysUpload16_lng";
-            this.textBox_SysUpload16_lng.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload16_lng.Size = new System.Drawing.Size(370, 23);
             this.tabPage16.Controls.Add(this.textBox_SysUpload16_lng);
             // 
             // label95
@@ -2163,12 +2163,12 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload16_lat.Location = new System.Drawing.Point(150, 194);
             this.textBox_SysUpload16_lat.Name = "textBox_SysUpload16_lat";
-            this.textBox_SysUpload16_lat.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload16_lat.Size = new System.Drawing.Size(370, 23);
             this.tabPage16.Controls.Add(this.textBox_SysUpload16_lat);
             // 
             // label96
             // 
-            this.label96.Location = new System.Drawing.Point(540, 303);
+            this.label96.Location = new System.Drawing.Point(540, 47);
             this.label96.Name = "label96";
             this.label96.Size = new System.Drawing.Size(60, 23);
             this.label96.Text = "成功：";
@@ -2177,7 +2177,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess16
             // 
-            this.label_SysSuccess16.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess16.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess16.Name = "label_SysSuccess16";
             this.label_SysSuccess16.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess16.Text = "0";
@@ -2185,7 +2185,7 @@ namespace Park_middleWare
             // 
             // label97
             // 
-            this.label97.Location = new System.Drawing.Point(540, 333);
+            this.label97.Location = new System.Drawing.Point(540, 77);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(60, 23);
             this.label97.Text = "失败：";
@@ -2194,7 +2194,7 @@ namespace Park_middleWare
             // 
             // label_SysFail16
             // 
-            this.label_SysFail16.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail16.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail16.Name = "label_SysFail16";
             this.label_SysFail16.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail16.Text = "0";
@@ -2228,7 +2228,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload17_HttpUrl.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload17_HttpUrl.Name = "textBox_SysUpload17_HttpUrl";
-            this.textBox_SysUpload17_HttpUrl.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload17_HttpUrl.Size = new System.Drawing.Size(370, 23);
             this.tabPage17.Controls.Add(this.textBox_SysUpload17_HttpUrl);
             // 
             // label99
@@ -2244,7 +2244,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload17_compCode.Location = new System.Drawing.Point(150, 74);
             this.textBox_SysUpload17_compCode.Name = "textBox_SysUpload17_compCode";
-            this.textBox_SysUpload17_compCode.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload17_compCode.Size = new System.Drawing.Size(370, 23);
             this.tabPage17.Controls.Add(this.textBox_SysUpload17_compCode);
             // 
             // label100
@@ -2260,7 +2260,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload17_entranceNumber.Location = new System.Drawing.Point(150, 104);
             this.textBox_SysUpload17_entranceNumber.Name = "textBox_SysUpload17_entranceNumber";
-            this.textBox_SysUpload17_entranceNumber.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload17_entranceNumber.Size = new System.Drawing.Size(370, 23);
             this.tabPage17.Controls.Add(this.textBox_SysUpload17_entranceNumber);
             // 
             // linkLabel8
@@ -2274,7 +2274,7 @@ namespace Park_middleWare
             // 
             // label101
             // 
-            this.label101.Location = new System.Drawing.Point(540, 303);
+            this.label101.Location = new System.Drawing.Point(540, 47);
             this.label101.Name = "label101";
             this.label101.Size = new System.Drawing.Size(60, 23);
             this.label101.Text = "成功：";
@@ -2283,7 +2283,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess17
             // 
-            this.label_SysSuccess17.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess17.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess17.Name = "label_SysSuccess17";
             this.label_SysSuccess17.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess17.Text = "0";
@@ -2291,7 +2291,7 @@ namespace Park_middleWare
             // 
             // label102
             // 
-            this.label102.Location = new System.Drawing.Point(540, 333);
+            this.label102.Location = new System.Drawing.Point(540, 77);
             this.label102.Name = "label102";
             this.label102.Size = new System.Drawing.Size(60, 23);
             this.label102.Text = "失败：";
@@ -2300,7 +2300,7 @@ namespace Park_middleWare
             // 
             // label_SysFail17
             // 
-            this.label_SysFail17.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail17.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail17.Name = "label_SysFail17";
             this.label_SysFail17.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail17.Text = "0";
@@ -2334,7 +2334,7 @@ namespace Park_middleWare
             // 
             this.textBox_SysUpload18_ip.Location = new System.Drawing.Point(150, 44);
             this.textBox_SysUpload18_ip.Name = "textBox_SysUpload18_ip";
-            this.textBox_SysUpload18_ip.Size = new System.Drawing.Size(380, 23);
+            this.textBox_SysUpload18_ip.Size = new System.Drawing.Size(370, 23);
             this.tabPage18.Controls.Add(this.textBox_SysUpload18_ip);
             // 
             // label104
@@ -2356,7 +2356,7 @@ namespace Park_middleWare
             // 
             // label105
             // 
-            this.label105.Location = new System.Drawing.Point(540, 303);
+            this.label105.Location = new System.Drawing.Point(540, 47);
             this.label105.Name = "label105";
             this.label105.Size = new System.Drawing.Size(60, 23);
             this.label105.Text = "成功：";
@@ -2365,7 +2365,7 @@ namespace Park_middleWare
             // 
             // label_SysSuccess18
             // 
-            this.label_SysSuccess18.Location = new System.Drawing.Point(600, 303);
+            this.label_SysSuccess18.Location = new System.Drawing.Point(600, 47);
             this.label_SysSuccess18.Name = "label_SysSuccess18";
             this.label_SysSuccess18.Size = new System.Drawing.Size(70, 23);
             this.label_SysSuccess18.Text = "0";
@@ -2373,7 +2373,7 @@ namespace Park_middleWare
             // 
             // label106
             // 
-            this.label106.Location = new System.Drawing.Point(540, 333);
+            this.label106.Location = new System.Drawing.Point(540, 77);
             this.label106.Name = "label106";
             this.label106.Size = new System.Drawing.Size(60, 23);
             this.label106.Text = "失败：";
@@ -2382,7 +2382,7 @@ namespace Park_middleWare
             // 
             // label_SysFail18
             // 
-            this.label_SysFail18.Location = new System.Drawing.Point(600, 333);
+            this.label_SysFail18.Location = new System.Drawing.Point(600, 77);
             this.label_SysFail18.Name = "label_SysFail18";
             this.label_SysFail18.Size = new System.Drawing.Size(70, 23);
             this.label_SysFail18.Text = "0";
@@ -2399,7 +2399,7 @@ namespace Park_middleWare
             // 
             this.btn_edit.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_edit.ForeColor = System.Drawing.Color.White;
-            this.btn_edit.Location = new System.Drawing.Point(12, 470);
+            this.btn_edit.Location = new System.Drawing.Point(12, 550);
             this.btn_edit.Name = "btn_edit";
             this.btn_edit.Size = new System.Drawing.Size(90, 32);
             this.btn_edit.Text = "编辑";
@@ -2410,7 +2410,7 @@ namespace Park_middleWare
             // 
             this.btn_save.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_save.ForeColor = System.Drawing.Color.White;
-            this.btn_save.Location = new System.Drawing.Point(112, 470);
+            this.btn_save.Location = new System.Drawing.Point(112, 550);
             this.btn_save.Name = "btn_save";
             this.btn_save.Size = new System.Drawing.Size(90, 32);
             this.btn_save.Text = "保存";
@@ -2421,7 +2421,7 @@ namespace Park_middleWare
             // 
             this.btn_upload.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_upload.ForeColor = System.Drawing.Color.White;
-            this.btn_upload.Location = new System.Drawing.Point(212, 470);
+            this.btn_upload.Location = new System.Drawing.Point(212, 550);
             this.btn_upload.Name = "btn_upload";
             this.btn_upload.Size = new System.Drawing.Size(90, 32);
             this.btn_upload.Text = "开始上传";
@@ -2432,7 +2432,7 @@ namespace Park_middleWare
             // 
             this.btn_seeLog.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_seeLog.ForeColor = System.Drawing.Color.White;
-            this.btn_seeLog.Location = new System.Drawing.Point(312, 470);
+            this.btn_seeLog.Location = new System.Drawing.Point(312, 550);
             this.btn_seeLog.Name = "btn_seeLog";
             this.btn_seeLog.Size = new System.Drawing.Size(90, 32);
             this.btn_seeLog.Text = "查看日志";
@@ -2443,7 +2443,7 @@ namespace Park_middleWare
             // 
             this.btn_small.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_small.ForeColor = System.Drawing.Color.White;
-            this.btn_small.Location = new System.Drawing.Point(412, 470);
+            this.btn_small.Location = new System.Drawing.Point(412, 550);
             this.btn_small.Name = "btn_small";
             this.btn_small.Size = new System.Drawing.Size(90, 32);
             this.btn_small.Text = "最小化";
@@ -2454,7 +2454,7 @@ namespace Park_middleWare
             // 
             this.btn_exit.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_exit.ForeColor = System.Drawing.Color.White;
-            this.btn_exit.Location = new System.Drawing.Point(512, 470);
+            this.btn_exit.Location = new System.Drawing.Point(512, 550);
             this.btn_exit.Name = "btn_exit";
             this.btn_exit.Size = new System.Drawing.Size(90, 32);
             this.btn_exit.Text = "退出";
@@ -2463,7 +2463,7 @@ namespace Park_middleWare
             // 
             // checkBox1
             // 
-            this.checkBox1.Location = new System.Drawing.Point(12, 440);
+            this.checkBox1.Location = new System.Drawing.Point(12, 520);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.Size = new System.Drawing.Size(200, 23);
             this.checkBox1.Text = "启动后自动上传";
@@ -2472,7 +2472,7 @@ namespace Park_middleWare
             // 
             // linkLabel3
             // 
-            this.linkLabel3.Location = new System.Drawing.Point(560, 444);
+            this.linkLabel3.Location = new System.Drawing.Point(560, 524);
             this.linkLabel3.Name = "linkLabel3";
             this.linkLabel3.Size = new System.Drawing.Size(120, 23);
             this.linkLabel3.Text = "数据库配置";
@@ -2485,7 +2485,7 @@ namespace Park_middleWare
             this.tabControl1.Multiline = true;
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(690, 420);
+            this.tabControl1.Size = new System.Drawing.Size(690, 500);
             // 
             // timer1
             // 
@@ -2523,7 +2523,7 @@ namespace Park_middleWare
             this.CaptionBackColorBottom = System.Drawing.Color.FromArgb(69, 142, 226);
             this.CaptionBackColorTop = System.Drawing.Color.FromArgb(69, 142, 226);
             this.CaptionFont = new System.Drawing.Font("微软雅黑", 11F);
-            this.ClientSize = new System.Drawing.Size(714, 515);
+            this.ClientSize = new System.Drawing.Size(714, 595);
             this.Controls.Add(this.tabControl1);
             this.MaximizeBox = false;
             this.Name = "Form_Main";
