@@ -56,7 +56,7 @@ namespace Park_common.unit
             }
             else if (SQLType == 2)
             {
-                return 0;
+                return SQLiteHelper.ExecuteNonQuery(sql, values);
             }
             return 0;
         }
@@ -255,7 +255,7 @@ namespace Park_common.unit
             }
             else if (SQLType == 2)
             {
-                return 0;
+                return SQLiteHelper.ExecuteScalar(sql, values);
             }
             return 0;
         }
@@ -269,7 +269,7 @@ namespace Park_common.unit
             }
             else if (SQLType == 2)
             {
-                return null;
+                return SQLiteHelper.ExecuteDataTable(type, safeSql, values);
             }
             return dt;
         }
