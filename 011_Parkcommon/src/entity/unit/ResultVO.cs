@@ -17,5 +17,14 @@ namespace Park_common.entity.unit
         /// 操作成功返回的数据
         /// </summary>
         public object data { get; set; }
+
+        /// <summary>
+        /// Code的取值
+        /// </summary>
+        public enum StatusCode
+        {
+            /// <summary>DAO保存成功时的Code</summary>
+            SUCCESS = 1
+        }
     }
 }
