@@ -1,7 +1,8 @@
 -- SQLite_Park_DB.db: the database of the install-free mode ([Database] SQLType=2), beside the executables.
 -- ./run.sh creates it from this file when it is absent. Every table and view that the code's SQL reads or
 -- writes, with the columns the code uses. Ids fill themselves; dates are text 'yyyy-MM-dd HH:mm:ss'
--- (the form the code writes and compares). What SQLite lacks of the code's T-SQL is supplied by
+-- (the form the code writes and compares); the money of a record is 0 until set, as the code sums
+-- nowPayMoney+prePayMoney of records that set only one of them. What SQLite lacks of the code's T-SQL is supplied by
 -- Park_common.unit.SQLiteHelper.
 
 create table Sys_Park_Area (
@@ -249,8 +250,8 @@ create table Sys_Park_InParkRecords (
     InParkTime2 text, InParkControlName2 text, InParkControlNumber2 int, InParkControlImageName2 text, InParkUserName2 text,
     OutParkTime2 text, OutParkControlName2 text, OutParkControlNumber2 int, OutParkControlImageName2 text, OutParkUserName2 text,
     monitoringInPic text, noLicenceUserId text, visitorOrder text, visitorType int,
-    receiveMoney decimal(18,2), nowPayMoney decimal(18,2), prePayMoney decimal(18,2), freeMoney decimal(18,2), freeRemark text,
-    creditsMoney decimal(18,2), credits_origin_desc text, chargeTime text, stopTime text,
+    receiveMoney decimal(18,2) default 0, nowPayMoney decimal(18,2) default 0, prePayMoney decimal(18,2) default 0,
+    freeMoney decimal(18,2) default 0, freeRemark text, creditsMoney decimal(18,2) default 0, credits_origin_desc text, chargeTime text, stopTime text,
     autopay int, autopaylimit decimal(18,2), auto_limitTime bigint, pay_model int,
     locking int, lockingKey text, SpaceTo1State int, SpaceTo1Time text,
     upload_yun int, upload_yun2 int, upload_third text
@@ -273,6 +274,11 @@ create table Sys_Park_InParkRecords_small (
     InOutTime text, InOutControlName text, InOutControlNumber int, InOutControlImageName text, InOutUserName text
 );
 
+create table Sys_Park_LoginLog (
+    id integer primary key autoincrement,
+    userName text, loginType int, loginComputer text, loginSystem text, content text, loginTime text
+);
+
 create table Sys_Park_Merchant (
     id integer primary key autoincrement,
     merchantId text, merchantNo text, merchantName text, balance decimal(18,2), creditline decimal(18,2), createTime text
@@ -288,8 +294,9 @@ create table Sys_Park_OutParkRecords (
     OutParkTime text, OutParkControlName text, OutParkControlNumber int, OutParkControlImageName text, OutParkUserName text,
     OutParkTime2 text, OutParkControlName2 text, OutParkControlNumber2 int, OutParkControlImageName2 text, OutParkUserName2 text,
     monitoringInPic text, monitoringOutPic text, noLicenceUserId text, visitorOrder text, visitorType int,
-    receiveMoney decimal(18,2), nowPayMoney decimal(18,2), prePayMoney decimal(18,2), freeMoney decimal(18,2), freeRemark text,
-    balanceMoney decimal(18,2), creditsMoney decimal(18,2), credits_origin_desc text, chargeTime text, chargeType int, payResume text,
+    receiveMoney decimal(18,2) default 0, nowPayMoney decimal(18,2) default 0, prePayMoney decimal(18,2) default 0,
+    freeMoney decimal(18,2) default 0, freeRemark text, balanceMoney decimal(18,2) default 0, creditsMoney decimal(18,2) default 0,
+    credits_origin_desc text, chargeTime text, chargeType int, payResume text,
     parkHourMinutes bigint, parkHourStr text, parkHoursOver int, freeParkTime bigint, blackFlag int,
     autopay int, autopaylimit decimal(18,2), auto_limitTime bigint, pay_model int,
     upload_yun int, upload_yun2 int, upload_third text
@@ -346,7 +353,7 @@ create table Sys_Park_PersonAndAuthGroup (
 create table Sys_Park_Plate (
     id integer primary key autoincrement,
     personId bigint, plateIdStr text, plateNumber text, plateType int, authType int, beginTime text, endTime text,
-    balance decimal(18,2), freeTime bigint, parkHourMinutes bigint, cNumber text, pChargeId int, plateStandard int,
+    balance decimal(18,2), freeTime bigint, parkHourMinutes bigint, cNumber text, cardNumber text, pChargeId int, plateStandard int,
     plateParkingSpaceName text, pRemark text, noNetPay int, thirdCount int, createName text, createTime text,
     upload_yun int, upload_yun2 int, upload_third text
 );
@@ -402,6 +409,11 @@ create table Sys_Park_PlateStandardAndauthType (
 create table Sys_Park_Role (
     id integer primary key autoincrement,
     roleName text, content text, upload_yun int
+);
+
+create table Sys_Park_RoleMenu (
+    id integer primary key autoincrement,
+    roleId int, menuId int
 );
 
 create table Sys_Park_SpecialPlate (
@@ -483,7 +495,7 @@ select p.id as personId, p.personIdStr, p.pName, p.pSex, p.pPhone, p.pNumber, p.
     (select group_concat(g.aName) from Sys_Park_PersonAndAuthGroup pg inner join Sys_Park_AuthGroup g on g.id=pg.authGroupId where pg.personId=p.id) as groupName,
     pl.id as plateId, pl.plateIdStr, pl.plateNumber, pl.plateType, pt.cName as plateTypeStr,
     pl.authType, t.cName as authTypeStr, t.cCodeType as authTypeCode, pl.beginTime, pl.endTime, pl.balance, pl.freeTime,
-    pl.parkHourMinutes, pl.cNumber, pl.cNumber as cardNumber, pl.pChargeId, cs.cName as pChargeStr,
+    pl.parkHourMinutes, pl.cNumber, pl.cardNumber, pl.pChargeId, cs.cName as pChargeStr,
     pl.plateStandard, ps.pName as plateStandardStr, pl.plateParkingSpaceName, pl.pRemark, pl.noNetPay, pl.thirdCount,
     pl.createName, pl.createTime, pl.upload_third, pl.upload_yun as plate_upload_yun, pl.upload_yun2 as plate_upload_yun2
 from Sys_Park_Person p
@@ -521,7 +533,9 @@ create view V_Park_InParkRecords_freeDetail as
 select f.*, t.cName as freeTypeStr from Sys_Park_OutParkRecords_FreeDetails f left join V_Park_FreeType t on t.id=f.freeType;
 
 create view V_Park_InParkRecords_payDetail as
-select p.*, p.prepayType as prepayTypeStr from Sys_Park_OutParkRecords_PayDetails p;
+select p.*, case p.prepayType when 1 then '现金' when 2 then '移动支付' when 3 then '支付宝' when 4 then '微信' when 5 then '银联'
+    when 6 then '招商银行' when 7 then '银行卡' when 8 then '现金折扣' when 9 then '免密/ETC' end as prepayTypeStr
+from Sys_Park_OutParkRecords_PayDetails p;
 
 create view V_Park_PlateCharge as select * from Sys_Park_PlateCharge;
 
@@ -546,6 +560,10 @@ insert into Sys_Park_Area(id, parkName, parkNumber, parkLevel, allTotalCount, al
     values(1, '停车场', 1, 1, 0, 0, 0, 0);
 insert into Sys_Park_Depart(id, dName, dOrder) values(1, '停车场', 1);
 insert into Sys_Park_Role(id, roleName) values(1, '管理员');
+-- every menu the code checks: 004 plate list 401-413, 013 1002-1031
+insert into Sys_Park_RoleMenu(roleId, menuId) values
+    (1, 401), (1, 402), (1, 403), (1, 404), (1, 405), (1, 406), (1, 407), (1, 408), (1, 409), (1, 410), (1, 411), (1, 412), (1, 413),
+    (1, 1002), (1, 1003), (1, 1004), (1, 1005), (1, 1006), (1, 1021), (1, 1022), (1, 1023), (1, 1024), (1, 1025), (1, 1026), (1, 1027), (1, 1031);
 -- admin / 123456 (passWord holds EncryptUtil.Encrypt of the password)
 insert into Sys_Park_User(userName, passWord, roleId, computerName, createTime, isDelete)
     values('admin', 'm8jD36Zud5lJtRQ5QorGaQ==', 1, '全部', datetime('now','localtime'), 0);
