@@ -7,6 +7,7 @@ using Park_common.entity.inpark;
 using Park_common.entity.plate;
 using Park_common.unit;
 using Park_manage_dao.inpark;
+using Park_manage_dao;
 using Park_manage_dao.plate;
 using Xunit;
 
@@ -15,6 +16,18 @@ namespace Park.Tests.Database
     public class DaoDatabaseTests
     {
         private const string Format = "yyyy-MM-dd HH:mm:ss";
+
+        [Fact]
+        public void TheShippedAccountLogsInWithEveryMenu()
+        {
+            SchemaDatabase.Create();
+
+            User user = UserDao.selectByUsernamePwd("admin", EncryptUtil.Encrypt("123456"));
+
+            Assert.Equal("管理员", user.roleName);
+            Assert.Contains(RoleMenuDao.selectByRole(user.roleId), m => m.menuId == 401);
+            Assert.Null(UserDao.selectByUsernamePwd("admin", EncryptUtil.Encrypt("654321")));
+        }
 
         [Fact]
         public void InParkDaoRecordsAreListedThroughTheRecordViews()
