@@ -21,7 +21,7 @@ namespace Park_manage_dao.plate
             return new List<SqlParameter> { P("@personId", plate.personId), P("@plateNumber", plate.plateNumber), P("@plateIdStr", plate.plateIdStr),
                 P("@plateType", plate.plateType), P("@plateParkingSpaceName", plate.plateParkingSpaceName), Time("@beginTime", plate.beginTime),
                 Time("@endTime", plate.endTime), P("@balance", plate.balance), P("@freeTime", plate.freeTime), P("@authType", plate.authType),
-                P("@cNumber", plate.cNumber), P("@pChargeId", plate.pChargeId), P("@plateStandard", plate.plateStandard),
+                P("@cNumber", plate.cNumber), P("@cardNumber", plate.cardNumber), P("@pChargeId", plate.pChargeId), P("@plateStandard", plate.plateStandard),
                 P("@pRemark", plate.pRemark), P("@createName", plate.createName), P("@parkHourMinutes", plate.parkHourMinutes) };
         }
 
