@@ -626,7 +626,7 @@ namespace Park_middleWare.other._8
                         DateTime.TryParse(end_time, out end);
                         if (end > start)
                         {
-                            int[] strResult = DateUtil.toResult(start, end, DateUtil.diffResultFormat.MONTH);
+                            int[] strResult = DateUtil.toResult(start, end, DateUtil.diffResultFormat.month);
                             int monthCount = strResult[0];
                             plateCharge.payCount = monthCount;
                         }
@@ -703,7 +703,7 @@ namespace Park_middleWare.other._8
                         DateTime.TryParse(end_time, out end);
                         if (end > start)
                         {
-                            int[] strResult = DateUtil.toResult(start, end, DateUtil.diffResultFormat.MONTH);
+                            int[] strResult = DateUtil.toResult(start, end, DateUtil.diffResultFormat.month);
                             int monthCount = strResult[0];
                             plateCharge.payCount = monthCount;
                         }

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Park_common.unit;
+using Park_middleWare;
+using Park_middleWare.config;
+using Quartz;
+using Xunit;
+
+namespace Park.Tests.MiddleWare
+{
+    public class MiddleWareTests
+    {
+        private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        /// <summary>
+        /// Closes the message boxes that the forms show, so that a click returns.
+        /// </summary>
+        private static Timer CloseMessageBoxes()
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    f.Close();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        [Fact]
+        public void PlateNotUploadedToIsSavedAndReadBackByTheUploads()
+        {
+            string db = Path.Combine(Path.GetTempPath(), "middleware_" + Path.GetRandomFileName() + ".db");
+            string oldSource = SQLiteHelper.DataSource;
+            int oldType = DBHelper.SQLType;
+            SQLiteHelper.DataSource = db;
+            DBHelper.SQLType = 2;
+            SQLiteHelper.ExecuteNonQuery("create table Sys_Park_ThirdUpByPlate(id integer primary key autoincrement, plateNumber varchar(20), third_upload varchar(50))");
+            try
+            {
+                using (Timer timer = CloseMessageBoxes())
+                using (Form_Set_2Add add = new Form_Set_2Add(0, "", ""))
+                {
+                    add.Show();
+                    Get<TextBox>(add, "txt_Plate").Text = "鲁A12345";
+                    Get<CheckBox>(add, "checkBox4").Checked = true;
+                    Get<CheckBox>(add, "checkBox2").Checked = true;
+                    Get<Button>(add, "btn_save").PerformClick();
+                    Assert.Equal(DialogResult.OK, add.DialogResult);
+                }
+                Assert.Equal("2,4", DBHelper.ExecuteValue("select third_upload from Sys_Park_ThirdUpByPlate where plateNumber='鲁A12345'"));
+
+                middleConfig.InItThirdByPlateList();
+                Assert.True(middleConfig.ThirdByPlateList.ContainsKey("鲁A12345_2"));
+                Assert.True(middleConfig.ThirdByPlateList.ContainsKey("鲁A12345_4"));
+                Assert.False(middleConfig.ThirdByPlateList.ContainsKey("鲁A12345_5"));
+
+                using (Form_Set_2Add edit = new Form_Set_2Add(1, "鲁A12345", "2,4"))
+                {
+                    edit.Show();
+                    Assert.True(Get<CheckBox>(edit, "checkBox2").Checked);
+                    Assert.True(Get<CheckBox>(edit, "checkBox4").Checked);
+                    Assert.False(Get<CheckBox>(edit, "checkBox5").Checked);
+                }
+            }
+            finally
+            {
+                SQLiteHelper.DataSource = oldSource;
+                DBHelper.SQLType = oldType;
+            }
+        }
+
+        [Fact]
+        public void QuartzJobsAreScheduledAtTheirIntervals()
+        {
+            Assembly asm = typeof(Form_Main).Assembly;
+            Type quartzBase = asm.GetType("Park_middleWare.QuartzBase");
+            quartzBase.GetMethod("init").Invoke(null, null);
+            IScheduler scheduler = (IScheduler)quartzBase.GetField("scheduler").GetValue(null);
+            Dictionary<string, JobKey> hashMap = (Dictionary<string, JobKey>)quartzBase.GetField("hashMap").GetValue(null);
+            var jobs = new[]
+            {
+                new { Type = "Park_middleWare.HeartBeat", Name = "HeartBeat", Trigger = new TriggerKey("trigger1_HeartBeat", "group1_HeartBeat"), Seconds = 30 },
+                new { Type = "Park_middleWare.Quartz_6", Name = "Quartz_6", Trigger = new TriggerKey("trigger1_Quartz_6", "group1_Quartz_6"), Seconds = 60 },
+                new { Type = "Park_middleWare.Quartz_15", Name = "Quartz_15", Trigger = new TriggerKey("trigger1_Quartz_15", "group1_Quartz_15"), Seconds = 60 },
+                new { Type = "Park_middleWare.other._8.Quartz_8", Name = "Quartz_8", Trigger = new TriggerKey("trigger20", "group20"), Seconds = 30 },
+            };
+            try
+            {
+                foreach (var job in jobs)
+                {
+                    asm.GetType(job.Type).GetMethod("Start").Invoke(null, null);
+                    Assert.True(hashMap.ContainsKey(job.Name));
+                    ITrigger trigger = scheduler.GetTrigger(job.Trigger);
+                    DateTimeOffset first = trigger.GetFireTimeAfter(DateTimeOffset.Now).Value;
+                    Assert.Equal(job.Seconds, (trigger.GetFireTimeAfter(first).Value - first).TotalSeconds);
+                    Assert.Equal(0, first.Second % job.Seconds);
+                }
+                foreach (var job in jobs)
+                {
+                    asm.GetType(job.Type).GetMethod("Stop").Invoke(null, null);
+                    Assert.False(hashMap.ContainsKey(job.Name));
+                    Assert.Null(scheduler.GetTrigger(job.Trigger));
+                }
+            }
+            finally
+            {
+                quartzBase.GetMethod("StopAll").Invoke(null, null);
+            }
+        }
+
+        [Fact]
+        public void MainFormShowsTheSettingsAndSavesThemBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "middleware_" + Path.GetRandomFileName() + ".ini");
+            File.WriteAllText(path, "[ParkMiddle]\r\nSysAutoUpload=0\r\nSysUpload8=1\r\nSysUpload8_serverIP=127.0.0.1\r\nSysUpload8_serverPort=9000\r\n");
+            Form_Main.ini = new IniFiles(path);
+            Form_Main form = new Form_Main();
+            try
+            {
+                form.Show();
+                TextBox ip = Get<TextBox>(form, "textBox_SysUpload8_serverIP");
+                Assert.Equal("127.0.0.1", ip.Text);
+                Assert.Equal(9000, Get<NumericUpDown>(form, "numeric_SysUpload8_serverPort").Value);
+                Assert.True(Get<CheckBox>(form, "checkBox_SysUpload8").Checked);
+                Assert.Equal("8.广州嘉品科技上传", Get<TabControl>(form, "tabControl1").TabPages[7].Text);
+                Assert.False(ip.Enabled);
+
+                Get<Button>(form, "btn_edit").PerformClick();
+                Assert.True(ip.Enabled);
+                ip.Text = "192.168.1.20";
+                Get<Button>(form, "btn_save").PerformClick();
+                Assert.False(ip.Enabled);
+                Assert.Equal("192.168.1.20", middleConfig.SysUpload8_serverIP);
+                Assert.Equal("192.168.1.20", new IniFiles(path).IniReadValue("ParkMiddle", "SysUpload8_serverIP"));
+                Assert.Equal("开始上传", Get<Button>(form, "btn_upload").Text);
+            }
+            finally
+            {
+                // Closing would end the process (Form_Main_FormClosed), so the form is only hidden.
+                form.Hide();
+                File.Delete(path);
+            }
+        }
+    }
+}
