@@ -52,7 +52,7 @@ namespace Park_middleWare
         }
 
         /// <summary>
-        /// The settings tabs are read-only until the edit button unlocks them; the counters stay visible.
+        /// The settings on the tabs are read-only until the edit button unlocks them; labels, links and buttons stay as they are.
         /// </summary>
         private void EnableTabs(bool enable)
         {
@@ -60,7 +60,7 @@ namespace Park_middleWare
             {
                 foreach (Control control in page.Controls)
                 {
-                    if (!(control is Label) || control is LinkLabel)
+                    if (!(control is Label) && !(control is Button))
                     {
                         control.Enabled = enable;
                     }
