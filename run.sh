@@ -12,5 +12,5 @@ esac
 [ -f "bin/$exe" ] || ./build.sh || exit 1
 [ -f bin/Config.ini ] || cp setup/Config.ini bin/Config.ini
 [ -f bin/SQLite_Park_DB.db ] || python3 -c "import sqlite3,sys; c=sqlite3.connect(sys.argv[1]); c.executescript(open(sys.argv[2],encoding='utf-8').read()); c.commit()" bin/SQLite_Park_DB.db setup/SQLite_Park_DB.sql || exit 1
-export MONO_IOMAP=all
+export MONO_IOMAP=all MONO_PATH="$PWD/bin"  # a program started by another one (数据库管理.exe) finds the libraries beside it
 if [ -z "$DISPLAY" ]; then exec xvfb-run -a mono "bin/$exe"; else exec mono "bin/$exe"; fi
