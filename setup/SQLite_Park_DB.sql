@@ -354,7 +354,7 @@ create table Sys_Park_Plate (
     id integer primary key autoincrement,
     personId bigint, plateIdStr text, plateNumber text, plateType int, authType int, beginTime text, endTime text,
     balance decimal(18,2), freeTime bigint, parkHourMinutes bigint, cNumber text, cardNumber text, pChargeId int, plateStandard int,
-    plateParkingSpaceName text, pRemark text, noNetPay int, thirdCount int, createName text, createTime text,
+    plateParkingSpaceName text, pRemark text, noNetPay int, thirdCount int, plateState int, createName text, createTime text,
     upload_yun int, upload_yun2 int, upload_third text
 );
 
@@ -496,7 +496,7 @@ select p.id as personId, p.personIdStr, p.pName, p.pSex, p.pPhone, p.pNumber, p.
     pl.id as plateId, pl.plateIdStr, pl.plateNumber, pl.plateType, pt.cName as plateTypeStr,
     pl.authType, t.cName as authTypeStr, t.cCodeType as authTypeCode, pl.beginTime, pl.endTime, pl.balance, pl.freeTime,
     pl.parkHourMinutes, pl.cNumber, pl.cardNumber, pl.pChargeId, cs.cName as pChargeStr,
-    pl.plateStandard, ps.pName as plateStandardStr, pl.plateParkingSpaceName, pl.pRemark, pl.noNetPay, pl.thirdCount,
+    pl.plateStandard, ps.pName as plateStandardStr, pl.plateParkingSpaceName, pl.pRemark, pl.noNetPay, pl.thirdCount, pl.plateState,
     pl.createName, pl.createTime, pl.upload_third, pl.upload_yun as plate_upload_yun, pl.upload_yun2 as plate_upload_yun2
 from Sys_Park_Person p
 left join Sys_Park_Plate pl on pl.personId=p.id

@@ -340,11 +340,12 @@ namespace Park_common.unit
 
         /// <summary>
         /// 车辆通行状态，按数字存入入场/出入记录的plateState
-        /// 0未识别到车牌，1临时时间计费(识别后的起始状态)，7固定无权限，8子母车以临时身份进出；98留给高频停车拉黑的记录
+        /// 1临时时间计费(识别后的起始状态)，7固定无权限，8子母车以临时身份进出；98留给高频停车拉黑的记录；
+        /// 0是新建ParkPlateInfo的状态，不属于任何成员（GetPlateInfo在CheckSpecialPlate后凭未识别到车牌判断读不到车牌）
         /// </summary>
         public enum TPARK_PLATE_STATE
         {
-            未识别到车牌 = 0,
+            未识别到车牌 = 125,
             临时时间计费 = 1,
             黑名单车辆 = 2,
             触值允许通行 = 3,

@@ -1,0 +1,106 @@
+using System;
+using Park.Tests.Database;
+using Park_charge_dao.plate;
+using Park_common.config;
+using Park_common.entity.chargeSys;
+using Park_common.entity.control;
+using Park_common.entity.plate;
+using Park_common.unit;
+using Park_manage_dao.control;
+using Xunit;
+
+namespace Park.Tests.Libs
+{
+    /// <summary>
+    /// The plate lookup at an exit lane of this computer (ControlDao.QueryAll):
+    /// ParkPlateDao.GetPlateInfo prices the stay through BillDao with the vehicle's charge standard.
+    /// </summary>
+    public class GateTests
+    {
+        private readonly int chargeId;
+        private readonly ControlInfo exit;
+
+        public GateTests()
+        {
+            SchemaDatabase.Create();
+            chargeId = BillTests.Type1();
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,ChargeStandardId,computerName,isDel) values('出口',2,2,1,1,"
+                + chargeId + ",'" + Environment.MachineName + "',0)");
+            exit = ControlDao.QueryAll()[0];
+        }
+
+        /// <summary>
+        /// The vehicle entered the given minutes ago (the entry record as the entry lane writes it)
+        /// and is now read at the exit.
+        /// </summary>
+        private ParkPlateInfo AtExit(string plateNumber, int minutesAgo)
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(parkInOutOrder,plateNumber,plateColor,plateType,authType,inWay,InParkTime,InParkControlName,InParkControlNumber,ChargeStandardId) values('"
+                + Guid.NewGuid().ToString("N") + "','" + plateNumber + "','蓝色',1,0,0,'" + DateTime.Now.AddMinutes(-minutesAgo).ToString("yyyy-MM-dd HH:mm:ss") + "','入口',1," + chargeId + ")");
+            return Read(plateNumber);
+        }
+
+        private ParkPlateInfo Read(string plateNumber)
+        {
+            PlateInfo info = new PlateInfo();
+            info.VNumber = plateNumber;
+            info.PlateColor = "蓝色";
+            return ParkPlateDao.GetPlateInfo(exit, info, "admin");
+        }
+
+        [Fact]
+        public void AnUnknownPlateIsATemporaryVehicleThatPaysForTheStay()
+        {
+            ParkPlateInfo plate = AtExit("粤B12345", 210);
+            Assert.Equal(0, plate.authType);
+            Assert.Equal("计费成功", plate.billMsg);
+            Assert.Equal(11m, plate.receiveMoney);
+            Assert.Equal(11m, plate.nowPayMoney);
+        }
+
+        [Fact]
+        public void AMonthlyPlateInsideItsValidityLeavesFree()
+        {
+            PlateListTests.Register("张三", "粤B88888", chargeId, DateTime.Now.AddDays(-10), DateTime.Now.AddDays(20));
+            ParkPlateInfo plate = AtExit("粤B88888", 210);
+            Assert.Equal(1, plate.authType);
+            Assert.Equal(EnumUtil.TPARK_PLATE_STATE.VIP固定车, plate.plateState);
+            Assert.Equal(0m, plate.nowPayMoney);
+        }
+
+        [Fact]
+        public void ACouponAndAPrepaymentAreTakenOffWhatIsOwed()
+        {
+            ParkPlateInfo plate = AtExit("粤B12345", 210);
+            int freeId = DBHelper.ExecuteNonQuery("insert into Sys_Park_FreeList(freeType,freeTime,freeMoney,freeDiscount,freeTitle) values(2,0,3,0,'减3元');select SCOPE_IDENTITY()");
+            ParkPlateDao.SaveFreeByPlate(plate, null, freeId, 2, "admin", "");
+            ParkPlateDao.SavePrePayByPlate(plate, null, 5m, 1, "admin");
+
+            plate = Read("粤B12345");
+            Assert.Equal(11m, plate.receiveMoney);
+            Assert.Equal(3m, plate.freeMoney);
+            Assert.Equal(5m, plate.prePayMoney);
+            Assert.Equal(3m, plate.nowPayMoney);
+        }
+
+        [Fact]
+        public void AfterPrepayingTheStayIsPricedToThePaymentWhileTheFreeLeavingTimeLasts()
+        {
+            // in 3 h 05 min ago, paid 9 for the first 2 h 55 min ten minutes ago; the whole stay costs 11
+            ParkPlateInfo plate = AtExit("粤B12345", 185);
+            ParkPlateDao.SavePrePayByPlate(plate, null, 9m, 1, "admin");
+            DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords_PayDetails set ChargeTime='" + DateTime.Now.AddMinutes(-10).ToString("yyyy-MM-dd HH:mm:ss") + "'");
+            try
+            {
+                ParkConfig.prepayFreeTime = 15;
+                Assert.Equal(0m, Read("粤B12345").nowPayMoney);
+                ParkConfig.prepayFreeTime = 5;
+                Assert.Equal(2m, Read("粤B12345").nowPayMoney);
+            }
+            finally
+            {
+                ParkConfig.prepayFreeTime = 0;
+            }
+        }
+    }
+}
