@@ -5,10 +5,14 @@ cd "$(dirname "$0")"
 need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
+command -v gcc >/dev/null || need+=(gcc libc6-dev)
 [ -e /usr/lib/libgdiplus.so ] || [ -e /usr/lib/libgdiplus.so.0 ] || ls /usr/lib/*/libgdiplus.so* >/dev/null 2>&1 || need+=(libgdiplus)
 if [ ${#need[@]} -gt 0 ]; then
   (apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}") >/dev/null || { echo "apt-get install ${need[*]} failed"; exit 1; }
 fi
+# the native stand-in for the camera libraries that 009's P/Invoke code calls, built when absent or changed
+so=stubs/native/libparkdevices.so
+[ "$so" -nt stubs/native/parkdevices.c ] || gcc -shared -fPIC -O2 -o "$so" stubs/native/parkdevices.c || exit 1
 dotnet build Park.sln -nologo -v q -clp:ErrorsOnly || exit 1
 [ "$1" = test ] || exit 0
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)

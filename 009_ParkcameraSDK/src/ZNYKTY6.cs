@@ -206,7 +206,15 @@ namespace Park_cameraSDK
             /// names a colour.
             /// </summary>
             DEVICE_NET_LPRC_PLATECOLOR,// end flag
-            DEVICE_NET_LPRC_PLATECOLOR_MAX
+            DEVICE_NET_LPRC_PLATECOLOR_MAX,
+            // 收费端按 TSECURITY_ 名称判断颜色
+            TSECURITY_NET_LPRC_PLATECOLOR_UNKNOWN = DEVICE_NET_LPRC_PLATECOLOR_UNKNOWN,
+            TSECURITY_NET_LPRC_PLATECOLOR_BLUE = DEVICE_NET_LPRC_PLATECOLOR_BLUE,
+            TSECURITY_NET_LPRC_PLATECOLOR_YELLOW = DEVICE_NET_LPRC_PLATECOLOR_YELLOW,
+            TSECURITY_NET_LPRC_PLATECOLOR_WHITE = DEVICE_NET_LPRC_PLATECOLOR_WHITE,
+            TSECURITY_NET_LPRC_PLATECOLOR_BLACK = DEVICE_NET_LPRC_PLATECOLOR_BLACK,
+            TSECURITY_NET_LPRC_PLATECOLOR_GREEN = DEVICE_NET_LPRC_PLATECOLOR_GREEN,
+            TSECURITY_NET_LPRC_PLATECOLOR_YELLOWANDGREEN = 6,// yellow-green plate
         }
          public enum DEVICE_NET_LPRC_PLATEDETECT
         {
@@ -249,6 +257,7 @@ namespace Park_cameraSDK
             DEVICE_NET_LPRC_PLATETYPE_CONSULATE,// : plate type flag for consulate   : 16
             DEVICE_NET_LPRC_PLATETYPE_NEWENERGY,// : plate type flag for newenery  : 17	 
             DEVICE_NET_LPRC_PLATETYPE_MAX,// : plate type flag for the end : 18
+            DEVICE_NET_LPRC_PLATETYPE_MINIMUM_ONE = DEVICE_NET_LPRC_PLATETYPE_BLUE,// 白名单写入的最小类型 : 1
         }
 
         /// <summary>

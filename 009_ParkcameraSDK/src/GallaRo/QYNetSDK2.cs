@@ -2458,6 +2458,19 @@ namespace Park_cameraSDK.GallaRo
         public extern static int Net_QueryParkGatePulse(int tHandle, ref T_ParkSetup ptGatePulse);
         #endregion 车辆增值功能发412的指令
 
+        #region JSON透传
+        /// <summary>
+        /// JSON命令透传，返回相机的JSON应答；应答缓冲区属于SDK，这里只读取不释放
+        /// </summary>
+        [DllImport("\\SDK\\QY2\\NetSDK.dll", EntryPoint = ("Net_TransMsg"), CharSet = CharSet.Ansi, CallingConvention = (CallingConvention.StdCall))]
+        private extern static IntPtr Net_TransMsgPtr(int tHandle, string pcMsg);
+
+        public static string Net_TransMsg(int tHandle, string pcMsg)
+        {
+            return Marshal.PtrToStringAnsi(Net_TransMsgPtr(tHandle, pcMsg));
+        }
+        #endregion JSON透传
+
 
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Park_appControl.DAO;
 
 namespace Park_cameraSDK.ValvaRio
 {

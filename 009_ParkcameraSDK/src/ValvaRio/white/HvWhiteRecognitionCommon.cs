@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace Park_cameraSDK.ValvaRio.white
+namespace Park_cameraSDK.ValvaRio
 {
     //=================公共==========================
     // 两点矩形定义
