@@ -3,13 +3,15 @@ using System.Runtime.InteropServices;
 namespace Park_cameraSDK.GalvoZa {
 
     /// <summary>
-    /// Only two codes have names here, and E_FAIL is 1 rather than the COM value. Compare a native
-    /// result with S_OK, not E_FAIL, so that other nonzero results still count as failures.
+    /// Only two codes have names here (S_OK also as HVAPI_RESULT_OK), and E_FAIL is 1 rather than
+    /// the COM value. Compare a native result with S_OK, not E_FAIL, so that other nonzero results
+    /// still count as failures.
     /// </summary>
     public enum HRESULT
     {
         S_OK = 0,
-        E_FAIL = 1
+        E_FAIL = 1,
+        HVAPI_RESULT_OK = S_OK
     }
 
     // 返回值错误码定义
