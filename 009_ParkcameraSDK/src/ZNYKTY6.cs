@@ -258,6 +258,7 @@ namespace Park_cameraSDK
             DEVICE_NET_LPRC_PLATETYPE_NEWENERGY,// : plate type flag for newenery  : 17	 
             DEVICE_NET_LPRC_PLATETYPE_MAX,// : plate type flag for the end : 18
             DEVICE_NET_LPRC_PLATETYPE_MINIMUM_ONE = DEVICE_NET_LPRC_PLATETYPE_BLUE,// 白名单写入的最小类型 : 1
+            lvp_NET_LPRC_YellowPlate = DEVICE_NET_LPRC_PLATETYPE_YELLOW,// 白名单写入的黄牌 : 3
         }
 
         /// <summary>
