@@ -1,6 +1,6 @@
 using Park_common.config;
 using Park_common.unit;
-using Park_manage.logs;
+using Park_common.logs;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -407,7 +407,14 @@ namespace Park_manage
                     list.Add("@echo 数据库服务启动成功");
                     list.Add("ping -n 5 127.0.0.1>nul");
                     list.Add("exit");
-                    Cmd(list);
+                    // Without cmd.exe (not Windows) the start fails like the HaoSQL branch's, and the wait goes on.
+                    try
+                    {
+                        Cmd(list);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
             }
         }

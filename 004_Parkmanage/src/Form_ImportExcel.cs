@@ -6,7 +6,6 @@ using Park_common.entity.plate;
 using Park_common.entity.unit;
 using Park_common.skin;
 using Park_common.unit;
-using Park_common.unit.excel;
 using Park_manage_dao.plate;
 using System;
 using System.Collections.Generic;
@@ -135,7 +134,7 @@ namespace Park_manage
 						"车辆备注",
 						"人员编号"
 					};
-					bool flag4 = ParkConfig.Dingzhi04_JaltaRoOpen == 1;
+					bool flag4 = ParkConfig.Dingzhi04_JiDaOpen == 1;
 					if (flag4)
 					{
 						array = new string[]
@@ -1972,7 +1971,7 @@ namespace Park_manage
 							bool flag21 = t3 > t2;
 							if (flag21)
 							{
-								int[] array2 = DateUtil.toResult(t2, t3, DateUtil.diffResultFormat.月);
+								int[] array2 = DateUtil.toResult(t2, t3, DateUtil.diffResultFormat.month);
 								int num9 = array2[0];
 								plateCharge.payCount = num9;
 							}

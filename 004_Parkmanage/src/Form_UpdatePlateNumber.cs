@@ -1,4 +1,3 @@
-using Park_common.plate;
 using System;
 using System.Data;
 using System.Linq;

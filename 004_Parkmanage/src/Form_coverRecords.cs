@@ -10,10 +10,10 @@ namespace Park_manage
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Base;
 	using DevExpress.XtraGrid.Views.Grid;
-	using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 	using DevExpress.XtraPrinting;
 	using Page;
 	using Park_common.unit;
+	using Park_charge.unit;
 	using Park_manage.unit;
 	using System;
 	using System.Collections;
