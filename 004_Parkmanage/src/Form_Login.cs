@@ -1,7 +1,6 @@
 using CCWin;
 using CCWin.SkinControl;
 using Park_common.entity;
-using Park_common.skin;
 using Park_common.unit;
 using Park_manage_dao;
 using System;
@@ -28,30 +27,10 @@ namespace Park_manage
         public Form_Login()
         {
             InitializeComponent();
-            CaptionBackColorBottom = SkinConfig.titleBgColor;
-            CaptionBackColorTop = SkinConfig.titleBgColor;
-            TitleColor = SkinConfig.titleFontColor;
-            foreach (Control item in Controls)
-            {
-                if (item is SkinButton)
-                {
-                    SkinButton skinButton = (SkinButton)item;
-                    skinButton.BaseColor = SkinConfig.btnColor;
-                    skinButton.BorderColor = SkinConfig.btnColor;
-                    skinButton.DownBaseColor = SkinConfig.btnColor2;
-                    skinButton.MouseBaseColor = SkinConfig.btnColor2;
-                    skinButton.ForeColor = SkinConfig.btnFontColor;
-                }
-            }
         }
 
         private void btn_login_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(textBox_userName.Text.Trim()))
-            {
-                MessageBox.Show("请输入用户名！", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
-            }
             User u = UserDao.selectByUsernamePwd(textBox_userName.Text.Trim(), EncryptUtil.Encrypt(textBox_passWord.Text));
             if (u == null)
             {
@@ -117,7 +96,9 @@ namespace Park_manage
             // 
             // btn_login
             // 
+            this.btn_login.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_login.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_login.ForeColor = System.Drawing.Color.White;
             this.btn_login.Font = new System.Drawing.Font("微软雅黑", 11F);
             this.btn_login.Location = new System.Drawing.Point(67, 179);
             this.btn_login.Name = "btn_login";
@@ -128,7 +109,9 @@ namespace Park_manage
             // 
             // btn_cancel
             // 
+            this.btn_cancel.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_cancel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btn_cancel.ForeColor = System.Drawing.Color.White;
             this.btn_cancel.Font = new System.Drawing.Font("微软雅黑", 11F);
             this.btn_cancel.Location = new System.Drawing.Point(218, 179);
             this.btn_cancel.Name = "btn_cancel";

@@ -4,13 +4,12 @@ using System.Windows.Forms;
 namespace Park_manage
 {
     /// <summary>
-    /// 输入密码：确定时以OK关闭，调用处读textBox1比对密码
+    /// 输入密码：确定时以OK关闭（关窗口为Cancel），调用处读textBox1比对密码
     /// </summary>
     public class Form_Pwd : CCWin.Skin_DevExpress
     {
         public TextBox textBox1;
         private CCWin.SkinControl.SkinButton btn_save;
-        private CCWin.SkinControl.SkinButton btn_cancel;
 
         public Form_Pwd()
         {
@@ -23,17 +22,10 @@ namespace Park_manage
             Close();
         }
 
-        private void btn_cancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-            Close();
-        }
-
         private void InitializeComponent()
         {
             this.textBox1 = new System.Windows.Forms.TextBox();
             this.btn_save = new CCWin.SkinControl.SkinButton();
-            this.btn_cancel = new CCWin.SkinControl.SkinButton();
             this.SuspendLayout();
             // 
             // textBox1
@@ -47,23 +39,15 @@ namespace Park_manage
             // 
             // btn_save
             // 
+            this.btn_save.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_save.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.btn_save.Location = new System.Drawing.Point(67, 100);
+            this.btn_save.ForeColor = System.Drawing.Color.White;
+            this.btn_save.Location = new System.Drawing.Point(131, 100);
             this.btn_save.Name = "btn_save";
             this.btn_save.Size = new System.Drawing.Size(141, 43);
             this.btn_save.TabIndex = 2;
             this.btn_save.Text = "确定";
             this.btn_save.Click += new System.EventHandler(this.btn_save_Click);
-            // 
-            // btn_cancel
-            // 
-            this.btn_cancel.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.btn_cancel.Location = new System.Drawing.Point(218, 100);
-            this.btn_cancel.Name = "btn_cancel";
-            this.btn_cancel.Size = new System.Drawing.Size(141, 43);
-            this.btn_cancel.TabIndex = 3;
-            this.btn_cancel.Text = "取消";
-            this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
             // 
             // Form_Pwd
             // 
@@ -71,7 +55,6 @@ namespace Park_manage
             this.ClientSize = new System.Drawing.Size(404, 170);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.btn_save);
-            this.Controls.Add(this.btn_cancel);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "Form_Pwd";

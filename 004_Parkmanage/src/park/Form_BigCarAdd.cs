@@ -121,7 +121,9 @@ namespace Park_manage.park
             // 
             // btn_save
             // 
+            this.btn_save.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_save.Font = new System.Drawing.Font("微软雅黑", 11F);
+            this.btn_save.ForeColor = System.Drawing.Color.White;
             this.btn_save.Location = new System.Drawing.Point(67, 300);
             this.btn_save.Name = "btn_save";
             this.btn_save.Size = new System.Drawing.Size(141, 43);
@@ -131,7 +133,9 @@ namespace Park_manage.park
             // 
             // btn_cancel
             // 
+            this.btn_cancel.BaseColor = System.Drawing.Color.FromArgb(69, 142, 226);
             this.btn_cancel.Font = new System.Drawing.Font("微软雅黑", 11F);
+            this.btn_cancel.ForeColor = System.Drawing.Color.White;
             this.btn_cancel.Location = new System.Drawing.Point(228, 300);
             this.btn_cancel.Name = "btn_cancel";
             this.btn_cancel.Size = new System.Drawing.Size(141, 43);
