@@ -5,6 +5,7 @@ using System.IO;
 using System.ServiceProcess;
 using System.Threading;
 using Park_charge.logs;
+using Park_common.logs;
 using System.Management;
 
 namespace Park_charge

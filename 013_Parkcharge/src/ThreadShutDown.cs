@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using Park_charge.logs;
+using Park_common.logs;
 using Park_charge.unit;
 using Park_charge.unit.oneCarIn;
 using Park_common.config;

@@ -1,3 +1,4 @@
+using Park_middleWare;
 using System;
 using Park_common.config;
 using Park_charge.logs;

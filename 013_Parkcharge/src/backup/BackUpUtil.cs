@@ -1,3 +1,4 @@
+using Park_middleWare;
 using Park_common.config;
 using Park_common.logs;
 using Park_common.unit;

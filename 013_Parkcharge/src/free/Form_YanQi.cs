@@ -3,16 +3,9 @@ using CCWin.SkinControl;
 using Park_common.unit;
 using System;
 using System.Windows.Forms;
-using Park_common.entity.net;
-using Park_charge.communication.Net;
 using Newtonsoft.Json;
 using Park_common.config;
-using Park_common.dto.net;
 using Newtonsoft.Json.Linq;
-using Park_manage_dao.dao;
-using Park_common.entity.base_data;
-using Park_charge.log;
-using Park_common.floor;
 
 namespace Park_charge.free
 {

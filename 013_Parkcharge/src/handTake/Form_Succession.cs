@@ -2,6 +2,7 @@ using CCWin;
 using CCWin.SkinClass;
 using CCWin.SkinControl;
 using Park_charge.logs;
+using Park_common.logs;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.unit;

@@ -1,6 +1,5 @@
 using System;
-using NLog;
-using NLog.Targets;
+using Park_common.logs;
 
 namespace Park_charge.logs
 {
@@ -49,7 +48,7 @@ namespace Park_charge.logs
 
     /// <summary>
     /// RunLog goes through Log at Debug level. Its messages therefore appear under
-    /// "Park_charge.logs.Log" and are filtered by that logger's level rules.
+    /// "Park_common.logs.Log" (011) and are filtered by that logger's level rules.
     /// </summary>
     class RunLog
     {
@@ -57,95 +56,5 @@ namespace Park_charge.logs
         {
             Log.Debug(msg);
         }
-    }
-
-    public class Log
-    {
-        static Logger logger = new Logger("Park_charge.logs.Log");
-
-        public static void Debug(String msg)
-        {
-            logger.Debug(msg);
-        }
-
-        public static void Info(String msg)
-        {
-            logger.Info(msg);
-        }
-
-        public static void Warn(String msg)
-        {
-            logger.Warn(msg);
-        }
-
-        public static void Error(String msg)
-        {
-            logger.Error(msg);
-        }
-
-        public static void Fatal(String msg)
-        {
-            logger.Fatal(msg);
-        }
-
-    }
-
-    /// <summary>
-    /// Thin wrapper over an NLog logger. Instances come only from the name constructor or Default.
-    /// </summary>
-    class Logger
-    {
-        private NLog.Logger logger;
-
-        private Logger(NLog.Logger logger)
-        {
-            this.logger = logger;
-        }
-
-        public Logger(String name)
-            : this(NLog.LogManager.GetLogger(name))
-        {
-        }
-
-        public static Logger Default
-        {
-            get;
-            private set;
-        }
-
-        /// <summary>
-        /// Default is named after this class, because GetCurrentClassLogger takes the calling
-        /// class's name.
-        /// </summary>
-        static Logger()
-        {
-            Default = new Logger(NLog.LogManager.GetCurrentClassLogger());
-        }
-
-        public void Debug(String msg)
-        {
-            logger.Debug(msg);
-        }
-
-        public void Info(String msg)
-        {
-            logger.Info(msg);
-        }
-
-        public void Warn(String msg)
-        {
-            logger.Warn(msg);
-        }
-
-        public void Error(String msg)
-        {
-            logger.Error(msg);
-        }
-
-        public void Fatal(String msg)
-        {
-            logger.Fatal(msg);
-        }
-
     }
 }

@@ -37,7 +37,7 @@ namespace Park_charge.plate
         /// </summary>
         public static void DisposeQueue()
         {
-            Park_charge.logs.Log.Error("销毁：发送硬件消息任务队列");
+            Park_common.logs.Log.Error("销毁：发送硬件消息任务队列");
             asyncTaskQueue.Dispose();
 
         }

@@ -1,7 +1,7 @@
+using Park_middleWare;
 using Quartz;
 using System;
 using Park_charge.logs;
-using Park_charge.remoteVideo;
 using Park_cameraSDK.CaltaVik;
 using Park_common.unit;
 using System.Runtime.InteropServices;

@@ -1,5 +1,6 @@
 using Park_charge.inout;
 using Park_charge.logs;
+using Park_common.logs;
 using Park_charge.otherPay.bolian;
 using Park_charge.otherPay.jtcyun;
 using Park_charge.otherPay.dravalor;

@@ -85,7 +85,7 @@ namespace Park.Tests.MiddleWare
         public void QuartzJobsAreScheduledAtTheirIntervals()
         {
             Assembly asm = typeof(Form_Main).Assembly;
-            Type quartzBase = asm.GetType("Park_middleWare.QuartzBase");
+            Type quartzBase = typeof(QuartzBase);
             quartzBase.GetMethod("init").Invoke(null, null);
             IScheduler scheduler = (IScheduler)quartzBase.GetField("scheduler").GetValue(null);
             Dictionary<string, JobKey> hashMap = (Dictionary<string, JobKey>)quartzBase.GetField("hashMap").GetValue(null);

@@ -1,5 +1,6 @@
 using Aliyun.OSS;
 using Park_charge.logs;
+using Park_common.logs;
 using Park_common.config;
 using Park_common.entity.control;
 using Park_common.entity.inpark;

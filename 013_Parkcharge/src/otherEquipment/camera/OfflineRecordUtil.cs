@@ -2,7 +2,6 @@ using Park_charge.logs;
 using Park_common.config;
 using Park_common.entity.control;
 using Park_common.unit;
-using Park_manage_dao.wlRecord;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
+using Park_common.logs;
 using Park_charge.otherPay.common;
 using Park_charge.unit;
 using Park_common.config;

@@ -1,4 +1,5 @@
 using Park_charge.logs;
+using Park_common.logs;
 using Park_common.config;
 using Park_common.entity.control;
 using Park_common.unit;

@@ -9,7 +9,7 @@ namespace Park_middleWare
 	/// Static wrapper around a single Quartz scheduler. Jobs are tracked by name so they can be
 	/// paused, resumed or deleted later.
 	/// </summary>
-	internal class QuartzBase
+	public class QuartzBase
 	{
 		public static Dictionary<string, JobKey> hashMap = null;
 
@@ -192,7 +192,48 @@ namespace Park_middleWare
 			Quartz_6,
 			Quartz_8,
 			Quartz_15,
-			Quartz_16
+			Quartz_16,
+			BackUpQuartz,
+			Cameramonitoring,
+			DingZhi_JieKou102_TimeQuartz,
+			DingZhi_JieKou104_TimeQuartz,
+			DingZhi_JieKou105_TimeQuartz,
+			DingZhi_JieKou111_TimeQuartz,
+			DingZhi_JieKou112_TimeQuartz,
+			DingZhi_JieKou116_TimeQuartz,
+			DingZhi_JieKou117_TimeQuartz,
+			DingZhi_JieKou11_TimeQuartz,
+			DingZhi_JieKou121_TimeQuartz,
+			DingZhi_JieKou124_TimeQuartz,
+			DingZhi_JieKou16_TimeQuartz,
+			DingZhi_JieKou1_HeartBeat,
+			DingZhi_JieKou23_TimeQuartz,
+			DingZhi_JieKou24_TimeQuartz,
+			DingZhi_JieKou25_TimeQuartz,
+			DingZhi_JieKou2_TimeQuartz,
+			DingZhi_JieKou30_TimeQuartz,
+			DingZhi_JieKou31_TimeQuartz,
+			DingZhi_JieKou36_TimeQuartz,
+			DingZhi_JieKou39_TimeQuartz,
+			DingZhi_JieKou48_TimeQuartz,
+			DingZhi_JieKou50_TimeQuartz,
+			DingZhi_JieKou52_TimeQuartz,
+			DingZhi_JieKou54_TimeQuartz,
+			DingZhi_JieKou55_TimeQuartz,
+			DingZhi_JieKou5_TimeQuartz,
+			DingZhi_JieKou77_TimeQuartz,
+			DingZhi_JieKou7_TimeQuartz,
+			DingZhi_JieKou82_TimeQuartz,
+			DingZhi_JieKou8_TimeQuartz,
+			DingZhi_JieKou90_TimeQuartz,
+			DingZhi_JieKou91_TimeQuartz,
+			DingZhi_JieKou92_TimeQuartz,
+			DingZhi_JieKou93_TimeQuartz,
+			DingZhi_JieKou94_TimeQuartz,
+			MinutesQuart,
+			PAS_HeartBeat,
+			Quartz_TZH,
+			UploadInOutToServerQuartz
 		}
 	}
 }
