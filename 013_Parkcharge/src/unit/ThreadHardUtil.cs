@@ -26,11 +26,11 @@ namespace Park_charge.unit
                     // controlList with the same cNumber and state 2 replaces control, and
                     // everything below then talks to that device. If no such entry exists, control
                     // is left as it was.
-                    if (Form_BFMain.controlList[control.index].cCameraState == 3)
+                    if (MainWindow.controlList[control.index].cCameraState == 3)
                     {
-                        foreach (var b in Form_BFMain.controlList)
+                        foreach (var b in MainWindow.controlList)
                         {
-                            if (b.Value.cNumber == Form_BFMain.controlList[control.index].cNumber && b.Value.cCameraState == 2)
+                            if (b.Value.cNumber == MainWindow.controlList[control.index].cNumber && b.Value.cCameraState == 2)
                             {
                                 // control is reassigned rather than copied. Any later reader of
                                 // this member sees the substituted entry, not the one the call
@@ -68,12 +68,12 @@ namespace Park_charge.unit
                     byte[] array = new byte[1024];
                     CameraInfo cameraInfo = new CameraInfo();
                     cameraInfo.CameraModel = control.cCameraType;
-                    cameraInfo.Handle = Form_BFMain.ICEHandles[control.index];
-                    cameraInfo.QYHandle = Form_BFMain.QYHandles[control.index];
-                    cameraInfo.VcHandle = Form_BFMain.VcHandles[control.index];
-                    cameraInfo.VcSerialHandle = Form_BFMain.VcSerialHandles[control.index];
-                    cameraInfo.DHHandle = Form_BFMain.DHHandles[control.index];
-                    cameraInfo.DHlTransComChannel = Form_BFMain.DHlTransComChannels[control.index];
+                    cameraInfo.Handle = MainWindow.ICEHandles[control.index];
+                    cameraInfo.QYHandle = MainWindow.QYHandles[control.index];
+                    cameraInfo.VcHandle = MainWindow.VcHandles[control.index];
+                    cameraInfo.VcSerialHandle = MainWindow.VcSerialHandles[control.index];
+                    cameraInfo.DHHandle = MainWindow.DHHandles[control.index];
+                    cameraInfo.DHlTransComChannel = MainWindow.DHlTransComChannels[control.index];
                     cameraInfo.index = control.index;
                     // Encryption starts at 0, the global setting can raise it to 1, and a
                     // per-control value of 2 overrides both. The order of these two checks decides
@@ -117,15 +117,15 @@ namespace Park_charge.unit
                                     // returned id and the repeat count are stored on the shared
                                     // control so the later gate result can be matched to this
                                     // record.
-                                    var res1 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", Form_BFMain.user.userName, "", 1, 0, "", "");
+                                    var res1 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", MainWindow.user.userName, "", 1, 0, "", "");
                                     if (res1.Code == 1 && res1.data != null)
                                     {
                                         long val = 0;
                                         // If the returned data is not a number, TryParse leaves
                                         // val at 0 and BrakeID is stored as 0.
                                         Int64.TryParse(res1.data.ToString(), out val);
-                                        Form_BFMain.controlList[control.index].BrakeID = val;
-                                        Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                        MainWindow.controlList[control.index].BrakeID = val;
+                                        MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                                     }
                                     HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                                     HLog.Save(control.cName + "[" + str + "]");
@@ -133,13 +133,13 @@ namespace Park_charge.unit
                                 }
                                 if (control.controlCard.openGateType == 4)
                                 {
-                                    var res1 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", Form_BFMain.user.userName, "", 1, 0, "", "");
+                                    var res1 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", MainWindow.user.userName, "", 1, 0, "", "");
                                     if (res1.Code == 1 && res1.data != null)
                                     {
                                         long val = 0;
                                         Int64.TryParse(res1.data.ToString(), out val);
-                                        Form_BFMain.controlList[control.index].BrakeID = val;
-                                        Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                        MainWindow.controlList[control.index].BrakeID = val;
+                                        MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                                     }
                                     HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                                     HLog.Save(control.cName + "[" + str + "]");
@@ -196,13 +196,13 @@ namespace Park_charge.unit
                                     // open and write no gate log.
                                     if (control.controlType == 0)
                                     {
-                                        var res2 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", Form_BFMain.user.userName, "", 1, 0, "", "");
+                                        var res2 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", MainWindow.user.userName, "", 1, 0, "", "");
                                         if (res2.Code == 1 && res2.data != null)
                                         {
                                             long val = 0;
                                             Int64.TryParse(res2.data.ToString(), out val);
-                                            Form_BFMain.controlList[control.index].BrakeID = val;
-                                            Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                            MainWindow.controlList[control.index].BrakeID = val;
+                                            MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                                         }
                                         HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                                         HLog.Save(control.cName + "[" + str + "]");
@@ -215,13 +215,13 @@ namespace Park_charge.unit
                             // Without card-controller opening, or with no card configured, every
                             // manual open goes straight to the camera relay and is logged as
                             // manual with operator flag 1.
-                            var res3 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", Form_BFMain.user.userName, "", 1, 0, "", "");
+                            var res3 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "手动开关闸", MainWindow.user.userName, "", 1, 0, "", "");
                             if (res3.Code == 1 && res3.data != null)
                             {
                                 long val = 0;
                                 Int64.TryParse(res3.data.ToString(), out val);
-                                Form_BFMain.controlList[control.index].BrakeID = val;
-                                Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                MainWindow.controlList[control.index].BrakeID = val;
+                                MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                             }
                             HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                             HLog.Save(control.cName + "[" + str + "]");
@@ -239,13 +239,13 @@ namespace Park_charge.unit
                                 {
                                     // Automatic opens log the plate and pass 0 where the manual
                                     // path passes 1, so the gate log can tell the two apart.
-                                    var res4 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", Form_BFMain.user.userName, "", 0, 0, "", msgInfo.plateNumber);
+                                    var res4 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", MainWindow.user.userName, "", 0, 0, "", msgInfo.plateNumber);
                                     if (res4.Code == 1 && res4.data != null)
                                     {
                                         long val = 0;
                                         Int64.TryParse(res4.data.ToString(), out val);
-                                        Form_BFMain.controlList[control.index].BrakeID = val;
-                                        Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                        MainWindow.controlList[control.index].BrakeID = val;
+                                        MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                                     }
                                     HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                                     HLog.Save(control.cName + "[" + str + "]");
@@ -295,13 +295,13 @@ namespace Park_charge.unit
                                         }
                                         break;
                                     }
-                                    var res5 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", Form_BFMain.user.userName, "", 0, 0, "", msgInfo.plateNumber);
+                                    var res5 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", MainWindow.user.userName, "", 0, 0, "", msgInfo.plateNumber);
                                     if (res5.Code == 1 && res5.data != null)
                                     {
                                         long val = 0;
                                         Int64.TryParse(res5.data.ToString(), out val);
-                                        Form_BFMain.controlList[control.index].BrakeID = val;
-                                        Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                        MainWindow.controlList[control.index].BrakeID = val;
+                                        MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                                     }
                                     HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                                     HLog.Save(control.cName + "[" + str + "]");
@@ -342,13 +342,13 @@ namespace Park_charge.unit
                                 {
                                     if (control.controlType == 0)
                                     {
-                                        var res5 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", Form_BFMain.user.userName, "", 0, 0, "", msgInfo.plateNumber);
+                                        var res5 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", MainWindow.user.userName, "", 0, 0, "", msgInfo.plateNumber);
                                         if (res5.Code == 1 && res5.data != null)
                                         {
                                             long val = 0;
                                             Int64.TryParse(res5.data.ToString(), out val);
-                                            Form_BFMain.controlList[control.index].BrakeID = val;
-                                            Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                            MainWindow.controlList[control.index].BrakeID = val;
+                                            MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                                         }
                                         HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                                         HLog.Save(control.cName + "[" + str + "]");
@@ -360,13 +360,13 @@ namespace Park_charge.unit
                             }
                             // Without card-controller opening, an automatic open always uses the
                             // camera relay and records the plate in the gate log.
-                            var res6 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", Form_BFMain.user.userName, "", 0, 0, "", msgInfo.plateNumber);
+                            var res6 = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)1).ToString(), "自动开关闸", MainWindow.user.userName, "", 0, 0, "", msgInfo.plateNumber);
                             if (res6.Code == 1 && res6.data != null)
                             {
                                 long val = 0;
                                 Int64.TryParse(res6.data.ToString(), out val);
-                                Form_BFMain.controlList[control.index].BrakeID = val;
-                                Form_BFMain.controlList[control.index].BrakeCount = Form_BFMain.controlList[control.index].controlOther.breakCount;
+                                MainWindow.controlList[control.index].BrakeID = val;
+                                MainWindow.controlList[control.index].BrakeCount = MainWindow.controlList[control.index].controlOther.breakCount;
                             }
                             HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 1, control.controlAddress, control.controlOther.breakCount);
                             HLog.Save(control.cName + "[" + str + "]");
@@ -378,7 +378,7 @@ namespace Park_charge.unit
                             HandWare.HandUtil.SendBrake(cameraInfo, control.cPanelType, 2, control.controlAddress, control.controlOther.breakCount);
                             if (msgInfo != null)
                             {
-                                Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)2).ToString(), "手动关闸", Form_BFMain.user.userName, "", 1, 0, "", "");
+                                Park_charge_dao.other.OtherDao.SaveBrakeOpLog(control, ((TPARK_BREAK_TYPE)2).ToString(), "手动关闸", MainWindow.user.userName, "", 1, 0, "", "");
                             }
                             HLog.Save(control.cName + "[" + str + "]");
                             break;
@@ -489,12 +489,12 @@ namespace Park_charge.unit
                                 // A 300 ms pause separates the space-count command from the text
                                 // command on the same panel.
                                 DateUtil.Delay(300);
-                                if (Form_BFMain.controlList[control.index].isDefaultSend == 0)
+                                if (MainWindow.controlList[control.index].isDefaultSend == 0)
                                 {
                                     // The flag is set before sending. If SendLED fails, the text
                                     // is still not retried on the next refresh unless something
                                     // else resets the flag.
-                                    Form_BFMain.controlList[control.index].isDefaultSend = 1;
+                                    MainWindow.controlList[control.index].isDefaultSend = 1;
                                     list.Add(control.led.text1);
                                     list.Add(control.led.text2);
                                     list3.Add(control.led.color1);
@@ -521,9 +521,9 @@ namespace Park_charge.unit
                                 HandWare.HandUtil.SendSpaceCount(cameraInfo, control.cPanelType, control.controlAddress, 32767, ref array);
                                 HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 DateUtil.Delay(300);
-                                if (Form_BFMain.controlList[control.index].isDefaultSend == 0)
+                                if (MainWindow.controlList[control.index].isDefaultSend == 0)
                                 {
-                                    Form_BFMain.controlList[control.index].isDefaultSend = 1;
+                                    MainWindow.controlList[control.index].isDefaultSend = 1;
                                     list.Add(control.led.text1);
                                     list.Add(control.led.text2);
                                     list3.Add(control.led.color1);
@@ -839,9 +839,9 @@ namespace Park_charge.unit
                             // cleared before the default text goes out. For example, with a 60 s
                             // setting, a code shown at 10:00:00 is cleared by a refresh at
                             // 10:01:05. The time is reset to MinValue so it is cleared only once.
-                            if (control.cPanelType == 4 && Form_BFMain.controlList[control.index].showQrCodeTime > DateTime.MinValue && (DateTime.Now - Form_BFMain.controlList[control.index].showQrCodeTime).TotalSeconds > ParkConfig.ParkLED_QrCodeShowTime)
+                            if (control.cPanelType == 4 && MainWindow.controlList[control.index].showQrCodeTime > DateTime.MinValue && (DateTime.Now - MainWindow.controlList[control.index].showQrCodeTime).TotalSeconds > ParkConfig.ParkLED_QrCodeShowTime)
                             {
-                                Form_BFMain.controlList[control.index].showQrCodeTime = DateTime.MinValue;
+                                MainWindow.controlList[control.index].showQrCodeTime = DateTime.MinValue;
                                 HandWare.HandUtil.ClearQrCode(cameraInfo, control.controlAddress, control.cPanelType, "1", "", 0, ref array);
                             }
                             HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
@@ -1447,14 +1447,14 @@ namespace Park_charge.unit
                             }
                             // DisplayFreeTime is stamped before and after the LED send, so it
                             // records the end of a slow send.
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             for (int i = 0; i < list.Count; i++)
                             {
                                 HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
                             }
                             HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
                         case MSG_TYPE.请入场停车语音:
                             {
@@ -2138,7 +2138,7 @@ namespace Park_charge.unit
                             // lane; DisplayFreeTime is updated either way.
                             if (CheckQrCode(control.index))
                             {
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 for (int i = 0; i < list.Count; i++)
                                 {
                                     HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
@@ -2146,7 +2146,7 @@ namespace Park_charge.unit
                                 HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             }
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
                         case MSG_TYPE.出场后显示和语音:
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
@@ -2507,19 +2507,19 @@ namespace Park_charge.unit
                             }
                             // Unlike the default-display case, any QR code on panel 4 is cleared
                             // at exit regardless of its age.
-                            if (control.cPanelType == 4 && Form_BFMain.controlList[control.index].showQrCodeTime > DateTime.MinValue)
+                            if (control.cPanelType == 4 && MainWindow.controlList[control.index].showQrCodeTime > DateTime.MinValue)
                             {
-                                Form_BFMain.controlList[control.index].showQrCodeTime = DateTime.MinValue;
+                                MainWindow.controlList[control.index].showQrCodeTime = DateTime.MinValue;
                                 HandWare.HandUtil.ClearQrCode(cameraInfo, control.controlAddress, control.cPanelType, "1", "", 0, ref array);
                             }
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             for (int i = 0; i < list.Count; i++)
                             {
                                 HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
                             }
                             HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
                         case MSG_TYPE.有效固定车入场显示和语音:
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
@@ -2933,14 +2933,14 @@ namespace Park_charge.unit
                                     }
                                     break;
                             }
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             for (int i = 0; i < list.Count; i++)
                             {
                                 HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
                             }
                             HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
                         case MSG_TYPE.有效固定车出场显示和语音:
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
@@ -3303,14 +3303,14 @@ namespace Park_charge.unit
                                     }
                                     break;
                             }
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             for (int i = 0; i < list.Count; i++)
                             {
                                 HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
                             }
                             HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
                         case MSG_TYPE.收费显示和语音:
                             // The charge prompt plays the same LCD audio as the pre-exit message.
@@ -3616,7 +3616,7 @@ namespace Park_charge.unit
                             }
                             if (CheckQrCode(control.index))
                             {
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 for (int i = 0; i < list.Count; i++)
                                 {
                                     HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
@@ -3624,7 +3624,7 @@ namespace Park_charge.unit
                                 HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             }
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
                         case MSG_TYPE.拒绝进出显示和语音:
                             {
@@ -3914,7 +3914,7 @@ namespace Park_charge.unit
                                         }
                                         break;
                                 }
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 for (int i = 0; i < list.Count; i++)
                                 {
                                     HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
@@ -3922,7 +3922,7 @@ namespace Park_charge.unit
                                 HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 DateUtil.Delay(200);
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 break;
                             }
                         case MSG_TYPE.修改音量:
@@ -3965,7 +3965,7 @@ namespace Park_charge.unit
                                 {
                                     text += ",非危化品";
                                 }
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 // The vehicle type is spoken through its configured display name,
                                 // looked up from the numeric value.
                                 str2 = msgInfo.carDetail.plateNo + text + "," + msgInfo.carDetail.plateType + ",车型" + CarDetailDao.GetValByName(msgInfo.carDetail.vehicleTypeBySide.ToString(), "vehicleTypeBySide") + ",轴数" + msgInfo.carDetail.axleCount + ",轴距" + msgInfo.carDetail.axleDist;
@@ -4012,7 +4012,7 @@ namespace Park_charge.unit
                                 }
                                 HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 DateUtil.Delay(200);
                             }
                             break;
@@ -4024,14 +4024,14 @@ namespace Park_charge.unit
                             // screen shows the code only when showing it at exit is enabled.
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
-                                Form_BFMain.controlList[control.index].showQrCodeTime = DateTime.Now;
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].showQrCodeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 QYLCDUtil.SendLcdShowQRCode(cameraInfo, msgInfo.qrCodeUrl, ParkConfig.ParkLCD_QYLCD_Time, 1);
                             }
                             else if (ParkConfig.ParkLCD_OpenHXLCD == 1 && control.controlOther.openLCD == 1)
                             {
-                                Form_BFMain.controlList[control.index].showQrCodeTime = DateTime.Now;
-                                Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].showQrCodeTime = DateTime.Now;
+                                MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 HuaXia.HXLCDUtil.SendLcdShowQRCode(cameraInfo, msgInfo.qrCodeUrl);
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && ParkConfig.ParkLCD_AndroidShowQrCodeByOut == 1)
@@ -4040,8 +4040,8 @@ namespace Park_charge.unit
                             }
                             // The QR show time is stamped even when no LCD is used, so panel-4
                             // clearing still applies to a code shown on the LED panel itself.
-                            Form_BFMain.controlList[control.index].showQrCodeTime = DateTime.Now;
-                            Form_BFMain.controlList[control.index].DisplayFreeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].showQrCodeTime = DateTime.Now;
+                            MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             // Without a charge, the caption is a scan prompt. With a charge, it is
                             // the plate plus the fee; with the ALCD option, the plate is dropped
                             // from the caption because it is passed separately below.
