@@ -13,7 +13,10 @@ namespace Park_middleWare
 	{
 		public static Dictionary<string, JobKey> hashMap = null;
 
-		public static bool Backed = false;
+		/// <summary>
+		/// 当天已备份的日期（yyyy-MM-dd）
+		/// </summary>
+		public static string Backed;
 
 		/// <summary>
 		/// Must run before add. add only creates the map and never the scheduler.
@@ -178,7 +181,10 @@ namespace Park_middleWare
 
 		public static ISchedulerFactory factory;
 
-		public static bool BackUpQuartzFlag;
+		/// <summary>
+		/// 备份任务空闲（上一次备份未结束时为false）
+		/// </summary>
+		public static bool BackUpQuartzFlag = true;
 
 		/// <summary>
 		/// The member names are used as map keys, so renaming a member changes which jobs the bulk

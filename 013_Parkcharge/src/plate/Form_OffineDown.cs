@@ -1246,9 +1246,9 @@ namespace Park_charge.plate {
                                         byte[] btTemp = System.Text.Encoding.Default.GetBytes(plateNumber);
                                         btTemp.CopyTo(whiteListInfo.plateID, 0);
                                         whiteListInfo.idx = 2;
-                                        whiteListInfo.timeOnCreate = (uint)Park_common.unit.DateUtil.DateTime2TimeStamp(beginTime1);
-                                        whiteListInfo.timeEnable = (uint)Park_common.unit.DateUtil.DateTime2TimeStamp(beginTime1);
-                                        whiteListInfo.timeOverdue = (uint)Park_common.unit.DateUtil.DateTime2TimeStamp(validTime1);
+                                        whiteListInfo.timeOnCreate = (uint)Park_common.unit.DateUtil.GetTimeSpan(beginTime1);
+                                        whiteListInfo.timeEnable = (uint)Park_common.unit.DateUtil.GetTimeSpan(beginTime1);
+                                        whiteListInfo.timeOverdue = (uint)Park_common.unit.DateUtil.GetTimeSpan(validTime1);
                                         whiteListInfo.enable = 1;
                                         whiteListInfo.isBlack = 0;
                                         whiteListInfo.vehicleColor = ZNYKTY6.DEVICE_NET_LPRC_PLATETYPE.DEVICE_NET_LPRC_PLATETYPE_MINIMUM_ONE;

@@ -1394,7 +1394,7 @@ namespace Park_charge.plate
 
                                                 // Type 11 takes the full beginTime2 and endTime2
                                                 // values and converts them with
-                                                // DateUtil.DateTime2TimeStamp, cast to uint.
+                                                // DateUtil.GetTimeSpan, cast to uint.
                                                 Park_cameraSDK.ZNYKTY6.TWhiteListInfo whiteItemEx = new Park_cameraSDK.ZNYKTY6.TWhiteListInfo();
                                                 DateTime TempBeginTime = DateTime.Now;
                                                 DateTime.TryParse(childdt.Rows[i]["beginTime2"].ToString(), out TempBeginTime);
@@ -1414,9 +1414,9 @@ namespace Park_charge.plate
                                                 whiteItemEx.idx = 2;
                                                 // The create time and the enable time are both the
                                                 // plate's begin time.
-                                                whiteItemEx.timeOnCreate = (uint)DateUtil.DateTime2TimeStamp(TempBeginTime);
-                                                whiteItemEx.timeEnable = (uint)DateUtil.DateTime2TimeStamp(TempBeginTime);
-                                                whiteItemEx.timeOverdue = (uint)DateUtil.DateTime2TimeStamp(TempEndTime);
+                                                whiteItemEx.timeOnCreate = (uint)DateUtil.GetTimeSpan(TempBeginTime);
+                                                whiteItemEx.timeEnable = (uint)DateUtil.GetTimeSpan(TempBeginTime);
+                                                whiteItemEx.timeOverdue = (uint)DateUtil.GetTimeSpan(TempEndTime);
                                                 whiteItemEx.enable = 1;
                                                 whiteItemEx.isBlack = 0;
                                                 whiteItemEx.vehicleColor = Park_cameraSDK.ZNYKTY6.DEVICE_NET_LPRC_PLATETYPE.lvp_NET_LPRC_YellowPlate;
