@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using console;
 using CCWin;
 using CCWin.SkinControl;
 using Newtonsoft.Json.Linq;
@@ -14,19 +13,14 @@ using Park_common;
 using Park_common.config;
 using Park_common.entity.plate;
 using Park_common.entity.unit;
-using Park_common.service;
-using Park_manage.logs;
+using Park_common.logs;
 using Park_manage.定制项目._2024;
 using Park_manage.定制项目._2024.接口102_唐山门禁视频监控系统;
-using Park_manage.定制项目._2024.接口104_石家庄市重点用车单位;
-using Park_manage.定制项目._2024.接口106_衡水市重点用车;
 using Park_manage.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 using Park_manage.定制项目._2024.接口113_张家口市门禁系统;
-using Park_manage.定制项目._2024.接口116_邢台市门禁台账系统;
 using Park_manage.定制项目._2024.接口120_沧州门禁数据对接;
-using Park_manage.定制项目._2024.接口82_安阳监控台账;
 using Park_manage.定制项目._2024.接口93_湖北宜昌重污染天气平台;
-using Park_manage.unit;
+using Park_charge.unit;
 
 namespace Park_manage
 {
@@ -39,7 +33,7 @@ namespace Park_manage
         /// vehicle, 1 for an in-plant transport vehicle, 2 for a non-road machine. Code 1 means
         /// success and Code 0 means failure, with the reason in Message.
         /// </summary>
-        private ResultVO uploadData(long parameterId, ParameterInfo person)
+        private ResultVO uploadData(long parameterId, Park_common.entity.plate.ParameterInfo person)
         {
             // Starts as a failure. Any branch that does not handle the current type returns this
             // unchanged. For example, platforms 106 and 113 only handle type 0, so types 1 and 2

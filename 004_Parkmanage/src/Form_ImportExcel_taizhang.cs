@@ -8,15 +8,12 @@ using CCWin;
 using Newtonsoft.Json;
 using NLog;
 using NPOI.SS.Formula.Functions;
-using Park_bill.dao.bill;
 using Park_common.config;
 using Park_common.entity.plate;
 using Park_common.entity.unit;
 using Park_common.skin;
 using Park_common.unit;
 using Park_common.unit.excel;
-using Park_common.unit.logger;
-using ThoughtWorks.QRCode.Codec;
 
 namespace Park_manage
 {

@@ -1,9 +1,8 @@
 using CCWin;
 using Park_common.config;
-using Park_manage.unit;
+using Park_charge.unit;
 using Park_manage.定制项目._2024;
 using Park_manage.定制项目._2024.接口102_唐山门禁视频监控系统;
-using Park_manage.定制项目._2024.接口105_衡水台账上传.proto;
 using Park_manage.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 using Park_manage.定制项目._2024.接口113_张家口市门禁系统;
 using Park_manage.定制项目._2024.接口120_沧州门禁数据对接;

@@ -1,7 +1,5 @@
 using CCWin;
 using Park_common.entity.plate;
-using Park_common.service.plate;
-using Park_manage.Page;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,14 +7,11 @@ using System.Windows.Forms;
 using Park_common.model;
 using System.Data;
 using Park_common.unit;
-using Park_common.entity.setting;
 using Park_common.dao;
 using Park_manage_dao.plate;
-using Park_manage.logs;
+using Park_common.logs;
 using Park_manage.setting.department;
-using Park_manage.plates.person;
 using DevExpress.XtraEditors.Controls;
-using Park_common.unit.Http;
 using Park_common.config;
 
 namespace Park_manage.plates {

@@ -1,11 +1,8 @@
-using DevExpress.Utils.Controls;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.EditForm.Helpers;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -15,10 +12,7 @@ using Park_common.config;
 using Park_common.dao;
 using Park_common.entity.plate;
 using Park_common.entity.unit;
-using Park_common.helper;
 using Park_common.unit;
-using Park_manage.ords;
-using Park_manage.readers;
 using Park_manage_dao.plate;
 using System;
 using System.Collections.Generic;
@@ -31,17 +25,10 @@ namespace Park_manage.plates
 	public partial class Form_PlateList : XtraForm
 	{
 		/// <summary>
-		/// Spliced unquoted into an "in (...)" list, so it must hold comma-separated numeric ids or
-		/// be empty. An empty value adds no department filter. It is static, so every instance of
-		/// this form shares it.
-		/// </summary>
-		public static string DeptKey;
-
-		/// <summary>
 		/// Source view for the grid queries. The area-number filter refers to q.personId, so this
 		/// value must carry the alias q.
 		/// </summary>
-		private static string table;
+		private static string table = "V_Park_PlateList_Query q";
 
 		/// <summary>
 		/// Doubles single quotes so user text stays inside a T-SQL string literal, e.g. O'Brien

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing;
 using DevExpress.XtraEditors.Repository;
@@ -10,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using System.IO.Ports;
 using Park_common.config;
-using DevExpress.XtraSplashScreen;
 using Park_common.unit;
 
 namespace Park_manage.plates

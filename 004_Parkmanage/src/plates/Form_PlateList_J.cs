@@ -11,11 +11,6 @@ namespace Park_manage.plates
 {
     public partial class Form_PlateList : DevExpress.XtraEditors.XtraForm
     {
-        /// <summary>
-        /// Static, so the value is shared by every instance of this form.
-        /// </summary>
-        public static string DeptKey;
-
         #region 批量设置上限
         private void plateStandard_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -683,12 +678,6 @@ namespace Park_manage.plates
         #endregion
 
         #region 权限组信息禁止/允许
-        /// <summary>
-        /// Static, so the chosen view is shared by every instance of this form. While it is null,
-        /// the toggle button does nothing.
-        /// </summary>
-        private static string table = null;
-
         private void barLargeButtonItem12_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             if (table != null)

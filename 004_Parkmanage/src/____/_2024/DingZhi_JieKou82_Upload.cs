@@ -2,8 +2,8 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_common.config;
 using Park_common.unit;
-using Park_manage.logs;
-using Park_manage.unit;
+using Park_common.logs;
+using Park_charge.unit;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -56,7 +56,7 @@ namespace Park_manage.定制项目._2024
             Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url);
 
             // 发送请求
-            string postrsp = Park_manage.unit.HttpUtil.PostByJson(url, obj);
+            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, obj);
 
             Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
             // 解析返回数据
@@ -134,7 +134,7 @@ namespace Park_manage.定制项目._2024
             Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url + "|数据：" + json_DaiMa);
 
             // 发送请求
-            string postrsp = Park_manage.unit.HttpUtil.PostByJson(url, json_DaiMa);
+            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, json_DaiMa);
 
             Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
             // 解析返回数据
@@ -237,7 +237,7 @@ namespace Park_manage.定制项目._2024
                     Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url);
 
                     // 发送请求
-                    string postrsp = Park_manage.unit.HttpUtil.PostByJson(url, json_DaiMa);
+                    string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, json_DaiMa);
 
                     Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
 
@@ -302,7 +302,7 @@ namespace Park_manage.定制项目._2024
                 Log.Debug("发送安阳台账系统数据：" + comment1 + "|地址：" + url1 + "|数据：" + json_DaiMa1);
 
                 // 发送请求
-                string postrsp1 = Park_manage.unit.HttpUtil.PostByJson(url1, json_DaiMa1);
+                string postrsp1 = Park_charge.unit.HttpUtil.PostByJson(url1, json_DaiMa1);
 
                 Log.Debug("收到安阳台账系统数据：" + comment1 + postrsp1);
 
@@ -342,7 +342,7 @@ namespace Park_manage.定制项目._2024
             Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url + "|数据：" + json_DaiMa);
 
             // 发送请求
-            string postrsp = Park_manage.unit.HttpUtil.PostByJson(url, json_DaiMa);
+            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, json_DaiMa);
 
             Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
             // 解析返回数据
@@ -491,7 +491,7 @@ namespace Park_manage.定制项目._2024
             Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url + "|数据：" + json_DaiMa);
 
             // 发送请求
-            string postrsp = Park_manage.unit.HttpUtil.PostByJson(url, json_DaiMa);
+            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, json_DaiMa);
 
             Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
             // 解析返回数据
@@ -630,7 +630,7 @@ namespace Park_manage.定制项目._2024
             Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url + "|数据：" + json_DaiMa);
 
             // 发送请求
-            string postrsp = Park_manage.unit.HttpUtil.PostByJson(url, json_DaiMa);
+            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, json_DaiMa);
 
             Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
             // 解析返回数据

@@ -1,7 +1,5 @@
 using CCWin;
-using Park_common.handheld;
 using Park_common.unit;
-using Park_common.Utils;
 using System;
 using System.Linq;
 using System.Windows.Forms;

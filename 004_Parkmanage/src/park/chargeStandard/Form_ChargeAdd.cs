@@ -1,7 +1,6 @@
 using CCWin;
 using Newtonsoft.Json;
 using Park_common.unit;
-using Park_manage.park.workstation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
