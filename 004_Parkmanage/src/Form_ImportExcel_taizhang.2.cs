@@ -20,6 +20,7 @@ using Park_manage.定制项目._2024.接口112_天津市重点用车单位门禁
 using Park_manage.定制项目._2024.接口113_张家口市门禁系统;
 using Park_manage.定制项目._2024.接口120_沧州门禁数据对接;
 using Park_manage.定制项目._2024.接口93_湖北宜昌重污染天气平台;
+using Park_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 using Park_charge.unit;
 
 namespace Park_manage

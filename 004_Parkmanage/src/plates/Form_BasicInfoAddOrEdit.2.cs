@@ -7,6 +7,7 @@ using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_common.config;
+using Park_charge;
 using Park_charge.unit;
 using System;
 using System.Collections.Generic;
@@ -732,7 +733,7 @@ namespace Park_manage.plates
                 // vehicleId is drawn fresh on every call, from 10000 to 99998 (the upper bound of
                 // Next is exclusive). The same vehicle is therefore sent with a different id each
                 // time it is edited.
-                定制项目._2024.接口105_衡水台账上传.proto.MyProto.UploadVehicleRequest vo = new 定制项目._2024.接口105_衡水台账上传.proto.MyProto.UploadVehicleRequest
+                Park_charge.MyProto.UploadVehicleRequest vo = new Park_charge.MyProto.UploadVehicleRequest
                 {
                     vehicleId = new Random().Next(10000, 99999).ToString(),
                     vehiclePlate = plateNumber,
@@ -920,10 +921,10 @@ namespace Park_manage.plates
                 // gives 315. If the joined text is not a whole number or exceeds int.MaxValue, for
                 // example when plateId has nine or more digits, TryParse leaves cId at 0.
                 int.TryParse("3" + plateId, out cId);
-                定制项目._2024.接口105_衡水台账上传.proto.MyProto.Command cmd = new 定制项目._2024.接口105_衡水台账上传.proto.MyProto.Command
+                Park_charge.MyProto.Command cmd = new Park_charge.MyProto.Command
                 {
                     commandId = cId,
-                    commandName = 定制项目._2024.接口105_衡水台账上传.proto.MyProto.CommandNames.UploadVehicleRequest,
+                    commandName = Park_charge.MyProto.CommandNames.UploadVehicleRequest,
                     uploadVehicleRequest = vo
                 };
                 Log.Debug("发送服务端数据  上传车辆信息: " + jsonStr);
@@ -1385,14 +1386,14 @@ namespace Park_manage.plates
                 string driverFileName89 = "";
                 if (File.Exists(driverFileFullName89))
                 {
-                    driverFileName89 = Park_manage.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName89, 300);
+                    driverFileName89 = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName89, 300);
                     driverFileName89 = driverFileName89.Replace("data:image/jpg;base64,", "");
                 }
                 string driverFileFullName = ParkConfig.ParkImgUrl + textBox_driverCardImage.Text;
                 string driverFileName = "";
                 if (File.Exists(driverFileFullName))
                 {
-                    driverFileName = Park_manage.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName, 300);
+                    driverFileName = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName, 300);
                     driverFileName = driverFileName.Replace("data:image/jpg;base64,", "");
                 }
 
@@ -1598,7 +1599,7 @@ namespace Park_manage.plates
                 string driverFileName2 = "";
                 if (File.Exists(driverFileFullName2))
                 {
-                    driverFileName2 = Park_manage.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName2, 300);
+                    driverFileName2 = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName2, 300);
                     driverFileName2 = driverFileName2.Replace("data:image/jpg;base64,", "");
                 }
 
@@ -1616,7 +1617,7 @@ namespace Park_manage.plates
                 string driverFileName = "";
                 if (File.Exists(driverFileFullName))
                 {
-                    driverFileName = Park_manage.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName, 300);
+                    driverFileName = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(driverFileFullName, 300);
                     driverFileName = driverFileName.Replace("data:image/jpg;base64,", "");
                 }
                 string 行驶证7图片= "";
@@ -1641,7 +1642,7 @@ namespace Park_manage.plates
                 // "value" carries the RSA-encrypted JSON of valueObject112, not the object itself.
                 // Any field added to valueObject112 after the serialisation at 1511 would not
                 // reach the platform.
-                string jmStr = 定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统.DingZhi_JieKou112_RsaEncryptUtil.Encrypt(data, 定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统.DingZhi_JieKou112_Upload.publicKey);
+                string jmStr = Park_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统.DingZhi_JieKou112_RsaEncryptUtil.Encrypt(data, 定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统.DingZhi_JieKou112_Upload.publicKey);
                 jsonObject112.Add("value", jmStr);
                 string url = ParkConfig.ParkServer_DingZhi_JieKou112_httpUrl + "/api/v1/vehicleInfo/putRegisterVehicleInfo";
                 data = JsonConvert.SerializeObject(jsonObject112);
@@ -2266,7 +2267,7 @@ namespace Park_manage.plates
                 string licenseFile120 = "";
                 if (File.Exists(licenseFileFullName120))
                 {
-                    licenseFile120 = Park_manage.unit.ImageUtil.GetThumImageToBase64_LimitSize(licenseFileFullName120, 300);
+                    licenseFile120 = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(licenseFileFullName120, 300);
                     licenseFile120 = licenseFile120.Replace("data:image/jpg;base64,", "");
                 }
                 // A shortened copy of each picture, the first 50 characters plus "...", goes into
@@ -2285,7 +2286,7 @@ namespace Park_manage.plates
                 string licenseFile = "";
                 if (File.Exists(licenseFileFullName))
                 {
-                    licenseFile = Park_manage.unit.ImageUtil.GetThumImageToBase64_LimitSize(licenseFileFullName, 300);
+                    licenseFile = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(licenseFileFullName, 300);
                     licenseFile = licenseFile.Replace("data:image/jpg;base64,", "");
                 }
                 string licenseFileFinl = "";
@@ -2302,7 +2303,7 @@ namespace Park_manage.plates
                 string licenseFile2 = "";
                 if (File.Exists(licenseFileFullName2))
                 {
-                    licenseFile2 = Park_manage.unit.ImageUtil.GetThumImageToBase64_LimitSize(licenseFileFullName2, 300);
+                    licenseFile2 = Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(licenseFileFullName2, 300);
                     licenseFile2 = licenseFile2.Replace("data:image/jpg;base64,", "");
                 }
                 string licenseFile2Finl = "";

@@ -1,5 +1,7 @@
 using CCWin;
 using Park_common.config;
+using Park_charge;
+using Park_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 using Park_charge.unit;
 using Park_manage.定制项目._2024;
 using Park_manage.定制项目._2024.接口102_唐山门禁视频监控系统;
@@ -51,7 +53,7 @@ namespace Park_manage.plates
                     }
                     catch (Exception ex)
                     {
-                        Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + queryRespone);
+                        Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + queryRespone);
                     }
                     // The query's code decides the branch at 191. It does not affect how the
                     // payload is built, so the payload is built in full even when it is not sent.
@@ -219,7 +221,7 @@ namespace Park_manage.plates
                         // added, which keeps the base64 bodies out of the log. UploadPlate is
                         // given the JObject itself, so it receives the images as well.
                         String json = Newtonsoft.Json.JsonConvert.SerializeObject(jObject);
-                        Park_manage.logs.Log.Debug("发送平台数据：[2.2.2. 车辆基本信息上传] " + "|数据：" + json);
+                        Park_common.logs.Log.Debug("发送平台数据：[2.2.2. 车辆基本信息上传] " + "|数据：" + json);
                         jObject.Add("xsz", xszStr);
                         jObject.Add("clzp", clzpStr);
                         jObject.Add("scqd", scqdStr);
@@ -240,7 +242,7 @@ namespace Park_manage.plates
                                 }
                                 catch (Exception ex)
                                 {
-                                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + result);
+                                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + result);
                                 }
                                 if (resultObj != null && resultObj.ContainsKey("code"))
                                 {
@@ -529,7 +531,7 @@ namespace Park_manage.plates
 
                 String url = ParkConfig.ParkServer_DingZhi_JieKou93_httpUrl + "/ln_InterfaceServer/rpc/DataService";
 
-                Park_manage.logs.Log.Debug("发送平台数据：" + shortJson + "|地址：" + url + "|数据：" + json);
+                Park_common.logs.Log.Debug("发送平台数据：" + shortJson + "|地址：" + url + "|数据：" + json);
 
 
                 // If a file was missing, the empty string is put in, so the key is still sent with
@@ -551,7 +553,7 @@ namespace Park_manage.plates
                 json = Newtonsoft.Json.JsonConvert.SerializeObject(jsonObj);
 
                 String response = DingZhi_JieKou93_Upload.PostByJson(url, json);
-                logs.Log.Debug("收到平台数据：" + shortJson + response);
+                Park_common.logs.Log.Debug("收到平台数据：" + shortJson + response);
                Newtonsoft.Json.Linq.JObject dataResult = null;
                 try
                 {
@@ -559,7 +561,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 // Success means the result is exactly "SUCCESS" and the comparison is
                 // case-sensitive. On failure the result value itself is shown as the error. A
@@ -754,7 +756,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (dataResult != null && dataResult.ContainsKey("code"))
                 {
@@ -993,13 +995,13 @@ namespace Park_manage.plates
                     commandName = MyProto.CommandNames.UploadVehicleRequest,
                     uploadVehicleRequest = request
                 };
-                Park_manage.logs.Log.Debug("发送服务端数据  上传车辆信息: " + reque);
+                Park_common.logs.Log.Debug("发送服务端数据  上传车辆信息: " + reque);
                 // Only serialising and sending are guarded here. An exception is written to the
                 // console, and the method then reaches the final return false without showing any
                 // message.
                 try
                 {
-                    byte[] data = Park_manage.定制项目._2024.ProtoBufHelper.Serializeby<MyProto.Command>(command);
+                    byte[] data = Park_charge.ProtoBufHelper.Serializeby<MyProto.Command>(command);
                     // SendMsg returning false is shown as "not connected to the server" and ends
                     // the method with false.
                     if (Park_manage.定制项目._2024.SocketClient_105.SendMsg(data, 0))
@@ -1250,7 +1252,7 @@ namespace Park_manage.plates
                 String json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
                 String shortJson = " [4.1.2 完善车辆信息接口] ";
                 String url = ParkConfig.ParkServer_DingZhi_JieKou82_httpUrl + "/restapi/transportControl/put_data";
-                Park_manage.logs.Log.Debug("发送安阳台账系统数据：" + shortJson + "|地址：" + url + "|数据：" + json);
+                Park_common.logs.Log.Debug("发送安阳台账系统数据：" + shortJson + "|地址：" + url + "|数据：" + json);
                 postData["access_token"] = DingZhi_JieKou82_Upload.GetToken();
                 jsonobj["accessToken"] = DingZhi_JieKou82_Upload.GetToken();
                 jsonobj["companySecretCode"] = ParkConfig.ParkServer_DingZhi_JieKou82_companySecretCode;
@@ -1261,7 +1263,7 @@ namespace Park_manage.plates
                 postData["value"] = jsonobj;
                 json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
                 String result = HttpUtil.PostByJson(url, json);
-                logs.Log.Debug("收到安阳台账系统数据：" + shortJson + result);
+                Park_common.logs.Log.Debug("收到安阳台账系统数据：" + shortJson + result);
                Newtonsoft.Json.Linq.JObject dataResult = null;
                 try
                 {
@@ -1269,7 +1271,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + result);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + result);
                 }
                 if (dataResult != null && dataResult.ContainsKey("code"))
                 {
@@ -1495,7 +1497,7 @@ namespace Park_manage.plates
                 postData.Add("owerName", ownerName.Text);
 
                 String json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
-                Park_manage.logs.Log.Debug("发送平台数据：[车辆信息同步接口] " + "|数据：" + json);
+                Park_common.logs.Log.Debug("发送平台数据：[车辆信息同步接口] " + "|数据：" + json);
                 postData["vehLicense"] = vehLicenseStr;
                 postData["accomList"] = cpzpbase64Str;
 
@@ -1506,7 +1508,7 @@ namespace Park_manage.plates
                 // string was only for the log.
                 json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
                 String response = HttpUtil.PostByJson(url, json);
-                logs.Log.Debug("收到平台数据：[车辆信息同步接口]  | 返回结果：" + response);
+                Park_common.logs.Log.Debug("收到平台数据：[车辆信息同步接口]  | 返回结果：" + response);
                Newtonsoft.Json.Linq.JObject dataResult = null;
                 try
                 {
@@ -1514,7 +1516,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (dataResult != null && dataResult.ContainsKey("code"))
                 {
@@ -1726,7 +1728,7 @@ namespace Park_manage.plates
                 // The record is serialised without the images. The same string is logged and then
                 // encrypted, so the logged text matches what was encrypted.
                 String json = Newtonsoft.Json.JsonConvert.SerializeObject(requestData);
-                Park_manage.logs.Log.Debug("发送平台数据：[8.3 上报车辆备案信息接口] " + "|数据：" + json + "|drivingLicenseImg=" + vehLicenseStr2+ "|envLicenseImg=" + cpzpbase64Str2);
+                Park_common.logs.Log.Debug("发送平台数据：[8.3 上报车辆备案信息接口] " + "|数据：" + json + "|drivingLicenseImg=" + vehLicenseStr2+ "|envLicenseImg=" + cpzpbase64Str2);
                 // The two images go into the outer envelope beside the encrypted value, so they
                 // are not inside the encrypted part.
                 postData.Add("drivingLicenseImg", vehLicenseStr);
@@ -1739,7 +1741,7 @@ namespace Park_manage.plates
                 // json now holds the outer envelope. This is the body that is posted.
                 json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
                 String response = HttpUtil.PostByJson(url, json);
-                Park_manage.logs.Log.Debug("收到平台数据：[8.3 上报车辆备案信息接口]  | 返回结果：" + response);
+                Park_common.logs.Log.Debug("收到平台数据：[8.3 上报车辆备案信息接口]  | 返回结果：" + response);
                Newtonsoft.Json.Linq.JObject dataResult = null;
                 try
                 {
@@ -1747,7 +1749,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (dataResult != null && dataResult.ContainsKey("code"))
                 {
@@ -1947,14 +1949,14 @@ namespace Park_manage.plates
 
 
                 String json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
-                Park_manage.logs.Log.Debug("发送平台数据：[6.4上传车辆信息] " + "|数据：" + json);
+                Park_common.logs.Log.Debug("发送平台数据：[6.4上传车辆信息] " + "|数据：" + json);
                 // The full image bodies replace the shortened log copies before the second
                 // serialisation.
                 postData["xsz"] = vehLicenseStr;
                 postData["scqd"] = cpzpbase64Str;
                 json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
                 String response = DingZhi_JieKou113_Upload2.sendMsg("CLXX", json);
-                logs.Log.Debug("接收平台数据：[6.4上传车辆信息]  | 返回结果：" + response);
+                Park_common.logs.Log.Debug("接收平台数据：[6.4上传车辆信息]  | 返回结果：" + response);
                Newtonsoft.Json.Linq.JObject dataResult = null;
                 try
                 {
@@ -1962,7 +1964,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (dataResult != null && dataResult.ContainsKey("result"))
                 {
@@ -2144,7 +2146,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (dataResult != null && dataResult.ContainsKey("code"))
                 {
@@ -2415,7 +2417,7 @@ namespace Park_manage.plates
 
                 String json = Newtonsoft.Json.JsonConvert.SerializeObject(postData);
                 string shortJson = " [4.1 新增车辆台账信息接口] ";
-                Park_manage.logs.Log.Debug("发送平台数据：" + shortJson + "|数据：" + json);
+                Park_common.logs.Log.Debug("发送平台数据：" + shortJson + "|数据：" + json);
 
                 // The full image bodies replace the log copies before the body is serialised again
                 // for sending.
@@ -2427,7 +2429,7 @@ namespace Park_manage.plates
 
                 // The body goes to the "vehicle" resource with the method "sync".
                 String response = DingZhi_JieKou120_Upload.postData(json, "vehicle", method);
-                logs.Log.Debug("收到平台数据：" + shortJson + response);
+                Park_common.logs.Log.Debug("收到平台数据：" + shortJson + response);
                Newtonsoft.Json.Linq.JObject dataResult = null;
                 try
                 {
@@ -2435,7 +2437,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (dataResult != null && dataResult.ContainsKey("code"))
                 {
@@ -2659,9 +2661,9 @@ namespace Park_manage.plates
                 string url = "/open-api/business/jinchuchangcar-info/report";
                 string postDataStr = Newtonsoft.Json.JsonConvert.SerializeObject(vehicledData);
 
-                Park_manage.logs.Log.Debug("湖南省环保门禁-运输车辆信息上报：地址：" + url + "|内容：" + postDataStr);
+                Park_common.logs.Log.Debug("湖南省环保门禁-运输车辆信息上报：地址：" + url + "|内容：" + postDataStr);
                 String response = Park_manage.定制项目._2025.接口123_湖南省环保门禁台账对接.DingZhi_JieKou123_Upload.postData(vehicledData, url);
-                logs.Log.Debug("湖南省环保门禁-运输车辆信息上报返回：" + response);                
+                Park_common.logs.Log.Debug("湖南省环保门禁-运输车辆信息上报返回：" + response);                
                 Newtonsoft.Json.Linq.JObject dataResult = null;
                 try
                 {
@@ -2669,7 +2671,7 @@ namespace Park_manage.plates
                 }
                 catch (Exception ex)
                 {
-                    Park_manage.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
+                    Park_common.logs.Log.Debug("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (dataResult != null && dataResult.ContainsKey("code"))
                 {

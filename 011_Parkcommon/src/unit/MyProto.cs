@@ -441,6 +441,8 @@ namespace Park_charge
                 productDate = "";
                 validDate = "";
                 useNature = "";
+                plateColor = "";
+                vehicleKind = "";
             }
 
             //不频繁变更的信息
@@ -635,13 +637,12 @@ namespace Park_charge
 
             //摄像头或LED现实的必要信息
             [global::ProtoBuf.ProtoMember(41)]
-            public int plateColor { get; set; }
+            [global::System.ComponentModel.DefaultValue("")]
+            public string plateColor { get; set; }
 
-            /// <summary>
-            /// Same implicit-zero rule as plateColor.
-            /// </summary>
             [global::ProtoBuf.ProtoMember(42)]
-            public int vehicleKind { get; set; }
+            [global::System.ComponentModel.DefaultValue("")]
+            public string vehicleKind { get; set; }
 
             #endregion
         }

@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+
+namespace Park_manage.plates
+{
+    /// <summary>
+    /// 批量设置免费时长（储时车，分钟）
+    /// </summary>
+    public class Form_FreeTime : Form_PlateBatch
+    {
+        public Form_FreeTime(string ids) : this(ids, new NumericUpDown { Maximum = 10000000 })
+        {
+        }
+
+        private Form_FreeTime(string ids, NumericUpDown minutes)
+            : base(ids, "批量设置免费时长", "免费时长(分钟)", minutes, "freeTime=@value", () => (long)minutes.Value)
+        {
+        }
+    }
+}
