@@ -1,6 +1,5 @@
 using CCWin;
 using CCWin.SkinControl;
-using CarMaster.syetem;
 using Park_common.unit;
 using System;
 using System.Collections.Generic;

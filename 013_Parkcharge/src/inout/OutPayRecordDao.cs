@@ -1,4 +1,3 @@
-using ADM;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.otherPay.pas;

@@ -166,7 +166,7 @@ namespace Park_charge.inout
                     if (control.cParkType == 1)//只有大车场才保存入场记录
                     {
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (!string.IsNullOrEmpty(plateInfo.InParkControlImageName2) &&
                                 Form_Main.controlList[control.index].controlOther.cCameraIP2PlateByOpen == 1)
@@ -201,7 +201,7 @@ namespace Park_charge.inout
                         }
 
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (ParkConfig.ParkCamera_healthCode_Open == 1 && plateInfo.codeDBID <= 0)
                             {
@@ -405,7 +405,7 @@ namespace Park_charge.inout
 
                             #region 平台包月/免费车辆
 
-                            if (ParkConfig.ParkServer_DingZhi_JieKou38_Open == 1 && ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            if (ParkConfig.ParkServer_DingZhi_JieKou38_Open == 1 && ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                             {
                                 if (plateInfo.autopay == 2)
                                 {
@@ -525,14 +525,14 @@ namespace Park_charge.inout
                     }
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         Form_Main.controlList[control.index].DiGanFlag = false;
                     }
 
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         if (Form_Main.InOutPlateList != null && Form_Main.InOutPlateList.ContainsKey(control.index) &&
                             Form_Main.InOutPlateList[control.index].plateNumber.Equals(plateInfo.plateNumber))
@@ -615,7 +615,7 @@ namespace Park_charge.inout
                     if (control.cParkType == 1 || control.controlOther.inControlPayCharge == 1)//只有大车场才保存出场记录
                     {
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (control.cParkType == 1 && !string.IsNullOrEmpty(plateInfo.OutParkControlImageName2) &&
                                 Form_Main.controlList[control.index].controlOther.cCameraIP2PlateByOpen == 1)
@@ -670,7 +670,7 @@ namespace Park_charge.inout
                         #endregion
 
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (ParkConfig.ParkCamera_healthCode_Open == 1 && plateInfo.codeDBID <= 0)
                             {
@@ -1183,13 +1183,13 @@ namespace Park_charge.inout
                     }
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         Form_Main.controlList[control.index].DiGanFlag = false;
                     }
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         if (Form_Main.InOutPlateList.ContainsKey(control.index) &&
                             Form_Main.InOutPlateList[control.index].plateNumber.Equals(plateInfo.plateNumber))

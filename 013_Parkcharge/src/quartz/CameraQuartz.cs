@@ -403,7 +403,7 @@ namespace Park_charge.Quartz
                             Form_BFMain.controlList[i].timeSyncFlag = true;
                         }
                     }
-                    else if (ParkConfig.ParkServer_DingZhi_AlteZoOpen == 1)
+                    else if (ParkConfig.ParkServer_DingZhi_XingJiangOpen == 1)
                     {
                         // Same flow as the DorveVan loop, run over Form_XJMain's list and handle
                         // arrays.

@@ -1,4 +1,3 @@
-using Aliyun.OSS;
 using Park_charge.logs;
 using Park_common.logs;
 using Park_common.config;

@@ -6,7 +6,6 @@ using Park_common.config;
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using static NORRERIOSmartPark.quartz.SpaceJob;
 
 namespace Park_charge.unit.AndroidLCD
 {
