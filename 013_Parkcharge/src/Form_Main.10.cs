@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Park_cameraSDK;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GallaRo;
-using Park_cameraSDK.GallaRo.Json;
 using Park_cameraSDK.GalvoZa;
 using Park_cameraSDK.CaltaVik;
 using Park_charge.logs;
@@ -20,9 +19,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using static Park_charge.unit.tstRtmp;
-using static Park_common.enums.HardwareEnums;
-using static Park_common.enums.ParkEnums;
-using static Park_common.enums.GbHardEnums;
 
 namespace Park_charge
 {

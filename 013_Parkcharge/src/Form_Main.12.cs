@@ -1,30 +1,17 @@
 using Newtonsoft.Json;
 using Park_cameraSDK.ValvaRio;
-using Park_cameraSDK.ns4pyun;
 using Park_cameraSDK.GallaRo;
-using Park_cameraSDK.YuShiTong;
 using Park_charge.logs;
-using Park_charge.manage;
-using Park_charge.net;
-using Park_charge.net.read;
 using Park_charge.otherPay.common;
-using Park_charge.status;
 using Park_charge.unit;
-using Park_charge.vzWebSocket;
-using Park_charge_dao.charge;
-using Park_charge_dao.manage;
 using Park_charge_dao.other;
 using Park_common.config;
-using Park_common.conn;
-using Park_common.duty;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
-using Park_common.SerialPortModule;
 using Park_common.unit;
 using Park_LargeBtn;
 using Park_ViewPanel;
-using SmartThreadPool;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -34,7 +21,6 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using System.Web.Services.Description;
 
 namespace Park_charge
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Park_charge.logs;
 using Park_charge.unit;
 using Park_cameraSDK;
+using GalvoZa = Park_cameraSDK.GalvoZa;
 using Park_cameraSDK.DaHua.OEM;
 using Park_common.config;
 using Park_common.entity.chargeSys;

@@ -1,41 +1,23 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
-using Park_charge.adjustPlatePrice;
-using Park_charge.BumpyRoad;
-using Park_charge.cameraCapture;
-using Park_charge.data;
 using Park_charge.handInOut;
 using Park_charge.handTake;
-using Park_charge.inPark;
 using Park_charge.logs;
 using Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监管平台;
-using Park_charge.other;
-using Park_charge.outPark;
-using Park_charge.park_area;
 using Park_charge.register;
-using Park_charge.subtablel;
 using Park_charge.unit;
 using Park_charge.unit.AndroidLCD;
-using Park_charge.unit.VoicePrompt;
-using Park_charge_dao.adjustPlatePrice;
 using Park_charge_dao.other;
 using Park_common;
 using Park_common.config;
 using Park_common.dao;
 using Park_common.entity;
-using Park_common.entity.bean;
-using Park_common.entity.bumpyRoad;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
-using Park_common.entity.data;
-using Park_common.entity.parkData;
-using Park_common.entity.rule;
-using Park_common.entity.subtablel;
 using Park_common.entity.system;
 using Park_common.unit;
 using Park_LargeBtn;
-using Park_manage_dao.car;
 using Park_manage_dao.park;
 using Park_manage_dao.system;
 using System;
@@ -55,51 +37,6 @@ namespace Park_charge
 
         //员工信息
         public static User user = new User();
-
-        //界面显示图片代理
-        public static DShowImg onShowImg;
-
-        //海康相机句柄
-        public static int[] HKHandles;
-
-        //水平滚动条样式
-        const int WS_HSCROLL = 1048576;
-
-        //定义控件标签
-        private MyLargeBtn myLargeBtn_about;
-        public DateTimePicker PickerStartTime;
-        private DateTimePicker PickerStartDate;
-        private TextBox textBox_plate3;
-        private Label label_userName2;
-        private Label label_loginTime2;
-        private Label label_nowMoney;
-        private Label label_preMoney;
-
-        //全屏状态
-        private bool m_IsFullScreen =false;
-
-        //收费通道控件列表集合
-        public static Dictionary<int, ControlInfo> controlList = new Dictionary<int, ControlInfo>();
-
-        //宇视相机句柄
-        public static int[] VcHandles;
-        public static int[] VcRealPlayHandles;
-
-        //华夏相机句柄
-        public static IntPtr[] ICEHandles;
-
-        //启云相机句柄
-        public static int[] QYHandles;
-
-        //大华相机句柄
-        public static IntPtr[] DHHandles;
-        public static IntPtr[] DHRealPlayHandles;
-
-        //丹阿相机句柄
-        public static int[] DAHandles;
-
-        //信路通相机句柄
-        public static IntPtr[] XLTHandles;
         #endregion
         #region  按钮动作
             #region 常关按钮

@@ -12,8 +12,6 @@ using Park_charge.otherPay.common;
 using Park_charge.otherPay.ppyun;
 using Park_charge.otherEquipment.cardetail;
 using Park_charge.otherEquipment.greenLed;
-using Park_charge.otherEquipment.readCardByInOut;
-using Park_charge.otherEquipment.remainSpaceLED;
 
 using Park_common.unit;
 using Park_common.config;

@@ -1,53 +1,28 @@
-using LPR.Core.Utils;
 using NLog;
 using Park_common;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.park;
-using Park_common.entity.wsmodel;
-using Park_common.util;
 using Park_cameraSDK;
-using Park_cameraSDK.BoChuang;
 using Park_cameraSDK.DaHua;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GallaRo;
 using Park_cameraSDK.GalvoZa;
 using Park_cameraSDK.CaltaVik;
 using Park_charge;
-using Park_charge.entity.chargeSys;
-using Park_charge.otherPay.weChat;
-using Park_charge.otherPay.prirelin;
-using Park_charge.util.chargeSys;
-using Park_charge.util.control;
-using Park_dao.chargeSys;
-using Park_dao.park;
-using Park_interface;
-using Park_ViewPanel.Card;
-using Park_ViewPanel.HandCard;
-using Park_ViewPanel.Parking.UI;
-using protobuf.data.user;
-using protobuf.pubsub_api;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Media;
 using System.Runtime.Remoting.Contexts;
-using System.ServiceProcess;
-using System.Speech.Synthesis;
 using System.Windows.Forms;
 using Amib.Threading;
 using System.Runtime.InteropServices.ComTypes;
 using Newtonsoft.Json;
-using n3kAdrtC;
 using System.Drawing.Imaging;
-using Park_charge.util;
-using AForge.Video.DirectShow;
-using MsgCode;
 using System.Security.Principal;
-using Park_charge.entity;
-using Park_charge.h3pApi;
 
 namespace Park_charge
 {
@@ -461,7 +436,6 @@ namespace Park_charge
         /// reconnect attempt is not delayed.
         /// </summary>
         private static DateTime reconnectionPPTime = DateTime.MinValue;
-        private static Down_YBYun down_YBYun = null;
         #region  SendAuthCode 相关参数
         /// <summary>
         /// Both dictionaries start null and are keyed by index. The first holds the last payment

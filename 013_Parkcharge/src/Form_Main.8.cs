@@ -9,18 +9,12 @@ using Park_charge.logs;
 using Park_charge.unit;
 using Newtonsoft.Json;
 using Park_charge.handInOut;
-using Park_common.entity.carMachine;
 using Park_common.entity.otherPay;
 using Park_common.entity.otherPay.ppyun;
 using Park_common.entity.otherPay.bolian;
 using Park_common.entity.otherPay.jtcyun;
-using Park_common.entity.otherPay.bayshunChargeDevice;
-using Park_common.MQ;
-using Bouyei.Net;
-using Park_common.entity.charge;
 using Park_common.entity;
 using Park_common.entity.otherPay.bayshuncyun;
-using Park_common.entity.agent;
 using Park_charge.otherPay.ppyun;
 using Park_charge.otherPay.bolian;
 using Park_charge.otherEquipment.readCode1;
@@ -29,37 +23,6 @@ namespace Park_charge
 {
     public partial class Form_Main : Form
     {
-        #region 变量
-        //收费员的信息
-        public static Park_common.entity.User user;
-
-        //接收车辆未回场(过期未收费)列表的UI
-        static DForm_OverTimePlateList onOverTimePlateList;
-        //进出场的UI
-        DInOutParkUI onInOutParkUI;
-        //控制机列表
-        public static Dictionary<int, ControlInfo> controlList;
-
-
-        /// <summary>
-        /// This is keyed by lane index and holds the plate currently awaiting payment on that lane.
-        /// </summary>
-        static public Dictionary<int, ParkPlateInfo> InOutPlateList = new Dictionary<int, ParkPlateInfo>();
-
-        /// <summary>
-        /// Slots are indexed by lane, or by lane plus 0 to 2. The array must be sized for the
-        /// highest lane index plus two.
-        /// </summary>
-        static public Form_Pay[] form_Pays;
-        static public Dictionary<int, string> PayFormList = new Dictionary<int, string>();
-
-
-        /// <summary>
-        /// 是否有多个支付通道
-        /// </summary>
-        static bool isMulitPayControl = false;
-
-        #endregion
 
 
         #region 打印停车收费小票

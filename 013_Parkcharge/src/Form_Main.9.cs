@@ -1,13 +1,9 @@
-using Park_charge_dao.bussiness;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Park_common.unit;
-using Park_charge.config;
 using Park_charge.logs;
-using Park_charge.controls;
-using Park_charge.hard;
 using Park_common.entity.chargeSys;
 using Park_charge_dao.plate;
 using Park_common.entity.unit;
@@ -17,22 +13,10 @@ using Park_common.config;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using Park_common.entity.control;
-using SDK.Project;
 using Park_charge.unit;
-using Park_cameraSDK.entity;
 using Amib.Threading;
 using Park_common.entity;
-using Park_common.department;
-using Park_charge.ge;
-using Park_charge.otherEquipment.ardwareConvert;
-using Park_common.file;
-using Park_charge.wifi;
-using Park_charge.voice;
 using Park_charge.inout;
-using Park_charge.license;
-using Amib.Threading.Internal;
-using Park_common.project;
-using Park_device_sdk.江西天路;
 using Park_charge.otherPay;
 
 namespace Park_charge

@@ -5,16 +5,7 @@ using Newtonsoft.Json.Linq;
 using Park_cameraSDK;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GallaRo;
-using Park_cameraSDK.GallaRo.QYStruct;
-using Park_cameraSDK.CaltaVik.MvCamCtrl.NET;
-using Park_cameraSDK.CaltaVik.MvCamCtrl.NET.CameraParams;
-using Park_cameraSDK.CaltaVik.VzClientSDK_2005;
-using Park_cameraSDK.CaltaVik.VzClientSDK_SJ;
-using Park_charge.cls;
-using Park_charge.config;
 using Park_charge.unit;
-using Park_charge.unit.http.subscribe;
-using Park_charge.unit.http.subscribe.pay;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.unit;
@@ -42,7 +33,6 @@ namespace Park_charge
 
         #region 基本信息
         //窗体状态
-        public delegate void DFormSetAppState();
         public static DFormSetAppState onFormSetAppState;
 
         //接收串口信号
@@ -54,11 +44,7 @@ namespace Park_charge
         //线程1
         private Thread Thread1;
 
-        //用户权限
-        public static User user;
-
         //显示图片
-        public delegate void DShowImg(Control show, Control HKShow, Bitmap image, string path, bool isRemoteFlag);
         public static DShowImg onShowImg;
 
         //成员变量
@@ -133,7 +119,6 @@ namespace Park_charge
         /// <summary>
         /// 窗体关闭定时器
         /// </summary>
-        public delegate void DClosePayForm();
         public static event DClosePayForm onClosePayForm;
         #endregion
 
@@ -438,7 +423,6 @@ namespace Park_charge
         public QYUpdatePlateInfo qyUpdatePlateInfo;
 
         //大华成员变量
-        public delegate void DHUpdatePlateInfo(DateTime timer, Image img, string sPlateNumber, bool isHaveCar, Image infrareImg);
         public DHUpdatePlateInfo dhUpdatePlateInfo;
         private static Park_cameraSDK.DaHua.fAnalyzerDataCallBack analyzerDataCallBack;
         private static Park_cameraSDK.DaHua.fTransComCallBack transComCallBack;
@@ -500,7 +484,6 @@ namespace Park_charge
 
         #region 宽屏显示图片
         private Park_charge.unit.Form_Image form_Image;
-        public delegate void DShowGateStateForm(byte[] erea, string gid);
 
         private readonly Object syncRootByShowGate = new Object();
         #endregion
