@@ -38,10 +38,13 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
+        private ImageAlignToText imageToTextAlignment;
+
+        /// <summary>RightCenter puts the image right of the text.</summary>
         public ImageAlignToText ImageToTextAlignment
         {
-            get { return ImageAlignToText.RightCenter; }
-            set { TextImageRelation = TextImageRelation.TextBeforeImage; }
+            get { return imageToTextAlignment; }
+            set { imageToTextAlignment = value; TextImageRelation = TextImageRelation.TextBeforeImage; }
         }
     }
 
@@ -177,7 +180,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
 
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
@@ -186,11 +188,9 @@ namespace DevExpress.XtraEditors.Controls
             SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled,
             string toolTip, object tag, object superTip, bool enableImageTransparency)
         {
-            Kind = kind;
             Caption = caption;
         }
 
-        public ButtonPredefines Kind { get; }
         public string Caption { get; }
     }
 
