@@ -2,7 +2,7 @@ using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
 using Park_charge.logs;
-using Park_charge.otherPay.定制项目._2024.接口105_衡水台账上传;
+using Park_manage.定制项目._2024;
 using Park_charge.unit;
 using Park_common.config;
 using Park_common.unit;

@@ -1,13 +1,12 @@
 using Newtonsoft.Json;
 using Park_common;
 using Park_common.config;
-using Park_common.Tools;
 using Park_manage.定制项目._2024.接口102_唐山门禁视频监控系统;
-using Park_manage.util;
 using Quartz;
 using System;
 using System.IO;
 using System.ServiceProcess;
+using Park_middleWare;
 
 namespace Park_charge.Quartz
 {

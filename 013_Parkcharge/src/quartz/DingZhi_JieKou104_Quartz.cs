@@ -3,8 +3,8 @@ using System;
 using System.IO;
 using System.ServiceProcess;
 using Park_common.config;
-using Park_common.Tools;
 using Park_charge.otherPay.定制项目._2024;
+using Park_middleWare;
 
 namespace Park_charge.Quartz
 {

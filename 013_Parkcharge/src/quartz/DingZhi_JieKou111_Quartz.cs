@@ -1,11 +1,11 @@
 using Newtonsoft.Json;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;
 using System.ServiceProcess;
 using Park_common.config;
 using Park_charge.otherPay.定制项目._2024.接口111_caltavel智慧工地;
+using Park_middleWare;
 
 namespace Park_charge.Quartz
 {

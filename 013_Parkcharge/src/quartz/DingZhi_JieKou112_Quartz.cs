@@ -1,11 +1,11 @@
 using Newtonsoft.Json;
-using PPark_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
+using Park_manage.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 using Park_common.config;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;
 using System.ServiceProcess;
+using Park_middleWare;
 
 namespace Park_charge.Quartz
 {

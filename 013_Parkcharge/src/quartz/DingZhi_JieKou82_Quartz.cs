@@ -1,12 +1,11 @@
-using EventSourceProto;
 using Newtonsoft.Json;
-using Park_charge.otherPay.定制项目._2023.接口82_安阳市台账上传;
+using Park_manage.定制项目._2024;
 using Park_common.config;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;
 using System.ServiceProcess;
+using Park_middleWare;
 
 namespace Park_charge.Quartz
 {

@@ -1,4 +1,5 @@
 using Quartz;
+using Park_middleWare;
 using System;
 
 namespace Park_charge.Quartz

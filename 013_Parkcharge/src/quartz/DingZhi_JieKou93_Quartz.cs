@@ -1,4 +1,5 @@
 using Quartz;
+using Park_middleWare;
 using System;
 
 namespace Park_charge.Quartz
@@ -10,7 +11,7 @@ namespace Park_charge.Quartz
     {
         public void Execute(IJobExecutionContext context)
         {
-            otherPay.定制项目._2024.接口93_湖北宜昌重污染天气平台.DingZhi_JieKou93_Upload.QueryServiceByLimit();
+            Park_manage.定制项目._2024.接口93_湖北宜昌重污染天气平台.DingZhi_JieKou93_Upload.QueryServiceByLimit();
         }
         public static void Start()
         {

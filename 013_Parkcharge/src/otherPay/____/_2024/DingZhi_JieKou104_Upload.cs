@@ -13,7 +13,6 @@ using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.unit;
 using Park_common.unit;
-using static Park_charge.hard.CameraUtil;
 
 namespace Park_charge.otherPay.定制项目._2024
 {

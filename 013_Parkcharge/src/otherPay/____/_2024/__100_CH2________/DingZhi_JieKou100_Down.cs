@@ -3,7 +3,6 @@ using System.Text;
 using Park_common.unit;
 using Park_charge.logs;
 using Park_common.config;
-using Park_charge.cache;
 using HPSocketCS;
 
 namespace Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系统对接

@@ -1,4 +1,3 @@
-using Park_common.entity.cameras;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.unit;
@@ -9,10 +8,8 @@ using System.IO;
 using Newtonsoft.Json;
 using Park_common.config;
 using Park_charge.logs;
-using Park_charge.camera.TcpCamera;
 using Park_charge.unit;
 using Newtonsoft.Json.Linq;
-using Park_charge.communication;
 
 namespace Park_charge.otherPay.定制项目._2024.接口97_人车企平台出土点数据接入
 {

@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Park_charge.communication;
 using Park_charge.otherPay.oss;
 using Park_charge.otherPay.oss.entity;
 using Park_common.config;

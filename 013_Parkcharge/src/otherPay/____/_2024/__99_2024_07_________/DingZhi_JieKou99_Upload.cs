@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Park_charge.communication;
 using Park_charge.logs;
 using Park_charge.unit;
 using Park_common.config;

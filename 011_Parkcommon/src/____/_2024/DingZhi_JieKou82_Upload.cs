@@ -14,7 +14,7 @@ using System.Windows.Forms;
 
 namespace Park_manage.定制项目._2024
 {
-    class DingZhi_JieKou82_Upload
+    public class DingZhi_JieKou82_Upload
     {
         public const string indexStr = "{dz82}";
 
