@@ -239,7 +239,10 @@ namespace Park_middleWare
 			MinutesQuart,
 			PAS_HeartBeat,
 			Quartz_TZH,
-			UploadInOutToServerQuartz
+			UploadInOutToServerQuartz,
+			DefaultLEDQuartz,
+			RefreshSitQuartz,
+			TimeQuartz
 		}
 	}
 }

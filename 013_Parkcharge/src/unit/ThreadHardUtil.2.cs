@@ -167,7 +167,7 @@ namespace Park_charge.unit
         /// <summary>
         /// 正在运行的主界面的通道、相机句柄和操作员：磅房界面、出入库界面或Form_Main
         /// </summary>
-        private static class MainWindow
+        internal static class MainWindow
         {
             private static bool BF => ParkConfig.ParkServer_DingZhi_DorveVanOpen == 1;
             private static bool XJ => ParkConfig.ParkServer_DingZhi_XingJiangOpen == 1;
