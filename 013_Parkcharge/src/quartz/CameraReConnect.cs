@@ -2,6 +2,8 @@ using System;
 using Park_charge.logs;
 using Park_cameraSDK;
 using Park_cameraSDK.GallaRo;
+using HuaXia = Park_cameraSDK.ValvaRio;
+using CaltaVik = Park_cameraSDK.CaltaVik;
 
 namespace Park_charge.quartz
 {

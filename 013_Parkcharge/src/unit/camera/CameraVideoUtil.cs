@@ -11,6 +11,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Park_cameraSDK.DaHua;
+using OEM = Park_cameraSDK.DaHua.OEM;
 using Park_cameraSDK.ValvaRio;
 using Park_charge.otherPay.定制项目._2022.接口30_山西阳泉台账上传;
 using Park_charge.otherPay.定制项目.接口7_山西运城管控车辆门禁;
