@@ -227,6 +227,8 @@ namespace Park_cameraSDK.ValvaRio
         public static uint ICE_IPCSDK_ModifyEncPwd(IntPtr hSDK, byte[] pcOldPasswd, byte[] pcNewPasswd) { return Ok(hSDK); }
         public static uint ICE_IPCSDK_SetDecPwd(IntPtr hSDK, byte[] pcPasswd) { return Ok(hSDK); }
         public static void ICE_IPCSDK_SetOSDCfg(IntPtr hSDK, ref ICE_OSDAttr_S pstOSDAttr) { Keep(hSDK, "osd", pstOSDAttr); }
+        /// <summary>Sends bytes out of the camera's RS485 port: the stand-in has no port, so it only answers for a known device.</summary>
+        public static uint ICE_IPCSDK_TransSerialPort(IntPtr hSDK, byte[] pcData, uint u32Len) { return Ok(hSDK); }
         public static uint ICE_IPCSDK_SetUARTCfg(IntPtr hSDK, ref ICE_UART_PARAM pstUARTCfg) { return Keep(hSDK, "uart", pstUARTCfg); }
         public static uint ICE_IPCSDK_SetLedCreen_Config(IntPtr hSDK, ref ICE_OFFLINE_LED_CONFIG pstLedCfg) { return Keep(hSDK, "led", pstLedCfg); }
 
