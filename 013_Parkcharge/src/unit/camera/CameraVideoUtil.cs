@@ -5,7 +5,6 @@ using Park_cameraSDK;
 using Park_cameraSDK.CaltaVik;
 using Park_charge.logs;
 using Park_common.logs;
-using Park_charge.otherPay.定制项目2023.涉密单位守护系统;
 using System;
 using System.Diagnostics;
 using System.IO;
