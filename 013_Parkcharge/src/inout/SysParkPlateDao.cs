@@ -7,31 +7,20 @@ using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_charge.car;
-using Park_charge.control;
 using Park_charge.logs;
+using Park_common.logs;
 using Park_charge.otherPay.etc;
 using Park_charge.otherPay.etc.etc2;
-using Park_charge.param;
-using Park_charge.phoneMessageForm;
-using Park_charge.plateControl;
 using Park_charge.unit;
-using Park_charge.user;
 using Park_charge_dao.other;
-using Park_charge_dao.param;
 using Park_charge_dao.plate;
 using Park_charge_dao.plate.data;
 using Park_charge_dao.plate.visitor;
 using Park_common.config;
-using Park_common.config.theme;
-using Park_common.entity.bill;
-using Park_common.entity.card;
-using Park_common.entity.car;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.park;
 using Park_common.entity.plate;
-using Park_common.entity.srd;
 using Park_common.entity.unit;
 using Park_common.unit;
 
@@ -177,7 +166,7 @@ namespace Park_charge.inout
                     if (control.cParkType == 1)//只有大车场才保存入场记录
                     {
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (!string.IsNullOrEmpty(plateInfo.InParkControlImageName2) &&
                                 Form_Main.controlList[control.index].controlOther.cCameraIP2PlateByOpen == 1)
@@ -212,7 +201,7 @@ namespace Park_charge.inout
                         }
 
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (ParkConfig.ParkCamera_healthCode_Open == 1 && plateInfo.codeDBID <= 0)
                             {
@@ -416,7 +405,7 @@ namespace Park_charge.inout
 
                             #region 平台包月/免费车辆
 
-                            if (ParkConfig.ParkServer_DingZhi_JieKou38_Open == 1 && ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            if (ParkConfig.ParkServer_DingZhi_JieKou38_Open == 1 && ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                             {
                                 if (plateInfo.autopay == 2)
                                 {
@@ -536,14 +525,14 @@ namespace Park_charge.inout
                     }
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         Form_Main.controlList[control.index].DiGanFlag = false;
                     }
 
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         if (Form_Main.InOutPlateList != null && Form_Main.InOutPlateList.ContainsKey(control.index) &&
                             Form_Main.InOutPlateList[control.index].plateNumber.Equals(plateInfo.plateNumber))
@@ -626,7 +615,7 @@ namespace Park_charge.inout
                     if (control.cParkType == 1 || control.controlOther.inControlPayCharge == 1)//只有大车场才保存出场记录
                     {
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (control.cParkType == 1 && !string.IsNullOrEmpty(plateInfo.OutParkControlImageName2) &&
                                 Form_Main.controlList[control.index].controlOther.cCameraIP2PlateByOpen == 1)
@@ -681,7 +670,7 @@ namespace Park_charge.inout
                         #endregion
 
                         if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                            ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                            ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                         {
                             if (ParkConfig.ParkCamera_healthCode_Open == 1 && plateInfo.codeDBID <= 0)
                             {
@@ -1194,13 +1183,13 @@ namespace Park_charge.inout
                     }
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         Form_Main.controlList[control.index].DiGanFlag = false;
                     }
 
                     if (ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 &&
-                        ParkConfig.ParkServer_DingZhi_AlteZoOpen != 1)
+                        ParkConfig.ParkServer_DingZhi_XingJiangOpen != 1)
                     {
                         if (Form_Main.InOutPlateList.ContainsKey(control.index) &&
                             Form_Main.InOutPlateList[control.index].plateNumber.Equals(plateInfo.plateNumber))

@@ -1,11 +1,11 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
+using Park_common.logs;
 using Park_common.config;
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using static NORRERIOSmartPark.quartz.SpaceJob;
 
 namespace Park_charge.unit.AndroidLCD
 {
