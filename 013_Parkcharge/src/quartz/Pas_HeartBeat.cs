@@ -1,6 +1,5 @@
 using Park_charge.otherPay;
 using Park_charge.otherPay.pas;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;

@@ -10,17 +10,14 @@ namespace Park_charge.otherPay.bsyun
     using Park_charge.otherPay.dravalor;
     using Park_charge.otherPay.myServer;
     using Park_charge.otherPay.pay.bsyun;
-    using Park_charge.otherPay.pay.monthPlate;
     using Park_charge.unit;
     using Park_charge_dao.plate;
     using Park_common.config;
-    using Park_common.control;
     using Park_common.entity;
     using Park_common.entity.chargeSys;
     using Park_common.entity.control;
     using Park_common.entity.otherPay;
     using Park_common.entity.otherPay.bayshuncyun;
-    using Park_common.entity.otherPay.bayshuncyun.charge;
     using Park_common.entity.otherPay.myentity;
     using Park_common.entity.plate;
     using Park_common.entity.unit;

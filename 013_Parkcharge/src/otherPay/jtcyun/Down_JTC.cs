@@ -13,8 +13,6 @@ using Park_common.entity.otherPay.jtcyun;
 using System.Data;
 using Park_common.entity.control;
 
-using Park_common.dao.control;
-using Park_common.dao.chargeSys;
 using System.Threading.Tasks;
 using Park_common.config;
 using Park_common.entity.chargeSys;
@@ -25,8 +23,6 @@ using Park_charge_dao.plate;
 using Park_common.entity.unit;
 using Park_common.entity.otherPay.myentity;
 using Newtonsoft.Json;
-using Park_common.entity.costFee;
-using Park_common.dao.otherPay;
 using Park_charge.otherPay.jtcyun;
 using Park_charge.otherPay.pay.jtcyun;
 using Park_charge.otherPay.dravalor;

@@ -12,7 +12,6 @@ using Park_common.entity.chargeSys;
 using Park_common.entity.otherPay.jtcyun;
 using Park_common.unit;
 using Park_charge.logs;
-using Park_common.entity.dahua;
 using Park_charge.inout;
 
 namespace Park_charge.otherPay.jtcyun

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Park_charge.config;
 using Park_charge.logs;
 using Park_common.unit;
 using System;

@@ -11,15 +11,10 @@ using Park_charge.unit;
 using Park_charge.inout;
 using System.Runtime.InteropServices;
 using Park_charge.quartz.netPay;
-using Park_charge.inout.traffic;
-using Park_charge.unit.inout;
 using Newtonsoft.Json.Linq;
-using Park_charge.record;
 using Park_common.entity;
-using Park_charge_dao.charge;
 using static Park_charge.Form_Main;
 using Park_common.config;
-using Park_common.entity.virtualMachine;
 
 namespace Park_charge.otherPay.zongyun
 {

@@ -1,7 +1,4 @@
-using Park_charge.HandleParkClick;
 using Park_charge.otherPay.pay.bsyun;
-using Park_charge.quartz.Utils;
-using Park_charge.utils;
 using Quartz;
 using System;
 

@@ -13,7 +13,6 @@ using Park_common.entity.otherPay;
 using Park_common.entity.otherPay.myentity;
 using Park_common.entity.unit;
 using Park_common.unit;
-using Park_charge.plateResult;
 using Park_charge_dao.plate;
 using System;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using Park_charge.logs;
 using Park_common.entity.unit;
 using Newtonsoft.Json.Linq;
 using System.Data.SqlClient;
-using Park_charge.device;
 using Park_manage_dao.plate;
 using Park_common.entity.plate;
 using Park_common.entity.otherPay.jtcyun;

@@ -1,12 +1,9 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_common.entity.params_;
 using Park_common.entity.plate;
 using Park_common.entity.unit;
 using Park_common.unit;
 using Park_manage_dao.plate;
-using Park_manage_dao.unit;
-using Park_ViewPanel.info;
 using System;
 using System.Collections.Generic;
 using System.Data;
