@@ -1,8 +1,9 @@
-// Stand-in for HPSocketCS.TcpServer and HPSocketCS.Extra<T> (HP-Socket's TCP server and its per-connection
-// store), which no registry serves: a TCP server on System.Net.Sockets that numbers each connection and
-// raises the same events (accept, send, receive, close, shutdown).
+// Stand-in for HPSocketCS.TcpServer and Extra<T> (HP-Socket's TCP server and its per-connection store), which no
+// registry serves: a TCP listener on System.Net.Sockets that numbers its connections and raises the same events
+// (accept, send, receive, close, shutdown).
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -26,22 +27,18 @@ namespace HPSocketCS
         public event TcpServerEvent.OnCloseEventHandler OnClose;
         public event TcpServerEvent.OnShutdownEventHandler OnShutdown;
 
-        private Socket listener;
-        private readonly ConcurrentDictionary<IntPtr, Socket> conns = new ConcurrentDictionary<IntPtr, Socket>();
-        private long lastConnId;
-
-        public string IpAddress { get; set; } = "0.0.0.0";
+        public string IpAddress { get; set; }
         public ushort Port { get; set; }
-        /// <summary>TCP keep-alive interval and idle time, in milliseconds.</summary>
-        public uint KeepAliveInterval { get; set; }
         public uint KeepAliveTime { get; set; }
+        public uint KeepAliveInterval { get; set; }
         public bool IsStarted { get; private set; }
         public int ErrorCode { get; private set; }
-        public string ErrorMessage { get; private set; } = "";
+        public string ErrorMessage { get; private set; }
 
-        /// <summary>
-        /// Listens on IpAddress:Port; false (with ErrorCode and ErrorMessage) when the address cannot be bound.
-        /// </summary>
+        private Socket listener;
+        private long lastId;
+        private readonly ConcurrentDictionary<IntPtr, Socket> connections = new ConcurrentDictionary<IntPtr, Socket>();
+
         public bool Start()
         {
             if (IsStarted)
@@ -50,9 +47,13 @@ namespace HPSocketCS
             }
             try
             {
+                IPAddress address = string.IsNullOrEmpty(IpAddress) ? IPAddress.Any : IPAddress.Parse(IpAddress);
                 listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-                listener.Bind(new IPEndPoint(IPAddress.Parse(IpAddress), Port));
+                listener.Bind(new IPEndPoint(address, Port));
                 listener.Listen(100);
+                IsStarted = true;
+                listener.BeginAccept(Accepted, listener);
+                return true;
             }
             catch (Exception e)
             {
@@ -61,9 +62,6 @@ namespace HPSocketCS
                 listener?.Close();
                 return false;
             }
-            IsStarted = true;
-            listener.BeginAccept(Accepted, listener);
-            return true;
         }
 
         private void Accepted(IAsyncResult ar)
@@ -71,36 +69,22 @@ namespace HPSocketCS
             Socket socket;
             try
             {
-                socket = ((Socket)ar.AsyncState).EndAccept(ar);
+                socket = listener.EndAccept(ar);
                 listener.BeginAccept(Accepted, listener);
             }
             catch (Exception)
             {
                 return;
             }
-            if (KeepAliveTime > 0)
-            {
-                byte[] values = new byte[12];
-                BitConverter.GetBytes(1u).CopyTo(values, 0);
-                BitConverter.GetBytes(KeepAliveTime).CopyTo(values, 4);
-                BitConverter.GetBytes(KeepAliveInterval).CopyTo(values, 8);
-                try
-                {
-                    socket.IOControl(IOControlCode.KeepAliveValues, values, null);
-                }
-                catch (Exception)
-                {
-                    socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.KeepAlive, true);
-                }
-            }
-            IntPtr connId = new IntPtr(Interlocked.Increment(ref lastConnId));
-            conns[connId] = socket;
+            IntPtr connId = new IntPtr(Interlocked.Increment(ref lastId));
+            connections[connId] = socket;
             if (OnAccept != null && OnAccept(connId, socket.Handle) == HandleResult.Error)
             {
-                Disconnect(connId, SocketOperation.Accept, 0);
+                Disconnect(connId);
                 return;
             }
-            Receive(connId, socket, new byte[8192]);
+            byte[] buffer = new byte[8192];
+            Receive(connId, socket, buffer);
         }
 
         private void Receive(IntPtr connId, Socket socket, byte[] buffer)
@@ -114,48 +98,36 @@ namespace HPSocketCS
                         int n = socket.EndReceive(ar);
                         if (n == 0)
                         {
-                            Disconnect(connId, SocketOperation.Close, 0);
+                            Closed(connId, SocketOperation.Close, 0);
                             return;
                         }
                         byte[] bytes = new byte[n];
                         Array.Copy(buffer, bytes, n);
                         if (OnReceive != null && OnReceive(connId, bytes) == HandleResult.Error)
                         {
-                            Disconnect(connId, SocketOperation.Receive, 0);
+                            Closed(connId, SocketOperation.Receive, 0);
                             return;
                         }
                         Receive(connId, socket, buffer);
                     }
                     catch (SocketException e)
                     {
-                        Disconnect(connId, SocketOperation.Receive, e.ErrorCode);
+                        Closed(connId, SocketOperation.Receive, e.ErrorCode);
                     }
                     catch (ObjectDisposedException)
                     {
                     }
                 }, null);
             }
-            catch (SocketException e)
+            catch (Exception)
             {
-                Disconnect(connId, SocketOperation.Receive, e.ErrorCode);
-            }
-            catch (ObjectDisposedException)
-            {
-            }
-        }
-
-        private void Disconnect(IntPtr connId, SocketOperation operation, int errorCode)
-        {
-            if (conns.TryRemove(connId, out Socket socket))
-            {
-                socket.Close();
-                OnClose?.Invoke(connId, operation, errorCode);
+                Closed(connId, SocketOperation.Receive, 0);
             }
         }
 
         public bool Send(IntPtr connId, byte[] bytes, int size)
         {
-            if (!conns.TryGetValue(connId, out Socket socket))
+            if (!connections.TryGetValue(connId, out Socket socket))
             {
                 return false;
             }
@@ -173,20 +145,33 @@ namespace HPSocketCS
 
         public bool GetRemoteAddress(IntPtr connId, ref string ip, ref ushort port)
         {
-            if (!conns.TryGetValue(connId, out Socket socket))
+            if (connections.TryGetValue(connId, out Socket socket) && socket.RemoteEndPoint is IPEndPoint end)
             {
-                return false;
-            }
-            try
-            {
-                IPEndPoint remote = (IPEndPoint)socket.RemoteEndPoint;
-                ip = remote.Address.ToString();
-                port = (ushort)remote.Port;
+                ip = end.Address.ToString();
+                port = (ushort)end.Port;
                 return true;
             }
-            catch (Exception)
+            return false;
+        }
+
+        /// <summary>
+        /// Closes one connection without an OnClose.
+        /// </summary>
+        public bool Disconnect(IntPtr connId)
+        {
+            if (connections.TryRemove(connId, out Socket socket))
             {
-                return false;
+                socket.Close();
+                return true;
+            }
+            return false;
+        }
+
+        private void Closed(IntPtr connId, SocketOperation operation, int errorCode)
+        {
+            if (Disconnect(connId))
+            {
+                OnClose?.Invoke(connId, operation, errorCode);
             }
         }
 
@@ -201,9 +186,9 @@ namespace HPSocketCS
             }
             IsStarted = false;
             listener.Close();
-            foreach (IntPtr connId in conns.Keys)
+            foreach (IntPtr connId in connections.Keys)
             {
-                Disconnect(connId, SocketOperation.Close, 0);
+                Closed(connId, SocketOperation.Close, 0);
             }
             OnShutdown?.Invoke();
             return true;
@@ -216,26 +201,26 @@ namespace HPSocketCS
     }
 
     /// <summary>
-    /// Data kept for each connection id.
+    /// Data kept per connection id.
     /// </summary>
     public class Extra<T>
     {
-        private readonly ConcurrentDictionary<IntPtr, T> dict = new ConcurrentDictionary<IntPtr, T>();
+        private readonly ConcurrentDictionary<IntPtr, T> items = new ConcurrentDictionary<IntPtr, T>();
 
         public T Get(IntPtr key)
         {
-            return dict.TryGetValue(key, out T value) ? value : default(T);
+            return items.TryGetValue(key, out T value) ? value : default(T);
         }
 
         public bool Set(IntPtr key, T value)
         {
-            dict[key] = value;
+            items[key] = value;
             return true;
         }
 
         public bool Remove(IntPtr key)
         {
-            return dict.TryRemove(key, out T value);
+            return items.TryRemove(key, out T value);
         }
     }
 }
