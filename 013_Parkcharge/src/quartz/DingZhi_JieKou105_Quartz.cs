@@ -13,7 +13,6 @@ using Park_charge.company.专用;
 using EncryDogUtil;
 using System.Security.Policy;
 using Park_common.tyd;
-using Aliyun.OSS;
 using Page;
 using System.Net.NetworkInformation;
 using ParkV8;

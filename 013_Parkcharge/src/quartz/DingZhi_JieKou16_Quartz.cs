@@ -1,12 +1,11 @@
+using Park_middleWare;
 using Park_common.config;
 using System;
 using System.IO;
 using System.ServiceProcess;
 using Quartz;
-using Park_common.Tools;
 using Park_common;
 using Park_charge.otherPay.定制项目.接口1_高新区接口;
-using Park_charge.定制项目.接口1_高新区接口;
 using Newtonsoft.Json;
 
 namespace Park_charge.Quartz

@@ -1,8 +1,7 @@
+using Park_middleWare;
 using Park_charge.otherPay.定制项目.接口1_高新区接口;
 using Park_charge.otherPay.定制项目._2022.接口24_北京通畅朝阳预约系统;
-using Park_charge.定制项目.接口1_高新区接口;
 using Park_common.config;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;

@@ -1,28 +1,17 @@
+using Park_middleWare;
 using Newtonsoft.Json;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;
 using System.ServiceProcess;
 using Park_common.config;
-using Park_charge.定制项目.接口1_高新区接口;
 using Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监管平台;
 using Newtonsoft.Json.Linq;
 using System.Speech.Synthesis;
 using Park_common;
-using Park_charge.company.专用;
-using EncryDogUtil;
 using System.Security.Policy;
-using Park_common.tyd;
-using Aliyun.OSS;
-using Page;
 using System.Net.NetworkInformation;
-using ParkV8;
-using Park_LargeBtn;
 using Park_manage;
-using Park_manage.util;
-using Park_manage.YZCamera.direction;
-using Park_manage.YZCamera;
 
 namespace Park_charge.Quartz
 {

@@ -1,8 +1,7 @@
-using EventSourceProto;
+using Park_middleWare;
 using Newtonsoft.Json;
 using Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台;
 using Park_common.config;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;

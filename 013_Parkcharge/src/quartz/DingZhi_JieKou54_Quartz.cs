@@ -1,6 +1,6 @@
+using Park_middleWare;
 using Newtonsoft.Json;
 using Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接口;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;

@@ -1,8 +1,7 @@
+using Park_middleWare;
 using Park_charge.otherPay.定制项目.接口1_高新区接口;
 using Park_charge.otherPay.定制项目.接口7_山西运城管控车辆门禁;
-using Park_charge.定制项目.接口1_高新区接口;
 using Park_common.config;
-using Park_common.Tools;
 using Quartz;
 using System;
 using System.IO;

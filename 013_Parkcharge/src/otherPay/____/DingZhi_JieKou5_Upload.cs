@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using Park_charge.logs;

@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_charge.otherPay.myServer;
@@ -21,10 +22,8 @@ using Apache.NMS.ActiveMQ;
 using Apache.NMS.ActiveMQ.Commands;
 using Apache.NMS.Util;
 using System.Windows.Forms;
-using Park_charge.message;
 using Park_common.entity.otherPay;
 using Park_common.entity.otherPay.myentity;
-using System.Web.UI.WebControls;
 using System.Security.Cryptography;
 
 namespace Park_charge.otherPay.定制项目.接口2_福建南安接口

@@ -1,3 +1,4 @@
+using Park_middleWare;
 using Park_charge.otherPay.定制项目.接口2_福建南安接口;
 using Park_charge.Quartz;
 using System;
@@ -5,7 +6,6 @@ using Quartz;
 using CCWin.SkinControl;
 using Park_charge.logs;
 using Park_common.unit;
-using Park_charge.TempMonthCarInfoClass;
 
 namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
 {

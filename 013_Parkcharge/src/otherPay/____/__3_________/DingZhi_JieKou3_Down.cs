@@ -1,6 +1,6 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_charge.common;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_charge.otherPay.myServer;

@@ -4,7 +4,6 @@ using MQTTnet.Diagnostics;
 using MQTTnet.Protocol;
 using Park_charge.unit;
 using Park_common.config;
-using Park_common.user;
 using Park_common.unit;
 using System;
 using System.Threading.Tasks;

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
-using Park_charge.print;
 using Park_charge.Quartz;
 using Park_common.config;
 using Park_common.entity.chargeSys;

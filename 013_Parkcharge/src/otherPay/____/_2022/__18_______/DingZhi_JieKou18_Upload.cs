@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
@@ -121,7 +122,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口18_全友家居接口
             catch (Exception ex)
             {
                 //如果失败了
-                Park_charge.logs.Log.Error("http请求处理异常:\r\n" + ex.Message);
+                Park_common.logs.Log.Error("http请求处理异常:\r\n" + ex.Message);
             }
         }
 

@@ -1,3 +1,4 @@
+using Park_common.logs;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -5,9 +6,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
-using Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系统对接.entity;
-using Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系统对接.model;
-using Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系统对接.util;
 using Park_charge.unit;
 using Park_charge_dao.plate;
 using Park_common.config;

@@ -4,11 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
-using Park_charge.House;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_charge.otherPay.myServer;
-using Park_charge.work;
 using Park_charge_dao.other;
 using Park_charge_dao.plate;
 using Park_common.config;
@@ -20,8 +18,7 @@ using Park_common.entity.otherPay.myentity;
 using Park_common.entity.plate;
 using Park_common.entity.unit;
 using Park_common.unit;
-using Park_common.unit.EnumUtil;
-using Park_manage_dao.other;
+using static Park_common.unit.EnumUtil;
 using Park_manage_dao.plate;
 
 namespace Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监管平台

@@ -9,10 +9,6 @@ using Newtonsoft.Json;
 using Park_common.entity.chargeSys;
 using Park_common.entity.plate;
 using Park_charge.unit;
-using Park_common.entity.result;
-using Park_charge.fromMsg.unit;
-using Park_common.db;
-using Park_common.entity.parkInfo;
 using Newtonsoft.Json.Linq;
 
 namespace Park_charge.otherPay.定制项目._2022.接口27_实时车辆进出上传

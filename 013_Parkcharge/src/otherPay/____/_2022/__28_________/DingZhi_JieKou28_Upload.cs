@@ -1,6 +1,6 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_charge.entity.pas;
 using Park_charge_dao.plate.visitor;
 using System;
 using System.IO;
@@ -2105,7 +2105,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                     }
                     catch (Exception ex)
                     {
-                        Park_charge.logs.Log.Warn("解析返回数据异常：" + ex.Message + "||数据：" + result);
+                        Park_common.logs.Log.Warn("解析返回数据异常：" + ex.Message + "||数据：" + result);
                     }
                     if (jsonObject != null)
                     {

@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.otherPay.common;
@@ -130,7 +131,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
             }
             catch (System.Exception ex)
             {
-                Park_charge.logs.Log.Error($"http请求处理异常:\r\n" + ex.Message);
+                Park_common.logs.Log.Error($"http请求处理异常:\r\n" + ex.Message);
             }
         }
 

@@ -1,12 +1,8 @@
-using HPSocketCS.Packet;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_charge.charge;
-using Park_charge.httpServer.server.OpenApi.room;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_charge.otherPay.定制项目._2022;
-using Park_charge.otherPay.定制项目._2022.接口13_白名单对接;
 using Park_charge.unit;
 using Park_common.config;
 using Park_common.entity.chargeSys;

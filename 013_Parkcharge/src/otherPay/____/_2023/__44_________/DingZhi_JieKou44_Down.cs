@@ -1,11 +1,8 @@
-using EncryDog.Utils;
 using HPSocketCS;
 using Newtonsoft.Json.Linq;
-using Park_charge.hardDev.unit;
 using Park_charge.logs;
 using Park_common.config;
 using Park_common.unit;
-using ParkV9._9;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

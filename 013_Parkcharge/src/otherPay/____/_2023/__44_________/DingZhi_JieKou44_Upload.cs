@@ -1,6 +1,5 @@
 using HPSocketCS;
 using Newtonsoft.Json;
-using Park_charge.hardDev.unit;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_common.config;

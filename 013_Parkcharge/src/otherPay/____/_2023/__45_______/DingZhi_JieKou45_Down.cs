@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;

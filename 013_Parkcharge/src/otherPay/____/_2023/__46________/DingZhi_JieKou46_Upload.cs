@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
-using Park_charge.reply;
 using Park_common.config;
 using Park_common.entity.chargeSys;
-using Park_common.entity.invoice;
 using Park_common.entity.unit;
 using System;
 using System.Collections.Generic;

@@ -1,3 +1,4 @@
+using Park_middleWare;
 using Quartz;
 using System;
 
@@ -21,7 +22,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口50_江苏连云港上报
             ITrigger triggerTag = TriggerBuilder.Create().WithIdentity("trigger_JieKou50_TimeQuartz", "group_JieKou50_TimeQuartz").WithCronSchedule("0/30 * * * * ?").Build();
             // Registered under a fixed identity; calling Start twice would reuse the same job and
             // trigger keys.
-            Park_charge.Quartz.QuartzBase.add(jobTag, triggerTag, Convert.ToString(Park_charge.Quartz.QuartzBase.IJobDetailName.DingZhi_JieKou50_TimeQuartz));
+            QuartzBase.add(jobTag, triggerTag, Convert.ToString(QuartzBase.IJobDetailName.DingZhi_JieKou50_TimeQuartz));
         }
     }
 }

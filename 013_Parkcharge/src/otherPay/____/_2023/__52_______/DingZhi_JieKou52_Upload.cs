@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
@@ -1255,7 +1256,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
 
                                         if (resultVO == null || resultVO.Code != 1)
                                         {
-                                            Park_charge.logs.Log.Debug("人员操作失败：" + resultVO.Message);
+                                            Park_common.logs.Log.Debug("人员操作失败：" + resultVO.Message);
                                             message = "人员操作失败";
                                         }
                                         else
@@ -1280,7 +1281,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
 
                                             if (resultVO.Code != 1)
                                             {
-                                                Park_charge.logs.Log.Debug("车牌操作失败：" + resultVO.Message);
+                                                Park_common.logs.Log.Debug("车牌操作失败：" + resultVO.Message);
                                                 message = "车牌操作失败";
                                             }
                                             else

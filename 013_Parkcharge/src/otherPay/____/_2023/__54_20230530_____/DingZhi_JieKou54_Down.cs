@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Newtonsoft.Json;

@@ -1,12 +1,11 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_charge.otherPay.myServer;
-using Park_charge.service;
 using Park_common.config;
 using Park_common.entity.control;
-using Park_common.entity.lpr;
 using Park_common.entity.otherPay.myentity;
 using Park_common.entity.plate;
 using Park_common.entity.unit;

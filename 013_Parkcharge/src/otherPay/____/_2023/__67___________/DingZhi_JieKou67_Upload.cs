@@ -1,3 +1,4 @@
+using Park_common.logs;
 using System;
 using System.Collections.Generic;
 using Park_charge.unit;
@@ -14,7 +15,6 @@ using Park_common.config;
 using System.Net.Sockets;
 using Park_charge.logs;
 using Park_charge.ServiceReference1;
-using Park_common.entity.chargeBus;
 using HPSocketCS;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 

@@ -1,3 +1,4 @@
+using Park_middleWare;
 using Park_charge.Quartz;
 using Park_common.config;
 using Quartz;

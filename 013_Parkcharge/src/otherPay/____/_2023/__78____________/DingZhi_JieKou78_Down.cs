@@ -1,3 +1,4 @@
+using Park_common.logs;
 using MQTTnet;
 using MQTTnet.Client;
 using MQTTnet.Protocol;

@@ -1,3 +1,4 @@
+using Park_common.logs;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -6,15 +7,10 @@ using System.Text;
 using System.Web;
 using Newtonsoft.Json;
 using Park_common.config;
-using Park_charge.couponCoreAlgo;
-using Park_charge.enumerate;
-using Park_charge.httpSDK;
 using Park_charge.logs;
 using Park_charge.unit;
-using Park_common.bill;
 using Park_common.dao;
 using Park_common.entity.chargeSys;
-using Park_common.showText;
 
 namespace Park_charge.otherPay.定制项目._2023.接口79_branerel超低排放管控一体化平台
 {
