@@ -297,7 +297,7 @@ namespace Park_manage
                 // makes the span count from DateTime.MinValue.
                 if (et > bt)
                 {
-                    int[] result = DateUtil.toResult(bt, et, DateUtil.diffResultFormat.MONTH);
+                    int[] result = DateUtil.toResult(bt, et, DateUtil.diffResultFormat.month);
                     int length = result[0];
                     pc.payCount = length;
                 }

@@ -26,7 +26,10 @@ namespace Park_manage
         /// </summary>
         private static readonly (string menu, string caption, Func<Form> open)[] items =
         {
+            ("车辆管理", "车辆登记", () => new plates.Form_PlateList()),
+            ("车辆管理", "人员车辆新增", () => new plates.Form_PersonAddOrEdit(0, 0)),
             ("车辆管理", "权限组新增", () => new Form_AuthGroupAdd()),
+            ("车场设置", "收费标准新增", () => new park.chargeStandard.Form_ChargeAdd(0)),
             ("车场设置", "车道批量修改", () => new Form_ControlPiLiangAdd(ControlIds())),
             ("车场设置", "优惠新增", () => new Form_FreeAdd(0)),
             ("车场设置", "车型识别", () => new Form_BigCar()),

@@ -19,6 +19,8 @@ namespace DevExpress.XtraBars
 
     public enum BarLinkUserDefines { PaintStyle }
 
+    public enum BarButtonStyle { Default, DropDown }
+
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
@@ -162,11 +164,14 @@ namespace DevExpress.XtraBars
 
         internal ToolStripItem CreateLink(bool inMenu)
         {
-            ToolStripItem link = inMenu ? (ToolStripItem)new ToolStripMenuItem() : new ToolStripButton
+            PopupMenu popup = (this as BarButtonItem)?.DropDownControl;
+            ToolStripItem link = inMenu ? (ToolStripItem)new ToolStripMenuItem()
+                : popup != null ? new ToolStripDropDownButton { DropDown = popup.Menu } : (ToolStripItem)new ToolStripButton();
+            if (!inMenu)
             {
-                TextImageRelation = TextImageRelation.ImageAboveText,
-                ImageScaling = ToolStripItemImageScaling.None
-            };
+                link.TextImageRelation = TextImageRelation.ImageAboveText;
+                link.ImageScaling = ToolStripItemImageScaling.None;
+            }
             link.Text = Caption;
             link.Image = ImageOptions.Image;
             link.Font = ItemAppearance.Normal.Font ?? link.Font;
@@ -178,8 +183,12 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>A button; with ButtonStyle DropDown and a DropDownControl its link drops down that popup menu.</summary>
     public class BarButtonItem : BarItem
     {
+        public BarButtonStyle ButtonStyle { get; set; }
+        public bool ActAsDropDown { get; set; }
+        public PopupMenu DropDownControl { get; set; }
     }
 
     public class BarLargeButtonItem : BarButtonItem
@@ -197,6 +206,11 @@ namespace DevExpress.XtraBars
     public class PopupMenu : Component
     {
         private readonly ContextMenuStrip menu = new ContextMenuStrip();
+
+        internal ContextMenuStrip Menu
+        {
+            get { return menu; }
+        }
 
         public void AddItem(BarItem item)
         {

@@ -532,7 +532,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public enum GridMultiSelectMode { CheckBoxRowSelect }
 
-    public enum DrawFocusRectStyle { RowFocus }
+    public enum DrawFocusRectStyle { RowFocus, CellFocus }
 
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
 

@@ -391,7 +391,7 @@ namespace Park_manage.plates {
                         DateTime newTime;
                         DateTime.TryParse(dtp_EndDateYMD.Text + " " + dtp_EndDateHMS.Text, out newTime);
                         if (newTime > endTime) {
-                            int[] us = Park_common.unit.DateUtil.toResult(endTime, newTime, Park_common.unit.DateUtil.diffResultFormat.MM); ;
+                            int[] us = Park_common.unit.DateUtil.toResult(endTime, newTime, Park_common.unit.DateUtil.diffResultFormat.month); ;
 
                             int totalMonth = us[0];
                             // When editing, only the extension past the stored end time is
@@ -445,7 +445,7 @@ namespace Park_manage.plates {
                         DateTime beginTime; DateTime.TryParse(dtp_BeginDateYMD.Text + " " + dtp_BeginDateHMS.Text, out beginTime);
                         DateTime endTime; DateTime.TryParse(dtp_EndDateYMD.Text + " " + dtp_EndDateHMS.Text, out endTime);
                         if (endTime > beginTime) {
-                            int[] us = Park_common.unit.DateUtil.toResult(beginTime, endTime, Park_common.unit.DateUtil.diffResultFormat.MM); ;
+                            int[] us = Park_common.unit.DateUtil.toResult(beginTime, endTime, Park_common.unit.DateUtil.diffResultFormat.month); ;
 
                             int totalMonth = us[0];
                             numeric_FactMoney.Value = totalMonth * plateStandardList[standardId];

@@ -649,7 +649,7 @@ namespace Park_manage.park.chargeStandard
             this.checkBox_IsFreeDiscount.Name = "checkBox_IsFreeDiscount";
             this.checkBox_IsFreeDiscount.Text = "超出免费时长后扣除免费时长";
             this.checkBox_IsFreeDiscount.Location = new System.Drawing.Point(899, 8);
-            this.checkBox_IsFreeDiscount.AutoSize = true;
+            this.checkBox_IsFreeDiscount.Size = new System.Drawing.Size(197, 24);
             // 
             // label20
             // 
@@ -787,21 +787,21 @@ namespace Park_manage.park.chargeStandard
             this.checkBox_over0ToFirstCharge.Name = "checkBox_over0ToFirstCharge";
             this.checkBox_over0ToFirstCharge.Text = "checkBox_over0ToFirstCharge";
             this.checkBox_over0ToFirstCharge.Location = new System.Drawing.Point(8, 20);
-            this.checkBox_over0ToFirstCharge.AutoSize = true;
+            this.checkBox_over0ToFirstCharge.Size = new System.Drawing.Size(217, 24);
             // 
             // hour24_type1
             // 
             this.hour24_type1.Name = "hour24_type1";
             this.hour24_type1.Text = "hour24_type1";
             this.hour24_type1.Location = new System.Drawing.Point(237, 20);
-            this.hour24_type1.AutoSize = true;
+            this.hour24_type1.Size = new System.Drawing.Size(112, 24);
             // 
             // hour24_type2
             // 
             this.hour24_type2.Name = "hour24_type2";
             this.hour24_type2.Text = "hour24_type2";
             this.hour24_type2.Location = new System.Drawing.Point(361, 20);
-            this.hour24_type2.AutoSize = true;
+            this.hour24_type2.Size = new System.Drawing.Size(112, 24);
             // 
             // groupBox16
             // 
@@ -943,21 +943,21 @@ namespace Park_manage.park.chargeStandard
             this.add_type1.Name = "add_type1";
             this.add_type1.Text = "add_type1";
             this.add_type1.Location = new System.Drawing.Point(8, 20);
-            this.add_type1.AutoSize = true;
+            this.add_type1.Size = new System.Drawing.Size(91, 24);
             // 
             // add_type2
             // 
             this.add_type2.Name = "add_type2";
             this.add_type2.Text = "add_type2";
             this.add_type2.Location = new System.Drawing.Point(111, 20);
-            this.add_type2.AutoSize = true;
+            this.add_type2.Size = new System.Drawing.Size(91, 24);
             // 
             // add_type3
             // 
             this.add_type3.Name = "add_type3";
             this.add_type3.Text = "add_type3";
             this.add_type3.Location = new System.Drawing.Point(214, 20);
-            this.add_type3.AutoSize = true;
+            this.add_type3.Size = new System.Drawing.Size(91, 24);
             // 
             // label86
             // 
@@ -1047,28 +1047,28 @@ namespace Park_manage.park.chargeStandard
             this.limit_type1.Name = "limit_type1";
             this.limit_type1.Text = "limit_type1";
             this.limit_type1.Location = new System.Drawing.Point(8, 20);
-            this.limit_type1.AutoSize = true;
+            this.limit_type1.Size = new System.Drawing.Size(105, 24);
             // 
             // limit_type2
             // 
             this.limit_type2.Name = "limit_type2";
             this.limit_type2.Text = "limit_type2";
             this.limit_type2.Location = new System.Drawing.Point(125, 20);
-            this.limit_type2.AutoSize = true;
+            this.limit_type2.Size = new System.Drawing.Size(105, 24);
             // 
             // limit_type3
             // 
             this.limit_type3.Name = "limit_type3";
             this.limit_type3.Text = "limit_type3";
             this.limit_type3.Location = new System.Drawing.Point(242, 20);
-            this.limit_type3.AutoSize = true;
+            this.limit_type3.Size = new System.Drawing.Size(105, 24);
             // 
             // limit_type4
             // 
             this.limit_type4.Name = "limit_type4";
             this.limit_type4.Text = "limit_type4";
             this.limit_type4.Location = new System.Drawing.Point(359, 20);
-            this.limit_type4.AutoSize = true;
+            this.limit_type4.Size = new System.Drawing.Size(105, 24);
             // 
             // label97
             // 
@@ -1158,7 +1158,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_freetime_everyday.Name = "basic_freetime_everyday";
             this.basic_freetime_everyday.Text = "basic_freetime_everyday";
             this.basic_freetime_everyday.Location = new System.Drawing.Point(8, 8);
-            this.basic_freetime_everyday.AutoSize = true;
+            this.basic_freetime_everyday.Size = new System.Drawing.Size(189, 24);
             // 
             // label93
             // 
@@ -1270,28 +1270,28 @@ namespace Park_manage.park.chargeStandard
             this.add_2_type1.Name = "add_2_type1";
             this.add_2_type1.Text = "add_2_type1";
             this.add_2_type1.Location = new System.Drawing.Point(8, 20);
-            this.add_2_type1.AutoSize = true;
+            this.add_2_type1.Size = new System.Drawing.Size(105, 24);
             // 
             // add_2_type2
             // 
             this.add_2_type2.Name = "add_2_type2";
             this.add_2_type2.Text = "add_2_type2";
             this.add_2_type2.Location = new System.Drawing.Point(125, 20);
-            this.add_2_type2.AutoSize = true;
+            this.add_2_type2.Size = new System.Drawing.Size(105, 24);
             // 
             // add_2_type3
             // 
             this.add_2_type3.Name = "add_2_type3";
             this.add_2_type3.Text = "add_2_type3";
             this.add_2_type3.Location = new System.Drawing.Point(242, 20);
-            this.add_2_type3.AutoSize = true;
+            this.add_2_type3.Size = new System.Drawing.Size(105, 24);
             // 
             // add_2_type4
             // 
             this.add_2_type4.Name = "add_2_type4";
             this.add_2_type4.Text = "add_2_type4";
             this.add_2_type4.Location = new System.Drawing.Point(359, 20);
-            this.add_2_type4.AutoSize = true;
+            this.add_2_type4.Size = new System.Drawing.Size(105, 24);
             // 
             // label90
             // 
@@ -1424,7 +1424,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_2_JieTi2.Name = "basic_2_JieTi2";
             this.basic_2_JieTi2.Text = "basic_2_JieTi2";
             this.basic_2_JieTi2.Location = new System.Drawing.Point(8, 53);
-            this.basic_2_JieTi2.AutoSize = true;
+            this.basic_2_JieTi2.Size = new System.Drawing.Size(126, 24);
             // 
             // label39
             // 
@@ -1460,7 +1460,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_2_JieTi3.Name = "basic_2_JieTi3";
             this.basic_2_JieTi3.Text = "basic_2_JieTi3";
             this.basic_2_JieTi3.Location = new System.Drawing.Point(8, 86);
-            this.basic_2_JieTi3.AutoSize = true;
+            this.basic_2_JieTi3.Size = new System.Drawing.Size(126, 24);
             // 
             // label34
             // 
@@ -1496,7 +1496,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_2_JieTi4.Name = "basic_2_JieTi4";
             this.basic_2_JieTi4.Text = "basic_2_JieTi4";
             this.basic_2_JieTi4.Location = new System.Drawing.Point(8, 119);
-            this.basic_2_JieTi4.AutoSize = true;
+            this.basic_2_JieTi4.Size = new System.Drawing.Size(126, 24);
             // 
             // label53
             // 
@@ -1532,7 +1532,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_2_JieTi5.Name = "basic_2_JieTi5";
             this.basic_2_JieTi5.Text = "basic_2_JieTi5";
             this.basic_2_JieTi5.Location = new System.Drawing.Point(8, 152);
-            this.basic_2_JieTi5.AutoSize = true;
+            this.basic_2_JieTi5.Size = new System.Drawing.Size(126, 24);
             // 
             // label113
             // 
@@ -1568,7 +1568,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_2_JieTi6.Name = "basic_2_JieTi6";
             this.basic_2_JieTi6.Text = "basic_2_JieTi6";
             this.basic_2_JieTi6.Location = new System.Drawing.Point(8, 185);
-            this.basic_2_JieTi6.AutoSize = true;
+            this.basic_2_JieTi6.Size = new System.Drawing.Size(126, 24);
             // 
             // label31
             // 
@@ -1604,7 +1604,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_2_JieTi_Add.Name = "basic_2_JieTi_Add";
             this.basic_2_JieTi_Add.Text = "basic_2_JieTi_Add";
             this.basic_2_JieTi_Add.Location = new System.Drawing.Point(8, 218);
-            this.basic_2_JieTi_Add.AutoSize = true;
+            this.basic_2_JieTi_Add.Size = new System.Drawing.Size(147, 24);
             // 
             // label109
             // 
@@ -1669,14 +1669,14 @@ namespace Park_manage.park.chargeStandard
             this.basic_3_type1.Name = "basic_3_type1";
             this.basic_3_type1.Text = "basic_3_type1";
             this.basic_3_type1.Location = new System.Drawing.Point(8, 20);
-            this.basic_3_type1.AutoSize = true;
+            this.basic_3_type1.Size = new System.Drawing.Size(119, 24);
             // 
             // basic_3_type2
             // 
             this.basic_3_type2.Name = "basic_3_type2";
             this.basic_3_type2.Text = "basic_3_type2";
             this.basic_3_type2.Location = new System.Drawing.Point(139, 20);
-            this.basic_3_type2.AutoSize = true;
+            this.basic_3_type2.Size = new System.Drawing.Size(119, 24);
             // 
             // label110
             // 
@@ -1757,7 +1757,7 @@ namespace Park_manage.park.chargeStandard
             this.basic_3_freeCurrDay.Name = "basic_3_freeCurrDay";
             this.basic_3_freeCurrDay.Text = "basic_3_freeCurrDay";
             this.basic_3_freeCurrDay.Location = new System.Drawing.Point(467, 53);
-            this.basic_3_freeCurrDay.AutoSize = true;
+            this.basic_3_freeCurrDay.Size = new System.Drawing.Size(161, 24);
             // 
             // groupBox6
             // 
@@ -2465,14 +2465,14 @@ namespace Park_manage.park.chargeStandard
             this.limit_4_type1.Name = "limit_4_type1";
             this.limit_4_type1.Text = "limit_4_type1";
             this.limit_4_type1.Location = new System.Drawing.Point(8, 20);
-            this.limit_4_type1.AutoSize = true;
+            this.limit_4_type1.Size = new System.Drawing.Size(119, 24);
             // 
             // limit_4_type2
             // 
             this.limit_4_type2.Name = "limit_4_type2";
             this.limit_4_type2.Text = "limit_4_type2";
             this.limit_4_type2.Location = new System.Drawing.Point(139, 20);
-            this.limit_4_type2.AutoSize = true;
+            this.limit_4_type2.Size = new System.Drawing.Size(119, 24);
             // 
             // label56
             // 
@@ -2504,21 +2504,21 @@ namespace Park_manage.park.chargeStandard
             this.add_4_type1.Name = "add_4_type1";
             this.add_4_type1.Text = "add_4_type1";
             this.add_4_type1.Location = new System.Drawing.Point(8, 20);
-            this.add_4_type1.AutoSize = true;
+            this.add_4_type1.Size = new System.Drawing.Size(105, 24);
             // 
             // add_4_type2
             // 
             this.add_4_type2.Name = "add_4_type2";
             this.add_4_type2.Text = "add_4_type2";
             this.add_4_type2.Location = new System.Drawing.Point(125, 20);
-            this.add_4_type2.AutoSize = true;
+            this.add_4_type2.Size = new System.Drawing.Size(105, 24);
             // 
             // add_4_type3
             // 
             this.add_4_type3.Name = "add_4_type3";
             this.add_4_type3.Text = "add_4_type3";
             this.add_4_type3.Location = new System.Drawing.Point(242, 20);
-            this.add_4_type3.AutoSize = true;
+            this.add_4_type3.Size = new System.Drawing.Size(105, 24);
             // 
             // label57
             // 
@@ -2633,7 +2633,7 @@ namespace Park_manage.park.chargeStandard
             this.discount_4_type_open.Name = "discount_4_type_open";
             this.discount_4_type_open.Text = "discount_4_type_open";
             this.discount_4_type_open.Location = new System.Drawing.Point(8, 20);
-            this.discount_4_type_open.AutoSize = true;
+            this.discount_4_type_open.Size = new System.Drawing.Size(168, 24);
             this.discount_4_type_open.CheckedChanged += new System.EventHandler(this.discount_4_type_open_CheckedChanged);
             // 
             // discount_4_type1
@@ -2641,14 +2641,14 @@ namespace Park_manage.park.chargeStandard
             this.discount_4_type1.Name = "discount_4_type1";
             this.discount_4_type1.Text = "discount_4_type1";
             this.discount_4_type1.Location = new System.Drawing.Point(188, 20);
-            this.discount_4_type1.AutoSize = true;
+            this.discount_4_type1.Size = new System.Drawing.Size(140, 24);
             // 
             // discount_4_type2
             // 
             this.discount_4_type2.Name = "discount_4_type2";
             this.discount_4_type2.Text = "discount_4_type2";
             this.discount_4_type2.Location = new System.Drawing.Point(340, 20);
-            this.discount_4_type2.AutoSize = true;
+            this.discount_4_type2.Size = new System.Drawing.Size(140, 24);
             // 
             // groupBox17
             // 
@@ -2672,28 +2672,28 @@ namespace Park_manage.park.chargeStandard
             this.chargeWay0.Name = "chargeWay0";
             this.chargeWay0.Text = "chargeWay0";
             this.chargeWay0.Location = new System.Drawing.Point(8, 20);
-            this.chargeWay0.AutoSize = true;
+            this.chargeWay0.Size = new System.Drawing.Size(98, 24);
             // 
             // chargeWay1
             // 
             this.chargeWay1.Name = "chargeWay1";
             this.chargeWay1.Text = "chargeWay1";
             this.chargeWay1.Location = new System.Drawing.Point(118, 20);
-            this.chargeWay1.AutoSize = true;
+            this.chargeWay1.Size = new System.Drawing.Size(98, 24);
             // 
             // limit_4_maxMoneyByDayOrNight
             // 
             this.limit_4_maxMoneyByDayOrNight.Name = "limit_4_maxMoneyByDayOrNight";
             this.limit_4_maxMoneyByDayOrNight.Text = "limit_4_maxMoneyByDayOrNight";
             this.limit_4_maxMoneyByDayOrNight.Location = new System.Drawing.Point(228, 20);
-            this.limit_4_maxMoneyByDayOrNight.AutoSize = true;
+            this.limit_4_maxMoneyByDayOrNight.Size = new System.Drawing.Size(224, 24);
             // 
             // limit_4_maxMoneyNoOpen
             // 
             this.limit_4_maxMoneyNoOpen.Name = "limit_4_maxMoneyNoOpen";
             this.limit_4_maxMoneyNoOpen.Text = "limit_4_maxMoneyNoOpen";
             this.limit_4_maxMoneyNoOpen.Location = new System.Drawing.Point(464, 20);
-            this.limit_4_maxMoneyNoOpen.AutoSize = true;
+            this.limit_4_maxMoneyNoOpen.Size = new System.Drawing.Size(182, 24);
             // 
             // groupBox18
             // 
@@ -2710,14 +2710,14 @@ namespace Park_manage.park.chargeStandard
             this.chargeTimeMode0.Name = "chargeTimeMode0";
             this.chargeTimeMode0.Text = "chargeTimeMode0";
             this.chargeTimeMode0.Location = new System.Drawing.Point(8, 20);
-            this.chargeTimeMode0.AutoSize = true;
+            this.chargeTimeMode0.Size = new System.Drawing.Size(133, 24);
             // 
             // chargeTimeMode1
             // 
             this.chargeTimeMode1.Name = "chargeTimeMode1";
             this.chargeTimeMode1.Text = "chargeTimeMode1";
             this.chargeTimeMode1.Location = new System.Drawing.Point(153, 20);
-            this.chargeTimeMode1.AutoSize = true;
+            this.chargeTimeMode1.Size = new System.Drawing.Size(133, 24);
             // 
             // groupBox19
             // 
@@ -2753,35 +2753,35 @@ namespace Park_manage.park.chargeStandard
             this.day_4_DayToNight.Name = "day_4_DayToNight";
             this.day_4_DayToNight.Text = "day_4_DayToNight";
             this.day_4_DayToNight.Location = new System.Drawing.Point(237, 8);
-            this.day_4_DayToNight.AutoSize = true;
+            this.day_4_DayToNight.Size = new System.Drawing.Size(140, 24);
             // 
             // day_4_NightToDay
             // 
             this.day_4_NightToDay.Name = "day_4_NightToDay";
             this.day_4_NightToDay.Text = "day_4_NightToDay";
             this.day_4_NightToDay.Location = new System.Drawing.Point(389, 8);
-            this.day_4_NightToDay.AutoSize = true;
+            this.day_4_NightToDay.Size = new System.Drawing.Size(140, 24);
             // 
             // day_4_KuaDuanOnlyFirstMoney
             // 
             this.day_4_KuaDuanOnlyFirstMoney.Name = "day_4_KuaDuanOnlyFirstMoney";
             this.day_4_KuaDuanOnlyFirstMoney.Text = "day_4_KuaDuanOnlyFirstMoney";
             this.day_4_KuaDuanOnlyFirstMoney.Location = new System.Drawing.Point(541, 8);
-            this.day_4_KuaDuanOnlyFirstMoney.AutoSize = true;
+            this.day_4_KuaDuanOnlyFirstMoney.Size = new System.Drawing.Size(217, 24);
             // 
             // day_4_DayInParkAlways
             // 
             this.day_4_DayInParkAlways.Name = "day_4_DayInParkAlways";
             this.day_4_DayInParkAlways.Text = "day_4_DayInParkAlways";
             this.day_4_DayInParkAlways.Location = new System.Drawing.Point(770, 8);
-            this.day_4_DayInParkAlways.AutoSize = true;
+            this.day_4_DayInParkAlways.Size = new System.Drawing.Size(175, 24);
             // 
             // day_4_TwoTimeChargeMode
             // 
             this.day_4_TwoTimeChargeMode.Name = "day_4_TwoTimeChargeMode";
             this.day_4_TwoTimeChargeMode.Text = "day_4_TwoTimeChargeMode";
             this.day_4_TwoTimeChargeMode.Location = new System.Drawing.Point(8, 20);
-            this.day_4_TwoTimeChargeMode.AutoSize = true;
+            this.day_4_TwoTimeChargeMode.Size = new System.Drawing.Size(189, 24);
             // 
             // label143
             // 
@@ -3501,14 +3501,14 @@ namespace Park_manage.park.chargeStandard
             this.add_5_type1.Name = "add_5_type1";
             this.add_5_type1.Text = "add_5_type1";
             this.add_5_type1.Location = new System.Drawing.Point(8, 20);
-            this.add_5_type1.AutoSize = true;
+            this.add_5_type1.Size = new System.Drawing.Size(105, 24);
             // 
             // add_5_type2
             // 
             this.add_5_type2.Name = "add_5_type2";
             this.add_5_type2.Text = "add_5_type2";
             this.add_5_type2.Location = new System.Drawing.Point(125, 20);
-            this.add_5_type2.AutoSize = true;
+            this.add_5_type2.Size = new System.Drawing.Size(105, 24);
             // 
             // label146
             // 
@@ -3571,7 +3571,7 @@ namespace Park_manage.park.chargeStandard
             this.checkBox_basic_5_addMoney.Name = "checkBox_basic_5_addMoney";
             this.checkBox_basic_5_addMoney.Text = "checkBox_basic_5_addMoney";
             this.checkBox_basic_5_addMoney.Location = new System.Drawing.Point(300, 322);
-            this.checkBox_basic_5_addMoney.AutoSize = true;
+            this.checkBox_basic_5_addMoney.Size = new System.Drawing.Size(203, 24);
             // 
             // tabPage5
             // 
