@@ -697,6 +697,7 @@ namespace Park_charge
                 vehicleNo = "";
                 vehicleColor = "";
                 vehicleStage = "";
+                vehicleType = "";
                 associatedNo = "";
                 accessImageUrl = "";
                 accessVideoUrl = "";
@@ -735,7 +736,8 @@ namespace Park_charge
             /// 车辆类型
             ///</summary>
             [global::ProtoBuf.ProtoMember(5)]
-            public int vehicleType { get; set; }
+            [global::System.ComponentModel.DefaultValue("")]
+            public string vehicleType { get; set; }
 
             ///<summary>
             /// 外部关联单号
@@ -794,6 +796,42 @@ namespace Park_charge
             ///</summary>
             [global::ProtoBuf.ProtoMember(14)]
             public byte[] forcePassImage { get; set; }
+
+            ///<summary>
+            /// 货物名称、货物重量
+            ///</summary>
+            [global::ProtoBuf.ProtoMember(15)]
+            public string goodsName { get; set; }
+
+            [global::ProtoBuf.ProtoMember(16)]
+            public string goodsMass { get; set; }
+
+            ///<summary>
+            /// 车牌颜色：0蓝 1黄 2白 3黑 4绿 5其他
+            ///</summary>
+            [global::ProtoBuf.ProtoMember(17)]
+            public string plateColor { get; set; }
+
+            ///<summary>
+            /// 车辆子类型：1小型 2大型（黄牌）
+            ///</summary>
+            [global::ProtoBuf.ProtoMember(18)]
+            public string vehSubtype { get; set; }
+
+            ///<summary>
+            /// 车辆品牌型号
+            ///</summary>
+            [global::ProtoBuf.ProtoMember(19)]
+            public string vehBrand { get; set; }
+
+            ///<summary>
+            /// 出入口编码（A、B...）与道闸编码（出入口编码加两位通道号）
+            ///</summary>
+            [global::ProtoBuf.ProtoMember(20)]
+            public string inoutCode { get; set; }
+
+            [global::ProtoBuf.ProtoMember(21)]
+            public string gateCode { get; set; }
         }
 
         ///<summary>
@@ -837,8 +875,7 @@ namespace Park_charge
             }
 
             /// <summary>
-            /// The level is the only member and is an int with implicit default 0, so a request
-            /// with level 0 serializes to an empty message.
+            /// The ints have implicit default 0 and the times null, so those are not written.
             /// </summary>
             public IssueEmergencyManagementRequest()
             {
@@ -849,6 +886,21 @@ namespace Park_charge
             ///</summary>
             [global::ProtoBuf.ProtoMember(1)]
             public int emergencyLevel { get; set; }
+
+            ///<summary>
+            /// 预警级别、管控开始与结束时间、管控说明
+            ///</summary>
+            [global::ProtoBuf.ProtoMember(2)]
+            public int warnLevel { get; set; }
+
+            [global::ProtoBuf.ProtoMember(3, DataFormat = global::ProtoBuf.DataFormat.WellKnown)]
+            public System.DateTime? beginTime { get; set; }
+
+            [global::ProtoBuf.ProtoMember(4, DataFormat = global::ProtoBuf.DataFormat.WellKnown)]
+            public System.DateTime? endTime { get; set; }
+
+            [global::ProtoBuf.ProtoMember(5)]
+            public string manageInfo { get; set; }
         }
 
         ///<summary>
@@ -912,6 +964,21 @@ namespace Park_charge
             [global::ProtoBuf.ProtoMember(3, Name = @"info")]
             [global::System.ComponentModel.DefaultValue("")]
             public string Info { get; set; }
+
+            ///<summary>
+            /// 预警级别、管控开始与结束时间、管控说明
+            ///</summary>
+            [global::ProtoBuf.ProtoMember(4)]
+            public int warnLevel { get; set; }
+
+            [global::ProtoBuf.ProtoMember(5, DataFormat = global::ProtoBuf.DataFormat.WellKnown)]
+            public System.DateTime? beginTime { get; set; }
+
+            [global::ProtoBuf.ProtoMember(6, DataFormat = global::ProtoBuf.DataFormat.WellKnown)]
+            public System.DateTime? endTime { get; set; }
+
+            [global::ProtoBuf.ProtoMember(7)]
+            public string manageInfo { get; set; }
         }
         ///<summary>
         /// 上传非道路移正机械请求

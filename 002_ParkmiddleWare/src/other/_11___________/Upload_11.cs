@@ -161,7 +161,7 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                                     break;
                             }
                             uploadVehicleAccessRecordRequest.vehicleStage = vehicleStager;//A:国标第一阶段. B:国标第二阶段. C:国标第三阶段. D:国标第四阶段. E:国标第五阶段.F:国标第六阶段.G:国五燃气.H:国六燃气.X:电动车.Y:其它.默认A
-                            uploadVehicleAccessRecordRequest.vehicleType = 1;//1：危险品车2：重型柴油车
+                            uploadVehicleAccessRecordRequest.vehicleType = "1";//1：危险品车2：重型柴油车
                             // For an entry record this is the token followed by the entry id. For
                             // example, token "T" and id 57 give "T57". The matching exit record
                             // builds the same value from its inParkID.
@@ -271,7 +271,7 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                                     break;
                             }
                             uploadVehicleAccessRecordRequest.vehicleStage = vehicleStager;//A:国标第一阶段. B:国标第二阶段. C:国标第三阶段. D:国标第四阶段. E:国标第五阶段.F:国标第六阶段.G:国五燃气.H:国六燃气.X:电动车.Y:其它.默认A
-                            uploadVehicleAccessRecordRequest.vehicleType = 1;//1：危险品车2：重型柴油车
+                            uploadVehicleAccessRecordRequest.vehicleType = "1";//1：危险品车2：重型柴油车
                             uploadVehicleAccessRecordRequest.associatedNo = middleConfig.SysUpload11_Token + inParkID;//关联记录单号，在入场记录为空、在出场记录填入场记录单号“TOKEN编码+入场记录单号”
                             uploadVehicleAccessRecordRequest.accessType = 2;//1：入场记录2：出场记录
                             uploadVehicleAccessRecordRequest.accessTime = OutParkTime.AddHours(-8);

@@ -40,6 +40,18 @@ namespace Park_manage.定制项目._2024
         }
 
         /// <summary>
+        /// 照片压缩到300K以内的base64（不带"data:image/jpg;base64,"前缀）；文件不存在时为""
+        /// </summary>
+        public static string ImageBase64(string path)
+        {
+            if (string.IsNullOrEmpty(path) || !File.Exists(path))
+            {
+                return "";
+            }
+            return Park_charge.unit.ImageUtil.GetThumImageToBase64_LimitSize(path, 300).Replace("data:image/jpg;base64,", "");
+        }
+
+        /// <summary>
         /// headers：名称、值依次排列
         /// </summary>
         private static string Send(string url, HttpContent content, string[] headers)

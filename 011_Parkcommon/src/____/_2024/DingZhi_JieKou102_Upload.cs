@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 using Park_charge.unit;
 using Park_common.config;
+using Park_common.entity.chargeSys;
 using Park_common.logs;
 using System;
 using System.Collections.Generic;
@@ -73,6 +74,32 @@ namespace Park_manage.定制项目._2024.接口102_唐山门禁视频监控系�
         public static string UploadNonRoad(JObject data, int type)
         {
             return Post(type == 2 ? "/nonRoadVehicle/edit" : "/nonRoadVehicle/add", data);
+        }
+
+        /// <summary>
+        /// 心跳：报告本机在线
+        /// </summary>
+        public static void Heart()
+        {
+            string result = Post("/device/heartbeat", new JObject { { "time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") } });
+            Log.Debug("收到唐山门禁平台数据：[心跳]" + result);
+        }
+
+        /// <summary>
+        /// 车辆进出记录（ioType：1进场 2出场），附车道抓拍照片
+        /// </summary>
+        public static void UploadInOutData(ParkPlateInfo plate, int ioType)
+        {
+            string imagePath = ParkConfig.ParkImgUrl + (ioType == 1 ? plate.InParkControlImageName : plate.OutParkControlImageName);
+            JObject data = new JObject
+            {
+                { "cph", plate.plateNumber }, { "cpys", plate.plateColor }, { "crlx", ioType == 1 ? "1" : "2" },
+                { "tgsj", (ioType == 1 ? plate.InParkTime : plate.OutParkTime).ToString("yyyy-MM-dd HH:mm:ss") },
+                { "tdbh", (ioType == 1 ? plate.InParkControlNumber : plate.OutParkControlNumber).ToString() },
+                { "tgzp", DingZhiHttp.ImageBase64(imagePath) }
+            };
+            string result = Post("/vehicle/passRecord", data);
+            Log.Debug("收到唐山门禁平台数据：[进出记录] " + plate.plateNumber + "|" + result);
         }
 
         private static string Post(string path, JObject data)
