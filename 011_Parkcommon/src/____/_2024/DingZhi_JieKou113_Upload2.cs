@@ -1,9 +1,6 @@
-using Newtonsoft.Json;
 using Park_common.config;
-using Park_common.entity.chargeSys;
 using Park_common.logs;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
@@ -31,31 +28,7 @@ namespace Park_manage.定制项目._2024.接口113_张家口市门禁系统
             return Invoke("sjjhjk", sqm, ParkConfig.ParkServer_DingZhi_JieKou113_xydm, type, json);
         }
 
-        /// <summary>
-        /// 启动时以账号、密码取一次授权码，检验平台可用
-        /// </summary>
-        public static void init()
-        {
-            string sqm = Invoke("getSqm", ParkConfig.ParkServer_DingZhi_JieKou113_username, ParkConfig.ParkServer_DingZhi_JieKou113_password);
-            Log.Debug("接口113 取授权码：" + sqm);
-        }
-
-        /// <summary>
-        /// 车辆出入记录（报文类型"CRJL"，ioType：1进场 2出场），附车道抓拍照片
-        /// </summary>
-        public static void UploadInOutData(ParkPlateInfo plate, int ioType)
-        {
-            Dictionary<string, object> data = new Dictionary<string, object>
-            {
-                { "qydm", ParkConfig.ParkServer_DingZhi_JieKou113_companyCode }, { "hphm", plate.plateNumber }, { "hpys", plate.plateColor },
-                { "crlx", ioType == 1 ? "1" : "2" }, { "crsj", (ioType == 1 ? plate.InParkTime : plate.OutParkTime).ToString("yyyy-MM-dd HH:mm:ss") },
-                { "tdbh", (ioType == 1 ? plate.InParkControlNumber : plate.OutParkControlNumber).ToString() },
-                { "crzp", DingZhiHttp.ImageBase64(ParkConfig.ParkImgUrl + (ioType == 1 ? plate.InParkControlImageName : plate.OutParkControlImageName)) }
-            };
-            Log.Debug("接口113 上传出入记录：" + plate.plateNumber + "|" + sendMsg("CRJL", JsonConvert.SerializeObject(data)));
-        }
-
-        private static string Invoke(string operation, params string[] args)
+        protected static string Invoke(string operation, params string[] args)
         {
             string url = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Descendants("endpoint")
                 .Where(e => (string)e.Attribute("contract") == "ServiceReference1.YcInvokeIface").Select(e => (string)e.Attribute("address")).FirstOrDefault();

@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_common.config;
-using Park_common.entity.chargeSys;
 using Park_common.logs;
 using System;
-using System.Collections.Generic;
 
 namespace Park_manage.定制项目._2024.接口120_沧州门禁数据对接
 {
@@ -47,35 +45,6 @@ namespace Park_manage.定制项目._2024.接口120_沧州门禁数据对接
         {
             return DingZhiHttp.PostJson(ParkConfig.ParkServer_DingZhi_JieKou120_httpUrl + "/" + resource + "/" + method, json,
                 "callerId", ParkConfig.ParkServer_DingZhi_JieKou120_callerId, "projectCode", ParkConfig.ParkServer_DingZhi_JieKou120_projectCode, "token", GetToken());
-        }
-
-        /// <summary>
-        /// 车辆门禁通行记录（ioType：1进场 2出场），附车道抓拍照片
-        /// </summary>
-        public static void UploadInOutData(ParkPlateInfo plate, int ioType)
-        {
-            Dictionary<string, object> data = new Dictionary<string, object>
-            {
-                { "projectCode", ParkConfig.ParkServer_DingZhi_JieKou120_projectCode }, { "plateNo", plate.plateNumber }, { "plateColor", plate.plateColor },
-                { "direction", ioType == 1 ? "IN" : "OUT" }, { "passTime", (ioType == 1 ? plate.InParkTime : plate.OutParkTime).ToString("yyyy-MM-dd HH:mm:ss") },
-                { "gateNo", (ioType == 1 ? plate.InParkControlNumber : plate.OutParkControlNumber).ToString() },
-                { "picture", DingZhiHttp.ImageBase64(ParkConfig.ParkImgUrl + (ioType == 1 ? plate.InParkControlImageName : plate.OutParkControlImageName)) }
-            };
-            Log.Debug("发送沧州门禁平台数据：[通行记录] " + plate.plateNumber);
-            Log.Debug("收到沧州门禁平台数据：[通行记录] " + postData(JsonConvert.SerializeObject(data), "access", "record"));
-        }
-
-        /// <summary>
-        /// 小程序扫码登记的车辆台账同步到平台（vehicle/sync）
-        /// </summary>
-        public static void UploadVehicleByCheckJson(JObject json)
-        {
-            Dictionary<string, object> data = new Dictionary<string, object> { { "projectCode", ParkConfig.ParkServer_DingZhi_JieKou120_projectCode } };
-            foreach (string key in new[] { "plateNumber", "plateColor", "paiFangDuan", "fuelType", "carVinNum", "engineNum", "ownerName", "registeredTime" })
-            {
-                data.Add(key, json.Value<string>(key) ?? "");
-            }
-            Log.Debug("收到沧州门禁平台数据：[车辆登记] " + postData(JsonConvert.SerializeObject(data), "vehicle", "sync"));
         }
     }
 }

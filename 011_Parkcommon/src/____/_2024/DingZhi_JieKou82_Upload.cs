@@ -19,7 +19,7 @@ namespace Park_manage.定制项目._2024
         public const string indexStr = "{dz82}";
 
         private static DateTime expiryDate = DateTime.MinValue;
-        private static string token1;
+        protected static string token1;
         public static string GetToken()
         {
             //如果超过了有效日期
@@ -695,63 +695,6 @@ namespace Park_manage.定制项目._2024
                     }
                 }
             }
-        }
-
-        /// <summary>
-        /// 车辆通行记录上传（ioType：1进场 2出场），附车道抓拍的车牌照片
-        /// </summary>
-        public static void UploadInOutData(Park_common.entity.chargeSys.ParkPlateInfo plateInfo, int ioType)
-        {
-            if (ioType == 1)
-            {
-                PutPassData(" [车辆通行记录上传] ", plateInfo.plateNumber, plateInfo.plateColor, plateInfo.InParkTime, plateInfo.InParkControlNumber + "", ioType, plateInfo.InParkControlImageName, "", 1);
-            }
-            else
-            {
-                PutPassData(" [车辆通行记录上传] ", plateInfo.plateNumber, plateInfo.plateColor, plateInfo.OutParkTime, plateInfo.OutParkControlNumber + "", ioType, plateInfo.OutParkControlImageName, "", 1);
-            }
-        }
-
-        /// <summary>
-        /// 遥控器等异常开闸的通行记录（无牌车）：picId为车道相机抓拍的图片名，bodyPic为监控抓拍的车身照片（可为空），passType为通行方式；返回平台应答
-        /// </summary>
-        public static string UploadInOutData2(string picId, string bodyPic, string cNumber, int ioType, int passType)
-        {
-            return PutPassData(" [异常开闸记录上传] ", "无牌车", "", DateTime.Now, cNumber, ioType, picId, bodyPic, passType);
-        }
-
-        private static string PutPassData(string comment, string plateNumber, string plateColor, DateTime passTime, string cNumber, int ioType, string imageName, string bodyPic, int passType)
-        {
-            if (string.IsNullOrEmpty(token1))
-            {
-                return "";
-            }
-            long cNumber_long;
-            Int64.TryParse(cNumber, out cNumber_long);
-            string exitNumber = (65 + cNumber_long - 1).ToString();
-
-            Dictionary<string, Object> data = new Dictionary<string, Object>();
-            data.Add("enterpriseID", ParkConfig.ParkServer_DingZhi_JieKou82_qybh);
-            data.Add("vehicleNo", plateNumber);
-            data.Add("plateColor", plateColor);
-            data.Add("passTime", passTime.ToString("yyyy-MM-dd HH:mm:ss"));
-            data.Add("direction", ioType == 1 ? "1" : "2");//1：进厂 2：出厂
-            data.Add("gateCodeB", exitNumber + cNumber_long.ToString().PadLeft(2, '0'));
-            data.Add("passType", passType);
-            data.Add("headPhoto", DingZhiHttp.ImageBase64(ParkConfig.ParkImgUrl + imageName));
-            data.Add("bodyPhoto", DingZhiHttp.ImageBase64(bodyPic));
-
-            Dictionary<string, Object> todatas = new Dictionary<string, Object>();
-            todatas.Add("organ", ParkConfig.ParkServer_DingZhi_JieKou82_organ);
-            todatas.Add("ipctype", "putVehPassData");
-            todatas.Add("access_token", GetToken());
-            todatas.Add("value", data);
-
-            string url = ParkConfig.ParkServer_DingZhi_JieKou82_httpUrl + "/restapi/transportControl/put_data";
-            Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url + "|车牌：" + plateNumber);
-            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, JsonConvert.SerializeObject(todatas));
-            Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
-            return postrsp;
         }
 
         private static string PostByJson(string url, string json)

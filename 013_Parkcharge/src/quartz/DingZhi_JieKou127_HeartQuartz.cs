@@ -1,0 +1,25 @@
+using Park_middleWare;
+using Quartz;
+using System;
+
+namespace Park_charge.Quartz
+{
+    /// <summary>
+    /// 每分钟向平台发一次心跳
+    /// </summary>
+    class DingZhi_JieKou127_HeartQuartz : IJob
+    {
+        public void Execute(IJobExecutionContext context)
+        {
+            otherPay.定制项目._2025.接口127_荆门门禁平台对接.DingZhi_JieKou127_Upload.heart();
+        }
+        public static void Start()
+        {
+            IJobDetail jobDetail1 = JobBuilder.Create<DingZhi_JieKou127_HeartQuartz>().WithIdentity("job_JieKou127_HeartQuartz", "group_JieKou127_HeartQuartz")
+             .Build();
+            ITrigger jobTrigger1 = TriggerBuilder.Create().WithIdentity("trigger_JieKou127_HeartQuartz", "group_JieKou127_HeartQuartz").WithCronSchedule("0 0/1 * * * ?")
+             .Build();
+            QuartzBase.add(jobDetail1, jobTrigger1, Convert.ToString(QuartzBase.IJobDetailName.DingZhi_JieKou127_HeartQuartz));
+        }
+    }
+}
