@@ -1,4 +1,22 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Park_charge.logs;
+using Park_charge.otherPay.common;
+using Park_charge.otherPay.myServer;
+using Park_charge.unit;
+using Park_charge_dao.plate;
 using Park_common.config;
+using Park_common.entity.chargeSys;
+using Park_common.entity.otherPay;
+using Park_common.entity.otherPay.myentity;
+using Park_common.entity.unit;
+using Park_common.unit;
+using Park_middleWare.util;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using System.Data.SqlClient;
 
 namespace Park_charge.otherPay.定制项目
 {
@@ -145,6 +163,271 @@ namespace Park_charge.otherPay.定制项目
             ParkConfig.ParkServer_DingZhi_JieKou87_Open = 0;
             ParkConfig.ParkServer_DingZhi_JieKou88_Open = 0;
             ParkConfig.ParkServer_DingZhi_JieKou89_Open = 0;
+        }
+
+        /// <summary>
+        /// 以JSON提交到平台，收发都记网络日志；返回平台应答的JSON对象，无应答或不是JSON对象时为null
+        /// </summary>
+        public static JObject PostJson(string title, string url, object data, string token = null)
+        {
+            string json = data as string ?? JsonConvert.SerializeObject(data);
+            NetWorkLog.Save("发送服务端数据：" + title + json);
+            string result = token == null ? HttpUtil.PostByJson(url, json) : HttpUtil.PostByJson(url, json, token);
+            NetWorkLog.Save("收到服务端数据：" + title + result);
+            return ParseJson(result);
+        }
+
+        /// <summary>
+        /// 提交一条进出记录（ioType：1进场 2出场），平台应答 code 为0或200时在记录上打上接口标识；返回平台应答
+        /// </summary>
+        public static JObject PostRecord(string url, Dictionary<string, object> data, ParkPlateInfo plate, int ioType, string indexStr, string token = null)
+        {
+            JObject jo = PostJson(ioType == 1 ? " [入场记录] " : " [出场记录] ", url, data, token);
+            if (IsValue(jo, "code", "0", "200"))
+            {
+                SetUploaded(plate, ioType, indexStr);
+            }
+            return jo;
+        }
+
+        /// <summary>
+        /// 以表单提交到平台，收发都记网络日志
+        /// </summary>
+        public static JObject PostForm(string title, string url, Dictionary<string, object> data)
+        {
+            NetWorkLog.Save("发送服务端数据：" + title + JsonConvert.SerializeObject(data));
+            string result = HttpUtil.PostForm(url, data);
+            NetWorkLog.Save("收到服务端数据：" + title + result);
+            return ParseJson(result);
+        }
+
+        public static JObject ParseJson(string result)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject(result) as JObject;
+            }
+            catch (Exception ex)
+            {
+                NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + result);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 应答字段的值，没有该字段时为""
+        /// </summary>
+        public static string GetValue(JObject jo, string key)
+        {
+            JToken token;
+            return jo != null && jo.TryGetValue(key, out token) && token != null ? token.ToString() : "";
+        }
+
+        /// <summary>
+        /// 应答字段的值是给定值之一（如 code 为 0 或 200）
+        /// </summary>
+        public static bool IsValue(JObject jo, string key, params string[] values)
+        {
+            return jo != null && jo.ContainsKey(key) && Array.IndexOf(values, GetValue(jo, key)) >= 0;
+        }
+
+        /// <summary>
+        /// 签名：参数按名称排序拼成 k1=v1&amp;k2=v2&amp;key=密钥，取MD5（32位大写）
+        /// </summary>
+        public static string Md5Sign(Dictionary<string, object> data, string secret)
+        {
+            return SignUtil.UserMd5(SortedText(data) + "&key=" + secret);
+        }
+
+        /// <summary>
+        /// 签名原文：非空参数（sign除外）按名称排序拼成 k1=v1&amp;k2=v2
+        /// </summary>
+        public static string SortedText(Dictionary<string, object> data)
+        {
+            return string.Join("&", data.Where(kv => kv.Value != null && kv.Key != "sign").OrderBy(kv => kv.Key, StringComparer.Ordinal).Select(kv => kv.Key + "=" + kv.Value));
+        }
+
+        /// <summary>
+        /// 一条进出记录的通用字段：车牌、颜色、进出类型（1进 2出）、订单号、进场时间和车道；出场另有出场时间、车道、停车分钟、应收和实收金额
+        /// </summary>
+        public static Dictionary<string, object> InOutRecord(ParkPlateInfo plate, int ioType)
+        {
+            Dictionary<string, object> data = new Dictionary<string, object>();
+            data.Add("plateNumber", plate.plateNumber);
+            data.Add("plateColor", plate.plateColor);
+            data.Add("inOutType", ioType);
+            data.Add("orderNo", plate.parkInOutOrder);
+            data.Add("inTime", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            data.Add("inGate", plate.InParkControlName);
+            if (ioType != 1)
+            {
+                data.Add("outTime", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                data.Add("outGate", plate.OutParkControlName);
+                data.Add("parkMinutes", plate.parkHourMinutes);
+                data.Add("receiveMoney", Math.Round(plate.receiveMoney, 2));
+                data.Add("payMoney", Math.Round(plate.prePayMoney + plate.nowPayMoney, 2));
+            }
+            return data;
+        }
+
+        /// <summary>
+        /// 车位数：总车位、剩余车位、已用车位（空余车位刷新后的全场数）和时间
+        /// </summary>
+        public static Dictionary<string, object> SpaceRecord()
+        {
+            Dictionary<string, object> data = new Dictionary<string, object>();
+            data.Add("totalSpace", Park_charge.inout.SysParkPlateDao.AllTotalCount);
+            data.Add("freeSpace", Park_charge.inout.SysParkPlateDao.ResidualSit);
+            data.Add("usedSpace", Park_charge.inout.SysParkPlateDao.UseTotalCount);
+            data.Add("time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            return data;
+        }
+
+        /// <summary>
+        /// 进场（ioType=1）或出场时间，格式 yyyy-MM-dd HH:mm:ss
+        /// </summary>
+        public static string PassTime(ParkPlateInfo plate, int ioType)
+        {
+            return (ioType == 1 ? plate.InParkTime : plate.OutParkTime).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// 进场或出场的车牌图片（压缩到300K以内）转base64，不带"data:image/jpg;base64,"前缀；没有图片时为""
+        /// </summary>
+        public static string PassImage(ParkPlateInfo plate, int ioType)
+        {
+            string name = ioType == 1 ? plate.InParkControlImageNameCopy : plate.OutParkControlImageNameCopy;
+            if (string.IsNullOrEmpty(name))
+            {
+                return "";
+            }
+            string base64 = ImageUtil.GetThumImageToBase64_LimitSize(ParkConfig.ParkImgUrl + name, 300) ?? "";
+            return base64.Replace("data:image/jpg;base64,", "");
+        }
+
+        /// <summary>
+        /// 平台已扣费：记为云端预缴（类型3），通知主界面和联网的收费端
+        /// </summary>
+        public static void SavePlatformPay(ParkPlateInfo plate, decimal money, string remark)
+        {
+            ResultVO result = ParkPlateDao.SavePrePayByPlate(plate, "", money, 3, Form_Main.user.userName, "", "", remark);
+            if (result.Code != 1)
+            {
+                RunLog.Save(plate.plateNumber + "|" + remark + " 保存数据库失败");
+                return;
+            }
+            PayMsg payMsg = new PayMsg { PlateNumber = plate.plateNumber, Money = money, PrePayType = 3, MsgType = 3, Code = 200, Message = "成功" };
+            payMsg.PrePayTypeStr = Enum.GetName(typeof(EnumUtil.TPARK_PrePayType), payMsg.PrePayType);
+            MyDelegate.onPayMsg?.Invoke(payMsg);
+            if (SocketService.clientList != null && SocketService.clientList.Count > 0)
+            {
+                SocketService.SendClientList(JsonConvert.SerializeObject(new AllMsg { Code = 1, Message = "成功", MsgType = 3, Data = payMsg }));
+            }
+        }
+
+        /// <summary>
+        /// 平台已接收：进出记录的upload_third加上接口标识（如{dz14}），补传时不再上传
+        /// </summary>
+        public static void SetUploaded(ParkPlateInfo plate, int ioType, string indexStr)
+        {
+            if (ioType == 1)
+            {
+                DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+@tag where id=@id",
+                    new SqlParameter("@tag", indexStr), new SqlParameter("@id", plate.inParkId));
+            }
+            else
+            {
+                DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+@tag where id=@id",
+                    new SqlParameter("@tag", indexStr), new SqlParameter("@id", plate.outParkId));
+            }
+        }
+
+        /// <summary>
+        /// 补传：V_Park_InParkRecords（ioType=1）或V_Park_OutParkRecords（ioType=2）的行转为车辆信息
+        /// </summary>
+        public static List<ParkPlateInfo> ToPlateList(DataTable dataTable, int ioType)
+        {
+            List<ParkPlateInfo> list = new List<ParkPlateInfo>();
+            if (dataTable == null)
+            {
+                return list;
+            }
+            foreach (DataRow row in dataTable.Rows)
+            {
+                ParkPlateInfo model = new ParkPlateInfo();
+                model.plateNumber = Text(row, "plateNumber");
+                model.parkInOutOrder = Text(row, "parkInOutOrder");
+                model.plateColor = Text(row, "plateColor");
+                model.inWay = (int)Number(row, "inWay");
+                model.authType = (int)Number(row, "authType");
+                model.authTypeStr = Text(row, "authTypeStr");
+                model.plateType = (int)Number(row, "plateType");
+                model.plateTypeStr = Text(row, "plateTypeStr");
+                model.ChargeStandardId = (int)Number(row, "ChargeStandardId");
+                model.InParkTime = Time(row, "InParkTime");
+                model.InParkControlName = Text(row, "InParkControlName");
+                model.InParkControlNumber = (long)Number(row, "InParkControlNumber");
+                model.InParkUserName = Text(row, "InParkUserName");
+                model.InParkControlImageName = Text(row, "InParkControlImageName");
+                model.InParkControlImageNameCopy = model.InParkControlImageName.Replace("Plate", "PlateCopy");
+                model.cParkType = 1;
+                if (ioType == 1)
+                {
+                    model.inParkId = (long)Number(row, "id");
+                }
+                else
+                {
+                    model.outParkId = (long)Number(row, "id");
+                    model.inParkId = (long)Number(row, "inParkID");
+                    model.OutParkTime = Time(row, "OutParkTime");
+                    model.chargeTime = Time(row, "chargeTime");
+                    model.OutParkControlName = Text(row, "OutParkControlName");
+                    model.OutParkControlNumber = (long)Number(row, "OutParkControlNumber");
+                    model.OutParkUserName = Text(row, "OutParkUserName");
+                    model.OutParkControlImageName = Text(row, "OutParkControlImageName");
+                    model.OutParkControlImageNameCopy = model.OutParkControlImageName.Replace("Plate", "PlateCopy");
+                    model.receiveMoney = Number(row, "receiveMoney");
+                    model.freeMoney = Number(row, "freeMoney");
+                    model.prePayMoney = Number(row, "prePayMoney");
+                    model.nowPayMoney = Number(row, "nowPayMoney");
+                    model.balanceMoney = Number(row, "balanceMoney");
+                    model.parkHourMinutes = (long)Number(row, "parkHourMinutes");
+                    model.parkHourStr = Text(row, "parkHourStr");
+                }
+                list.Add(model);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 补传：逐条上传未打标记的进出记录，每条间隔200毫秒
+        /// </summary>
+        public static void Resend(DataTable dataTable, int ioType, Action<ParkPlateInfo, int> upload)
+        {
+            foreach (ParkPlateInfo plate in ToPlateList(dataTable, ioType))
+            {
+                upload(plate, ioType);
+                DateUtil.Delay(200);
+            }
+        }
+
+        private static string Text(DataRow row, string column)
+        {
+            return row.Table.Columns.Contains(column) ? row[column].ToString() : "";
+        }
+
+        private static decimal Number(DataRow row, string column)
+        {
+            decimal value;
+            decimal.TryParse(Text(row, column), out value);
+            return value;
+        }
+
+        private static DateTime Time(DataRow row, string column)
+        {
+            DateTime value;
+            DateTime.TryParse(Text(row, column), out value);
+            return value;
         }
     }
 }
