@@ -7,6 +7,7 @@ using Park_charge.unit;
 using Park_charge_dao.plate;
 using Park_common.config;
 using Park_common.entity.chargeSys;
+using Park_common.entity.control;
 using Park_common.entity.otherPay;
 using Park_common.entity.otherPay.myentity;
 using Park_common.entity.unit;
@@ -310,7 +311,7 @@ namespace Park_charge.otherPay.定制项目
         /// </summary>
         public static void SavePlatformPay(ParkPlateInfo plate, decimal money, string remark)
         {
-            ResultVO result = ParkPlateDao.SavePrePayByPlate(plate, "", money, 3, Form_Main.user.userName, "", "", remark);
+            ResultVO result = ParkPlateDao.SavePrePayByPlate(plate, "", money, 3, ThreadHardUtil.MainWindow.user.userName, "", "", remark);
             if (result.Code != 1)
             {
                 RunLog.Save(plate.plateNumber + "|" + remark + " 保存数据库失败");
@@ -323,6 +324,55 @@ namespace Park_charge.otherPay.定制项目
             {
                 SocketService.SendClientList(JsonConvert.SerializeObject(new AllMsg { Code = 1, Message = "成功", MsgType = 3, Data = payMsg }));
             }
+        }
+
+        /// <summary>
+        /// 场内车辆按出场计费（平台查询停车费用时）；计费失败返回null，msg为原因
+        /// </summary>
+        public static ParkPlateInfo GetFee(string plateNumber, out string msg)
+        {
+            ControlInfo control = new ControlInfo { cIOType = 2 };
+            PlateInfo plateInfo = new PlateInfo { VNumber = plateNumber, PlateColor = "蓝色", inWay = 1 };
+            ParkPlateInfo bill = ParkPlateDao.GetPlateInfo(control, plateInfo, "admin", true);
+            if (bill != null && ("计费成功".Equals(bill.billMsg) || "免费车辆".Equals(bill.billMsg)))
+            {
+                msg = "成功";
+                return bill;
+            }
+            msg = bill == null ? "计费失败请检查收费标准" : bill.billMsg;
+            return null;
+        }
+
+        /// <summary>
+        /// 平台经PAS透传的请求：method 为 getFee 时查询车辆停车费用，为 notifyPayResult 时按平台已收 payMoney（元）记为云端预缴；
+        /// 返回 code（0成功 1失败）、msg 和费用信息
+        /// </summary>
+        public static Dictionary<string, object> ReceivePayJson(JObject json, string remark)
+        {
+            Dictionary<string, object> result = new Dictionary<string, object>();
+            string method = GetValue(json, "method");
+            string msg = "未知接口";
+            if ("getFee".Equals(method) || "notifyPayResult".Equals(method))
+            {
+                ParkPlateInfo bill = GetFee(GetValue(json, "plateNumber"), out msg);
+                if (bill != null && "getFee".Equals(method))
+                {
+                    result.Add("plateNumber", bill.plateNumber);
+                    result.Add("orderNo", bill.parkInOutOrder);
+                    result.Add("inTime", bill.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                    result.Add("parkMinutes", bill.parkHourMinutes);
+                    result.Add("payMoney", Math.Round(bill.nowPayMoney, 2));
+                }
+                else if (bill != null)
+                {
+                    decimal money;
+                    decimal.TryParse(GetValue(json, "payMoney"), out money);
+                    SavePlatformPay(bill, money, remark);
+                }
+            }
+            result.Add("code", "成功".Equals(msg) ? 0 : 1);
+            result.Add("msg", msg);
+            return result;
         }
 
         /// <summary>

@@ -718,7 +718,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监
 
                     if (dt2 > dt1)
                     {
-                        int[] retItem = DateUtil.toResult(dt1, dt2, DateUtil.diffResultFormat.Month);
+                        int[] retItem = DateUtil.toResult(dt1, dt2, DateUtil.diffResultFormat.month);
                         int tCount = retItem[0];
 
                         pc.payCount = tCount;

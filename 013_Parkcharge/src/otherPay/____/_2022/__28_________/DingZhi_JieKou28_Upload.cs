@@ -1235,7 +1235,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                 }
 
                 //生成临停ID
-                String memberId = "临" + DingZhi_JieKou28_Sign.UserMd5(cardNo).ToUpper().Trim();
+                String memberId = "临" + Park_middleWare.util.SignUtil.UserMd5(cardNo).ToUpper().Trim();
                 if (memberId.Length > 10)
                 {
                     memberId = memberId.Substring(0, 10);

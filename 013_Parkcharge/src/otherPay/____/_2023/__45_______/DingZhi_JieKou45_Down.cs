@@ -348,7 +348,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                                             DateTime.TryParse(endTime, out dt2);
                                             if (dt2 > dt1)
                                             {
-                                                int[] sDiffArr = DateUtil.toResult(dt1, dt2, DateUtil.diffResultFormat.Month);
+                                                int[] sDiffArr = DateUtil.toResult(dt1, dt2, DateUtil.diffResultFormat.month);
                                                 int payCount = sDiffArr[0];
                                                 pc.payCount = payCount;
                                             }

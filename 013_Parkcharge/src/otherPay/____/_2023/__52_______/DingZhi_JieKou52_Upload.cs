@@ -1315,7 +1315,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
                                                 DateTime.TryParse(expireTime, out endTimeDate);
                                                 if (endTimeDate > beginTimeDate)
                                                 {
-                                                    int[] result1 = DateUtil.toResult(beginTimeDate, endTimeDate, DateUtil.diffResultFormat.DAY);
+                                                    int[] result1 = DateUtil.toResult(beginTimeDate, endTimeDate, DateUtil.diffResultFormat.天);
                                                     int dayCount = result1[0];
                                                     plateCharge.payCount = dayCount;
                                                 }

@@ -368,7 +368,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
                                     if (dateTime1999 > dateTime1888)
                                     {
                                         //时间差
-                                        int[] jg2 = DateUtil.toResult(dateTime1888, dateTime1999,DateUtil.diffResultFormat.月);
+                                        int[] jg2 = DateUtil.toResult(dateTime1888, dateTime1999,DateUtil.diffResultFormat.month);
                                         int jg1 = jg2[0];
                                         plateCharge.payCount = jg1;
                                     }

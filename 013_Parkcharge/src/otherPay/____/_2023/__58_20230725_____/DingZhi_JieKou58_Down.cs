@@ -463,7 +463,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口58_20230725局域网接�
                                     DateTime.TryParse(endTime, out endTime_d);
                                     if (endTime_d > beginTime_d)
                                     {
-                                        int[] ress = DateUtil.toResult(beginTime_d, endTime_d, DateUtil.diffResultFormat.mm);
+                                        int[] ress = DateUtil.toResult(beginTime_d, endTime_d, DateUtil.diffResultFormat.month);
                                         int tian = ress[0];
                                         pc.payCount = tian;
                                     }
