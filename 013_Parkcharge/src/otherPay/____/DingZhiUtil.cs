@@ -12,15 +12,37 @@ using Park_common.entity.otherPay;
 using Park_common.entity.otherPay.myentity;
 using Park_common.entity.unit;
 using Park_common.unit;
+using Park_middleWare;
 using Park_middleWare.util;
+using Quartz;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Data;
 using System.Data.SqlClient;
 
 namespace Park_charge.otherPay.定制项目
 {
+    /// <summary>
+    /// 车道的进出类型（与 ControlInfo.cIOType 相同：1进场 2出场）
+    /// </summary>
+    public enum ControlIOType
+    {
+        进场通道 = 1,
+        出场通道 = 2
+    }
+
+    /// <summary>
+    /// 车道相机状态（ControlInfo.cCameraState）：3 为手输通过的车道，没有相机，按车道编号找车道时跳过
+    /// </summary>
+    public enum ControlState
+    {
+        手输通过 = 3
+    }
+
     /// <summary>
     /// Holds startup configuration for the customer-specific integrations; it keeps no state of its
     /// own and only writes to ParkConfig.
@@ -164,6 +186,69 @@ namespace Park_charge.otherPay.定制项目
             ParkConfig.ParkServer_DingZhi_JieKou87_Open = 0;
             ParkConfig.ParkServer_DingZhi_JieKou88_Open = 0;
             ParkConfig.ParkServer_DingZhi_JieKou89_Open = 0;
+        }
+
+        /// <summary>
+        /// 启动HTTP监听（prefix 如 http://IP:端口/），每个请求的正文交给 handler，其返回值作为JSON应答；启动失败返回null
+        /// </summary>
+        public static HttpListener StartHttpServer(string prefix, Func<string, string> handler)
+        {
+            try
+            {
+                HttpListener server = new HttpListener();
+                server.Prefixes.Add(prefix);
+                server.Start();
+                server.BeginGetContext(OnHttpRequest, new object[] { server, handler });
+                NetWorkLog.Save("HTTP服务端初始化完毕，正在等待客户端请求---> " + prefix);
+                return server;
+            }
+            catch (Exception ex)
+            {
+                NetWorkLog.Save("HTTP服务端初始化异常：" + prefix + "|" + ex.Message);
+            }
+            return null;
+        }
+
+        private static void OnHttpRequest(IAsyncResult ar)
+        {
+            object[] state = (object[])ar.AsyncState;
+            HttpListener server = (HttpListener)state[0];
+            try
+            {
+                HttpListenerContext context = server.EndGetContext(ar);
+                server.BeginGetContext(OnHttpRequest, state);
+                string body;
+                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                {
+                    body = reader.ReadToEnd();
+                }
+                NetWorkLog.Save("收到服务端请求：" + context.Request.Url + "|" + body);
+                string result = ((Func<string, string>)state[1])(body);
+                NetWorkLog.Save("应答服务端请求：" + result);
+                byte[] bytes = Encoding.UTF8.GetBytes(result);
+                context.Response.ContentType = "application/json;charset=UTF-8";
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
+            }
+            catch (Exception ex)
+            {
+                if (server.IsListening)
+                {
+                    NetWorkLog.Save("HTTP请求处理异常：" + ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 启动接口NN的定时任务：任务 job_JieKouNN_TimeQuartz、触发器 trigger_JieKouNN_TimeQuartz（组 group_JieKouNN_TimeQuartz），
+        /// 以 QuartzBase.IJobDetailName.DingZhi_JieKouNN_TimeQuartz 登记，重复启动不会再建
+        /// </summary>
+        public static void StartJob<T>(int jieKou, string cron) where T : IJob
+        {
+            string group = "group_JieKou" + jieKou + "_TimeQuartz";
+            IJobDetail job = JobBuilder.Create<T>().WithIdentity("job_JieKou" + jieKou + "_TimeQuartz", group).Build();
+            ITrigger trigger = TriggerBuilder.Create().WithIdentity("trigger_JieKou" + jieKou + "_TimeQuartz", group).WithCronSchedule(cron).Build();
+            QuartzBase.add(job, trigger, "DingZhi_JieKou" + jieKou + "_TimeQuartz");
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using Park_charge.otherPay.common;
 using System;
 using System.Collections.Generic;
 using System.Data;
