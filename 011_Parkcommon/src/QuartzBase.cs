@@ -232,7 +232,6 @@ namespace Park_middleWare
 			DingZhi_JieKou5_TimeQuartz,
 			DingZhi_JieKou77_TimeQuartz,
 			DingZhi_JieKou7_TimeQuartz,
-			DingZhi_JieKou81_TimeQuartz,
 			DingZhi_JieKou82_TimeQuartz,
 			DingZhi_JieKou8_TimeQuartz,
 			DingZhi_JieKou90_TimeQuartz,

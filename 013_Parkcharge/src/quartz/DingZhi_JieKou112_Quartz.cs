@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using Park_manage.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
+using Park_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 using Park_common.config;
 using Quartz;
 using System;

@@ -1,6 +1,5 @@
-using Park_middleWare;
+using Park_charge.otherPay.定制项目;
 using Quartz;
-using System;
 
 namespace Park_charge.Quartz
 {
@@ -15,11 +14,7 @@ namespace Park_charge.Quartz
         }
         public static void Start()
         {
-            IJobDetail jobDetail1 = JobBuilder.Create<DingZhi_JieKou81_Quartz>().WithIdentity("job_JieKou81_TimeQuartz", "group_JieKou81_TimeQuartz")
-             .Build();
-            ITrigger jobTrigger1 = TriggerBuilder.Create().WithIdentity("trigger_JieKou81_TimeQuartz", "group_JieKou81_TimeQuartz").WithCronSchedule("0 0/5 * * * ?")
-             .Build();
-            QuartzBase.add(jobDetail1, jobTrigger1, Convert.ToString(QuartzBase.IJobDetailName.DingZhi_JieKou81_TimeQuartz));
+            DingZhiUtil.StartJob<DingZhi_JieKou81_Quartz>(81, "0 0/5 * * * ?");
         }
     }
 }

@@ -1,5 +1,5 @@
 using Newtonsoft.Json;
-using Park_manage.定制项目._2024;
+using Park_charge.otherPay.定制项目._2023.接口82_安阳市台账上传;
 using Park_common.config;
 using Quartz;
 using System;

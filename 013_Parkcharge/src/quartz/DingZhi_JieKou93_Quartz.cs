@@ -11,7 +11,7 @@ namespace Park_charge.Quartz
     {
         public void Execute(IJobExecutionContext context)
         {
-            Park_manage.定制项目._2024.接口93_湖北宜昌重污染天气平台.DingZhi_JieKou93_Upload.QueryServiceByLimit();
+            otherPay.定制项目._2024.接口93_湖北宜昌重污染天气平台.DingZhi_JieKou93_Upload.QueryServiceByLimit();
         }
         public static void Start()
         {

@@ -13,6 +13,8 @@ using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.unit;
 using Park_common.unit;
+using Park_common.logs;
+using Park_manage.定制项目._2024;
 
 namespace Park_charge.otherPay.定制项目._2024
 {

@@ -16,6 +16,8 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
+using Park_common.logs;
+using Park_manage.定制项目._2024;
 
 namespace Park_charge.otherPay.定制项目._2024
 {

@@ -1,4 +1,3 @@
-using Park_charge.inout;
 using Park_common.config;
 using Park_common.unit;
 using System;
@@ -13,11 +12,10 @@ namespace Park_charge.otherPay.定制项目._2024.接口101_南京派森科技�
     {
         public static void UploadSpaceNumber()
         {
-            Dictionary<string, object> data = new Dictionary<string, object>
-            {
-                { "comid", ParkConfig.ParkServer_DingZhi_JieKou101_comid }, { "parkId", ParkConfig.ParkServer_DingZhi_JieKou101_parkId },
-                { "totalSpace", SysParkPlateDao.AllTotalCount }, { "remainSpace", SysParkPlateDao.ResidualSit }, { "timestamp", DateUtil.GetTimeSpan(DateTime.Now) }
-            };
+            Dictionary<string, object> data = DingZhiUtil.SpaceRecord();
+            data.Add("comid", ParkConfig.ParkServer_DingZhi_JieKou101_comid);
+            data.Add("parkId", ParkConfig.ParkServer_DingZhi_JieKou101_parkId);
+            data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
             data.Add("sign", DingZhiUtil.Md5Sign(data, ParkConfig.ParkServer_DingZhi_JieKou101_key));
             DingZhiUtil.PostJson(" [上报车位数] ", ParkConfig.ParkServer_DingZhi_JieKou101_httpUrl, data);
         }

@@ -1,4 +1,3 @@
-using Park_charge.inout;
 using Park_common.config;
 using Park_common.entity.chargeSys;
 using System.Collections.Generic;
@@ -21,7 +20,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口103_深大停车场接�
 
         public static void UploadSpaceNumber()
         {
-            Dictionary<string, object> data = Park(new Dictionary<string, object> { { "totalSpace", SysParkPlateDao.AllTotalCount }, { "remainSpace", SysParkPlateDao.ResidualSit } });
+            Dictionary<string, object> data = Park(DingZhiUtil.SpaceRecord());
             DingZhiUtil.PostJson(" [上报车位数] ", ParkConfig.ParkServer_DingZhi_JieKou103_httpUrl + "/park/space", data);
         }
 

@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Park_charge.inout;
 using Park_common.config;
 using Park_common.entity.chargeSys;
 using System.Collections.Generic;
@@ -34,7 +33,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口108_汇成洋停车场�
 
         public static void UploadSpaceNumber()
         {
-            Dictionary<string, object> data = Park(new Dictionary<string, object> { { "totalSpace", SysParkPlateDao.AllTotalCount }, { "remainSpace", SysParkPlateDao.ResidualSit } });
+            Dictionary<string, object> data = Park(DingZhiUtil.SpaceRecord());
             DingZhiUtil.PostJson(" [上报车位数] ", ParkConfig.ParkServer_DingZhi_JieKou108_httpUrl + "/park/space", data, token);
         }
 

@@ -4,7 +4,6 @@ using Park_common.entity.chargeSys;
 using Park_common.unit;
 using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Park_charge.otherPay.定制项目._2024.接口109_智泊南通平台对接
 {
@@ -36,8 +35,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口109_智泊南通平台�
             data.Add("sessionId", ParkConfig.ParkServer_DingZhi_JieKou109_sessionId);
             data.Add("parkCode", ParkConfig.ParkServer_DingZhi_JieKou109_parkCode);
             data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
-            string text = string.Join("&", data.OrderBy(kv => kv.Key, StringComparer.Ordinal).Select(kv => kv.Key + "=" + kv.Value));
-            data.Add("sign", DingZhi_JieKou112_RsaEncryptUtil.Sign(text, ParkConfig.ParkServer_DingZhi_JieKou109_privateKey));
+            data.Add("sign", DingZhi_JieKou112_RsaEncryptUtil.Sign(DingZhiUtil.SortedText(data), ParkConfig.ParkServer_DingZhi_JieKou109_privateKey));
             return data;
         }
     }

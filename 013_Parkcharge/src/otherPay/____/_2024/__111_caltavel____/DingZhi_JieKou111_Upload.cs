@@ -10,6 +10,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
 using Park_charge.unit;
+using Park_common.logs;
 
 namespace Park_charge.otherPay.定制项目._2024.接口111_caltavel智慧工地
 {

@@ -11,6 +11,7 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Text;
+using Park_charge.unit;
 
 namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车系统对接
 {

@@ -1,4 +1,3 @@
-using Park_charge.inout;
 using Park_common.config;
 using Park_common.unit;
 using System;
@@ -13,12 +12,11 @@ namespace Park_charge.otherPay.定制项目._2024.接口84_停无忧智慧停车
     {
         public static void UploadSpaceNum()
         {
-            Dictionary<string, object> data = new Dictionary<string, object>
-            {
-                { "adminId", ParkConfig.ParkServer_DingZhi_JieKou84_adminId }, { "appId", ParkConfig.ParkServer_DingZhi_JieKou84_appId },
-                { "uid", ParkConfig.ParkServer_DingZhi_JieKou84_uid }, { "totalSpace", SysParkPlateDao.AllTotalCount },
-                { "remainSpace", SysParkPlateDao.ResidualSit }, { "timestamp", DateUtil.GetTimeSpan(DateTime.Now) }
-            };
+            Dictionary<string, object> data = DingZhiUtil.SpaceRecord();
+            data.Add("adminId", ParkConfig.ParkServer_DingZhi_JieKou84_adminId);
+            data.Add("appId", ParkConfig.ParkServer_DingZhi_JieKou84_appId);
+            data.Add("uid", ParkConfig.ParkServer_DingZhi_JieKou84_uid);
+            data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
             data.Add("sign", DingZhiUtil.Md5Sign(data, ParkConfig.ParkServer_DingZhi_JieKou84_appSecret));
             DingZhiUtil.PostJson(" [上报车位数] ", ParkConfig.ParkServer_DingZhi_JieKou84_httpUrl + "/park/space", data);
         }

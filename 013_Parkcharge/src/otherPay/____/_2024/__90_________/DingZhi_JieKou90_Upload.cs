@@ -1,4 +1,3 @@
-using Park_charge.inout;
 using Park_common.config;
 using Park_common.entity.chargeSys;
 using Park_common.unit;
@@ -32,7 +31,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口90_成都综合管理平
 
         public static void UploadSpaceNumber()
         {
-            Dictionary<string, object> data = Signed(new Dictionary<string, object> { { "totalSpace", SysParkPlateDao.AllTotalCount }, { "remainSpace", SysParkPlateDao.ResidualSit } });
+            Dictionary<string, object> data = Signed(DingZhiUtil.SpaceRecord());
             DingZhiUtil.PostJson(" [上报车位数] ", ParkConfig.ParkServer_DingZhi_JieKou90_httpUrl + "/park/space", data);
         }
 

@@ -1,5 +1,4 @@
 using Newtonsoft.Json.Linq;
-using Park_charge.inout;
 using Park_common.config;
 using Park_common.entity.chargeSys;
 using Park_common.unit;
@@ -43,7 +42,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口91_苏州市通停通付
 
         public static void UploadSpaceNumber()
         {
-            Post(" [车位数] ", "/api/park/space", new Dictionary<string, object> { { "totalSpace", SysParkPlateDao.AllTotalCount }, { "remainSpace", SysParkPlateDao.ResidualSit } });
+            Post(" [车位数] ", "/api/park/space", DingZhiUtil.SpaceRecord());
         }
 
         public static void UploadInData(ParkPlateInfo plate)

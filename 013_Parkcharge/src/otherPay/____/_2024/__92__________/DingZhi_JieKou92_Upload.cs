@@ -13,6 +13,7 @@ using System.IO;
 using System.Net;
 using System.Timers;
 using System.Windows.Forms;
+using Park_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 
 namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车平台
 {
@@ -931,10 +932,10 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
             // The JSON is encrypted with the platform's public key, and the resulting cipher text
             // is signed with the park's private key. Changing either key in config breaks every
             // call.
-            string cipher = DingZhi_JieKou92_RsaEncryptUtil.Encrypt(s, ParkConfig.ParkServer_DingZhi_JieKou92_pubKey);
+            string cipher = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(s, ParkConfig.ParkServer_DingZhi_JieKou92_pubKey);
 
             list2.Add("cipher", cipher);
-                list2.Add("sign", DingZhi_JieKou92_RsaEncryptUtil.Sign(cipher, ParkConfig.ParkServer_DingZhi_JieKou92_priKey));
+                list2.Add("sign", DingZhi_JieKou112_RsaEncryptUtil.Sign(cipher, ParkConfig.ParkServer_DingZhi_JieKou92_priKey));
                 // The value from GetTimeSpan is multiplied by 1000 before sending. requestID is a
                 // fresh 32-hex-digit GUID on every call, so retries are never de-duplicated by
                 // this ID.

@@ -1,4 +1,3 @@
-using Park_charge.inout;
 using Park_common.config;
 using Park_common.entity.chargeSys;
 using Park_common.unit;
@@ -36,7 +35,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口124_海康孝感智慧�
 
         public static void UploadSpace()
         {
-            Post(" [车位信息上传] ", "parkSpace", new Dictionary<string, object> { { "totalSpace", SysParkPlateDao.AllTotalCount }, { "remainSpace", SysParkPlateDao.ResidualSit } });
+            Post(" [车位信息上传] ", "parkSpace", DingZhiUtil.SpaceRecord());
         }
 
         public static void passIn(ParkPlateInfo plate)

@@ -1,8 +1,6 @@
 using Park_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
 using Park_manage.定制项目._2024;
-using System;
 using System.Collections.Generic;
-using System.Linq;
 
 namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对接
 {
@@ -18,8 +16,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
 
         public static string CreateSign(Dictionary<string, object> data, string rsaPrivateKey)
         {
-            string text = string.Join("&", data.Where(kv => kv.Key != "sign" && kv.Value != null).OrderBy(kv => kv.Key, StringComparer.Ordinal).Select(kv => kv.Key + "=" + kv.Value));
-            return DingZhi_JieKou112_RsaEncryptUtil.Sign(text, rsaPrivateKey);
+            return DingZhi_JieKou112_RsaEncryptUtil.Sign(DingZhiUtil.SortedText(data), rsaPrivateKey);
         }
     }
 }

@@ -1,14 +1,10 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_common.config;
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
-using System.Text;
-using System.Threading;
 
 namespace Park_charge.otherPay.定制项目._2025.接口131_吕梁矿业公司门禁系统
 {
@@ -22,18 +18,8 @@ namespace Park_charge.otherPay.定制项目._2025.接口131_吕梁矿业公司�
 
         public static void Start()
         {
-            try
-            {
-                httpServer = new HttpListener();
-                httpServer.Prefixes.Add("http://" + ParkConfig.ParkServer_DingZhi_JieKou131_IPAddress + ":" + ParkConfig.ParkServer_DingZhi_JieKou131_port + "/");
-                httpServer.Start();
-                new Thread(Listen) { IsBackground = true }.Start();
-                NetWorkLog.Save("门禁系统HTTP服务启动：" + string.Join(",", httpServer.Prefixes));
-            }
-            catch (Exception ex)
-            {
-                NetWorkLog.Save("门禁系统HTTP服务启动异常：" + ex.Message);
-            }
+            httpServer = DingZhiUtil.StartHttpServer("http://" + ParkConfig.ParkServer_DingZhi_JieKou131_IPAddress + ":" + ParkConfig.ParkServer_DingZhi_JieKou131_port + "/",
+                body => JsonConvert.SerializeObject(Handle(DingZhiUtil.ParseJson(body))));
         }
 
         /// <summary>
@@ -48,32 +34,6 @@ namespace Park_charge.otherPay.定制项目._2025.接口131_吕梁矿业公司�
             if (httpServer != null && httpServer.IsListening)
             {
                 httpServer.Stop();
-            }
-        }
-
-        private static void Listen()
-        {
-            while (httpServer != null && httpServer.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = httpServer.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                string body;
-                using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                {
-                    body = reader.ReadToEnd();
-                }
-                NetWorkLog.Save("收到门禁平台指令：" + body);
-                byte[] reply = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(Handle(DingZhiUtil.ParseJson(body))));
-                context.Response.ContentType = "application/json;charset=UTF-8";
-                context.Response.OutputStream.Write(reply, 0, reply.Length);
-                context.Response.Close();
             }
         }
 
