@@ -1,6 +1,5 @@
-using Park_middleWare;
+using Park_charge.otherPay.定制项目;
 using Quartz;
-using System;
 
 namespace Park_charge.Quartz
 {
@@ -15,11 +14,7 @@ namespace Park_charge.Quartz
         }
         public static void Start()
         {
-            IJobDetail jobDetail1 = JobBuilder.Create<DingZhi_JieKou123_HeartQuartz>().WithIdentity("job_JieKou123_HeartQuartz", "group_JieKou123_HeartQuartz")
-             .Build();
-            ITrigger jobTrigger1 = TriggerBuilder.Create().WithIdentity("trigger_JieKou123_HeartQuartz", "group_JieKou123_HeartQuartz").WithCronSchedule("0 0/1 * * * ?")
-             .Build();
-            QuartzBase.add(jobDetail1, jobTrigger1, Convert.ToString(QuartzBase.IJobDetailName.DingZhi_JieKou123_HeartQuartz));
+            DingZhiUtil.StartJob<DingZhi_JieKou123_HeartQuartz>(123, "0 0/1 * * * ?");
         }
     }
 }

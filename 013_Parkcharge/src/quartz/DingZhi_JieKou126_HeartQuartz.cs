@@ -1,6 +1,5 @@
-using Park_middleWare;
+using Park_charge.otherPay.定制项目;
 using Quartz;
-using System;
 
 namespace Park_charge.Quartz
 {
@@ -15,11 +14,7 @@ namespace Park_charge.Quartz
         }
         public static void Start()
         {
-            IJobDetail jobDetail1 = JobBuilder.Create<DingZhi_JieKou126_HeartQuartz>().WithIdentity("job_JieKou126_HeartQuartz", "group_JieKou126_HeartQuartz")
-             .Build();
-            ITrigger jobTrigger1 = TriggerBuilder.Create().WithIdentity("trigger_JieKou126_HeartQuartz", "group_JieKou126_HeartQuartz").WithCronSchedule("0 0/1 * * * ?")
-             .Build();
-            QuartzBase.add(jobDetail1, jobTrigger1, Convert.ToString(QuartzBase.IJobDetailName.DingZhi_JieKou126_HeartQuartz));
+            DingZhiUtil.StartJob<DingZhi_JieKou126_HeartQuartz>(126, "0 0/1 * * * ?");
         }
     }
 }

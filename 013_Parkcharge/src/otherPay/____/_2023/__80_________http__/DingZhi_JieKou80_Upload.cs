@@ -1,6 +1,5 @@
 using Park_common.config;
 using Park_common.entity.chargeSys;
-using System.Collections.Generic;
 
 namespace Park_charge.otherPay.定制项目._2023.接口80_黄石多维接入网关http接入
 {
@@ -16,11 +15,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口80_黄石多维接入网
         /// </summary>
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("userName", ParkConfig.ParkServer_DingZhi_JieKou80_userName);
-            data.Add("passWord", ParkConfig.ParkServer_DingZhi_JieKou80_passWord);
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou80_httpUrl, data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou80_httpUrl, DingZhiRecord.With(plate, ioType,
+                "userName", ParkConfig.ParkServer_DingZhi_JieKou80_userName, "passWord", ParkConfig.ParkServer_DingZhi_JieKou80_passWord), plate, ioType, indexStr);
         }
     }
 }

@@ -70,8 +70,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口81_宜居智慧停车平
                 data.Add(item.Key, item.Value);
             }
             data.Add("sign", DingZhiUtil.Md5Sign(data, ParkConfig.ParkServer_DingZhi_JieKou81_secret));
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou81_httpUrl + "/park/record", data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou81_httpUrl + "/park/record", data, plate, ioType, indexStr);
         }
 
         private static Dictionary<string, object> Common()

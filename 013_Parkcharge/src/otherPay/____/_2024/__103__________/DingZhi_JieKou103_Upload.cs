@@ -14,8 +14,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口103_深大停车场接�
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
             Dictionary<string, object> data = Park(DingZhiUtil.InOutRecord(plate, ioType));
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou103_httpUrl + "/park/record", data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou103_httpUrl + "/park/record", data, plate, ioType, indexStr);
         }
 
         public static void UploadSpaceNumber()

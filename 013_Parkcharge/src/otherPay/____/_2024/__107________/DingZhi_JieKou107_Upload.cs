@@ -1,6 +1,5 @@
 using Park_common.config;
 using Park_common.entity.chargeSys;
-using System.Collections.Generic;
 
 namespace Park_charge.otherPay.定制项目._2024.接口107_白云公安停车场
 {
@@ -13,13 +12,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口107_白云公安停车�
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("appId", ParkConfig.ParkServer_DingZhi_JieKou107_appId);
-            data.Add("parkId", ParkConfig.ParkServer_DingZhi_JieKou107_parkId);
-            data.Add("parkName", ParkConfig.ParkServer_DingZhi_JieKou107_parkName);
-            data.Add("parkAddress", ParkConfig.ParkServer_DingZhi_JieKou107_parkAddress);
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou107_httpUrl, data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou107_httpUrl, DingZhiRecord.With(plate, ioType,
+                "appId", ParkConfig.ParkServer_DingZhi_JieKou107_appId, "parkId", ParkConfig.ParkServer_DingZhi_JieKou107_parkId,
+                "parkName", ParkConfig.ParkServer_DingZhi_JieKou107_parkName, "parkAddress", ParkConfig.ParkServer_DingZhi_JieKou107_parkAddress), plate, ioType, indexStr);
         }
     }
 }

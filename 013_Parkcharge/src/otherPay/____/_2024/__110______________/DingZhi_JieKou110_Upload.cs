@@ -15,12 +15,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口110_苏州建筑垃圾�
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("appId", ParkConfig.ParkServer_DingZhi_JieKou110_appId);
-            data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
+            Dictionary<string, object> data = DingZhiRecord.With(plate, ioType, "appId", ParkConfig.ParkServer_DingZhi_JieKou110_appId, "timestamp", DateUtil.GetTimeSpan(DateTime.Now));
             data.Add("sign", DingZhiUtil.Md5Sign(data, ParkConfig.ParkServer_DingZhi_JieKou110_appSecret));
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou110_httpUrl, data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou110_httpUrl, data, plate, ioType, indexStr);
         }
     }
 }

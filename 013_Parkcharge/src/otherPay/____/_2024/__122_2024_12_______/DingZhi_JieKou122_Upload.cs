@@ -1,6 +1,5 @@
 using Park_common.config;
 using Park_common.entity.chargeSys;
-using System.Collections.Generic;
 
 namespace Park_charge.otherPay.定制项目._2024.接口122_2024_12_门禁数据对接
 {
@@ -13,11 +12,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口122_2024_12_门禁数据
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("parkCode", ParkConfig.ParkServer_DingZhi_JieKou122_parkCode);
-            data.Add("parkName", ParkConfig.ParkServer_DingZhi_JieKou122_parkName);
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou122_httpUrl, data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou122_httpUrl, DingZhiRecord.With(plate, ioType,
+                "parkCode", ParkConfig.ParkServer_DingZhi_JieKou122_parkCode, "parkName", ParkConfig.ParkServer_DingZhi_JieKou122_parkName), plate, ioType, indexStr);
         }
     }
 }

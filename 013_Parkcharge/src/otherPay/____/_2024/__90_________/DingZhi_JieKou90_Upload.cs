@@ -17,8 +17,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口90_成都综合管理平
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
             Dictionary<string, object> data = Signed(DingZhiUtil.InOutRecord(plate, ioType));
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou90_httpUrl + "/park/record", data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou90_httpUrl + "/park/record", data, plate, ioType, indexStr);
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口123_湖南省环保门�
         /// </summary>
         public static ResultVO UploadInOutCheck(ParkPlateInfo plate, int ioType)
         {
-            return DingZhiResult.ToResult(Post(" [进出校验] ", "/open-api/vehicle/check", Record(plate, ioType)));
+            return DingZhiRecord.ToResult(Post(" [进出校验] ", "/open-api/vehicle/check", Record(plate, ioType)));
         }
 
         /// <summary>

@@ -15,13 +15,9 @@ namespace Park_charge.otherPay.定制项目._2025.接口125_科拓进出记录�
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("appId", ParkConfig.ParkServer_DingZhi_JieKou125_appId);
-            data.Add("parkId", ParkConfig.ParkServer_DingZhi_JieKou125_parkId);
-            data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
+            Dictionary<string, object> data = DingZhiRecord.With(plate, ioType, "appId", ParkConfig.ParkServer_DingZhi_JieKou125_appId, "parkId", ParkConfig.ParkServer_DingZhi_JieKou125_parkId, "timestamp", DateUtil.GetTimeSpan(DateTime.Now));
             data.Add("sign", DingZhiUtil.Md5Sign(data, ParkConfig.ParkServer_DingZhi_JieKou125_key));
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou125_httpUrl, data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou125_httpUrl, data, plate, ioType, indexStr);
         }
     }
 }

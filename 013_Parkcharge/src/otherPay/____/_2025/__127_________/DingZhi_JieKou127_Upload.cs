@@ -26,15 +26,14 @@ namespace Park_charge.otherPay.定制项目._2025.接口127_荆门门禁平台�
         /// </summary>
         public static ResultVO UploadInOutCheck(ParkPlateInfo plate, int ioType)
         {
-            return DingZhiResult.ToResult(Post(" [进出校验] ", "/api/vehicle/check", DingZhiUtil.InOutRecord(plate, ioType)));
+            return DingZhiRecord.ToResult(Post(" [进出校验] ", "/api/vehicle/check", DingZhiUtil.InOutRecord(plate, ioType)));
         }
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
             Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
             data.Add("qybh", ParkConfig.ParkServer_DingZhi_JieKou127_qybh);
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou127_httpUrl + "/api/vehicle/record", data, plate, ioType, indexStr, Token());
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou127_httpUrl + "/api/vehicle/record", data, plate, ioType, indexStr, Token());
         }
 
         private static JObject Post(string title, string path, Dictionary<string, object> data)

@@ -17,7 +17,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口128_辽源高新区化�
         {
             Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
             data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            return DingZhiResult.ToResult(DingZhiUtil.PostJson(ioType == 1 ? " [入场申请] " : " [出场申请] ", ParkConfig.ParkServer_DingZhi_JieKou128_httpUrl, data));
+            return DingZhiRecord.ToResult(DingZhiUtil.PostJson(ioType == 1 ? " [入场申请] " : " [出场申请] ", ParkConfig.ParkServer_DingZhi_JieKou128_httpUrl, data));
         }
     }
 }

@@ -15,23 +15,19 @@ namespace Park_charge.otherPay.定制项目._2025.接口129_连云港智慧停�
 
         public static void uploadDriveInto(ParkPlateInfo plate)
         {
-            Upload(plate, 1, "/api/driveInto");
+            UploadInOutData(plate, 1);
         }
 
         public static void uploadDriveOut(ParkPlateInfo plate)
         {
-            Upload(plate, 2, "/api/driveOut");
+            UploadInOutData(plate, 2);
         }
 
-        private static void Upload(ParkPlateInfo plate, int ioType, string path)
+        private static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("appid", ParkConfig.ParkServer_DingZhi_JieKou129_appid);
-            data.Add("parknumber", ParkConfig.ParkServer_DingZhi_JieKou129_parknumber);
-            data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
+            Dictionary<string, object> data = DingZhiRecord.With(plate, ioType, "appid", ParkConfig.ParkServer_DingZhi_JieKou129_appid, "parknumber", ParkConfig.ParkServer_DingZhi_JieKou129_parknumber, "timestamp", DateUtil.GetTimeSpan(DateTime.Now));
             data.Add("sign", DingZhiUtil.Md5Sign(data, ParkConfig.ParkServer_DingZhi_JieKou129_key));
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou129_httpUrl + path, data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou129_httpUrl + (ioType == 1 ? "/api/driveInto" : "/api/driveOut"), data, plate, ioType, indexStr);
         }
     }
 }

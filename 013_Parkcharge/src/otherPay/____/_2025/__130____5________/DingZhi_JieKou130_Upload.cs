@@ -1,6 +1,5 @@
 using Park_common.config;
 using Park_common.entity.chargeSys;
-using System.Collections.Generic;
 
 namespace Park_charge.otherPay.定制项目._2025.接口130_潍坊港5通用泊位码头工程
 {
@@ -13,20 +12,12 @@ namespace Park_charge.otherPay.定制项目._2025.接口130_潍坊港5通用泊�
 
         public static void uploadIn(ParkPlateInfo plate)
         {
-            Upload(plate, 1, "/in");
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou130_httpUrl + "/in", DingZhiRecord.With(plate, 1, "parknumber", ParkConfig.ParkServer_DingZhi_JieKou130_parknumber), plate, 1, indexStr);
         }
 
         public static void uploadOut(ParkPlateInfo plate)
         {
-            Upload(plate, 2, "/out");
-        }
-
-        private static void Upload(ParkPlateInfo plate, int ioType, string path)
-        {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("parknumber", ParkConfig.ParkServer_DingZhi_JieKou130_parknumber);
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou130_httpUrl + path, data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou130_httpUrl + "/out", DingZhiRecord.With(plate, 2, "parknumber", ParkConfig.ParkServer_DingZhi_JieKou130_parknumber), plate, 2, indexStr);
         }
     }
 }

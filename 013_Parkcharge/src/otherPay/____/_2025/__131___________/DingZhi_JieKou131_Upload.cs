@@ -1,6 +1,5 @@
 using Park_common.config;
 using Park_common.entity.chargeSys;
-using System.Collections.Generic;
 
 namespace Park_charge.otherPay.定制项目._2025.接口131_吕梁矿业公司门禁系统
 {
@@ -13,11 +12,8 @@ namespace Park_charge.otherPay.定制项目._2025.接口131_吕梁矿业公司�
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("orgId", ParkConfig.ParkServer_DingZhi_JieKou131_orgId);
-            data.Add("czId", ParkConfig.ParkServer_DingZhi_JieKou131_czId);
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou131_httpUrl + "/api/vehicle/record", data, plate, ioType, indexStr);
+            DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou131_httpUrl + "/api/vehicle/record", DingZhiRecord.With(plate, ioType,
+                "orgId", ParkConfig.ParkServer_DingZhi_JieKou131_orgId, "czId", ParkConfig.ParkServer_DingZhi_JieKou131_czId), plate, ioType, indexStr);
         }
     }
 }

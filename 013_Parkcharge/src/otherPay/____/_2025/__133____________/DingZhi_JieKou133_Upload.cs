@@ -23,9 +23,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口133_惠州市建筑垃�
                 });
                 token = DingZhiUtil.GetValue(jo, "token");
             }
-            Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
-            data.Add("picture", DingZhiUtil.PassImage(plate, ioType));
-            JObject reply = DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou133_httpUrl + "/vehicle/record", data, plate, ioType, indexStr, token);
+            JObject reply = DingZhiRecord.PostWithPicture(ParkConfig.ParkServer_DingZhi_JieKou133_httpUrl + "/vehicle/record", DingZhiUtil.InOutRecord(plate, ioType), plate, ioType, indexStr, token);
             if (DingZhiUtil.IsValue(reply, "code", "401"))
             {
                 token = "";
