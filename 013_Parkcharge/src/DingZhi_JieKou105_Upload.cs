@@ -1,5 +1,3 @@
-using DevExpress.Utils;
-using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;
 using Park_charge.logs;
 using Park_manage.定制项目._2024;

@@ -1064,7 +1064,7 @@ namespace Park_charge
             /// An int member; the value 0 is not written, and any non-zero value is sent as given.
             /// </summary>
             [global::ProtoBuf.ProtoMember(12)]
-            [global::System.ComponentModel.DefaultValue("")]
+            [global::System.ComponentModel.DefaultValue(0)]
             public int flagInternal { get; set; }
 
 
