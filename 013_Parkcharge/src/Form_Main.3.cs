@@ -64,10 +64,8 @@ using Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系统对
 using Park_charge.otherPay.定制项目._2024.接口108_汇成洋停车场上传;
 using Park_charge.otherPay.定制项目._2024.接口111_caltavel智慧工地;
 using Park_charge.otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统;
-using Park_charge.otherPay.定制项目._2024.接口113_舟山港域监管一体化平台;
 using Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付对接;
 using Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车系统对接;
-using Park_charge.otherPay.定制项目._2024.接口121_宁波大众门禁项目;
 using Park_charge.otherPay.定制项目._2025.接口123_湖南省环保门禁台账对接;
 using Park_charge.otherPay.定制项目._2025.接口124_海康孝感智慧停车云平台对接;
 using Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对接;
