@@ -18,7 +18,7 @@ namespace Park_charge
         /// </summary>
         public static void init()
         {
-            NetWorkLog.Save("接口113 取授权码：" + Invoke("getSqm", ParkConfig.ParkServer_DingZhi_JieKou113_username, ParkConfig.ParkServer_DingZhi_JieKou113_password));
+            NetWorkLog.Save("接口113 取授权码：" + Invoke(Sqm));
         }
 
         /// <summary>
