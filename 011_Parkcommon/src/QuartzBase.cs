@@ -239,6 +239,7 @@ namespace Park_middleWare
 			MinutesQuart,
 			PAS_HeartBeat,
 			Quartz_TZH,
+			Quartz_KY,
 			UploadInOutToServerQuartz
 		}
 	}

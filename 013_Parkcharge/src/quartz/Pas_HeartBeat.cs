@@ -1,5 +1,6 @@
 using Park_charge.otherPay;
 using Park_charge.otherPay.pas;
+using Park_middleWare;
 using Quartz;
 using System;
 using System.IO;

@@ -710,7 +710,7 @@ namespace Park_charge.otherPay.bolian
                             DateTime.TryParse(p.plate.endTime, out eT);
                             if (eT > bT)
                             {
-                                int[] rs = DateUtil.toResult(bT, eT, Park_common.unit.DateUtil.diffResultFormat.YYYY_MM_DD);
+                                int[] rs = DateUtil.toResult(bT, eT, Park_common.unit.DateUtil.diffResultFormat.YMD);
                                 int m1 = rs[0];
                                 platen.payCount = m1;
                             }
@@ -791,7 +791,7 @@ namespace Park_charge.otherPay.bolian
                             DateTime.TryParse(p.plate.endTime, out eT);
                             if (eT > bT)
                             {
-                                int[] rs = DateUtil.toResult(bT, eT, Park_common.unit.DateUtil.diffResultFormat.YYYY_MM_DD);
+                                int[] rs = DateUtil.toResult(bT, eT, Park_common.unit.DateUtil.diffResultFormat.YMD);
                                 int m1 = rs[0];
                                 platen.payCount = m1;
                             }

@@ -1747,7 +1747,7 @@ namespace Park_charge.otherPay.bolian
                     catch (Exception ex)
                     {
 
-                        Park_charge.logs.Log.Warn("解析返回数据异常：" + ex.Message + "||数据：" + returnvalue);
+                        Park_common.logs.Log.Warn("解析返回数据异常：" + ex.Message + "||数据：" + returnvalue);
                     }
                     if (jo != null)
                     {

@@ -111,7 +111,7 @@ namespace Park_charge.otherPay.etc
                                     //如果未出场，则判断车辆是否还有剩余支付费用
                                     ControlInfo controlInfo = new ControlInfo
                                     {
-                                        cIOType = CIOType.CISend.GetHashCode()
+                                        cIOType = Park_common.unit.EnumUtil.TPARK_IOTYPE.TPIT_OUT.GetHashCode()
                                     };
                                     // Recalculates the fee for the plate as if it were at the
                                     // exit. This shows whether another payment has covered it in
@@ -120,7 +120,7 @@ namespace Park_charge.otherPay.etc
                                     {
                                         VNumber = "",
                                         PlateColor = "蓝色",
-                                        inWay = WayType.ICReader.GetHashCode(),
+                                        inWay = 5,//刷卡(IC读卡器)进出，同 Form_Main 刷卡时的 inWay
                                     };
                                     ParkPlateInfo handPayInfo = null;
                                     plateInfo2.VNumber = plateInfo.plateNumber;
@@ -374,7 +374,7 @@ namespace Park_charge.otherPay.etc
         /// </summary>
         public static void DisposeQueue()
         {
-            Park_charge.logs.Log.Error("销毁：ETC消息任务队列");
+            Park_common.logs.Log.Error("销毁：ETC消息任务队列");
             // Stops the queue that every PayByPlate call shares.
             asyncTaskQueue.Dispose();
         }

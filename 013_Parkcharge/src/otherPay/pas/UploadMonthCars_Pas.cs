@@ -449,7 +449,7 @@ namespace Park_charge.otherPay.pas
                 }
                 if (result == null || result.Code != 1)
                 {
-                    Log.Debug("人员操作失败：" + result.Message);
+                    Park_common.logs.Log.Debug("人员操作失败：" + result.Message);
                     msg = "人员操作失败";
                 }
                 else
@@ -473,7 +473,7 @@ namespace Park_charge.otherPay.pas
 
                     if (result.Code != 1)
                     {
-                        Log.Debug("车牌操作失败：" + result.Message);
+                        Park_common.logs.Log.Debug("车牌操作失败：" + result.Message);
                         msg = "车牌操作失败";
                     }
                     else
@@ -521,7 +521,7 @@ namespace Park_charge.otherPay.pas
                         DateTime.TryParse(endTime, out endTimeT);
                         if (endTimeT > beginT)
                         {
-                            int[] a = DateUtil.toResult(beginT, endTimeT, Park_common.unit.DateUtil.diffResultFormat._月);
+                            int[] a = DateUtil.toResult(beginT, endTimeT, Park_common.unit.DateUtil.diffResultFormat.month);
 
                             int payCount = a[0];
                             plateChargeRecord.payCount = payCount;
@@ -1258,7 +1258,7 @@ namespace Park_charge.otherPay.pas
                 }
                 catch (Exception e)
                 {
-                    Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + result);
+                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + result);
                 }
                 if (jsonResult != null)
                 {
@@ -1320,7 +1320,7 @@ namespace Park_charge.otherPay.pas
                 }
                 catch (Exception e)
                 {
-                    Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + result);
+                    Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + result);
                 }
                 if (jsonResult != null)
                 {
@@ -1605,7 +1605,7 @@ namespace Park_charge.otherPay.pas
                 }
                 if (result == null || result.Code != 1)
                 {
-                    Log.Debug("人员操作失败：" + result.Message);
+                    Park_common.logs.Log.Debug("人员操作失败：" + result.Message);
                     msg = "人员操作失败";
                 }
                 else
@@ -1629,7 +1629,7 @@ namespace Park_charge.otherPay.pas
 
                     if (result.Code != 1)
                     {
-                        Log.Debug("车牌操作失败：" + result.Message);
+                        Park_common.logs.Log.Debug("车牌操作失败：" + result.Message);
                         msg = "车牌操作失败";
                     }
                     else
@@ -1739,7 +1739,7 @@ namespace Park_charge.otherPay.pas
                     }
                     catch (Exception e)
                     {
-                        Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + result);
+                        Park_common.logs.Log.Warn("解析返回数据异常：" + e.Message + "||数据：" + result);
                     }
                     if (jsonResult != null)
                     {

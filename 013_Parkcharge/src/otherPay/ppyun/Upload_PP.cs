@@ -13,6 +13,7 @@ using System.Data;
 using System.IO;
 using System.Security.Cryptography;
 using System.Text;
+using Park_charge.otherPay.定制项目._2023.接口79_branerel超低排放管控一体化平台;
 
 namespace Park_charge.otherPay.ppyun
 {
@@ -153,14 +154,14 @@ namespace Park_charge.otherPay.ppyun
             string sc = " [入场接口] ";
             NetWorkLog.Save("发送PP服务端数据：" + sc + JsonConvert.SerializeObject(jsonObj));
 
-            List<Http_PP.FormItemModel> PostData = new List<Http_PP.FormItemModel>();
+            List<DingZhi_JieKou79_Upload.FormItemModel> PostData = new List<DingZhi_JieKou79_Upload.FormItemModel>();
             // The image path entry is signed but is not posted as a text field. The file itself is
             // attached below under the same key.
             foreach (KeyValuePair<string, object> kv in jsonObj)
             {
                 if (!"enter_image_file".Equals(kv.Key))
                 {
-                    PostData.Add(new Http_PP.FormItemModel { Key = kv.Key, Value = kv.Value });
+                    PostData.Add(new DingZhi_JieKou79_Upload.FormItemModel { Key = kv.Key, Value = kv.Value });
                 }
             }
 
@@ -170,12 +171,12 @@ namespace Park_charge.otherPay.ppyun
                 // gives LastIndexOf -1, so the whole path is used.
                 string fileName = imgUrl_Enter.Substring(imgUrl_Enter.LastIndexOf("\\") + 1);
                 if (File.Exists(imgUrl_Enter))
-                    PostData.Add(new Http_PP.FormItemModel { Key = "enter_image_file", Value = "", FileName = fileName, FileContent = File.OpenRead(imgUrl_Enter) });
+                    PostData.Add(new DingZhi_JieKou79_Upload.FormItemModel { Key = "enter_image_file", Value = "", FileName = fileName, FileContent = File.OpenRead(imgUrl_Enter) });
             }
 
             // The request times out after 10000. Any empty, unparsable or non-200 reply leaves the
             // record unflagged, so it can be picked up again later.
-            string jsonResult = Http_PP.PostForm(url_enter, PostData, sc, null, null, null, 10000);
+            string jsonResult = DingZhi_JieKou79_Upload.PostForm(url_enter, PostData, sc, null, null, null, 10000);
             if (!String.IsNullOrEmpty(jsonResult))
             {
                 JObject jo = null;
@@ -360,12 +361,12 @@ namespace Park_charge.otherPay.ppyun
             string sc = " [出场接口] ";
             NetWorkLog.Save("发送PP服务端数据：" + sc + JsonConvert.SerializeObject(jsonObj));
 
-            List<Http_PP.FormItemModel> PostData = new List<Http_PP.FormItemModel>();
+            List<DingZhi_JieKou79_Upload.FormItemModel> PostData = new List<DingZhi_JieKou79_Upload.FormItemModel>();
             foreach (KeyValuePair<string, object> kv in jsonObj)
             {
                 if (!"enter_image_file".Equals(kv.Key) && !"leave_image_file".Equals(kv.Key))
                 {
-                    PostData.Add(new Http_PP.FormItemModel { Key = kv.Key, Value = kv.Value });
+                    PostData.Add(new DingZhi_JieKou79_Upload.FormItemModel { Key = kv.Key, Value = kv.Value });
                 }
             }
 
@@ -378,18 +379,18 @@ namespace Park_charge.otherPay.ppyun
                 {
                     fileName = imgUrl_Enter.Substring(imgUrl_Enter.LastIndexOf("\\") + 1);
                     if (File.Exists(imgUrl_Enter))
-                        PostData.Add(new Http_PP.FormItemModel { Key = "enter_image_file", Value = "", FileName = fileName, FileContent = File.OpenRead(imgUrl_Enter) });
+                        PostData.Add(new DingZhi_JieKou79_Upload.FormItemModel { Key = "enter_image_file", Value = "", FileName = fileName, FileContent = File.OpenRead(imgUrl_Enter) });
                 }
 
                 if (!String.IsNullOrEmpty(imgUrl_Leave))
                 {
                     fileName = imgUrl_Leave.Substring(imgUrl_Leave.LastIndexOf("\\") + 1);
                     if (File.Exists(imgUrl_Leave))
-                        PostData.Add(new Http_PP.FormItemModel { Key = "leave_image_file", Value = "", FileName = fileName, FileContent = File.OpenRead(imgUrl_Leave) });
+                        PostData.Add(new DingZhi_JieKou79_Upload.FormItemModel { Key = "leave_image_file", Value = "", FileName = fileName, FileContent = File.OpenRead(imgUrl_Leave) });
                 }
             }
 
-            string jsonResult = Http_PP.PostForm(url_leave, PostData, sc, null, null, null, 10000);
+            string jsonResult = DingZhi_JieKou79_Upload.PostForm(url_leave, PostData, sc, null, null, null, 10000);
             if (!String.IsNullOrEmpty(jsonResult))
             {
                 JObject jo = null;
@@ -448,13 +449,13 @@ namespace Park_charge.otherPay.ppyun
             string sc = " [被扫或无感接口] ";
             NetWorkLog.Save("发送PP服务端数据：" + sc + JsonConvert.SerializeObject(jsonObj));
 
-            List<Http_PP.FormItemModel> PostData = new List<Http_PP.FormItemModel>();
+            List<DingZhi_JieKou79_Upload.FormItemModel> PostData = new List<DingZhi_JieKou79_Upload.FormItemModel>();
             foreach (var kv in jsonObj)
             {
-                PostData.Add(new Http_PP.FormItemModel { Key = kv.Key, Value = kv.Value });
+                PostData.Add(new DingZhi_JieKou79_Upload.FormItemModel { Key = kv.Key, Value = kv.Value });
             }
 
-            Http_PP.PostForm(url_prepay, PostData, sc, null, null, null, 10000);
+            DingZhi_JieKou79_Upload.PostForm(url_prepay, PostData, sc, null, null, null, 10000);
         }
 
         /// <summary>
@@ -489,10 +490,10 @@ namespace Park_charge.otherPay.ppyun
             string sc = " [被扫或无感接口] ";
             NetWorkLog.Save("发送PP服务端数据：" + sc + JsonConvert.SerializeObject(jsonObj));
 
-            List<Http_PP.FormItemModel> PostData = new List<Http_PP.FormItemModel>();
+            List<DingZhi_JieKou79_Upload.FormItemModel> PostData = new List<DingZhi_JieKou79_Upload.FormItemModel>();
             foreach (var kv in jsonObj)
             {
-                PostData.Add(new Http_PP.FormItemModel { Key = kv.Key, Value = kv.Value });
+                PostData.Add(new DingZhi_JieKou79_Upload.FormItemModel { Key = kv.Key, Value = kv.Value });
             }
 
             return JsonConvert.SerializeObject(PostData);

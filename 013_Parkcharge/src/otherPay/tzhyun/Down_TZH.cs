@@ -546,7 +546,7 @@ namespace Park_charge.otherPay.tzhyun
                                     payMsg.Code = 200;
                                     payMsg.Message = strMsg;
                                     MyDelegate.onPayMsg?.Invoke(payMsg);
-                                    if (payMsg.Code == (int)ResultEum.SUCCESS)
+                                    if (payMsg.Code == (int)Park_common.unit.EnumUtil.TPARK_ResultCode.SUCCESS)
                                     {
                                         if (SocketService.clientList != null && SocketService.clientList.Count > 0)
                                         {

@@ -1,4 +1,5 @@
 using Park_charge.otherPay.pay.bsyun;
+using Park_middleWare;
 using Quartz;
 using System;
 
@@ -153,7 +154,7 @@ namespace Park_charge.quartz.netPay
             IJobDetail job = JobBuilder.Create<UploadInOutToServerQuartz>().WithIdentity("job11", "group11").Build();
             ITrigger trigger = TriggerBuilder.Create().WithIdentity("trigger11", "group11")
                     .WithCronSchedule("0/10 * * * * ?").Build();
-            Park_charge.Quartz.QuartzBase.add(job, trigger, Convert.ToString(Park_charge.Quartz.QuartzBase.IJobDetailName.UploadInOutToServerQuartz));
+            QuartzBase.add(job, trigger, Convert.ToString(QuartzBase.IJobDetailName.UploadInOutToServerQuartz));
 
         }
     }

@@ -317,7 +317,7 @@ namespace Park_charge.otherPay.etc.etc3
             byte[] sendBuff = new byte[9];
             // The mac is hex text. PSAMINFO.mac holds 16 hex characters, which is 8 bytes and
             // exactly fills sendBuff[1..8]. A longer value would overflow the array in Array.Copy.
-            byte[] mymac =MyStrUtil.HexStrTobyte(mac.ToUpper());
+            byte[] mymac =Park_cameraSDK.HandWare.HandUtil.HexStrTobyte(mac.ToUpper());
             sendBuff[0] = 0xcb;
             Array.Copy(mymac, 0, sendBuff, 1, mymac.Length);
             byte[] result = GetArray(sendBuff);
@@ -669,7 +669,7 @@ namespace Park_charge.otherPay.etc.etc3
             String msg = JsonConvert.SerializeObject(list);
             byte[] bytes2 = Encoding.UTF8.GetBytes(msg);
             msg = Convert.ToBase64String(bytes2);
-            msg = SHA1withRSA.SignByPrivateKey2(msg, priKey);
+            msg = otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统.DingZhi_JieKou112_RsaEncryptUtil.Sign(msg, priKey);
             // PostForm does not URL-encode values, so '+' is escaped here to stop the form decoder
             // turning it into a space.
             return msg.Replace("+", "%2B");

@@ -560,7 +560,7 @@ namespace Park_charge.otherPay.pay.bsyun
         /// </summary>
         public static void DisposeQueue()
         {
-            Log.Error("销毁：ETC消息任务队列");
+            Park_common.logs.Log.Error("销毁：ETC消息任务队列");
 
             asyncTaskQueue.Dispose();
         }
@@ -1277,7 +1277,7 @@ namespace Park_charge.otherPay.pay.bsyun
                                 //优惠计算
                                 Park_common.entity.unit.ResultVO reqORV = Park_charge_dao.plate.ParkPlateDao.SaveFreeByPlate(curPPI, carDerateID, freeMsg.freeValue, curSellerID, "百顺平台优惠", freeType, curFreeType, derateID, Form_Main.user.userName);
 
-                                if (reqORV.Code != Park_common.entity.unit.RespondCode.Success)
+                                if (reqORV.Code != (int)Park_common.entity.unit.ResultVO.StatusCode.SUCCESS)
                                 {//保存失败
                                     retStr = "保存失败";
                                 }
@@ -1380,7 +1380,7 @@ namespace Park_charge.otherPay.pay.bsyun
 
                     Park_common.entity.unit.ResultVO reqORV = Park_charge_dao.plate.ParkPlateDao.SaveFreeByPlate(tempPPI, carDerateID, freeMsg.freeValue, curSellerID, "百顺临时券未使用", freeType, curFreeType, derateID, Form_Main.user.userName, carDerateID);
 
-                    if (reqORV.Code != Park_common.entity.unit.RespondCode.Success)
+                    if (reqORV.Code != (int)Park_common.entity.unit.ResultVO.StatusCode.SUCCESS)
                     {//保存失败
                         retStr = "保存失败";
                     }

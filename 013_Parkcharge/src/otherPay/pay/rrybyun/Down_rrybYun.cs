@@ -11,6 +11,7 @@ using Park_charge.logs;
 using System.IO;
 using Newtonsoft.Json;
 using Park_common.unit;
+using static Park_common.unit.EnumUtil;
 using Park_common.config;
 using Newtonsoft.Json.Linq;
 using Park_charge.otherPay.common;
@@ -1302,7 +1303,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                 }
                 if (dmsg == null || dmsg.Code != 1)
                 {
-                    Log.Debug("人员操作失败：" + dmsg.Message);
+                    Park_common.logs.Log.Debug("人员操作失败：" + dmsg.Message);
                     Remark = "人员操作失败";
                 }
                 else
@@ -1327,7 +1328,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                     long retPlateId = (dmsg.data as Plate).id;
                     if (dmsg.Code != 1)
                     {
-                        Log.Debug("车牌操作失败：" + dmsg.Message);
+                        Park_common.logs.Log.Debug("车牌操作失败：" + dmsg.Message);
                         Remark = "车牌操作失败";
                     }
                     else
@@ -1370,7 +1371,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                         // end time not after the begin time records 0.
                         if (EndTimeD > BeginTimeD)
                         {
-                            int[] ret3 = DateUtil.toResult(BeginTimeD, EndTimeD, DateUtil.diffResultFormat.mm);
+                            int[] ret3 = DateUtil.toResult(BeginTimeD, EndTimeD, DateUtil.diffResultFormat.month);
                             int days = ret3[0];
                             charge.payCount = days;
                         }

@@ -159,7 +159,7 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
                         }
                         else
                         {
-                            Park_charge.logs.Log.Debug("人员操作失败：" + result.Message);
+                            Park_common.logs.Log.Debug("人员操作失败：" + result.Message);
                             msg = "人员操作失败";
 
                             // Skips the rest of this plate, leaving no plate, group, payment or
@@ -193,7 +193,7 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
                         }
                         else
                         {
-                            Park_charge.logs.Log.Debug("车牌操作失败：" + result.Message);
+                            Park_common.logs.Log.Debug("车牌操作失败：" + result.Message);
                             msg = "车牌操作失败";
                             continue;
                         }
