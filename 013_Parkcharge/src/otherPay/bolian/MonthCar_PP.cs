@@ -162,7 +162,7 @@ namespace Park_charge.otherPay.bolian
                         string action = " [月卡会员上传] ";
                         NetWorkLog.Save("发送PP服务端数据：" + action +  json);
 
-                        var httpResult = HttpUtil.PostByJson(url_vipup, json, sign);
+                        var httpResult = Park_charge.unit.HttpUtil.PostByJson(url_vipup, json, sign);
 
                         NetWorkLog.Save("收到PP服务端数据：" + action + httpResult);
 
@@ -390,7 +390,7 @@ namespace Park_charge.otherPay.bolian
                     string action = " [月卡续费记录上传] ";
                     NetWorkLog.Save("发送PP服务端数据：" + action + json);
 
-                    var httpResult = HttpUtil.PostByJson(url_recharge, json, sign);
+                    var httpResult = Park_charge.unit.HttpUtil.PostByJson(url_recharge, json, sign);
 
                     NetWorkLog.Save("收到PP服务端数据：" + action + httpResult);
 
@@ -565,7 +565,7 @@ namespace Park_charge.otherPay.bolian
                         string action = " [已删除的月卡上传] ";
                         NetWorkLog.Save("发送PP服务端数据：" + action + json);
 
-                        var httpResult = HttpUtil.PostByJson(url_vipup, json, sign);
+                        var httpResult = Park_charge.unit.HttpUtil.PostByJson(url_vipup, json, sign);
 
                         NetWorkLog.Save("收到PP服务端数据：" + action + httpResult);
 

@@ -1730,7 +1730,7 @@ namespace Park_charge.otherPay.bolian
 
                 FileInfo fileinfo = new FileInfo(fileUrl);
                 //文件url的绝对地址，文件file的名字
-                string returnvalue = Park_charge.otherPay.pas.Upload_Pas.HttpUploadFile("http://parking.example/parkServer/v2/api/uploadImage",
+                string returnvalue = Park_charge.unit.HttpUtil.HttpUploadFile("http://parking.example/parkServer/v2/api/uploadImage",
                       fileUrl, fileinfo.Name, data, Encoding.UTF8);
 
                 NetWorkLog.Save("收到PAS服务端数据：" + URLLog + returnvalue);
