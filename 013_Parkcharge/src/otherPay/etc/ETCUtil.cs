@@ -372,6 +372,17 @@ namespace Park_charge.otherPay.etc
         /// <summary>
         /// 销毁队列
         /// </summary>
+        /// <summary>
+        /// 没有接入扣费协议的 ETC 平台：同一车道同一车牌只受理一次，应答未支付
+        /// </summary>
+        public static Result_ETC NotConnected(Dictionary<long, string> payList, ParkPlateInfo plateInfo, string name)
+        {
+            payList[plateInfo.OutParkControlNumber] = plateInfo.plateNumber;
+            Result_ETC result = new Result_ETC { code = 0, plateNumber = plateInfo.plateNumber, message = name + "平台未接入，未扣费" };
+            logs.NetWorkLog.Save(plateInfo.plateNumber + "|" + result.message);
+            return result;
+        }
+
         public static void DisposeQueue()
         {
             Park_common.logs.Log.Error("销毁：ETC消息任务队列");
