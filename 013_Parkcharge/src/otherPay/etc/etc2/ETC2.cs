@@ -1,19 +1,13 @@
 using System.Collections.Generic;
-using Park_common.entity.chargeSys;
 
 namespace Park_charge.otherPay.etc.etc2
 {
     /// <summary>
-    /// ETC2 平台扣费。扣费协议不在本程序中，Pay 应答未支付
+    /// ETC2 平台设备。平台协议不在本程序中
     /// </summary>
     public class ETC2
     {
         public static Dictionary<long, string> payList = new Dictionary<long, string>();
-
-        public static Result_ETC Pay(ParkPlateInfo plateInfo)
-        {
-            return ETCUtil.NotConnected(payList, plateInfo, "ETC2");
-        }
 
         /// <summary>
         /// 加载设备信息
