@@ -20,32 +20,24 @@ namespace Park_charge.otherPay.dravalor
         public static void Init()
         {
             client = new TcpClient();
-            client.OnConnect += new TcpClientEvent.OnConnectEventHandler(OnConnect);
-            client.OnReceive += new TcpClientEvent.OnReceiveEventHandler(OnReceive);
-            client.OnClose += new TcpClientEvent.OnCloseEventHandler(OnClose);
+            client.OnConnect += OnConnect;
+            client.OnReceive += OnReceive;
+            client.OnClose += OnClose;
         }
 
+        /// <summary>
+        /// 连接科云服务端，连接结果由 OnConnect / OnClose 报告
+        /// </summary>
         public static void Connection(string ip, ushort port)
         {
-            try
+            client.Stop();
+            ServerIP = ip;
+            ServerPort = port;
+            bool connecting = client.Connect(ip, port, true);
+            Form_Main.onFormSetAppState(connecting ? Form_Main.AppState.Starting : Form_Main.AppState.Error, 1);
+            if (!connecting)
             {
-                if (client.IsStarted)
-                {
-                    client.Stop();
-                }
-                ServerIP = ip;
-                ServerPort = port;
-                Form_Main.onFormSetAppState(Form_Main.AppState.Starting, 1);
-                if (!client.Connect(ip, port, true))
-                {
-                    Form_Main.onFormSetAppState(Form_Main.AppState.Error, 1);
-                    NetWorkLog.Save("连接科云服务端 " + ServerIP + " 异常");
-                }
-            }
-            catch (Exception ex)
-            {
-                Form_Main.onFormSetAppState(Form_Main.AppState.Error, 1);
-                NetWorkLog.Save("连接科云服务端 " + ServerIP + " 异常： " + ex.Message);
+                NetWorkLog.Save("连接科云服务端 " + ServerIP + " 异常");
             }
         }
 

@@ -48,6 +48,11 @@ namespace Park_charge.otherPay.pas
             catch (Exception)
             {
             }
+            UploadTable(service, dt, idColumn);
+        }
+
+        private static void UploadTable(string service, DataTable dt, string idColumn)
+        {
             if (dt == null)
             {
                 return;
@@ -88,27 +93,7 @@ namespace Park_charge.otherPay.pas
         /// </summary>
         public static void UploadInOutData(DataTable dataTable, int type)
         {
-            if (dataTable == null)
-            {
-                return;
-            }
-            foreach (DataRow row in dataTable.Rows)
-            {
-                ParkPlateInfo plate = new ParkPlateInfo();
-                long id;
-                long.TryParse(row["id"].ToString(), out id);
-                if (type == 1)
-                {
-                    plate.inParkId = id;
-                    UploadCarIn(plate);
-                }
-                else
-                {
-                    plate.outParkId = id;
-                    UploadCarOut(plate);
-                }
-                DateUtil.Delay(200);
-            }
+            UploadTable(type == 1 ? "inpark" : "outpark", dataTable, "id");
         }
 
         /// <summary>
