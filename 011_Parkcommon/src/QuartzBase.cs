@@ -240,7 +240,10 @@ namespace Park_middleWare
 			PAS_HeartBeat,
 			Quartz_TZH,
 			Quartz_KY,
-			UploadInOutToServerQuartz
+			UploadInOutToServerQuartz,
+			DefaultLEDQuartz,
+			RefreshSitQuartz,
+			TimeQuartz
 		}
 	}
 }
