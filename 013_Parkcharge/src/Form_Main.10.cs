@@ -1,3 +1,4 @@
+using Park_cameraSDK.GallaRo.Json;
 using Amib.Threading;
 using Newtonsoft.Json;
 using Park_cameraSDK;
@@ -10,6 +11,7 @@ using Park_charge.unit;
 using Park_common.config;
 using Park_common.entity.control;
 using Park_common.enums;
+using Park_common.logs;
 using Park_ViewPanel;
 using System;
 using System.Collections.Generic;
@@ -19,6 +21,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using static Park_charge.unit.tstRtmp;
+using static Park_common.enums.HardwareEnums;
 
 namespace Park_charge
 {

@@ -5,6 +5,7 @@ using Park_common.entity;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.unit;
+using Park_common.logs;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_charge.unit;

@@ -10,6 +10,7 @@ using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.unit;
 using Park_common.config;
+using Park_common.logs;
 using Park_cameraSDK.GallaRo;
 using Park_cameraSDK.DaHua;
 using Park_charge.unit;

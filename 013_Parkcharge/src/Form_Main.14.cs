@@ -11,6 +11,7 @@ using Park_cameraSDK.DaHua.OEM;
 using Park_common.config;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
+using Park_common.logs;
 
 namespace Park_charge
 {
@@ -121,7 +122,7 @@ namespace Park_charge
                     }
                     else
                     {
-                        Park_charge.logs.Log.Error("图片保存错误|车牌抓拍图片：" + strPicUrl + "|本地找不到");
+                        Park_common.logs.Log.Error("图片保存错误|车牌抓拍图片：" + strPicUrl + "|本地找不到");
                     }
                 }
             }
@@ -217,7 +218,7 @@ namespace Park_charge
                     }
                     else
                     {
-                        Park_charge.logs.Log.Error("图片保存错误|车牌抓拍图片：" + strPicUrl + "|本地找不到");
+                        Park_common.logs.Log.Error("图片保存错误|车牌抓拍图片：" + strPicUrl + "|本地找不到");
                     }
                 }
             }
@@ -1046,7 +1047,7 @@ namespace Park_charge
                     }
                     else
                     {
-                        Park_charge.logs.Log.Error("图片保存错误|车牌抓拍图片：" + picName + "|本地找不到");
+                        Park_common.logs.Log.Error("图片保存错误|车牌抓拍图片：" + picName + "|本地找不到");
                     }
                 }
                 else
@@ -1057,7 +1058,7 @@ namespace Park_charge
                     }
                     else
                     {
-                        Park_charge.logs.Log.Error("图片保存错误|车牌特征图片：" + picName + "|本地找不到");
+                        Park_common.logs.Log.Error("图片保存错误|车牌特征图片：" + picName + "|本地找不到");
                     }
                 }
                 // The chosen path is returned even if the write failed. Callers must check that

@@ -17,6 +17,7 @@ using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.system;
 using Park_common.unit;
+using Park_common.logs;
 using Park_LargeBtn;
 using Park_manage_dao.park;
 using Park_manage_dao.system;
@@ -27,6 +28,7 @@ using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Form_Pwd = Park_manage.Form_Pwd;
 
 namespace Park_charge
 {

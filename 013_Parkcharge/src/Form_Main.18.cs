@@ -25,6 +25,9 @@ using Park_cameraSDK.CaltaVik;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GalvoZa;
 using static Park_cameraSDK.ZNYKTY6;
+using Park_charge.otherEquipment.readCardByInOut;
+using Park_charge.otherEquipment.remainSpaceLED;
+using Park_middleWare;
 
 namespace Park_charge
 {

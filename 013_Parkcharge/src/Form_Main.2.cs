@@ -34,6 +34,7 @@ using static Park_cameraSDK.CaltaVik.VzClientSDK_C3;
 using Park_cameraSDK.GallaRo;
 using Park_LargeBtn;
 using Amib.Threading;
+using Park_middleWare;
 
 namespace Park_charge
 {

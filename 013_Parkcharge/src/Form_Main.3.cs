@@ -81,8 +81,11 @@ using Park_charge_dao.plate;
 using Park_charge_dao.plate.holiday;
 using Park_common.entity;
 using Park_common.entity.park;
+using Park_common.logs;
 using Point = System.Drawing.Point;
 using Timer = System.Windows.Forms.Timer;
+using Park_charge.otherEquipment.readCardByInOut;
+using Park_charge.otherEquipment.remainSpaceLED;
 
 namespace Park_charge
 {

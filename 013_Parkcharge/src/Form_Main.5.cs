@@ -494,7 +494,7 @@ namespace Park_charge
                         msg.plateNumber = plate.plateNumber;
                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                         plate.resultContent = msg.content;
-                        this.onInOutParkUI_Public(plate, index);
+                        onInOutParkUI_Public(plate, index);
                         Park_charge.otherPay.定制项目._2023.接口82_安阳市台账上传.DingZhi_JieKou82_Upload.vehicleCheck(plate, index, plate.plateNumber, plate.plateColor, plate.controlInfo.cNumber + "");
                         return;
                     }
@@ -567,7 +567,7 @@ namespace Park_charge
                         msg.plateNumber = plate.plateNumber;
                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                         plate.resultContent = msg.content;
-                        this.onInOutParkUI_Public(plate, index);
+                        onInOutParkUI_Public(plate, index);
                         Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接.DingZhi_JieKou43_Upload.UploadInOutData(plate, 1);
                         return;
                     }
@@ -585,7 +585,7 @@ namespace Park_charge
                         msg.plateNumber = plate.plateNumber;
                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                         plate.resultContent = msg.content;
-                        this.onInOutParkUI_Public(plate, index);
+                        onInOutParkUI_Public(plate, index);
                         Park_charge.otherPay.定制项目._2023.DingZhi_JieKou74_Upload.UploadInOutData(plate, 1);
                         return;
                     }
@@ -598,7 +598,7 @@ namespace Park_charge
                         msg.plateNumber = plate.plateNumber;
                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                         plate.resultContent = msg.content;
-                        this.onInOutParkUI_Public(plate, index);
+                        onInOutParkUI_Public(plate, index);
                         Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对接.DingZhi_JieKou44_Upload.UploadInOutData(plate, 1, index);
                         return;
                     }
@@ -610,7 +610,7 @@ namespace Park_charge
                         msg.plateNumber = plate.plateNumber;
                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                         plate.resultContent = msg.content;
-                        this.onInOutParkUI_Public(plate, index);
+                        onInOutParkUI_Public(plate, index);
                         Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监管平台.DingZhi_JieKou25_Upload.UploadCarInPre(plate);
                         return;
                     }
@@ -654,7 +654,7 @@ namespace Park_charge
                                 msg.plateNumber = plate.plateNumber;
                                 unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                                 plate.resultContent = msg.content;
-                                this.onInOutParkUI_Public(plate, index);
+                                onInOutParkUI_Public(plate, index);
                                 return;
                             }
                             else
@@ -853,7 +853,7 @@ namespace Park_charge
                             msg.plateNumber = plate.plateNumber;
                             unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                             plate.resultContent = msg.content;
-                            this.onInOutParkUI_Public(plate, index);
+                            onInOutParkUI_Public(plate, index);
                             return;
                         }
                         else
@@ -972,7 +972,7 @@ namespace Park_charge
                         msg.plateNumber = plate.plateNumber;
                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                         plate.resultContent = msg.content;
-                        this.onInOutParkUI_Public(plate, index);
+                        onInOutParkUI_Public(plate, index);
                         return;
                     }
                     #endregion

@@ -55,7 +55,7 @@ namespace Park_charge
                 {
                     // The coupon lookup reports a change, so the plate is reloaded to pick up the
                     // recalculated fee.
-                    plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, this.user.userName, true);
+                    plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, user.userName, true);
                 }
             }
             else if (ParkConfig.ParkServer_DingZhi_JieKou59_Open == 1)
@@ -77,7 +77,7 @@ namespace Park_charge
                         {
                             // After a successful PAS deduction the fee is recalculated by
                             // reloading the plate, and chargeType 4 marks how it was settled.
-                            plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, this.user.userName, true);
+                            plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, user.userName, true);
                             plate.chargeType = 4;
                         }
                     }
@@ -171,7 +171,7 @@ namespace Park_charge
                     // The discount saved is last month's balance plus the minutes deducted now, so
                     // the free-time record covers the whole deduction even though only
                     // dikouBalance comes off the stored balance.
-                    ResultVO vo = ParkPlateDao.SaveFreeByPlate(plate, "", (lastFreeHour + dikouBalance).ToString(), "", "储时车", 0, 1, "储时车免费时长抵扣", this.user.userName);
+                    ResultVO vo = ParkPlateDao.SaveFreeByPlate(plate, "", (lastFreeHour + dikouBalance).ToString(), "", "储时车", 0, 1, "储时车免费时长抵扣", user.userName);
                     if (vo.Code == 1)
                     {
                         // The in-memory balance and the table are only changed after the discount
@@ -194,7 +194,7 @@ namespace Park_charge
                         DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set freeMoney=" + plate.nowPayMoney + " where id=" + plate.inParkId);
                         // The reload recalculates the fee, so nowPayMoney after this point
                         // reflects the deduction.
-                        plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, this.user.userName, true, isHour);
+                        plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, user.userName, true, isHour);
                         plate.chargeType = 3;
                         plate.resultContent = "抵扣成功";
                     }
@@ -300,7 +300,7 @@ namespace Park_charge
                         {
                             DBHelper.ExecuteNonQuery("update Sys_Park_Plate set upload_third='',upload_yun=0,upload_yun2=0,createTime=GetDate(),balance=" + newBalance + " where plateNumber='" + EscapeSqlText(plate.plateNumber) + "'");
                         }
-                        ResultVO vo = ParkPlateDao.SavePrePayByPlate(plate, "", freeBalance, 8, this.user.userName, "", createTime, resume);
+                        ResultVO vo = ParkPlateDao.SavePrePayByPlate(plate, "", freeBalance, 8, user.userName, "", createTime, resume);
                         if (vo.Code == 1)
                         {
                             // The balance record is given the old balance as its before-value,
@@ -308,7 +308,7 @@ namespace Park_charge
                             ParkPlateDao.SaveBalanceRecords(plate, plate.controlInfo, plate.personInfo.plate.balance, freeBalance, newBalance);
                             // The reload resets fields, so chargeType, balanceMoney and balance
                             // are set again afterwards.
-                            plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, this.user.userName, true, isAdd);
+                            plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, user.userName, true, isAdd);
                             plate.chargeType = 3;
                             plate.balanceMoney = freeBalance;
                             plate.personInfo.plate.balance = newBalance;

@@ -18,6 +18,7 @@ using Amib.Threading;
 using Park_common.entity;
 using Park_charge.inout;
 using Park_charge.otherPay;
+using static Park_common.enums.ParkEnums;
 
 namespace Park_charge
 {
@@ -130,7 +131,7 @@ namespace Park_charge
                         if ("无牌车".Equals(info.VNumber) || "_无_".Equals(info.VNumber) || string.IsNullOrEmpty(info.VNumber))
                         {
                             //无牌车二维码显示
-                            if ((ParkConfig.ParkNoPlate_AutoShowQrCode == 1 && controlList[info.Index].cIOType == (int)IOState.入口) || (ParkConfig.ParkNoPlate_AutoShowQrCode2 == 1 && controlList[info.Index].cIOType == (int)IOState.出口))
+                            if ((ParkConfig.ParkNoPlate_AutoShowQrCode == 1 && controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口) || (ParkConfig.ParkNoPlate_AutoShowQrCode2 == 1 && controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.出口))
                             {
                                 // The QR code message is sent before the no-plate handling below.
                                 // It goes out even when that handling later drops the reading.
@@ -211,7 +212,7 @@ namespace Park_charge
                             }
                             if (isWuPaiJiaoFei)
                             {
-                                if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                 {
                                     // Fixed epoch in milliseconds. The temporary plate is "临" +
                                     // lane cNumber + seconds elapsed since that epoch. Two entries
@@ -489,7 +490,7 @@ namespace Park_charge
                                     {
                                         try
                                         {
-                                            if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                            if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                             {
                                                 // The snapshot from the linked view camera is saved
                                                 // as the second entry or exit image, depending on
@@ -556,7 +557,7 @@ namespace Park_charge
                             {
                                 // Every direction that is not entry is pushed as exit (2),
                                 // including unknown.
-                                if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                 {
                                     //推送入场
                                     Park_charge.otherPay.定制项目._2023.接口60_利德铁路货场门控接口.DingZhi_JieKou60_Upload.UploadInOutDataPre(plateInfo, 1);
@@ -571,7 +572,7 @@ namespace Park_charge
                             //CH2地块道闸系统对接   接口100
                             if (ParkConfig.ParkServer_DingZhi_JieKou100_Open == 1)
                             {
-                                if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                 {
                                     //推送入场
                                     Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系统对接.DingZhi_JieKou100_Upload.CheckPlate(plateInfo, 1);
@@ -601,7 +602,7 @@ namespace Park_charge
                             // Entry or charging runs on the UI thread through BeginInvoke.
                             // ReceivePlate releases its lock and returns 0 before that work
                             // finishes.
-                            if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                            if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                             {                              
                                 this.BeginInvoke(new Action(()=>
                                 {

@@ -14,9 +14,10 @@ namespace Park_charge_dao.other
     {
 
         /// <summary>
-        /// An unrecognised breakTypeStr is stored as breakType 0.
+        /// An unrecognised breakTypeStr is stored as breakType 0. Callers that leave out the last
+        /// values store 0 and empty text for them.
         /// </summary>
-        public static ResultVO SaveBrakeOpLog(ControlInfo control, string breakTypeStr, string remark, string createName, string ImgUrl, int openAuto, int IOstate, string IOStr, string plateNumber)
+        public static ResultVO SaveBrakeOpLog(ControlInfo control, string breakTypeStr, string remark, string createName, string ImgUrl, int openAuto = 0, int IOstate = 0, string IOStr = "", string plateNumber = "")
         {
             int breakType = 0;
             switch (breakTypeStr)
