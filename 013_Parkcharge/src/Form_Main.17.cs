@@ -3,8 +3,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Park_charge.handInOut;
 using Park_charge.handTake;
+using Park_charge.inPark;
 using Park_charge.logs;
 using Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监管平台;
+using Park_charge.outPark;
 using Park_charge.register;
 using Park_charge.unit;
 using Park_charge.unit.AndroidLCD;
@@ -28,7 +30,6 @@ using System.IO;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using Form_Pwd = Park_manage.Form_Pwd;
 
 namespace Park_charge
 {

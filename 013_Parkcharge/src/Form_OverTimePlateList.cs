@@ -15,7 +15,7 @@ namespace Park_charge
             : base(type == 0 ? "滞留车辆-临时车" : "滞留车辆-固定车",
                   type == 0 ? "select * from V_Park_InParkRecords where plateNumber like @plateNumber and authType=11 and InParkTime<=@overTime order by InParkTime"
                             : "select * from V_Park_InParkRecords where plateNumber like @plateNumber and authType=1 and HealthId=1 order by InParkTime",
-                  Form_InParkList.Columns)
+                  inPark.Form_InParkList.Columns)
         {
             this.type = type;
         }

@@ -2,12 +2,12 @@ using EncryDogUtil;
 using System;
 using System.Windows.Forms;
 
-namespace Park_charge
+namespace Park_charge.register
 {
     /// <summary>
     /// 系统注册：显示机器码、加密狗和试用期限，请用户联系供应商注册
     /// </summary>
-    public class Form_SoftDog : Form_Dialog
+    public class Form_SoftDog : Park_charge.Form_Dialog
     {
         public Form_SoftDog()
             : base("系统注册")

@@ -1,9 +1,9 @@
-namespace Park_charge
+namespace Park_charge.inPark
 {
     /// <summary>
     /// 场内车辆
     /// </summary>
-    public class Form_InParkList : Form_QueryList
+    public class Form_InParkList : Park_charge.Form_QueryList
     {
         /// <summary>
         /// 场内车辆的列，超时车辆与滞留车辆同用

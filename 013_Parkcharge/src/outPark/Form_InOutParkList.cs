@@ -1,9 +1,9 @@
-namespace Park_charge
+namespace Park_charge.outPark
 {
     /// <summary>
     /// 进出记录：出场记录与收费
     /// </summary>
-    public class Form_InOutParkList : Form_QueryList
+    public class Form_InOutParkList : Park_charge.Form_QueryList
     {
         public Form_InOutParkList()
             : base("进出记录", "select * from V_Park_OutParkRecords where plateNumber like @plateNumber order by OutParkTime desc",
