@@ -25,8 +25,9 @@ namespace Park_charge
 			// Reading Handle on a control without one would force its window to be created, so
 			// such a control is reported as having no scroll bar.
 			if (!ctrl.IsHandleCreated) return false;
-			// The vertical scroll bar shows when the WS_VSCROLL style bit is set on the window.
-			return (GetWindowLong(ctrl.Handle, GWL_STYLE) & WS_VSCROLL) != 0;
+			// The vertical scroll bar shows when the WS_VSCROLL style bit is set on the window;
+			// VerticalScroll.Visible reads that state without user32, which Mono does not have.
+			return ctrl is ScrollableControl && ((ScrollableControl)ctrl).VerticalScroll.Visible;
 		}
 
 		/// <summary>
