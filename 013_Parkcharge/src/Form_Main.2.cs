@@ -733,7 +733,7 @@ namespace Park_charge
                     }
                     if (ParkConfig.ParkTemp_blackByQuartz == 1 ||
                         ParkConfig.park_arrearsOpen == 1 ||
-                        ParkConfig.Dingzhi04_JaltaRoOpen == 1 ||
+                        ParkConfig.Dingzhi04_JiDaOpen == 1 ||
                         ParkConfig.Dingzhi07_Open == 1)
                     {
                         MinutesQuart.Start();

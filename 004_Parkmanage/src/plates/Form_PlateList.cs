@@ -244,7 +244,7 @@ namespace Park_manage.plates
                 this.gridView1.Columns.Add(new GridColumn() { Name = "noNetPay", FieldName = "noNetPay", Caption = "是否禁止续费", VisibleIndex = 10, MinWidth = 130});
             }
             //定制：显示工号
-            if (ParkConfig.Dingzhi04_JaltaRoOpen == 1)
+            if (ParkConfig.Dingzhi04_JiDaOpen == 1)
             {
                 // label9's caption is set by both custom options. If both are on, the later
                 // "派车时间(小时)" wins.

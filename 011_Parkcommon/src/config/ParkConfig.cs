@@ -88,10 +88,6 @@ namespace Park_common.config
         /// </summary>
         public static int Dingzhi04_JiDaOpen = 0;
         /// <summary>
-        /// 青松医疗定制功能
-        /// </summary>
-        public static int Dingzhi04_JaltaRoOpen = 0;
-        /// <summary>
         /// 车场车牌和钥匙不符判断开闸
         /// </summary>
         public static int Dingzhi05_JiDaOpen = 0;

@@ -142,7 +142,7 @@ namespace Park_charge.inout
 
                 bool isNeedSaveInPlateInfo = true;
 
-                if (ParkConfig.Dingzhi04_JaltaRoOpen == 1)
+                if (ParkConfig.Dingzhi04_JiDaOpen == 1)
                 {
                     #region 重复进场记录不保存到数据库
 
