@@ -1,7 +1,5 @@
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
-using DevExpress.Diagram.Core.Serializing;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraDiagram.Utils;
 using System.Collections;
 using System.Collections.Generic;

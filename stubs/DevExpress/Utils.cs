@@ -6,22 +6,60 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum HorzAlignment { Center }
+    public enum HorzAlignment { Default, Near, Center, Far }
 
-    public enum VertAlignment { Center }
+    public enum VertAlignment { Default, Top, Center, Bottom }
 
-    public enum DefaultBoolean { True }
+    public enum DefaultBoolean { True, False, Default }
 
     public enum EditorShowMode { Click }
 
     public enum FormatType { Numeric, Custom }
 
-    public class AppearanceOptions
+    /// <summary>Which of an appearance's settings are in use; each is an option named after it.</summary>
+    public class AppearanceOptions : DevExpress.Utils.Controls.BaseOptions
     {
-        public bool UseFont { get; set; }
-        public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
-        public bool UseTextOptions { get; set; }
+        public const string OptUseFont = "UseFont";
+        bool useFont, useBackColor, useForeColor, useTextOptions;
+
+        public virtual bool UseFont { get { return useFont; } set { bool old = useFont; useFont = value; OnChanged(OptUseFont, old, value); } }
+        public virtual bool UseBackColor { get { return useBackColor; } set { bool old = useBackColor; useBackColor = value; OnChanged("UseBackColor", old, value); } }
+        public virtual bool UseForeColor { get { return useForeColor; } set { bool old = useForeColor; useForeColor = value; OnChanged("UseForeColor", old, value); } }
+        public virtual bool UseTextOptions { get { return useTextOptions; } set { bool old = useTextOptions; useTextOptions = value; OnChanged("UseTextOptions", old, value); } }
+
+        protected virtual void ResetOptions()
+        {
+            useFont = useBackColor = useForeColor = useTextOptions = false;
+        }
+
+        public virtual bool IsEqual(AppearanceOptions options)
+        {
+            return options != null && options.UseFont == UseFont && options.UseBackColor == UseBackColor
+                && options.UseForeColor == UseForeColor && options.UseTextOptions == UseTextOptions;
+        }
+
+        protected virtual bool GetOptionValue(string name)
+        {
+            switch (name)
+            {
+                case OptUseFont: return UseFont;
+                case "UseBackColor": return UseBackColor;
+                case "UseForeColor": return UseForeColor;
+                case "UseTextOptions": return UseTextOptions;
+            }
+            return false;
+        }
+
+        public override void Assign(DevExpress.Utils.Controls.BaseOptions options)
+        {
+            AppearanceOptions source = options as AppearanceOptions;
+            if (source == null)
+                return;
+            useFont = source.UseFont;
+            useBackColor = source.UseBackColor;
+            useForeColor = source.UseForeColor;
+            useTextOptions = source.UseTextOptions;
+        }
     }
 
     public class TextOptions

@@ -1,6 +1,5 @@
 using DevExpress.Diagram.Core;
 using DevExpress.XtraDiagram.Bars;
-using DevExpress.XtraDiagram.Localization;
 
 namespace DevExpress.XtraDiagram.Commands {
 	public class DiagramCutCommand : SimpleXtraDiagramCommand {

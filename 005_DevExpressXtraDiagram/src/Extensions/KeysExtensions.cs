@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
-using DevExpress.Diagram.Core.Serializing;
 using DevExpress.Utils;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraDiagram.Utils;
 
 namespace DevExpress.XtraDiagram.Extensions {

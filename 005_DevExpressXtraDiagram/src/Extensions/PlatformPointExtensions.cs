@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using DevExpress.Diagram.Core;
-using DevExpress.Diagram.Core.Serializing;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraDiagram.Extensions {

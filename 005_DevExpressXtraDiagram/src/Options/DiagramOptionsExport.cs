@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Localization;
-using DevExpress.XtraDiagram.Localization;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.Utils;
 using DevExpress.Utils.Controls;
 

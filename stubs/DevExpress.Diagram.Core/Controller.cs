@@ -1,0 +1,249 @@
+// Stand-in for the diagram engine (DevExpress.Diagram.Core), which no registry serves: the diagram's controller
+// (the default tools, the coercion of zoom and export values, redraws on option changes), themes and item styles,
+// stencils, point collections and hit-test info. Plain, not a rebuild: option changes redraw the control.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using DevExpress.Diagram.Core.Themes;
+
+namespace DevExpress.Diagram.Core
+{
+    public class DiagramController
+    {
+        public const string FileDialogFilter = "XML Files (*.xml)|*.xml|All Files (*.*)|*.*";
+        public static readonly DiagramTool DefaultTool = new DiagramTool("Pointer");
+        public static readonly DiagramTool ConnectorTool = new DiagramTool("Connector");
+        public static readonly DiagramTool RectangleTool = new ItemTool("Rectangle", BasicShapes.Rectangle);
+        public static readonly DiagramTool EllipseTool = new ItemTool("Ellipse", BasicShapes.Ellipse);
+        public static readonly DiagramTool RightTriangleTool = new ItemTool("RightTriangle", BasicShapes.RightTriangle);
+        public static readonly DiagramTool HexagonTool = new ItemTool("Hexagon", BasicShapes.Hexagon);
+        public const double MinZoom = 0.01, MaxZoom = 50, MinExportDPI = 1, MaxExportDPI = 4800, MinExportScale = 0.01, MaxExportScale = 100;
+
+        public DiagramController(IDiagramControl diagram)
+        {
+            Diagram = diagram;
+        }
+
+        public IDiagramControl Diagram { get; private set; }
+
+        public DiagramTool CoerceTool(DiagramTool tool) { return tool ?? DefaultTool; }
+        public StencilCollection CoerceSelectedStencils(StencilCollection stencils) { return stencils ?? new StencilCollection(); }
+        public double CoerceZoom(double zoom) { return Math.Max(MinZoom, Math.Min(MaxZoom, zoom)); }
+        public double CoerceExportDPI(double dpi) { return Math.Max(MinExportDPI, Math.Min(MaxExportDPI, dpi)); }
+        public double CoerceExportScale(double scale) { return Math.Max(MinExportScale, Math.Min(MaxExportScale, scale)); }
+
+        void Redraw() { Diagram.Invalidate(); }
+        public void OnActiveToolChanged() { Redraw(); }
+        public void OnCanvasSizeModeChanged() { Redraw(); }
+        public void OnEnableProportionalResizingChanged(bool oldValue) { }
+        public void OnExportDPIChanged() { }
+        public void OnExportScaleChanged() { }
+        public void OnFitToDrawingMarginChanged() { Redraw(); }
+        public void OnLandscapeChanged() { Redraw(); }
+        public void OnLineJumpPlacementChanged() { Redraw(); }
+        public void OnPageMarginChanged() { Redraw(); }
+        public void OnPageSizeChanged() { Redraw(); }
+        public void OnPaperKindChanged() { Redraw(); }
+        public void OnScrollMarginChanged() { Redraw(); }
+        public void OnThemeChanged() { Redraw(); }
+        public void OnZoomFactorChanged() { Redraw(); }
+        public void InvalidateConnectors() { Redraw(); }
+    }
+
+    /// <summary>A theme: the style an item of each kind gets.</summary>
+    public class DiagramTheme
+    {
+        public DiagramTheme(string name, DiagramItemStyle shapeStyle, DiagramItemStyle connectorStyle)
+        {
+            Name = name;
+            ShapeStyle = shapeStyle;
+            ConnectorStyle = connectorStyle;
+        }
+
+        public string Name { get; private set; }
+        public DiagramItemStyle ShapeStyle { get; private set; }
+        public DiagramItemStyle ConnectorStyle { get; private set; }
+        public override string ToString() { return Name; }
+    }
+
+    public static class DiagramThemes
+    {
+        public static readonly DiagramTheme Office = new DiagramTheme("Office",
+            new DiagramItemStyle(new DiagramItemBrush(Color.FromArgb(91, 155, 213), Color.White, Color.FromArgb(65, 113, 156)), new DiagramFontSettings("Segoe UI", 12, new DiagramFontEffects()), new DiagramItemLineSettings(1, null)),
+            new DiagramItemStyle(new DiagramItemBrush(Color.White, Color.Black, Color.FromArgb(89, 89, 89)), new DiagramFontSettings("Segoe UI", 12, new DiagramFontEffects()), new DiagramItemLineSettings(1, null)));
+    }
+
+
+    public class DiagramFontEffects
+    {
+        public bool IsFontBold { get; set; }
+        public bool IsFontItalic { get; set; }
+        public bool IsFontUnderline { get; set; }
+        public bool IsFontStrikethrough { get; set; }
+    }
+
+    public class DiagramFontSettings
+    {
+        readonly string fontFamily;
+
+        public DiagramFontSettings(string fontFamily, double fontSize, DiagramFontEffects fontEffects)
+        {
+            this.fontFamily = fontFamily;
+            FontSize = fontSize;
+            FontEffects = fontEffects;
+        }
+
+        public double FontSize { get; private set; }
+        public DiagramFontEffects FontEffects { get; private set; }
+
+        /// <summary>The settings' family where the machine has it, else the default sans-serif one.</summary>
+        public string GetFontFamily()
+        {
+            return FontFamily.Families.Any(f => f.Name == fontFamily) ? fontFamily : FontFamily.GenericSansSerif.Name;
+        }
+    }
+
+
+
+    public class DiagramDoubleCollection : Collection<double>
+    {
+        public DiagramDoubleCollection() { }
+        public DiagramDoubleCollection(IEnumerable<double> values) : base(values.ToList()) { }
+    }
+
+    public class DiagramPointCollection : Collection<System.Windows.Point>
+    {
+        public DiagramPointCollection() { }
+        public DiagramPointCollection(IEnumerable<System.Windows.Point> points) : base(points.ToList()) { }
+    }
+
+    /// <summary>A named group of shapes offered in the toolbox.</summary>
+    public class StencilInfo
+    {
+        public StencilInfo(string id, string name)
+        {
+            Id = id;
+            Name = name;
+        }
+
+        public string Id { get; private set; }
+        public string Name { get; private set; }
+        public bool IsChecked { get; set; }
+        public bool MenuIsVisible { get; set; } = true;
+    }
+
+    /// <summary>The ids of the stencils that are shown.</summary>
+    public class StencilCollection : Collection<string>
+    {
+        public StencilCollection() { }
+        public StencilCollection(IEnumerable<string> ids) : base(ids.ToList()) { }
+    }
+
+    public class DiagramStencilCollection : Collection<StencilInfo>
+    {
+    }
+
+    public class ParameterViewInfo
+    {
+        public ParameterViewInfo(string name, System.Windows.Point point)
+        {
+            Name = name;
+            Point = point;
+        }
+
+        public string Name { get; private set; }
+        public System.Windows.Point Point { get; private set; }
+    }
+
+    public class AxisLine
+    {
+        public AxisLine(System.Windows.Point start, System.Windows.Point end, bool isMajor)
+        {
+            Start = start;
+            End = end;
+            IsMajor = isMajor;
+        }
+
+        public System.Windows.Point Start { get; private set; }
+        public System.Windows.Point End { get; private set; }
+        public bool IsMajor { get; private set; }
+    }
+
+    /// <summary>What a hit test reports: the visitor is told the item under the point, if any.</summary>
+    public class HitInfoCallbacks
+    {
+        public Action<IDiagramItem> OnItem { get; set; }
+    }
+
+    public abstract class DiagramHitInfoCore<TItem, TShape, TConnector> where TItem : class where TShape : class, TItem where TConnector : class, TItem
+    {
+        protected DiagramHitInfoCore(Action<HitInfoCallbacks> visitor)
+        {
+            HitInfoCallbacks callbacks = new HitInfoCallbacks { OnItem = item => Item = item as TItem };
+            visitor(callbacks);
+        }
+
+        public TItem Item { get; private set; }
+        public TShape Shape { get { return Item as TShape; } }
+        public TConnector Connector { get { return Item as TConnector; } }
+        public bool InItem { get { return Item != null; } }
+    }
+
+    /// <summary>Event args whose handler may take the event over.</summary>
+    public class HandleEventArgs : EventArgs
+    {
+        public bool Handled { get; set; }
+    }
+}
+
+
+namespace DevExpress.Diagram.Core.Localization
+{
+    public enum DiagramControlStringId { None }
+}
+
+namespace DevExpress.Diagram.Core.Themes
+{
+    public class DiagramItemBrush
+    {
+        public DiagramItemBrush(Color background, Color foreground, Color stroke)
+        {
+            Background = background;
+            Foreground = foreground;
+            Stroke = stroke;
+        }
+
+        public Color Background { get; private set; }
+        public Color Foreground { get; private set; }
+        public Color Stroke { get; private set; }
+    }
+
+    public class DiagramItemLineSettings
+    {
+        public DiagramItemLineSettings(double strokeThickness, DiagramDoubleCollection strokeDashArray)
+        {
+            StrokeThickness = strokeThickness;
+            StrokeDashArray = strokeDashArray;
+        }
+
+        public double StrokeThickness { get; private set; }
+        public DiagramDoubleCollection StrokeDashArray { get; private set; }
+    }
+
+    public class DiagramItemStyle : IDiagramItemStyle
+    {
+        public DiagramItemStyle(DiagramItemBrush brush, DiagramFontSettings fontSettings, DiagramItemLineSettings lineSettings)
+        {
+            Brush = brush;
+            FontSettings = fontSettings;
+            LineSettings = lineSettings;
+        }
+
+        public DiagramItemBrush Brush { get; private set; }
+        public DiagramFontSettings FontSettings { get; private set; }
+        public DiagramItemLineSettings LineSettings { get; private set; }
+    }
+}
