@@ -163,6 +163,18 @@ namespace DevExpress.Diagram.Core
         }
 
         public static Rect BoundedRect(this Rect rect) { return rect; }
+
+        /// <summary>Sizes an image item to its picture.</summary>
+        public static void FitToImage(this IDiagramImage image)
+        {
+            if (image.SourceImageSize.IsEmpty)
+                return;
+            image.Width = image.SourceImageSize.Width;
+            image.Height = image.SourceImageSize.Height;
+        }
+
+        /// <summary>The width of the band around a shape's outline that hit tests count as on it.</summary>
+        public static int GetActualSelectionStrokeThickness(this IDiagramShapeBase shape) { return 7; }
     }
 
     /// <summary>A brush of the engine: a solid colour.</summary>

@@ -13,7 +13,7 @@ namespace DevExpress.Diagram.Core.Native
     /// <summary>The engine side of an item: its shape outline, its content and editor bounds.</summary>
     public class DiagramItemController
     {
-        public const double ContainerMinSize = 20;
+        public const float ContainerMinSize = 20;
 
         public DiagramItemController(IDiagramItem item)
         {
@@ -36,7 +36,7 @@ namespace DevExpress.Diagram.Core.Native
             }
         }
 
-        public virtual object Content { get { IDiagramShapeBase shape = Item as IDiagramShapeBase; return shape != null ? shape.ContentBase : null; } }
+        public virtual string Content { get { IDiagramShapeBase shape = Item as IDiagramShapeBase; return shape != null ? shape.ContentBase : null; } }
         public virtual Rect InactiveEditorBounds { get { return new Rect(0, 0, Math.Max(0, Item.Width), Math.Max(0, Item.Height)); } }
 
         public virtual void OnLayoutChanged() { LayoutVersion++; }
@@ -94,6 +94,77 @@ namespace DevExpress.Diagram.Core.Native
         public System.Windows.Media.Matrix GetImageTransform() { return System.Windows.Media.Matrix.Identity; }
         public void OnImageChanged(object oldValue) { Image.UpdateImage(); OnLayoutChanged(); }
         public void OnStretchChanged(StretchMode oldValue) { OnLayoutChanged(); }
+    }
+
+    /// <summary>Geometry helpers of the engine.</summary>
+    public static class MathHelper
+    {
+        public static double Normalize(double value) { return Math.Max(0, Math.Min(1, value)); }
+
+        public static Rect InflateRect(Rect rect, ThicknessInfo thickness)
+        {
+            return new Rect(rect.X - thickness.Left, rect.Y - thickness.Top,
+                Math.Max(0, rect.Width + thickness.Left + thickness.Right), Math.Max(0, rect.Height + thickness.Top + thickness.Bottom));
+        }
+
+        public static ThicknessInfo Scale(ThicknessInfo thickness, double factor)
+        {
+            return new ThicknessInfo(thickness.Left * factor, thickness.Top * factor, thickness.Right * factor, thickness.Bottom * factor);
+        }
+    }
+
+    /// <summary>Eases an animation's progress (0..1) in and out.</summary>
+    public static class SplineHelper
+    {
+        public static double CalcSpline(double value) { return value * value * (3 - 2 * value); }
+    }
+
+    public static class ShapeExtensions
+    {
+        public static ShapeGeometry Scale(ShapeGeometry shape, Size factor)
+        {
+            return new ShapeGeometry(shape.Figures.Select(f => new ShapeFigure(f.Points.Select(p => new Point(p.X * factor.Width, p.Y * factor.Height)), f.IsClosed, f.IsFilled, f.IsEllipse)));
+        }
+    }
+
+    /// <summary>Proxy properties over a diagram item, for property grids and serialization.</summary>
+    public static class CustomPropertiesHelper
+    {
+        public static System.ComponentModel.PropertyDescriptor CreateProxyProperty(System.ComponentModel.PropertyDescriptor property, Func<IDiagramItem, object> getObject, IEnumerable<Attribute> additionalAttributes)
+        {
+            return new ProxyPropertyDescriptor<object>(property.Name, item => property.GetValue(getObject(item)), (item, value) => property.SetValue(getObject(item), value),
+                property.Attributes.Cast<Attribute>().Concat(additionalAttributes ?? Enumerable.Empty<Attribute>()), property.PropertyType);
+        }
+
+        public static System.ComponentModel.PropertyDescriptor CreateProxyProperty<TProperty>(string name, Func<IDiagramItem, TProperty> getter, Action<IDiagramItem, TProperty> setter, IEnumerable<Attribute> attributes, Type componentType)
+        {
+            return new ProxyPropertyDescriptor<TProperty>(name, getter, setter, attributes ?? Enumerable.Empty<Attribute>(), typeof(TProperty), componentType);
+        }
+
+        class ProxyPropertyDescriptor<TProperty> : System.ComponentModel.PropertyDescriptor
+        {
+            readonly Func<IDiagramItem, TProperty> getter;
+            readonly Action<IDiagramItem, TProperty> setter;
+            readonly Type propertyType, componentType;
+
+            public ProxyPropertyDescriptor(string name, Func<IDiagramItem, TProperty> getter, Action<IDiagramItem, TProperty> setter, IEnumerable<Attribute> attributes, Type propertyType, Type componentType = null)
+                : base(name, attributes.ToArray())
+            {
+                this.getter = getter;
+                this.setter = setter;
+                this.propertyType = propertyType;
+                this.componentType = componentType ?? typeof(IDiagramItem);
+            }
+
+            public override Type ComponentType { get { return componentType; } }
+            public override Type PropertyType { get { return propertyType; } }
+            public override bool IsReadOnly { get { return setter == null; } }
+            public override bool CanResetValue(object component) { return false; }
+            public override void ResetValue(object component) { }
+            public override bool ShouldSerializeValue(object component) { return true; }
+            public override object GetValue(object component) { return getter((IDiagramItem)component); }
+            public override void SetValue(object component, object value) { setter((IDiagramItem)component, (TProperty)value); }
+        }
     }
 
     public enum DiagramCursor

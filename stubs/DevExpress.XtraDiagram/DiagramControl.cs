@@ -37,6 +37,36 @@ namespace DevExpress.XtraDiagram
             OptionsExport = new DiagramOptionsExport(this);
             DiagramViewInfo = new DiagramControlViewInfo(this);
             Events = new DiagramEvents(this);
+            Selection = new DiagramSelection(this);
+            Commands = new DiagramCommands();
+        }
+
+        internal DiagramSelection Selection { get; private set; }
+        public DiagramCommands Commands { get; private set; }
+        /// <summary>The toolbox shown beside the diagram, if any.</summary>
+        public Control Toolbox { get; set; }
+        /// <summary>The property grid shown beside the diagram, if any.</summary>
+        public Control PropertyGrid { get; set; }
+
+        internal void UpdateToolboxController() { UpdateToolboxState(); }
+
+        internal void UpdateToolboxState()
+        {
+            if (Toolbox != null)
+                Toolbox.Visible = OptionsView.ToolboxVisibility != ToolboxVisibility.Hide;
+        }
+
+        internal void UpdatePropertyGridState()
+        {
+            if (PropertyGrid != null)
+                PropertyGrid.Visible = OptionsView.PropertiesPanelVisibility == PropertiesPanelVisibility.Visible;
+        }
+
+        /// <summary>A point of the control's client area in the document's coordinates (page origin, unzoomed).</summary>
+        public System.Windows.Point PointToDocument(System.Windows.Point point)
+        {
+            RectangleF page = PageBounds;
+            return new System.Windows.Point((point.X - page.X) / OptionsView.ZoomFactor, (point.Y - page.Y) / OptionsView.ZoomFactor);
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -158,6 +188,8 @@ namespace DevExpress.XtraDiagram.Options
             if (handler != null)
                 handler(this, e);
         }
+
+        internal DiagramSelection Selection() { return Diagram.Selection; }
 
         protected void OnPropertiesChanged()
         {

@@ -34,7 +34,7 @@ namespace DevExpress.XtraDiagram
     }
 
     /// <summary>Colours, font, border and content background of an item.</summary>
-    public class DiagramAppearanceObject : AppearanceObject
+    public partial class DiagramAppearanceObject : AppearanceObject
     {
         public static readonly DiagramAppearanceObject Default = new DiagramAppearanceObject();
 
@@ -103,9 +103,9 @@ namespace DevExpress.XtraDiagram
         }
 
         public PointF Position { get { return position; } set { position = value; OnPropertiesChanged(); } }
-        public SizeF Size { get { return size; } set { size = value; OnPropertiesChanged(); } }
-        public float Width { get { return size.Width; } set { Size = new SizeF(value, size.Height); } }
-        public float Height { get { return size.Height; } set { Size = new SizeF(size.Width, value); } }
+        public Size Size { get { return new Size((int)Math.Round(size.Width), (int)Math.Round(size.Height)); } set { size = value; OnPropertiesChanged(); } }
+        public float Width { get { return size.Width; } set { size.Width = value; OnPropertiesChanged(); } }
+        public float Height { get { return size.Height; } set { size.Height = value; OnPropertiesChanged(); } }
         public RectangleF Bounds { get { return new RectangleF(position, size); } }
         public SizeF ActualSize { get { return size; } }
         public SizeF MinSize { get { return DefaultMinSize; } }
@@ -161,7 +161,7 @@ namespace DevExpress.XtraDiagram
             IDiagramItemView view = CreateView(viewInfo, appearance);
             if (view != null)
                 using (view)
-                    CreateDecorator().Draw(cache, appearance, c => c, view, Size, viewInfo.ZoomFactor, CustomDrawItemMode.All);
+                    CreateDecorator().Draw(cache, appearance, c => c, view, ActualSize, viewInfo.ZoomFactor, CustomDrawItemMode.All);
             foreach (DiagramItem item in VisibleItems)
             {
                 GraphicsState state = cache.Graphics.Save();

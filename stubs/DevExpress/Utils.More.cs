@@ -89,6 +89,23 @@ namespace DevExpress.Internal
         }
     }
 
+    public static class CollectionExtensions
+    {
+        public static TValue GetOrAdd<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, Func<TValue> create)
+        {
+            TValue value;
+            if (!dictionary.TryGetValue(key, out value))
+                dictionary[key] = value = create();
+            return value;
+        }
+
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (T item in items)
+                action(item);
+        }
+    }
+
     public static class EmptyArray<T>
     {
         public static readonly T[] Instance = new T[0];
@@ -100,6 +117,11 @@ namespace DevExpress.Internal
         public static TResult With<TInput, TResult>(this TInput input, Func<TInput, TResult> evaluator) where TInput : class
         {
             return input == null ? default(TResult) : evaluator(input);
+        }
+
+        public static TResult Return<TInput, TResult>(this TInput input, Func<TInput, TResult> evaluator, Func<TResult> fallback) where TInput : class
+        {
+            return input == null ? fallback() : evaluator(input);
         }
 
         public static TInput Do<TInput>(this TInput input, Action<TInput> action) where TInput : class

@@ -97,6 +97,10 @@ namespace DevExpress.Utils
 
         public AppearanceOptions Options { get; } = new AppearanceOptions();
 
+        public Brush GetForeBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return cache.GetSolidBrush(ForeColor.IsEmpty ? Color.Black : ForeColor); }
+        public Brush GetBackBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return cache.GetSolidBrush(BackColor); }
+        public virtual void Dispose() { }
+
         public TextOptions TextOptions { get; } = new TextOptions();
 
         /// <summary>Makes the control follow this appearance from now on.</summary>

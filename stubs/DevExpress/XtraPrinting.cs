@@ -20,3 +20,27 @@ namespace DevExpress.XtraPrinting
         public XlsxExportMode ExportMode { get; set; }
     }
 }
+
+namespace DevExpress.XtraPrinting
+{
+    /// <summary>Converts lengths between graphics units.</summary>
+    public static class GraphicsUnitConverter
+    {
+        static float PerInch(System.Drawing.GraphicsUnit unit)
+        {
+            switch (unit)
+            {
+                case System.Drawing.GraphicsUnit.Point: return 72f;
+                case System.Drawing.GraphicsUnit.Inch: return 1f;
+                case System.Drawing.GraphicsUnit.Document: return 300f;
+                case System.Drawing.GraphicsUnit.Millimeter: return 25.4f;
+                default: return 96f;
+            }
+        }
+
+        public static float Convert(float value, System.Drawing.GraphicsUnit fromUnit, System.Drawing.GraphicsUnit toUnit)
+        {
+            return value * PerInch(toUnit) / PerInch(fromUnit);
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System.Linq;
+using DevExpress.XtraDiagram;
+using Xunit;
+
+namespace Park.Tests.DevExpressPieces
+{
+    public class DiagramExampleTests
+    {
+        [Fact]
+        public void ExampleDiagramHoldsTwoShapesJoinedByAConnector()
+        {
+            using (DiagramControl diagram = DiagramExample.Program.CreateDiagram())
+            {
+                DiagramShape[] shapes = diagram.Items.OfType<DiagramShape>().ToArray();
+                DiagramConnector connector = diagram.Items.OfType<DiagramConnector>().Single();
+                Assert.Equal(3, diagram.Items.Count);
+                Assert.Equal(new[] { "Gate", "Booth" }, shapes.Select(x => x.Content));
+                Assert.Same(shapes[0], connector.BeginItem);
+                Assert.Same(shapes[1], connector.EndItem);
+                Assert.All(diagram.Items, x => Assert.Same(diagram, x.Diagram));
+            }
+        }
+    }
+}
