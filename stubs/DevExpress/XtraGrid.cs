@@ -101,7 +101,7 @@ namespace DevExpress.XtraGrid
         private void Export(IWorkbook book, string filePath)
         {
             ColumnView view = (ColumnView)mainView;
-            GridColumn[] columns = view.ShownColumns();
+            GridColumn[] columns = view.Shown.ToArray();
             ISheet sheet = book.CreateSheet("Sheet1");
             IRow header = sheet.CreateRow(0);
             for (int c = 0; c < columns.Length; c++)
@@ -232,10 +232,13 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
+        /// <summary>Widens the column to its contents and keeps that width.</summary>
         public void BestFit()
         {
             DataGridViewColumn column = View?.GridColumnOf(this);
-            if (column != null) column.DataGridView.AutoResizeColumn(column.Index, DataGridViewAutoSizeColumnMode.AllCells);
+            if (column == null) return;
+            column.DataGridView.AutoResizeColumn(column.Index, DataGridViewAutoSizeColumnMode.AllCells);
+            width = column.Width;
         }
     }
 
@@ -395,11 +398,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn FocusedColumn
         {
             get { return Grid?.CurrentCell?.OwningColumn.Tag as GridColumn; }
-        }
-
-        internal GridColumn[] ShownColumns()
-        {
-            return Shown.ToArray();
         }
 
         internal DataGridViewColumn GridColumnOf(GridColumn column)
@@ -625,14 +623,22 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void BestFitColumns()
         {
-            Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+            Shown.ForEach(c => c.BestFit());
         }
 
         internal override void Attach(DataGridView grid)
         {
             base.Attach(grid);
+            // Mono's DataGridView drops the selection on a Ctrl+click: keep it and toggle the clicked row.
+            int[] kept = null;
+            grid.MouseDown += (s, e) => kept = Control.ModifierKeys == Keys.Control && grid.MultiSelect ? GetSelectedRows() : null;
             grid.CellMouseClick += (s, e) =>
             {
+                if (kept != null && e.RowIndex >= 0)
+                {
+                    foreach (int row in kept) grid.Rows[row].Selected = true;
+                    grid.Rows[e.RowIndex].Selected = !kept.Contains(e.RowIndex);
+                }
                 if (e.RowIndex >= 0) RowClick?.Invoke(this, new RowClickEventArgs(e, e.RowIndex));
             };
             grid.RowPostPaint += (s, e) =>
@@ -653,8 +659,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.MultiSelect = OptionsSelection.MultiSelect;
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             if (IndicatorWidth > 0) grid.RowHeadersWidth = IndicatorWidth;
-            if (Appearance.Row.Font != null) grid.DefaultCellStyle.Font = Appearance.Row.Font;
-            if (Appearance.HeaderPanel.Font != null) grid.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+            // Rows and headers as high as their font asks: Mono draws no line that does not fit whole.
+            Font row = Appearance.Row.Font, header = Appearance.HeaderPanel.Font;
+            if (row != null)
+            {
+                grid.DefaultCellStyle.Font = row;
+                grid.RowTemplate.Height = row.Height * 3 / 2;
+            }
+            if (header != null)
+            {
+                grid.ColumnHeadersDefaultCellStyle.Font = header;
+                grid.ColumnHeadersHeight = header.Height * 3 / 2;
+            }
             if (OptionsView.EnableAppearanceEvenRow) grid.RowsDefaultCellStyle.BackColor = Appearance.EvenRow.BackColor;
             if (OptionsView.EnableAppearanceOddRow) grid.AlternatingRowsDefaultCellStyle.BackColor = Appearance.OddRow.BackColor;
             if (!Appearance.FocusedRow.BackColor.IsEmpty) grid.DefaultCellStyle.SelectionBackColor = Appearance.FocusedRow.BackColor;
@@ -674,8 +690,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 decimal sum = 0;
                 for (int r = 0; r < Grid.Rows.Count; r++)
                 {
-                    object cell = GetRowCellValue(r, item.FieldName);
-                    if (cell != null && cell != DBNull.Value) sum += Convert.ToDecimal(cell);
+                    decimal cell;
+                    if (decimal.TryParse(Convert.ToString(GetRowCellValue(r, item.FieldName)), out cell)) sum += cell;
                 }
                 value = sum;
             }
