@@ -120,7 +120,7 @@ create table Sys_Park_CheckBfLog (
 -- below use cType 2-7; 10000 and 50000-51000: values the code keeps by id or by name.
 create table Sys_Park_Common (
     id integer primary key autoincrement,
-    cType int, cCode int, cCodeType int, cName text, cValue text, cRemark text, cOrder int,
+    cType int, cCode int, cCodeType int, cName text, cValue text, cValue2 text, cRemark text, cOrder int,
     isDel int, upload_yun int, upload_yun2 int
 );
 
@@ -457,7 +457,7 @@ create table Sys_Park_Visitor_Log (
 
 -- Lookups kept as Sys_Park_Common rows (id = cCode).
 create view V_Park_AuthType as
-select cCode as id, cName, cValue, cRemark, cOrder, cCodeType, isDel, upload_yun, upload_yun2 from Sys_Park_Common where cType=1;
+select cCode as id, id as rid, cName, cValue, cValue2, cRemark, cOrder, cCodeType, isDel, upload_yun, upload_yun2 from Sys_Park_Common where cType=1;
 create view V_Park_PlateType as select cCode as id, cName from Sys_Park_Common where cType=2;
 create view V_Park_ChargeType as select cCode as id, cName from Sys_Park_Common where cType=3;
 create view V_Park_FreeType as select cCode as id, cName from Sys_Park_Common where cType=4;
@@ -547,6 +547,10 @@ select 0 as inAuthId, 0 as inAuthType, '' as inAuthStr, '' as timeStr, 0 as chec
 where 0;
 
 -- The rows the code expects to exist.
+insert into Sys_Park_Control_Led(ledType, ioType, isDefault, text1, text2, text3, text4, text5, text6, text7, text8,
+    color1, color2, color3, color4, color5, color6, color7, color8, showTime1, showTime2, showTime3, showTime4) values
+    (0, 1, 1, '', '', '', '', '', '', '', '', '红色', '绿色', '红色', '绿色', '红色', '绿色', '红色', '绿色', 0, 0, 0, 0),
+    (0, 2, 2, '', '', '', '', '', '', '', '', '红色', '绿色', '红色', '绿色', '红色', '绿色', '红色', '绿色', 0, 0, 0, 0);
 insert into Sys_Park_Common(id, cType, cName) values(10000, 10000, 'createDBTime');
 insert into Sys_Park_Common(cType, cCode, cName, cCodeType, cOrder) values
     (1, 0, '临时车', 0, 0), (1, 1, '月租车', 1, 1), (1, 2, '储值车', 2, 2);

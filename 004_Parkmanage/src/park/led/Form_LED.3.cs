@@ -2,26 +2,16 @@ using CCWin;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using Park_common;
-using Park_manage.park.collection;
 using System;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using MyLED;
 using Park_cameraSDK.GallaRo;
 using Park_common.config;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using Park_common.httpInterface;
 using System.ServiceModel;
-using Park_manage.service.settingService;
-using Park_cameraSDK.Ralribex.bean;
-using Park_cameraSDK.Ralribex;
-using Park_manage.service;
 
-using Park_common.lib;
-using static Park_common.httpInterface.isp_LedScreenSDK;
-using Park_common.maticHelper;
 using Park_common.unit;
 
 namespace Park_manage.park.led

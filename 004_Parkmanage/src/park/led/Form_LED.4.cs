@@ -1,4 +1,3 @@
-using DevExpress.Data.Filtering;
 using Park_common;
 using System;
 using System.Collections.Generic;

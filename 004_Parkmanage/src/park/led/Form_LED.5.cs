@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_manage.park.colorSet;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

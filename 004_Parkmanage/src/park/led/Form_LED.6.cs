@@ -1,7 +1,4 @@
 using Microsoft.Win32;
-using Park_LargeBtn;
-using Park_manage.entity;
-using Park_manage.led;
 using Park_manage.unit;
 using System.IO.Ports;
 using System.Media;

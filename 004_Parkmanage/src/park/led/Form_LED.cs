@@ -1,18 +1,13 @@
 using CCWin;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Park_common;
 using Park_common.config;
-using Park_common.kernel;
 using Park_common.unit;
-using Park_manage.kernel;
-using Park_manage.park.controlIO;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Media;
-using Park_manage.park.device;
 
 namespace Park_manage.park.led
 {

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using CCWin;
-using Park_charge_dao.dao;
-using Park_charge_dao.dao.impl;
 using Park_common.config;
 using Park_common.entity.otherPay;
 using Park_common.entity.otherPay.bolian;

@@ -3,10 +3,7 @@ using CCWin.SkinClass;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Park_common;
-using WxPayAPI;
-using Park_common.FactoryOrder;
 using DevExpress.XtraPrinting;
 
 namespace Park_manage.park.netPay

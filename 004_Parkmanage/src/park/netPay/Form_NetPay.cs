@@ -5,13 +5,8 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Park_common.unit;
-using Park_common.pPassageway;
 using DevExpress.XtraEditors;
-using Park_common.control;
-using Park_common.pControl;
-using Park_common.pSetting;
 using System.ServiceProcess;
-using Park_netPay;
 
 namespace Park_manage.park.netPay
 {

@@ -1,15 +1,5 @@
 using Park_bill;
-using Park_common.newInterface;
-using Park_manage.center;
-using Park_manage.cloud;
-using Park_manage.com;
-using Park_manage.fan;
-using Park_manage.parkSetFloder;
-using Park_manage.park.carType;
-using park_manage.registCar;
-using Park_manage.ym;
 using Park_manage_dao;
-using HPSocket;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -17,7 +7,6 @@ using System.Drawing;
 using System.Resources;
 using System.Web;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 
 namespace Park_manage.park.parkSetting
 {

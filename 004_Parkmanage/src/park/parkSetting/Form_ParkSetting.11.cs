@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using Park_common.pub_class;
 using System.ServiceProcess;
 using System.Net.NetworkInformation;
 

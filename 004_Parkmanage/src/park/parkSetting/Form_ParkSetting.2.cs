@@ -1,32 +1,18 @@
 using DSkin;
-using Park_common.bus;
 using Park_common.config;
 using Park_common.entity;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SystemInfo;
 using System.IO;
 using EncryDogUtil;
-using HPSocketCS;
-using Park_common.common;
-using Park_manage.park.parkCamera;
 using NLog;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using Park_manage.form_Setting_Color;
-using Park_manage.park.parkService;
 using System.ServiceModel;
-using Park_common.rmi;
 using DevExpress.XtraEditors;
 using Park_common;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Data;
-using WebServiceReference;
-using Park_manage.jidaForm;
-using Park_manage.Form_LargeSystem;
-using Park_manage.park.parkFix;
 
 namespace Park_manage.park.parkSetting
 {
@@ -1658,8 +1644,8 @@ namespace Park_manage.park.parkSetting
                 comboBox_DiscountByCameraPicToShortcut2.SelectedIndex = Park_common.config.ParkConfig.DiscountByCameraPicToShortcut2 - 4;
             }
             // On-when-1 flags.
-            checkBox_Dingzhi04_JiDaOpen.Checked = Park_common.config.ParkConfig.Dingzhi04_JiDaOpen == 1;
-            checkBox_Dingzhi05_JiDaOpen.Checked = Park_common.config.ParkConfig.Dingzhi05_JiDaOpen == 1;
+            checkBox_Dingzhi04_JaltaRoOpen.Checked = Park_common.config.ParkConfig.Dingzhi04_JiDaOpen == 1;
+            checkBox_Dingzhi05_JaltaRoOpen.Checked = Park_common.config.ParkConfig.Dingzhi05_JiDaOpen == 1;
             checkBox_Dingzhi06_BuJiao.Checked = Park_common.config.ParkConfig.Dingzhi06_BuJiao == 1;
             checkBox_Dingzhi07_Open.Checked = Park_common.config.ParkConfig.Dingzhi07_Open == 1;
             // Dingzhi07_TempOverHour

@@ -2,9 +2,7 @@ using DevExpress.XtraEditors;
 using NPOI.SS.Formula.Functions;
 using Park_common;
 using Park_common.config;
-using Park_common.control;
 using Park_common.unit;
-using Park_manage.park.fixCar.sub;
 using System;
 using System.Data;
 using System.Linq;
@@ -1319,8 +1317,8 @@ namespace Park_manage.park.parkSetting
                 iniFiles.IniWriteValue("ParkConfig", "ParkOneChannelOneCarIn2", this.checkBox_ParkOneChannelOneCarIn2.Checked ? "1" : "0");
                 iniFiles.IniWriteValue("ParkConfig", "ParkOneChannelOneCarInByAreaId", comboBox_ParkOneChannelOneCarInByAreaId.SelectedValue == null ? "0" : comboBox_ParkOneChannelOneCarInByAreaId.SelectedValue.ToString());
                 
-                iniFiles.IniWriteValue("ParkConfig", "Dingzhi04_JiDaOpen", this.checkBox_Dingzhi04_JiDaOpen.Checked ? "1" : "0");
-                iniFiles.IniWriteValue("ParkConfig", "Dingzhi05_JiDaOpen", this.checkBox_Dingzhi05_JiDaOpen.Checked ? "1" : "0");
+                iniFiles.IniWriteValue("ParkConfig", "Dingzhi04_JiDaOpen", this.checkBox_Dingzhi04_JaltaRoOpen.Checked ? "1" : "0");
+                iniFiles.IniWriteValue("ParkConfig", "Dingzhi05_JiDaOpen", this.checkBox_Dingzhi05_JaltaRoOpen.Checked ? "1" : "0");
                 iniFiles.IniWriteValue("ParkConfig", "Dingzhi06_BuJiao", this.checkBox_Dingzhi06_BuJiao.Checked ? "1" : "0");
 
 

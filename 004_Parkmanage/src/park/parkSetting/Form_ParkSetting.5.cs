@@ -254,8 +254,8 @@ namespace Park_manage.park.parkSetting
             this.comboBox_Dingzhi07_newsCarCid = new System.Windows.Forms.ComboBox();
             this.checkBox_Dingzhi07_newsCar = new System.Windows.Forms.CheckBox();
             this.checkBox_Dingzhi06_BuJiao = new System.Windows.Forms.CheckBox();
-            this.checkBox_Dingzhi05_JiDaOpen = new System.Windows.Forms.CheckBox();
-            this.checkBox_Dingzhi04_JiDaOpen = new System.Windows.Forms.CheckBox();
+            this.checkBox_Dingzhi05_JaltaRoOpen = new System.Windows.Forms.CheckBox();
+            this.checkBox_Dingzhi04_JaltaRoOpen = new System.Windows.Forms.CheckBox();
             this.groupBox93 = new System.Windows.Forms.GroupBox();
             this.label81 = new System.Windows.Forms.Label();
             this.textBox_Dingzhi03_userName = new System.Windows.Forms.TextBox();

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 using Park_common;
-using Park_manage.webapi;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

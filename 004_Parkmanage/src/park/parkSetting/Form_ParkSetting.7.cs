@@ -2,37 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Park_manage.Dao;
-using Park_manage.manager;
-using Park_manage.park.specialPlateSetting;
 using Park_common;
-using Park_common.park;
-using Park_common.pay;
-using Park_manage.EventUtil;
-using Park_manage.business;
-using Park_manage.park.parkInOutShow;
-using Park_manage.park.parkManager;
-using Park_manage.park.printAndPay;
-using Park_manage.park.PrintContentSetting;
-using Park_manage.park.commSetting;
-using Park_common.zkly;
-using Park_common.kuangshiArm;
-using Park_manage.park.others;
 using System.IO.Ports;
-using Park_manage.business.@in;
-using Park_manage.util;
-using Park_manage.business.schranke;
-using Park_manage.park.timeQuantumSetting;
-using Park_common.tld;
-using Park_manage.park.intelligentDetectionSetting;
 using Park_charge_dao;
 using System.ServiceModel.Configuration;
-using Park_manage.park.schedualTaskSetting;
-using Park_manage.zbys;
 using System.Management;
-using Park_manage.park.groupParkSetting;
-using Park_manage.park.paidanSetting;
-using Park_manage.park.trafficExceptionSetting;
 
 
 namespace Park_manage.park.parkSetting

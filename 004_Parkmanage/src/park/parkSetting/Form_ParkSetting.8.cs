@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using CCWin;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using Park_manage.common;
 using Park_manage_dao;
-using Park_manage_model;
 
 
 namespace Park_manage.park.parkSetting

@@ -4,13 +4,10 @@ using Park_manage_dao;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using Park_manage.park.park_setting.autoinoutway;
-using Park_manage.func;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using CCWin.SkinControl;
 using System.Net.Mail;
-using Park_manage.park.inOut;
 
 namespace Park_manage.park.parkSetting
 {

@@ -1,5 +1,3 @@
-using Park_manage.entity;using Park_manage.park.customSet;
-using Park_manage.park.park;
 
 namespace Park_manage.park.parkSetting
 {

@@ -4,10 +4,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_common.config;
-using Park_common.Helper;
+using Park_charge.unit;
+using Park_common.logs;
 using Park_common.unit;
-using Park_manage.logs;
-using Park_manage.SystemSetting;
 using Park_manage.unit;
 using System;
 using System.Collections.Generic;
@@ -20,8 +19,6 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
-using static Park_manage.ui.CommonUI;
 
 namespace Park_manage.park.parkSetting
 {
@@ -357,7 +354,7 @@ namespace Park_manage.park.parkSetting
         {
             // The current value is passed in as the starting point, and it is only replaced when
             // the dialog returns OK.
-            Form_ParkTimeUnit form = new Form_ParkTimeUnit((int)numeric_ParkServer_DingZhi_parkAddHour_maxValue.Value);
+            Form_FreeTimeUnit2 form = new Form_FreeTimeUnit2((int)numeric_ParkServer_DingZhi_parkAddHour_maxValue.Value);
             if (form.ShowDialog() == DialogResult.OK)
             {
                 numeric_ParkServer_DingZhi_parkAddHour_maxValue.Value = form.time;

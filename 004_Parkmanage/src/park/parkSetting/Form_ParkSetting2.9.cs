@@ -2,30 +2,18 @@ using System;
 using System.Drawing;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Repository;
 using Park_common;
 using Park_common.model;
-using Park_common.util;
-using Park_common.sDes;
-using Park_manage.refund;
-using Park_common.global;
-using Park_manage.park.device;
 using Page;
-using Park_common.unionpay;
 using System.Drawing.Printing;
 using Park_bill;
-using HPSocketCS;
 using System.Xml.Serialization;
-using Park_common.CloudWebApi;
 using Newtonsoft.Json.Linq;
-using Park_common.platform;
 
 namespace Park_manage.park.parkSetting
 {

@@ -6,9 +6,9 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
-namespace Park_charge.otherPay.定制项目._2022.接口16_昆明市智慧停车
+namespace Park_common.unit
 {
-    class DingZhi_JieKou16_Sign
+    public class DingZhi_JieKou16_Sign
     {
         /// <summary>
         /// Signature = SHA-256 of the sorted "key=value" pairs joined by "&amp;", then "&amp;" and
