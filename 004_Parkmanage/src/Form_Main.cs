@@ -28,6 +28,10 @@ namespace Park_manage
         {
             ("车辆管理", "车辆登记", () => new plates.Form_PlateList()),
             ("车辆管理", "人员车辆新增", () => new plates.Form_PersonAddOrEdit(0, 0)),
+            ("车辆管理", "车辆台账新增", () => new plates.Form_BasicInfoAddOrEdit(0)),
+            ("车辆管理", "运输车辆台账导入", () => new Form_ImportExcel_taizhang(0)),
+            ("车辆管理", "厂内车辆台账导入", () => new Form_ImportExcel_taizhang(1)),
+            ("车辆管理", "非道路机械台账导入", () => new Form_ImportExcel_taizhang(2)),
             ("车辆管理", "权限组新增", () => new Form_AuthGroupAdd()),
             ("车场设置", "收费标准新增", () => new park.chargeStandard.Form_ChargeAdd(0)),
             ("车场设置", "车道批量修改", () => new Form_ControlPiLiangAdd(ControlIds())),

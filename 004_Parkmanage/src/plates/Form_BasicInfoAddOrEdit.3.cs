@@ -72,7 +72,7 @@ namespace Park_manage.plates
                 // close, so it is only rebuilt when it is null or has been disposed.
                 if (this.form_Image == null || this.form_Image.IsDisposed)
                 {
-                    this.form_Image = new Park_manage.unit.Form_Image();
+                    this.form_Image = new Park_charge.unit.Form_Image();
                     this.form_Image.PictureBox1.Image = Image.FromFile(filename);
                     this.form_Image.Text = filename;
                     this.form_Image.ShowDialog();

@@ -1297,7 +1297,7 @@ namespace Park_manage.plates
             else if (ParkConfig.ParkServer_DingZhi_JieKou106_Open == 1)
             {
                 Dictionary<String, Object> postData = new Dictionary<string, object>();
-                postData.Add("type", plateType);
+                postData.Add("type", plateTypeStr);
                 switch (comboBox_plateColor.Text)
                 {
                     case "蓝色":

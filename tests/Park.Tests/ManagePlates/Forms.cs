@@ -33,9 +33,19 @@ namespace Park.Tests.ManagePlates
             Form_Main.user = user;
         }
 
-        public static void Click(Form form, string button, Func<Form, bool> dialog = null)
+        /// <summary>
+        /// Presses the button; while busy() holds (a background worker it started), the messages keep being handled.
+        /// </summary>
+        public static void Click(Form form, string button, Func<Form, bool> dialog = null, Func<bool> busy = null)
         {
-            Run(() => Get<Button>(form, button).PerformClick(), dialog);
+            Run(() =>
+            {
+                Get<Button>(form, button).PerformClick();
+                while (busy != null && busy())
+                {
+                    Application.DoEvents();
+                }
+            }, dialog);
         }
 
         /// <summary>
