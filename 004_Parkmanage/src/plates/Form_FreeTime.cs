@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace Park_manage.plates
 {
     /// <summary>
@@ -7,12 +5,7 @@ namespace Park_manage.plates
     /// </summary>
     public class Form_FreeTime : Form_PlateBatch
     {
-        public Form_FreeTime(string ids) : this(ids, new NumericUpDown { Maximum = 10000000 })
-        {
-        }
-
-        private Form_FreeTime(string ids, NumericUpDown minutes)
-            : base(ids, "批量设置免费时长", "免费时长(分钟)", minutes, "freeTime=@value", () => (long)minutes.Value)
+        public Form_FreeTime(string ids) : base(ids, "批量设置免费时长", "免费时长(分钟)", "freeTime")
         {
         }
     }

@@ -18,11 +18,19 @@ namespace Park_manage.plates
         private Button btn_save;
         private Button btn_cancel;
 
+        /// <summary>
+        /// 设置一个分钟数（column列）
+        /// </summary>
+        protected Form_PlateBatch(string ids, string title, string caption, string column)
+            : this(ids, title, caption, new NumericUpDown { Maximum = 10000000 }, column + "=@value", null)
+        {
+        }
+
         protected Form_PlateBatch(string ids, string title, string caption, Control input, string setSql, Func<object> value)
         {
             this.ids = ids;
             this.setSql = setSql;
-            this.value = value;
+            this.value = value ?? (() => (long)((NumericUpDown)input).Value);
             InitializeComponent(title, caption, input);
         }
 

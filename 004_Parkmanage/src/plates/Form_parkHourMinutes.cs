@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace Park_manage.plates
 {
     /// <summary>
@@ -7,12 +5,7 @@ namespace Park_manage.plates
     /// </summary>
     public class Form_parkHourMinutes : Form_PlateBatch
     {
-        public Form_parkHourMinutes(string ids) : this(ids, new NumericUpDown { Maximum = 10000000 })
-        {
-        }
-
-        private Form_parkHourMinutes(string ids, NumericUpDown minutes)
-            : base(ids, "批量设置累计时长", "累计时长(分钟)", minutes, "parkHourMinutes=@value", () => (long)minutes.Value)
+        public Form_parkHourMinutes(string ids) : base(ids, "批量设置累计时长", "累计时长(分钟)", "parkHourMinutes")
         {
         }
     }

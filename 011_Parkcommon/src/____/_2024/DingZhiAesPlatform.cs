@@ -17,12 +17,21 @@ namespace Park_manage.定制项目._2024
         private string token = "", secretKey = "";
         private DateTime expiryDate = DateTime.MinValue;
 
-        public DingZhiAesPlatform(Func<string> httpUrl, Func<string> enterpriseCode, Func<string> appId, Func<string> configKey)
+        /// <summary>
+        /// 各项配置按ParkConfig的字段名（接口号不同）在调用时读取
+        /// </summary>
+        public DingZhiAesPlatform(string jieKou)
         {
-            this.httpUrl = httpUrl;
-            this.enterpriseCode = enterpriseCode;
-            this.appId = appId;
-            this.configKey = configKey;
+            httpUrl = Config(jieKou, "httpUrl");
+            enterpriseCode = Config(jieKou, "enterpriseCode");
+            appId = Config(jieKou, "appId");
+            configKey = Config(jieKou, "secretKey");
+        }
+
+        private static Func<string> Config(string jieKou, string name)
+        {
+            System.Reflection.FieldInfo field = typeof(Park_common.config.ParkConfig).GetField("ParkServer_DingZhi_JieKou" + jieKou + "_" + name);
+            return () => (string)field.GetValue(null);
         }
 
         public string GetToken()

@@ -1,34 +1,9 @@
-using Park_common.config;
-using System.Collections.Generic;
-
 namespace Park_manage.定制项目._2024
 {
     /// <summary>
-    /// 接口104台账平台：车辆台账（道路运输、厂内、非道路机械）及其照片的上传
+    /// 接口104台账平台（配置ParkServer_DingZhi_JieKou104_*）
     /// </summary>
-    public class DingZhi_JieKou104_Upload
+    public class DingZhi_JieKou104_Upload : DingZhiAesUpload<DingZhi_JieKou104_Upload>
     {
-        private static readonly DingZhiAesPlatform platform = new DingZhiAesPlatform(() => ParkConfig.ParkServer_DingZhi_JieKou104_httpUrl,
-            () => ParkConfig.ParkServer_DingZhi_JieKou104_enterpriseCode, () => ParkConfig.ParkServer_DingZhi_JieKou104_appId, () => ParkConfig.ParkServer_DingZhi_JieKou104_secretKey);
-
-        public static string UploadFile(string fileUrl, string fileName, int fileType)
-        {
-            return platform.UploadFile(fileUrl, fileName, fileType);
-        }
-
-        public static string UploadVehicle(Dictionary<string, object> data)
-        {
-            return platform.Post("/vehicle", data);
-        }
-
-        public static string UploadVehicle_InPark(Dictionary<string, object> data)
-        {
-            return platform.Post("/factoryVehicle", data);
-        }
-
-        public static string UploadVehicle_NonRoad(Dictionary<string, object> data)
-        {
-            return platform.Post("/nonRoadVehicle", data);
-        }
     }
 }
