@@ -116,7 +116,8 @@ namespace DevExpress.XtraDiagram
         public virtual bool? CanMove { get; set; }
         public virtual bool? CanResize { get; set; }
         public virtual bool? CanSelect { get; set; }
-        public virtual bool? CanDelete { get; set; }
+        public virtual bool CanDelete { get; set; } = true;
+        public virtual bool CanCopy { get; set; } = true;
         public object DataContext { get; set; }
         public object Tag { get; set; }
         public DiagramAppearanceObject Appearance { get; private set; }
