@@ -1,7 +1,5 @@
 using CCWin;
 using Park_common.entity.plate;
-using Park_common.service.plate;
-using Park_manage.Page;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,14 +7,11 @@ using System.Windows.Forms;
 using Park_common.model;
 using System.Data;
 using Park_common.unit;
-using Park_common.entity.setting;
 using Park_common.dao;
 using Park_manage_dao.plate;
-using Park_manage.logs;
+using Park_common.logs;
 using Park_manage.setting.department;
-using Park_manage.plates.person;
 using DevExpress.XtraEditors.Controls;
-using Park_common.unit.Http;
 using Park_common.config;
 
 namespace Park_manage.plates {
@@ -396,7 +391,7 @@ namespace Park_manage.plates {
                         DateTime newTime;
                         DateTime.TryParse(dtp_EndDateYMD.Text + " " + dtp_EndDateHMS.Text, out newTime);
                         if (newTime > endTime) {
-                            int[] us = Park_common.unit.DateUtil.toResult(endTime, newTime, Park_common.unit.DateUtil.diffResultFormat.MM); ;
+                            int[] us = Park_common.unit.DateUtil.toResult(endTime, newTime, Park_common.unit.DateUtil.diffResultFormat.month); ;
 
                             int totalMonth = us[0];
                             // When editing, only the extension past the stored end time is
@@ -450,7 +445,7 @@ namespace Park_manage.plates {
                         DateTime beginTime; DateTime.TryParse(dtp_BeginDateYMD.Text + " " + dtp_BeginDateHMS.Text, out beginTime);
                         DateTime endTime; DateTime.TryParse(dtp_EndDateYMD.Text + " " + dtp_EndDateHMS.Text, out endTime);
                         if (endTime > beginTime) {
-                            int[] us = Park_common.unit.DateUtil.toResult(beginTime, endTime, Park_common.unit.DateUtil.diffResultFormat.MM); ;
+                            int[] us = Park_common.unit.DateUtil.toResult(beginTime, endTime, Park_common.unit.DateUtil.diffResultFormat.month); ;
 
                             int totalMonth = us[0];
                             numeric_FactMoney.Value = totalMonth * plateStandardList[standardId];
