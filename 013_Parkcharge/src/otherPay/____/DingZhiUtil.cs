@@ -44,6 +44,52 @@ namespace Park_charge.otherPay.定制项目
     }
 
     /// <summary>
+    /// 平台令牌：以 appId 和签名（Md5Sign）向令牌地址换取 {data:{token, expiresIn秒}}，过期前重用，为空或过期时重新获取
+    /// </summary>
+    public class DingZhiToken
+    {
+        private readonly Func<string> url, appId, secret;
+        private string token = "";
+        private DateTime tokenTime = DateTime.MinValue;
+
+        public DingZhiToken(Func<string> url, Func<string> appId, Func<string> secret)
+        {
+            this.url = url;
+            this.appId = appId;
+            this.secret = secret;
+        }
+
+        public void Refresh()
+        {
+            Dictionary<string, object> data = new Dictionary<string, object>();
+            data.Add("appId", appId());
+            data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
+            data.Add("sign", DingZhiUtil.Md5Sign(data, secret()));
+            JObject jo = DingZhiUtil.PostJson(" [获取令牌] ", url(), data);
+            JObject result = jo == null ? null : jo.GetValue("data") as JObject;
+            if (result != null)
+            {
+                int expiresIn;
+                int.TryParse(DingZhiUtil.GetValue(result, "expiresIn"), out expiresIn);
+                token = DingZhiUtil.GetValue(result, "token");
+                tokenTime = DateTime.Now.AddSeconds(expiresIn > 0 ? expiresIn : 7200);
+            }
+        }
+
+        public string Value
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(token) || DateTime.Now >= tokenTime)
+                {
+                    Refresh();
+                }
+                return token;
+            }
+        }
+    }
+
+    /// <summary>
     /// Holds startup configuration for the customer-specific integrations; it keeps no state of its
     /// own and only writes to ParkConfig.
     /// </summary>
@@ -544,6 +590,15 @@ namespace Park_charge.otherPay.定制项目
                 upload(plate, ioType);
                 DateUtil.Delay(200);
             }
+        }
+
+        /// <summary>
+        /// 定时补传：取最近10秒前、还没有 indexStr 标记的进场和出场记录各5条重新上传
+        /// </summary>
+        public static void ResendPending(string indexStr, Action<ParkPlateInfo, int> upload)
+        {
+            Resend(DBHelper.ExecuteDataTable(CommandType.Text, "select TOP 5 * from V_Park_InParkRecords where datediff(ss, InParkTime,GETDATE())>10 and (upload_third is null or CHARINDEX(@tag,upload_third)<=0) ORDER BY InParkTime DESC", new SqlParameter("@tag", indexStr)), 1, upload);
+            Resend(DBHelper.ExecuteDataTable(CommandType.Text, "select TOP 5 * from V_Park_OutParkRecords where datediff(ss, OutParkTime,GETDATE())>10 and (upload_third is null or CHARINDEX(@tag,upload_third)<=0) ORDER BY OutParkTime DESC", new SqlParameter("@tag", indexStr)), 2, upload);
         }
 
         private static string Text(DataRow row, string column)

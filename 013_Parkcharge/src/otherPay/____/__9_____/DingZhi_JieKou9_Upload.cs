@@ -463,7 +463,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                     List<string> list = new System.Collections.Generic.List<string>();
                     list.Add(msg);
                     list.Add("不能重复支付,请等待支付完成");
-                    Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                    Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                 }
 
                 NetWorkLog.Save(plate.plateNumber + "|[无感支付接口] 正在支付,扫码读头不能重复支付 | code：" + code);
@@ -480,7 +480,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                     List<string> list = new System.Collections.Generic.List<string>();
                     list.Add(msg);
                     list.Add("祝您一路平安");
-                    Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                    Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                 }
 
                 NetWorkLog.Save(plate.plateNumber + "|[无感支付接口] 已支付成功,扫码读头不能重复支付 | code：" + code);
@@ -533,7 +533,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                         List<string> list = new System.Collections.Generic.List<string>();
                         list.Add(msg);
                         list.Add("不能重复支付,请等待支付完成");
-                        Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                        Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                     }
 
                     NetWorkLog.Save(plate.plateNumber + "|[扫码支付接口] 正在支付,不允许扫码读头重复支付 | code：" + code);
@@ -620,7 +620,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                                         List<string> list = new System.Collections.Generic.List<string>();
                                         list.Add("请交费" + Math.Round(plate.nowPayMoney, 2).ToString() + "元");
                                         list.Add("正在支付中,请稍等");
-                                        Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                                        Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                                     }
                                 }
                                 catch (Exception e)
@@ -664,7 +664,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                                 List<string> list = new System.Collections.Generic.List<string>();
                                 list.Add(msg);
                                 list.Add("请使用二维码或其他支付方式");
-                                Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                                Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                             }
                         }
                     }
@@ -681,7 +681,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                             List<string> list = new System.Collections.Generic.List<string>();
                             list.Add(msg);
                             list.Add("请使用二维码或其他支付方式");
-                            Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                            Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                         }
                     }
                 }
@@ -698,7 +698,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                         List<string> list = new System.Collections.Generic.List<string>();
                         list.Add(msg);
                         list.Add("请使用二维码或其他支付方式");
-                        Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                        Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                     }
 
                     return;
@@ -717,7 +717,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                     List<string> list = new System.Collections.Generic.List<string>();
                     list.Add(msg);
                     list.Add("请使用二维码或其他支付方式");
-                    Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list);
+                    Park_charge.otherEquipment.readCode1.ReadCodeServer.SendLedMsg(plate.controlInfo.id, list, "");
                 }
 
                 return;

@@ -1,3 +1,4 @@
+using Park_charge.otherPay.定制项目.接口8_兰科卡口系统;
 using MQTTnet;
 using MQTTnet.Client;
 using MQTTnet.Diagnostics;

@@ -16,37 +16,9 @@ namespace Park_charge.otherPay.定制项目._2022.接口24_北京通畅朝阳预
     {
         public const string indexStr = "{dz24}";
 
-        private static string token = "";
-        private static DateTime tokenTime = DateTime.MinValue;
+        private static readonly DingZhiToken token = new DingZhiToken(() => ParkConfig.ParkServer_DingZhi_JieKou24_httpUrl + "/token", () => ParkConfig.ParkServer_DingZhi_JieKou24_appId, () => ParkConfig.ParkServer_DingZhi_JieKou24_secret);
 
-        /// <summary>
-        /// 取令牌（expiresIn 秒后过期）
-        /// </summary>
-        public static void GetApiToken()
-        {
-            Dictionary<string, object> data = new Dictionary<string, object>();
-            data.Add("appId", ParkConfig.ParkServer_DingZhi_JieKou24_appId);
-            data.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
-            data.Add("sign", DingZhiUtil.Md5Sign(data, ParkConfig.ParkServer_DingZhi_JieKou24_secret));
-            JObject result = DingZhiUtil.PostJson(" [获取令牌] ", ParkConfig.ParkServer_DingZhi_JieKou24_httpUrl + "/token", data);
-            JObject tokenData = result == null ? null : result.GetValue("data") as JObject;
-            if (tokenData != null)
-            {
-                int expiresIn;
-                int.TryParse(DingZhiUtil.GetValue(tokenData, "expiresIn"), out expiresIn);
-                token = DingZhiUtil.GetValue(tokenData, "token");
-                tokenTime = DateTime.Now.AddSeconds(expiresIn > 0 ? expiresIn : 7200);
-            }
-        }
-
-        private static string Token()
-        {
-            if (string.IsNullOrEmpty(token) || DateTime.Now >= tokenTime)
-            {
-                GetApiToken();
-            }
-            return token;
-        }
+        public static void GetApiToken() { token.Refresh(); }
 
         /// <summary>
         /// 取预约车辆，按预约编号存为访客（有效期为预约起止时间）
@@ -55,7 +27,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口24_北京通畅朝阳预
         {
             Dictionary<string, object> data = new Dictionary<string, object>();
             data.Add("parkId", ParkConfig.ParkServer_DingZhi_JieKou24_parkId);
-            JObject result = DingZhiUtil.PostJson(" [预约车辆] ", ParkConfig.ParkServer_DingZhi_JieKou24_httpUrl + "/reservation/list", data, Token());
+            JObject result = DingZhiUtil.PostJson(" [预约车辆] ", ParkConfig.ParkServer_DingZhi_JieKou24_httpUrl + "/reservation/list", data, token.Value);
             JArray list = result == null ? null : result.GetValue("data") as JArray;
             if (list == null)
             {
@@ -80,7 +52,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口24_北京通畅朝阳预
             Dictionary<string, object> data = DingZhiUtil.InOutRecord(plate, ioType);
             data.Add("parkId", ParkConfig.ParkServer_DingZhi_JieKou24_parkId);
             data.Add("reservationId", plate.visitorOrder);
-            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou24_httpUrl + (ioType == 1 ? "/carIn" : "/carOut"), data, plate, ioType, indexStr, Token());
+            DingZhiUtil.PostRecord(ParkConfig.ParkServer_DingZhi_JieKou24_httpUrl + (ioType == 1 ? "/carIn" : "/carOut"), data, plate, ioType, indexStr, token.Value);
         }
 
         public static void UploadCarIn(ParkPlateInfo plate) { Upload(plate, 1); }

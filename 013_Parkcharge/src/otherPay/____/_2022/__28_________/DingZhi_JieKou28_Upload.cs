@@ -2028,7 +2028,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
         /// <param name="str"></param>
         /// <param name="key"></param>
         /// <returns></returns>
-        private static string AesDecrypt(string str, string key)
+        public static string AesDecrypt(string str, string key)
         {
             try
             {

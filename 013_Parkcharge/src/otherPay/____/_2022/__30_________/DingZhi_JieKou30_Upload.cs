@@ -1,3 +1,4 @@
+using Park_common.unit;
 using Park_charge.logs;
 using Park_charge.unit;
 using Park_common.config;

@@ -58,7 +58,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口35_天津环保对接
         /// </summary>
         public static void UploadVehicle()
         {
-            DataTable dataTable = DBHelper.ExecuteDataTable("select Top 100 * from Sys_Park_Plate_Parameter where upload_third is null or CHARINDEX('" + indexStr + "',upload_third)<=0 order by createTime desc");
+            DataTable dataTable = DBHelper.ExecuteDataTable(CommandType.Text, "select Top 100 * from Sys_Park_Plate_Parameter where upload_third is null or CHARINDEX(@tag,upload_third)<=0 order by createTime desc", new SqlParameter("@tag", indexStr));
             if (dataTable == null)
             {
                 return;

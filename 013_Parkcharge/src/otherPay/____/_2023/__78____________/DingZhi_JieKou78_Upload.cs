@@ -346,7 +346,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                                                 }
 
                                                 //界面显示支付通知，与支付宝微信保持一致，通知界面
-                                                payMsg.MsgType = (int)CKPayType.支付结果通知;
+                                                payMsg.MsgType = (int)EnumUtil.CloudOrderType.支付结果通知;
                                                 payMsg.Code = 200;
                                                 payMsg.Message = errorMsg;
                                                 if (MyDelegate.onPayMsg != null)
@@ -669,7 +669,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                                             }
 
                                             //界面显示支付通知，与支付宝微信保持一致，通知界面
-                                            payMsg.MsgType = (int)CKPayType.支付结果通知;
+                                            payMsg.MsgType = (int)EnumUtil.CloudOrderType.支付结果通知;
                                             payMsg.Code = 200;
                                             payMsg.Message = errorMsg;
                                             if (MyDelegate.onPayMsg != null)
