@@ -20,7 +20,6 @@ using System.Text;
 using Apache.NMS;
 using Apache.NMS.ActiveMQ;
 using Apache.NMS.ActiveMQ.Commands;
-using Apache.NMS.Util;
 using System.Windows.Forms;
 using Park_common.entity.otherPay;
 using Park_common.entity.otherPay.myentity;
