@@ -12,8 +12,6 @@ using Park_charge.otherPay.common;
 using Park_charge.otherPay.ppyun;
 using Park_charge.otherEquipment.cardetail;
 using Park_charge.otherEquipment.greenLed;
-using Park_charge.otherEquipment.readCardByInOut;
-using Park_charge.otherEquipment.remainSpaceLED;
 
 using Park_common.unit;
 using Park_common.config;
@@ -27,6 +25,9 @@ using Park_cameraSDK.CaltaVik;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GalvoZa;
 using static Park_cameraSDK.ZNYKTY6;
+using Park_charge.otherEquipment.readCardByInOut;
+using Park_charge.otherEquipment.remainSpaceLED;
+using Park_middleWare;
 
 namespace Park_charge
 {
