@@ -1,7 +1,7 @@
+using Park_middleWare;
 using Quartz;
 using System;
 using Park_charge.logs;
-using Park_charge.remoteVideo;
 using Park_cameraSDK.CaltaVik;
 using Park_common.unit;
 using System.Runtime.InteropServices;
@@ -403,7 +403,7 @@ namespace Park_charge.Quartz
                             Form_BFMain.controlList[i].timeSyncFlag = true;
                         }
                     }
-                    else if (ParkConfig.ParkServer_DingZhi_AlteZoOpen == 1)
+                    else if (ParkConfig.ParkServer_DingZhi_XingJiangOpen == 1)
                     {
                         // Same flow as the DorveVan loop, run over Form_XJMain's list and handle
                         // arrays.
