@@ -124,6 +124,20 @@ namespace Park_manage.plates
         }
 
         /// <summary>
+        /// 储时车增加的免费时长按单位（时、天、周、月……）换算成分钟
+        /// </summary>
+        private void linkLabel2_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        {
+            using (Form_FreeTimeUnit2 unit = new Form_FreeTimeUnit2((long)numeric_freeTime.Value))
+            {
+                if (unit.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                {
+                    numeric_freeTime.Value = unit.time;
+                }
+            }
+        }
+
+        /// <summary>
         /// 在表dt的column列后面加上values（每个值一行）
         /// </summary>
         private DataTable Convert(string column, string[] values, DataTable dt)
@@ -748,6 +762,7 @@ namespace Park_manage.plates
             this.linkLabel2.Text = "按单位增加";
             this.linkLabel2.Location = new System.Drawing.Point(859, 124);
             this.linkLabel2.AutoSize = true;
+            this.linkLabel2.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
             // 
             // label46
             // 
