@@ -14,12 +14,12 @@ using System.Windows.Forms;
 
 namespace Park_manage.定制项目._2024
 {
-    class DingZhi_JieKou82_Upload
+    public class DingZhi_JieKou82_Upload
     {
         public const string indexStr = "{dz82}";
 
         private static DateTime expiryDate = DateTime.MinValue;
-        private static string token1;
+        protected static string token1;
         public static string GetToken()
         {
             //如果超过了有效日期
