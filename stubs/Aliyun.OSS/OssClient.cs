@@ -27,7 +27,7 @@ namespace Aliyun.OSS
         /// <summary>
         /// Uploads the file fileToUpload as key in bucketName; throws when the file is missing or the service refuses it.
         /// </summary>
-        public void PutObject(string bucketName, string key, string fileToUpload)
+        public PutObjectResult PutObject(string bucketName, string key, string fileToUpload)
         {
             byte[] content = File.ReadAllBytes(fileToUpload);
             string contentType = "application/octet-stream";
@@ -54,9 +54,18 @@ namespace Aliyun.OSS
             {
                 body.Write(content, 0, content.Length);
             }
-            using (request.GetResponse())
+            using (WebResponse response = request.GetResponse())
             {
+                return new PutObjectResult { ETag = response.Headers["ETag"] };
             }
         }
+    }
+
+    /// <summary>
+    /// What the service answered to a put: the stored object's ETag.
+    /// </summary>
+    public class PutObjectResult
+    {
+        public string ETag { get; set; }
     }
 }

@@ -147,6 +147,14 @@ namespace HPSocketCS
             return true;
         }
 
+        /// <summary>
+        /// Releases the client: closes the connection if it is open.
+        /// </summary>
+        public void Destroy()
+        {
+            Stop();
+        }
+
         private void Closed(SocketOperation operation, int errorCode)
         {
             if (IsStarted)

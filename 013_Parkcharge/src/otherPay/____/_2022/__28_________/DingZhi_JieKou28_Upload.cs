@@ -2093,7 +2093,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                 Park_charge.logs.NetWorkLog.Save("发送PAS服务端数据：" + memo + json);
 
                 FileInfo fileInfo = new FileInfo(fileUrl);
-                String result = Upload_Pas.HttpUploadFile("http://parking.example/parkServer/v2/api/uploadImage", fileUrl, fileInfo.Name, arg, System.Text.Encoding.UTF8);
+                String result = Park_charge.unit.HttpUtil.HttpUploadFile("http://parking.example/parkServer/v2/api/uploadImage", fileUrl, fileInfo.Name, arg, System.Text.Encoding.UTF8);
                 Park_charge.logs.NetWorkLog.Save("收到PAS服务端数据：" + memo + result);
                 String imgurl = "";
                 if (!string.IsNullOrEmpty(result))
