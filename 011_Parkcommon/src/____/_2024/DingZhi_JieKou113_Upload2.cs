@@ -28,7 +28,7 @@ namespace Park_manage.定制项目._2024.接口113_张家口市门禁系统
             return Invoke("sjjhjk", sqm, ParkConfig.ParkServer_DingZhi_JieKou113_xydm, type, json);
         }
 
-        private static string Invoke(string operation, params string[] args)
+        protected static string Invoke(string operation, params string[] args)
         {
             string url = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile).Descendants("endpoint")
                 .Where(e => (string)e.Attribute("contract") == "ServiceReference1.YcInvokeIface").Select(e => (string)e.Attribute("address")).FirstOrDefault();
