@@ -34,6 +34,7 @@ using static Park_cameraSDK.CaltaVik.VzClientSDK_C3;
 using Park_cameraSDK.GallaRo;
 using Park_LargeBtn;
 using Amib.Threading;
+using Park_middleWare;
 
 namespace Park_charge
 {
@@ -683,7 +684,7 @@ namespace Park_charge
                     }
                     if (ParkConfig.ParkTemp_blackByQuartz == 1 ||
                         ParkConfig.park_arrearsOpen == 1 ||
-                        ParkConfig.Dingzhi04_JaltaRoOpen == 1 ||
+                        ParkConfig.Dingzhi04_JiDaOpen == 1 ||
                         ParkConfig.Dingzhi07_Open == 1)
                     {
                         MinutesQuart.Start();

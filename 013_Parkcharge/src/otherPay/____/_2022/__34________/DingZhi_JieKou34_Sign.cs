@@ -1,4 +1,4 @@
-using Park_charge.otherPay.定制项目._2022.接口16_昆明市智慧停车;
+using Park_common.unit;
 
 namespace Park_charge.otherPay.定制项目._2022.接口34_第三方进出上传
 {
