@@ -683,7 +683,7 @@ namespace Park_common.config
         /// <summary>
         /// A string list that stays null until assigned.
         /// </summary>
-        public static string ParkFix_SpaceToOne_FailStopCids;
+        public static string ParkFix_SpaceToOne_FailStopCids = "";
         /// <summary>
         /// The space-switch fields in this group read 0 until loaded.
         /// </summary>
@@ -731,7 +731,7 @@ namespace Park_common.config
         /// <summary>
         /// Stays null until assigned.
         /// </summary>
-        public static string ParkFix_SmallPark_FailStopCids;
+        public static string ParkFix_SmallPark_FailStopCids = "";
         /// <summary>
         /// Explicitly 0, off.
         /// </summary>
