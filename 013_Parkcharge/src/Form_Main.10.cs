@@ -1,9 +1,9 @@
+using Park_cameraSDK.GallaRo.Json;
 using Amib.Threading;
 using Newtonsoft.Json;
 using Park_cameraSDK;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GallaRo;
-using Park_cameraSDK.GallaRo.Json;
 using Park_cameraSDK.GalvoZa;
 using Park_cameraSDK.CaltaVik;
 using Park_charge.logs;
@@ -11,6 +11,7 @@ using Park_charge.unit;
 using Park_common.config;
 using Park_common.entity.control;
 using Park_common.enums;
+using Park_common.logs;
 using Park_ViewPanel;
 using System;
 using System.Collections.Generic;
@@ -21,8 +22,6 @@ using System.Threading;
 using System.Windows.Forms;
 using static Park_charge.unit.tstRtmp;
 using static Park_common.enums.HardwareEnums;
-using static Park_common.enums.ParkEnums;
-using static Park_common.enums.GbHardEnums;
 
 namespace Park_charge
 {
