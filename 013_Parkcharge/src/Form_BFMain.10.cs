@@ -19,6 +19,7 @@ using Park_cameraSDK;
 using Park_cameraSDK.GallaRo;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.CaltaVik;
+using Park_middleWare;
 
 namespace Park_charge
 {
@@ -275,7 +276,7 @@ namespace Park_charge
 
             // Scheduled jobs and the pay server stop before the work queues are disposed, so
             // nothing new is pushed into a queue that is being torn down.
-            Quartz.QuartzBase.StopAll();
+            QuartzBase.StopAll();
             StopPayServer();
             ThreadHardUtil.DisposeQueue();
             ETCUtil.DisposeQueue();

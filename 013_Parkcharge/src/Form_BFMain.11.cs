@@ -19,7 +19,6 @@ using Park_charge.otherPay.bsyun;
 using Park_charge_dao.plate;
 using Park_charge_dao.other;
 using Park_charge.otherPay.zongyun;
-using Park_charge.otherPay.prirelin;
 using Park_charge.otherPay.etc.etc2;
 using Park_charge.otherPay.etc.etc3;
 using Park_charge.otherPay.health;
@@ -28,6 +27,7 @@ using Park_charge.otherPay.定制项目.接口3_江西鹰潭海康接口;
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Park_charge.otherPay.prirelin;
 
 namespace Park_charge
 {

@@ -6,50 +6,27 @@ using System.Net.Sockets;
 using System.Timers;
 using Newtonsoft.Json;
 using Amib.Threading;
-using HPSocket;
 using System.Runtime.Remoting.Contexts;
 using System.Drawing.Drawing2D;
 using System.Data.Sql;
-using Park_charge.DB.mysql;
-using EncryDog;
 using System.Management;
 using System.ServiceModel;
 using NLog;
 using Park_cameraSDK;
-using Park_cameraSDK.Dahua;//大华SDK
 using Park_cameraSDK.ValvaRio;//华厦SDK
-using Park_cameraSDK.BaoKang;//股份SDK
-using Park_cameraSDK.DaoRu;//道优SDK
-using Park_cameraSDK.VideoChina;//视达科SDK
 using Park_cameraSDK.GallaRo;//千易SDK
 using Park_cameraSDK.CaltaVik;//臻识SDK
 using Park_LargeBtn;
 using Park_common;
-using Park_common.slaveController;
-using Park_common.hardPrj;
-using Park_common.merchant;
-using Park_common.park;
-using Park_common.chargeSys;
-using Park_common.user;
-using Park_common.integral;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.park;
-using Park_common.game;
 
 using Park_manage_dao;
-using Park_common.park_place;
-using Park_common.chargeSys_proxy;
-using Park_charge.DB.mssql;
 
-using AUTH_INTERFACELib;
-using Enyim.Caching.Memcached;
-using Park_charge.otherPay.prirelin;
 using System.ServiceModel.Security;
-using Park_cameraSDK.TianDy;
-using Park_cameraSDK.JZT;
-using Park_cameraSDK.ShenJun;
 using Park_charge.unit;
+using Park_charge.otherPay.prirelin;
 namespace Park_charge
 {
     public partial class Form_BFMain : Form

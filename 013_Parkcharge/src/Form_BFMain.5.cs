@@ -1,30 +1,12 @@
-using CSkin;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraEditors;
-using HPSocket;
 using Newtonsoft.Json;
-using Park_charge.comp;
-using Park_charge.dao;
 using Park_charge.logs;
-using Park_charge.thread;
 using Park_charge.unit;
 using Park_common;
-using Park_common.carIn;
-using Park_common.carOut;
-using Park_common.card;
 using Park_common.config;
-using Park_common.controlBoard;
-using Park_common.monitor;
-using Park_common.other;
-using Park_common.park;
-using Park_common.ps;
-using Park_common.sec_dog;
 using Park_common.unit;
-using Park_manage_dao.Mapper.Impl;
-using Park_manage_dao.Param;
 using Park_cameraSDK.DaHua.OEM;
 using Park_cameraSDK.ValvaRio;
-using SmartThreadPoolTest;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -129,7 +111,7 @@ namespace Park_charge
                                         // The current settings are queried first so the fields not
                                         // overwritten below keep the camera's values when written
                                         // back.
-                                        int setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK2.Net_QueryVideoCodeSetup(QYHandle, out t_VideoCode);
+                                        int setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK2.Net_QueryVideoCodeSetup(QYHandle, ref t_VideoCode);
                                         if (setVideoCodeRetCodeState1 == 0)
                                         {
                                             RunLog.Save("车牌相机 " + cc.IP + " 获取视频编码成功");
@@ -138,7 +120,7 @@ namespace Park_charge
                                             t_VideoCode.ucRateControl = (byte)1;//码流控制 0:CBR 1:VBR
                                             t_VideoCode.uiRate = 512;//设置码流上限 单位：kbps
                                             t_VideoCode.ucIFPeriod = (byte)2;//设置编码器I帧间隔 值越小越清晰
-                                            setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK2.Net_VideoCodeSetup(QYHandle, out t_VideoCode);
+                                            setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK2.Net_VideoCodeSetup(QYHandle, ref t_VideoCode);
                                             if (setVideoCodeRetCodeState1 == 0)
                                             {
                                                 RunLog.Save("车牌相机 " + cc.IP + " 设置视频编码成功");
@@ -330,7 +312,7 @@ namespace Park_charge
                                         Park_cameraSDK.GallaRo.QYNetSDK2.T_ParkSetup p_out = new Park_cameraSDK.GallaRo.QYNetSDK2.T_ParkSetup();
                                         // The current gate settings are read back first so that
                                         // fields not set below keep the camera's values.
-                                        Park_cameraSDK.GallaRo.QYNetSDK2.Net_QueryParkGatePulse(QYHandle, out p_out);
+                                        Park_cameraSDK.GallaRo.QYNetSDK2.Net_QueryParkGatePulse(QYHandle, ref p_out);
                                         p_out.uiInterval = 1000;
                                         // ucLed codes per panel type follow the same grouping as
                                         // the baud rates above. Unlisted panel types keep whatever
@@ -402,7 +384,7 @@ namespace Park_charge
                                     if (ParkConfig.ParkCamera_videoSize == 0)
                                     {
                                         Park_cameraSDK.GallaRo.QYNetSDK.T_VideoCodeSetup t_VideoCode = new Park_cameraSDK.GallaRo.QYNetSDK.T_VideoCodeSetup();
-                                        int setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK.Net_QueryVideoCodeSetup(QYHandle, out t_VideoCode);
+                                        int setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK.Net_QueryVideoCodeSetup(QYHandle, ref t_VideoCode);
                                         if (setVideoCodeRetCodeState1 == 0)
                                         {
                                             RunLog.Save("车牌相机 " + cc.IP + " 获取视频编码成功");
@@ -411,7 +393,7 @@ namespace Park_charge
                                             t_VideoCode.ucRateControl = (byte)1;//码流控制 0:CBR 1:VBR
                                             t_VideoCode.uiRate = 512;//设置码流上限 单位：kbps
                                             t_VideoCode.ucIFPeriod = (byte)2;//设置编码器I帧间隔 值越小越清晰
-                                            setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK.Net_VideoCodeSetup(QYHandle, out t_VideoCode);
+                                            setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK.Net_VideoCodeSetup(QYHandle, ref t_VideoCode);
                                             if (setVideoCodeRetCodeState1 == 0)
                                             {
                                                 RunLog.Save("车牌相机 " + cc.IP + " 设置视频编码成功");
@@ -565,7 +547,7 @@ namespace Park_charge
 
                                         //设置屏显协议
                                         Park_cameraSDK.GallaRo.QYNetSDK.T_ParkSetup p_out = new Park_cameraSDK.GallaRo.QYNetSDK.T_ParkSetup();
-                                        Park_cameraSDK.GallaRo.QYNetSDK.Net_QueryParkGatePulse(QYHandle, out p_out);
+                                        Park_cameraSDK.GallaRo.QYNetSDK.Net_QueryParkGatePulse(QYHandle, ref p_out);
                                         p_out.uiInterval = 1000;
                                         switch (controlList[cc.index].cPanelType)
                                         {
@@ -854,7 +836,7 @@ namespace Park_charge
                                 {
                                     int setVideoRetCode = 0;
                                     int ByBoardType = 0;
-                                    Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetHwBoardType(VcHandle, out ByBoardType);
+                                    Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetHwBoardType(VcHandle, ref ByBoardType);
                                     // The encoder API depends on the board type. Type 3 takes a
                                     // single encode-parameter struct, and other boards take
                                     // individual setter calls.
@@ -1007,7 +989,7 @@ namespace Park_charge
                                         // GetEMS reports whether encryption is already active
                                         // (uActiveID == 1). In that case the key change and enable
                                         // are skipped, and the lane is just marked as encrypted.
-                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetEMS(VcHandle, out vZ_LPRC_ACTIVE_ENCRYPT);
+                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetEMS(VcHandle, ref vZ_LPRC_ACTIVE_ENCRYPT);
                                         if (vZ_LPRC_ACTIVE_ENCRYPT.uActiveID != 1)
                                         {
                                             IntPtr ptrKey = Marshal.StringToHGlobalAnsi("123456789");
@@ -1040,7 +1022,7 @@ namespace Park_charge
                                     else
                                     {
                                         Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPRC_ACTIVE_ENCRYPT vZ_LPRC_ACTIVE_ENCRYPT = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPRC_ACTIVE_ENCRYPT();
-                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetEMS(VcHandle, out vZ_LPRC_ACTIVE_ENCRYPT);
+                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetEMS(VcHandle, ref vZ_LPRC_ACTIVE_ENCRYPT);
                                         if (vZ_LPRC_ACTIVE_ENCRYPT.uActiveID == 1)
                                         {
                                             IntPtr ptrKey = Marshal.StringToHGlobalAnsi(MyConst.cameraPwd);
@@ -1185,7 +1167,7 @@ namespace Park_charge
                                 {
                                     int setVideoRetCode = 0;
                                     int ByBoardType = 0;
-                                    Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetHwBoardType(VcHandle, out ByBoardType);
+                                    Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetHwBoardType(VcHandle, ref ByBoardType);
                                     if (ByBoardType == 3)
                                     {
                                         int iStreamID = 0;//0
@@ -1322,7 +1304,7 @@ namespace Park_charge
                                     if (ParkConfig.ParkImgTy == 1)
                                     {
                                         Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPRC_ACTIVE_ENCRYPT vZ_LPRC_ACTIVE_ENCRYPT = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPRC_ACTIVE_ENCRYPT();
-                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetEMS(VcHandle, out vZ_LPRC_ACTIVE_ENCRYPT);
+                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetEMS(VcHandle, ref vZ_LPRC_ACTIVE_ENCRYPT);
                                         if (vZ_LPRC_ACTIVE_ENCRYPT.uActiveID != 1)
                                         {
                                             IntPtr ptrKey = Marshal.StringToHGlobalAnsi("123456789");
@@ -1353,7 +1335,7 @@ namespace Park_charge
                                     else
                                     {
                                         Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPRC_ACTIVE_ENCRYPT vZ_LPRC_ACTIVE_ENCRYPT = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPRC_ACTIVE_ENCRYPT();
-                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetEMS(VcHandle, out vZ_LPRC_ACTIVE_ENCRYPT);
+                                        retCode = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetEMS(VcHandle, ref vZ_LPRC_ACTIVE_ENCRYPT);
                                         if (vZ_LPRC_ACTIVE_ENCRYPT.uActiveID == 1)
                                         {
                                             IntPtr ptrKey = Marshal.StringToHGlobalAnsi(MyConst.cameraPwd);
@@ -1470,7 +1452,7 @@ namespace Park_charge
                     if (cc.zsc3 == 2)
                     {
                         NET_DEVICEINFO_Ex m_stDeviceInfo = new NET_DEVICEINFO_Ex();
-                        DHHandle = Park_cameraSDK.DaHua.OEM.NETClient.Login(cc.IP, (ushort)cc.CHCNetPort, cc.CHCNetUserName, cc.CHCNetPassWord, EM_LOGIN_SPAC_CAP_TYPE.TCP, IntPtr.Zero, out m_stDeviceInfo);
+                        DHHandle = Park_cameraSDK.DaHua.OEM.NETClient.Login(cc.IP, (ushort)cc.CHCNetPort, cc.CHCNetUserName, cc.CHCNetPassWord, EM_LOGIN_SPAC_CAP_TYPE.TCP, IntPtr.Zero, ref m_stDeviceInfo);
                         // A failed login stores the SDK error, and every later step is skipped.
                         if (IntPtr.Zero == DHHandle)
                         {
@@ -1677,7 +1659,7 @@ namespace Park_charge
                     {
                         Park_cameraSDK.DaHua.NET_DEVICEINFO_Ex m_stDeviceInfo = new Park_cameraSDK.DaHua.NET_DEVICEINFO_Ex();
                         DHHandle = Park_cameraSDK.DaHua.NETClient.Login(cc.IP, (ushort)cc.CHCNetPort, cc.CHCNetUserName, cc.CHCNetPassWord,
-                                    Park_cameraSDK.DaHua.EM_LOGIN_SPAC_CAP_TYPE.TCP, IntPtr.Zero, out m_stDeviceInfo);
+                                    Park_cameraSDK.DaHua.EM_LOGIN_SPAC_CAP_TYPE.TCP, IntPtr.Zero, ref m_stDeviceInfo);
                         if (IntPtr.Zero == DHHandle)
                         {
                             error = Park_cameraSDK.DaHua.NETClient.GetLastError();
@@ -1894,10 +1876,10 @@ namespace Park_charge
                 #endregion
 
                 // Progress advances only during the first startup pass.
-                if (Form_BFMain.isFirst)
+                if (isFirst)
                 {
-                    Form_BFMain.progressCount++;
-                    this.BeginInvoke(loading.onProgress, Form_BFMain.progressCount);
+                    progressCount++;
+                    this.BeginInvoke(loading.onProgress, progressCount);
                 }
 
                 if (cc.cameraModel == 1)

@@ -12,6 +12,7 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Park_common.logs;
 
 namespace Park_charge
 {
@@ -93,7 +94,7 @@ namespace Park_charge
                         dHEventInfo.Buffer = new byte[dwBufSize];
                         Marshal.Copy(pBuffer, dHEventInfo.Buffer, 0, (int)dwBufSize);
                     }
-                    string fileUrl = Form_BFMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(text), cCameraIP);
+                    string fileUrl = Form_XJMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(text), cCameraIP);
                     base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 					{
 						cCameraIP,
@@ -123,7 +124,7 @@ namespace Park_charge
                         {
                             Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|本地找不到");
                         }
-                        string fileUrl2 = Form_BFMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(text), cCameraIP);
+                        string fileUrl2 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(text), cCameraIP);
                         if (dHEventInfo.FileLenth != 0u && dHEventInfo.FileLenth > 0u && dHEventInfo.OffSet > 0u && (ulong)((long)dHEventInfo.Buffer.Length) >= (ulong)(dHEventInfo.OffSet + dHEventInfo.FileLenth))
                         {
                             try
@@ -229,7 +230,7 @@ namespace Park_charge
                     dHEventInfo2.Buffer = new byte[dwBufSize];
                     Marshal.Copy(pBuffer, dHEventInfo2.Buffer, 0, (int)dwBufSize);
                 }
-                string fileUrl3 = Form_BFMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(text2), cCameraIP2);
+                string fileUrl3 = Form_XJMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(text2), cCameraIP2);
                 base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 				{
 					cCameraIP2,
@@ -259,7 +260,7 @@ namespace Park_charge
                     {
                         Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl3 + "|本地找不到");
                     }
-                    string fileUrl4 = Form_BFMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(text2), cCameraIP2);
+                    string fileUrl4 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(text2), cCameraIP2);
                     if (dHEventInfo2.FileLenth != 0u && dHEventInfo2.FileLenth > 0u && dHEventInfo2.OffSet > 0u && (ulong)((long)dHEventInfo2.Buffer.Length) >= (ulong)(dHEventInfo2.OffSet + dHEventInfo2.FileLenth))
                     {
                         try
@@ -580,7 +581,7 @@ namespace Park_charge
 
         private void RefreshSit(int type)
         {
-            base.BeginInvoke(this.onRefreshSitInvoke, new object[]
+            base.BeginInvoke(onRefreshSitInvoke, new object[]
 			{
 				type
 			});

@@ -7,15 +7,10 @@ using Park_charge_dao;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.control;
-using Park_common.openGateClass;
-using Park_common.utils;
-using Park_common.utils.cache;
 using CCWin;
 using Park_LargeBtn;
 using Park_manage_dao;
 using Newtonsoft.Json;
-using Park_charge_dao.bussiness;
-using Mqtt;
 
 // 项目转移时：
 // 1.修改命名空间。

@@ -24,6 +24,7 @@ using System.Text;
 using System.Windows.Forms;
 using Park_cameraSDK;
 using Park_common.config;
+using Park_common.logs;
 
 namespace Park_charge
 {
@@ -544,7 +545,7 @@ namespace Park_charge
 				if (Form_BFMain.QYHandles[index] >= 0)
 				{
 					int num = -1;
-					result = this.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
+					result = Form_XJMain.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
 					IntPtr zero = IntPtr.Zero;
 					ulong num2 = 0uL;
 					if (Form_BFMain.controlList[index].zsc3 == 3)
@@ -605,7 +606,7 @@ namespace Park_charge
 			{
 				if (Form_BFMain.VcHandles[index] > 0 && Form_BFMain.VcRealPlayHandles[index] > 0)
 				{
-					result = this.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
+					result = Form_XJMain.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
 					int num5;
 					if (Form_BFMain.controlList[index].zsc3 == 1)
 					{
@@ -631,7 +632,7 @@ namespace Park_charge
 			}
 			else if (Form_BFMain.controlList[index].cCameraType == 4 && Form_BFMain.DHHandles[index] != IntPtr.Zero)
 			{
-				result = this.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
+				result = Form_XJMain.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
 				if (IntPtr.Zero == Form_BFMain.DHRealPlayHandles[index])
 				{
 					RunLog.Save(string.Concat(new string[]

@@ -3,50 +3,28 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Park_common.entity;
-using Park_common.Dao;
 using Park_common.unit;
 using System.Threading;
 using Park_common.config;
-using Park_charge.pay;
 using DevExpress.XtraEditors;
 using EncryDogUtil;
 using Park_charge.unit;
-using Park_cameraSDK.GallaRo.QYNetSDK;
 using System.Runtime.InteropServices;
-using Park_cameraSDK.ValvaRio.ipcsdk;
-using Park_common.other;
+using static Park_cameraSDK.ValvaRio.ipcsdk;
 using Park_cameraSDK;
 using Park_charge.loading;
 using System.Drawing;
 using Park_cameraSDK.ValvaRio;
 using Park_charge.inPark;
-using Park_common.bll;
-using Park_cameraSDK.HXNetSDK;
-using HuaXiaHelper.Entity;
-using Park_cameraSDK.GallaRo.QYNetSDK2;
-using Park_common.unit.Base64Security;
-using Park_cameraSDK.OnPlateHandler;
 using System.Management;
 using System.Drawing.Imaging;
-using Park_charge.car_black;
 using Park_common.dao;
-using Park_common.SpecialVehicles;
-using Park_cameraSDK.CaltaVik.VzClientSDK;
 using System.Net.Sockets;
 using System.IO;
 using Park_cameraSDK.DaHua;
 using System.Runtime.InteropServices.ComTypes;
 using Park_cameraSDK.DaHua.OEM;
-using PYun;
-using Apache.NMS;
-using RabbitMQ.Client;
-using Park_charge.self;
-using Apache.NMS.ActiveMQ;
-using MQTTnet.Client;
 using System.Security.Cryptography.X509Certificates;
-using Park_charge.Trials;
-using Park_common.PassRecord;
-using HuaXiaHelper;
 using Newtonsoft.Json;
 
 namespace Park_charge
@@ -58,10 +36,8 @@ namespace Park_charge
     {
         #region 委托声明
 
-        public delegate void DFormSetAppState(bool IsSuccess);
         public static DFormSetAppState onFormSetAppState;
 
-        public delegate void DInitTree();
         private DInitTree onInitTree;
         /// <summary>
         /// 点击右侧节点，强制取消查询通道
@@ -107,19 +83,10 @@ namespace Park_charge
 
         #region 声油锅委托
 
-        public delegate void DShowImg(string plateNumber, byte[] b);
         public static DShowImg onShowImg;
 
 
-        /// <summary>
-        /// 接受串口数据
-        /// </summary>
-        /// <param name="b"></param>
-        public delegate void DReceiveSerialPort(byte[] b);
-
         public static DReceiveSerialPort onReceiveSerialPort;
-
-        public delegate void DICECapture(ipcsdk.ICE_CAPTURE_STATUS_S b);
 
         public static DICECapture onICECapture;
 
@@ -140,15 +107,9 @@ namespace Park_charge
         //设备连接失败
         public static DConnectionCamera onConnectionCamera;
 
-        public delegate void DRefreshSit(int i);
-
         public static DRefreshSit onRefreshSit;
 
-        public delegate void DRefreshSitInvoke();
-
         public static DRefreshSitInvoke onRefreshSitInvoke;
-
-        public delegate void MsgCodeEventHandler(int msgCode);
 
         public static MsgCodeEventHandler MsgCodeEvent;
 

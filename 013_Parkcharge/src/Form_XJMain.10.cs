@@ -1,27 +1,11 @@
 using EncryDogUtil;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_charge.chargeUtils;
-using Park_charge.config;
-using Park_charge.dataCenter;
-using Park_charge.device;
-using Park_charge.device.lamp;
-using Park_charge.device.QDClass;
-using Park_charge.DialogForm;
-using Park_charge.entity;
 using Park_charge.logs;
-using Park_charge.out_print;
 using Park_charge.otherPay;
 using Park_charge.otherPay.common;
-using Park_charge.Park_common;
-using Park_charge.saas;
-using Park_charge.ShellForm;
-using Park_charge.tcpModel;
-using Park_charge.uploadPic;
-using Park_charge.video;
 using Park_charge_dao.other;
 using Park_cameraSDK;
-using Park_cameraSDK.ANLI;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GallaRo;
 using Park_cameraSDK.CaltaVik;
@@ -38,6 +22,7 @@ using System.IO;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
+using Park_common.logs;
 using static Park_cameraSDK.CaltaVik.VzClientSDK_C3;
 using static Park_cameraSDK.GallaRo.QYNetSDK;
 
@@ -402,7 +387,7 @@ namespace Park_charge
 
         #endregion
 
-        private string GetFileUrl(bool bIsPlate, string plate, string strIP)
+        internal static string GetFileUrl(bool bIsPlate, string plate, string strIP)
         {
             // The lock serialises path creation across camera callback threads, so two threads do
             // not create the same dated folder at once. Note that the File.Exists check and the

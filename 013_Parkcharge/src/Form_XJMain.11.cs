@@ -137,11 +137,11 @@ namespace Park_charge
                             // DiGanFlag and never open the gate here.
                             if (controlList[handlei].cIOType == 2 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpen > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei); 
+                                ThreadShutDown.OpenGate(handlei); 
                             }
                             else if (controlList[handlei].cIOType == 1 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpenInPark > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei);
+                                ThreadShutDown.OpenGate(handlei);
                             }
                         }
                     }
@@ -153,11 +153,11 @@ namespace Park_charge
                             RunLog.Save(controlList[handlei].cCameraIP + " 监控地感信号：" + (controlList[handlei].DiGanFlag ? "已触发地感" : "未触发地感"));
                             if (controlList[handlei].cIOType == 2 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpen > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei);
+                                ThreadShutDown.OpenGate(handlei);
                             }
                             else if (controlList[handlei].cIOType == 1 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpenInPark > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei);
+                                ThreadShutDown.OpenGate(handlei);
                             }
                         }
                     }
@@ -257,11 +257,11 @@ namespace Park_charge
                             RunLog.Save(controlList[handlei].cCameraIP + " 监控地感信号：" + (controlList[handlei].DiGanFlag ? "已触发地感" : "未触发地感"));
                             if (controlList[handlei].cIOType == 2 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpen > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei);
+                                ThreadShutDown.OpenGate(handlei);
                             }
                             else if (controlList[handlei].cIOType == 1 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpenInPark > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei);
+                                ThreadShutDown.OpenGate(handlei);
                             }
                         }
                     }
@@ -273,11 +273,11 @@ namespace Park_charge
                             RunLog.Save(controlList[handlei].cCameraIP + " 监控地感信号：" + (controlList[handlei].DiGanFlag ? "已触发地感" : "未触发地感"));
                             if (controlList[handlei].cIOType == 2 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpen > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei);
+                                ThreadShutDown.OpenGate(handlei);
                             }
                             else if (controlList[handlei].cIOType == 1 && controlList[handlei].DiGanFlag == true && ParkConfig.ParkTemp_noPlateDiGanOpenInPark > 0)
                             {
-                                Form_XJMain.ThreadShutDown.OpenGate(handlei);
+                                ThreadShutDown.OpenGate(handlei);
                             }
                         }
                     }

@@ -1,30 +1,11 @@
 using HPSocketCS;
-using Park_BillMachine.bill;
 using Park_cameraSDK;
-using Park_cameraSDK.AiSleDht2;
 using Park_cameraSDK.DaHua;
-using Park_cameraSDK.HB;
-using Park_cameraSDK.Hik;
-using Park_cameraSDK.Hik.NetSDK;
-using Park_cameraSDK.Jovision;
-using Park_cameraSDK.Jovision.Entity;
-using Park_cameraSDK.Uniview;
-using Park_cameraSDK.UniviewSDK;
-using Park_charge.clienttool;
-using Park_charge.Control;
 using Park_charge.logs;
-using Park_charge.roadControl;
-using Park_charge.Task;
-using Park_charge.task;
 using Park_common.config;
-using Park_common.dataSetSecondTableAdapters;
 using Park_common.entity;
-using Park_common.entity.charge;
 using Park_common.entity.control;
 using Park_common.entity.park;
-using Park_common.service;
-using Park_common.util;
-using Park_roadLed;
 using System;
 using System.Collections.Concurrent;
 using System.Data;
@@ -33,6 +14,7 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
+using Park_common.logs;
 using OEM = Park_cameraSDK.DaHua.OEM;
 
 namespace Park_charge

@@ -1,28 +1,17 @@
 using CCWin;
 using CCWin.SkinControl;
 using Newtonsoft.Json;
-using Park_bll.verify;
 using Park_cameraSDK;
 using Park_cameraSDK.DaHua;
-using Park_cameraSDK.DaHua.mcvDemo;
 using Park_cameraSDK.DaHua.OEM;
 using Park_cameraSDK.ValvaRio;
-using Park_cameraSDK.Hua_ice;
-using Park_cameraSDK.Jiuzhou;
 using Park_cameraSDK.GallaRo;
 using Park_cameraSDK.CaltaVik;
-using Park_cameraSDK.ZTE;
 using Park_charge.handInOut;
-using Park_charge.led;
-using Park_charge.order;
-using Park_charge.unit.m1card;
-using Park_charge.voice;
-using Park_charge_dao.business;
 using Park_charge_dao.other;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
-using Park_common.entity.hard;
 using Park_common.entity.unit;
 using Park_common.unit;
 using System;
@@ -679,7 +668,7 @@ namespace Park_charge
                 if (Form_XJMain.QYHandles[index] >= 0)
                 {
                     int num = -1;
-                    result = this.GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
+                    result = GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
                     IntPtr zero = IntPtr.Zero;
                     ulong num2 = 0uL;
                     if (Form_XJMain.controlList[index].zsc3 == 3)
@@ -747,7 +736,7 @@ namespace Park_charge
                 // JPEG is grabbed from the real-play stream at quality 90.
                 if (Form_XJMain.VcHandles[index] > 0 && Form_XJMain.VcRealPlayHandles[index] > 0)
                 {
-                    result = this.GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
+                    result = GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
                     int num5;
                     if (Form_XJMain.controlList[index].zsc3 == 1)
                     {
@@ -775,7 +764,7 @@ namespace Park_charge
             {
                 if (Form_XJMain.DHHandles[index] != IntPtr.Zero)
                 {
-                    result = this.GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
+                    result = GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
                     // For this camera type, the capture needs the live-view handle. Without live
                     // view, only a log line is written, yet the generated path is still returned.
                     if (IntPtr.Zero == Form_XJMain.DHRealPlayHandles[index])
@@ -865,7 +854,7 @@ namespace Park_charge
             {
                 if (Form_XJMain.HKHandles[index] >= 0)
                 {
-                    result = this.GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
+                    result = GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
                     if (Park_cameraSDK.CHCNetSDK.NET_DVR_CapturePicture(Form_XJMain.HKHandles[index], result))
                     {
                         Park_charge.logs.RunLog.Save(string.Concat(new string[]

@@ -7,10 +7,10 @@ using System.Windows.Forms;
 using Amib.Threading;
 using Park_charge.unit;
 using Park_charge.otherPay.ppyun;
-using PYun;
 using Park_common.entity.control;
 using Park_common.config;
 using Park_manage_dao.system;
+using Park_middleWare;
 namespace Park_charge
 {
     public partial class Form_XJMain : Form
@@ -75,7 +75,7 @@ namespace Park_charge
             catch (Exception ex2)
             {
                 // A missing or failing updater is only logged. The charge system keeps running.
-                Park_charge.logs.Log.Error("调用软件更新.exe异常：" + ex2.Message);
+                Park_common.logs.Log.Error("调用软件更新.exe异常：" + ex2.Message);
             }
         }
 
@@ -401,7 +401,7 @@ namespace Park_charge
 
             // Scheduled jobs are stopped before the queues are disposed, so no job adds work to a
             // queue that is already disposed.
-            Park_charge.Quartz.QuartzBase.StopAll();
+            QuartzBase.StopAll();
             #endregion
 
             #region 大车场景检测

@@ -5,7 +5,6 @@ using Park_charge.otherEquipment.readCode1;
 using Park_charge.otherPay.bolian;
 using Park_charge.otherPay.bsyun;
 using Park_charge.otherPay.common;
-using Park_charge.otherPay.etc.etc1;
 using Park_charge.otherPay.etc.etc2;
 using Park_charge.otherPay.etc.etc3;
 using Park_charge.otherPay.health;
@@ -19,6 +18,7 @@ using Park_charge.otherPay.定制项目.接口3_江西鹰潭海康接口;
 using Park_charge.quartz.netPay;
 using Park_common.config;
 using Park_common.unit;
+using Park_charge.otherPay.etc.etc1;
 
 namespace Park_charge
 {

@@ -1,17 +1,11 @@
-using AForge.Video.DirectShow;
 using CCWin;
 using HPSocketCS;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
-using Park_charge.parkCharge;
-using Park_charge.sdk.net;
-using Park_charge.sdk.yzk;
 using Park_charge.unit;
-using Park_charge_dao.park;
 using Park_charge_dao.plate;
 using Park_common;
-using Park_common.call;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
@@ -20,9 +14,7 @@ using Park_common.entity.otherPay.ppyun;
 using Park_common.entity.otherPay.zongyun;
 using Park_common.entity.park;
 using Park_common.otherPay.dravalor.entity;
-using Park_common.property;
 using Park_common.unit;
-using SmartThreadPoolLib;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -373,7 +365,7 @@ namespace Park_charge
                 plateInfo.CameraIP = Form_XJMain.controlList[index].cCameraIP;
                 // Take a snapshot now so the pass has a picture. The preview is only shown if the
                 // file was actually written.
-                plateInfo.ImgUrl = Form_XJMain.ICECapture(plateInfo.Index);
+                plateInfo.ImgUrl = ICECapture(plateInfo.Index);
                 if (File.Exists(plateInfo.ImgUrl))
                 {
                     this.BeginInvoke(Form_XJMain.onShowImg, new object[] {
@@ -440,7 +432,7 @@ namespace Park_charge
         {
             if (type == 0)
             {
-                string imgUrl = Form_XJMain.ICECapture(index);
+                string imgUrl = ICECapture(index);
                 Park_charge.logs.RunLog.Save("远程开闸|通道：" + Form_XJMain.controlList[index].cName + "|相机：" + Form_XJMain.controlList[index].cCameraIP);
                 var deResult = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(Form_XJMain.controlList[index], EnumUtil.TPARK_BREAK_TYPE.手动开闸.ToString(), "远程开闸", user.userName, imgUrl, 1, 0, "", "");
                 // The log id is kept only when saving succeeded. If the id text does not parse,
@@ -458,7 +450,7 @@ namespace Park_charge
             }
             else
             {
-                string imgUrl = Form_XJMain.ICECapture(index);
+                string imgUrl = ICECapture(index);
                 // For closing, the close command goes out before logging, and the log result is
                 // not checked.
                 ThreadHardUtil.SendHardMsg(ThreadHardUtil.MSG_TYPE.关闸, Form_XJMain.controlList[index], null);
@@ -475,7 +467,7 @@ namespace Park_charge
         /// </summary>
         private void ReceiveCapture(int index, string remark, int ParkYunPayType, string topic)
         {
-            string imgUrl = Form_XJMain.ICECapture(index);
+            string imgUrl = ICECapture(index);
             // An empty path and a missing file both count as a failed snapshot.
             if (!string.IsNullOrEmpty(imgUrl) && File.Exists(imgUrl))
             {
@@ -745,7 +737,7 @@ namespace Park_charge
                     plateInfo.VNumber = "卡" + cardNum;
                     plateInfo.PlateColor = "蓝色";
                     plateInfo.Index = index;
-                    plateInfo.ImgUrl = Form_XJMain.ICECapture(index);
+                    plateInfo.ImgUrl = ICECapture(index);
                     plateInfo.cardSNNum = snNum;
                     plateInfo.CameraIP = Form_XJMain.controlList[index].cCameraIP;
                     plateInfo.inWay = 5;
@@ -822,7 +814,7 @@ namespace Park_charge
                 plateInfo.codeColorStr = codeStr;
                 plateInfo.codeDBID = codeDBID;
                 plateInfo.Index = index;
-                plateInfo.ImgUrl = Form_XJMain.ICECapture(index);
+                plateInfo.ImgUrl = ICECapture(index);
                 plateInfo.CameraIP = Form_XJMain.controlList[index].cCameraIP;
                 // The colour text stands in as the plate number, and inWay 19 marks a health-code
                 // pass.

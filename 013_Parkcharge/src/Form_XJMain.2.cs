@@ -58,7 +58,8 @@ using Park_charge.unit.AndroidLCD;
 using Park_charge_dao.other;
 using Park_charge_dao.plate;
 using Park_charge_dao.plate.holiday;
-using Log = Park_charge.logs.Log;
+using Park_common.logs;
+using Park_middleWare;
 
 namespace Park_charge
 {

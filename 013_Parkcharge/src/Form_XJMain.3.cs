@@ -1,22 +1,15 @@
-using ControlPosition;
 using Park_common;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
-using Park_public;
-using SmartThreadPoolActionFunc;
 using System;
 using System.Media;
 using System.Windows.Forms;
-using tuopan;
-using Vzc.Common;
 
 namespace Park_charge
 {
     public partial class Form_XJMain : Form
     {
         #region 自由进出场API回调
-
-        private DInOutParkUI onInOutParkUI; //进出场
         /// <summary>
         /// 进出场回调
         /// </summary>

@@ -1,44 +1,21 @@
 using DevExpress.Utils;
 using DSkin;
 using DSkin.Controls;
-using DSkin.Demo;
-using DSkin.Demo.Common;
-using DSkin.Demo.Forms;
-using DSkin.DirectUI;
-using DSkin.Forms;
 using EncryDogUtil;
-using NetDog;
 using Newtonsoft.Json;
 using Park_cameraSDK;
 using Park_cameraSDK.DaHua;
 using Park_cameraSDK.ValvaRio;
 using Park_cameraSDK.GallaRo;
-using Park_cameraSDK.GallaRo.QYNetSDK;
-using Park_cameraSDK.GallaRo.QYNetSDK2;
-using Park_cameraSDK.Songming;
 using Park_cameraSDK.CaltaVik;
-using Park_cameraSDK.CaltaVik.VzClientSDK;
-using Park_cameraSDK.CaltaVik.VzClientSDK_C3;
-using Park_charge.Aop;
-using Park_charge.ClientSocket;
-using Park_charge.Http;
-using Park_charge.Interface;
-using Park_charge.indexpanel;
-using Park_charge.Infrastructure;
 using Park_charge.loading;
-using Park_charge.sql;
 using Park_charge.unit;
 using Park_common;
 using Park_common.config;
 using Park_common.entity;
-using Park_charge.UnKown;
 using Park_common.unit;
-using Park_common.view;
-using Park_common.view.model;
 using Park_LargeBtn;
 using Park_manage_dao;
-using ParkManage.Http.Input;
-using Plugin;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -57,7 +34,7 @@ namespace Park_charge
     {
         #region 变量
         #region 委托
-        public delegate void DFormSetAppState(AppStateEnum appState);//第一个窗口设置车辆进出状态的委托  
+        public delegate void DFormSetAppState(AppState state, int type);//第一个窗口设置车辆进出状态的委托  
         private DInitTree onInitTree;
         #endregion
 
