@@ -408,7 +408,7 @@ namespace Park_charge
                 // skipped. With more than one such lane, cashier windows run in multi-lane mode.
                 foreach (var item in controlList)
                 {
-                    if ((item.Value.cIOType == (int)CIOTYPE.OutPark || item.Value.controlOther.inControlPayCharge == 1) && item.Value.cCameraState != (int)CAMERASTATE.otherConnect)
+                    if ((item.Value.cIOType == (int)EnumUtil.TPARK_IOType.出口 || item.Value.controlOther.inControlPayCharge == 1) && item.Value.cCameraState != Park_common.pub_Message.PubMessage.C_CAMERASTATE.QUIT)
                     {
                         controlList[item.Key].outNumber = tempCount;
                         tempCount++;
@@ -575,7 +575,7 @@ namespace Park_charge
                 case 4://第三方接口出入场
                     // Third-party events are routed by the lane's configured direction. They are
                     // queued with BeginInvoke so the handlers run on the UI thread.
-                    if (controlList[index].cIOType == (int)CIOTYPE.InPark)
+                    if (controlList[index].cIOType == (int)EnumUtil.TPARK_IOType.入口)
                     {
                         BeginInvoke(new System.Action(() =>
                         {

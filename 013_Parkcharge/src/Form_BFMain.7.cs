@@ -534,7 +534,7 @@ namespace Park_charge
             }
         }
 
-        private string getColor16(string color)
+        internal static string getColor16(string color)
         {
             string text = "";
             return string.Concat(new string[]

@@ -716,7 +716,7 @@ namespace Park_charge
                 {
                     byte[] array3 = new byte[num3];
                     Array.Copy(array2, 0, array3, 0, array3.Length);
-                    result = Form_XJMain.SaveImg(array3, Form_XJMain.controlList[index].cCameraIP, "ZP", false, 0u);
+                    result = SaveImg(array3, Form_XJMain.controlList[index].cCameraIP, "ZP", false, 0u);
                     array3 = null;
                     Park_charge.logs.RunLog.Save(string.Concat(new string[]
 					{

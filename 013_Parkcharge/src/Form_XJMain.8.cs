@@ -898,10 +898,10 @@ namespace Park_charge
 								osdInfo.u32CustomJpeg = 1u;
 								// getColor16 is applied to the same string twice, so the video and
 								// JPEG overlays get the same colour value.
-								string color16 = getColor16("5CBB44");
+								string color16 = Form_BFMain.getColor16("5CBB44");
 								osdInfo.u32ColorVideo = Convert.ToUInt32(color16, 16);
 								color16 = "";
-								color16 = getColor16("5CBB44");
+								color16 = Form_BFMain.getColor16("5CBB44");
 								osdInfo.u32ColorJpeg = Convert.ToUInt32(color16, 16);
 								osdInfo.szCustomJpeg6 = controlList[cameraCInfo.index].cName;
 								Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetOSDCfg(hand_ice, ref osdInfo);
