@@ -1,4 +1,4 @@
-using EncryDogUtil;
+﻿using EncryDogUtil;
 using Newtonsoft.Json;
 using Park_charge.inout;
 using Park_charge.logs;
@@ -12,7 +12,6 @@ using Park_charge.otherPay.tzhyun;
 using Park_charge.otherPay.zongyun;
 using Park_charge.unit;
 using Park_charge.otherPay.etc.etc3;
-using Park_charge.otherPay.定制项目._2019.接口12_南京金蝶接口;
 using Park_charge.otherPay.定制项目.接口3_江西鹰潭海康接口;
 using Park_common.entity.chargeSys;
 using Park_common.entity.control;
@@ -36,7 +35,6 @@ using Park_common.entity.control;
 using Park_common.entity.chargeSys;
 using Park_charge.otherPay.定制项目.接口2_福建南安接口;
 using Park_charge.otherPay.jtcyun;
-using Park_charge.otherPay.gexiong.接口3_华为云创建车位;
 using System.Drawing;
 using Park_charge.otherPay.pay.rrybyun;
 using Park_charge.otherPay.pay.bsyun;
@@ -938,6 +936,14 @@ namespace Park_charge
                 }
                 SocketService.clientList.Add(clientInfo.IpAddress, clientInfo);
             }
+        }
+
+        /// <summary>
+        /// 分机断开本机服务器：与 Form_XJMain.delClient 是同一处理
+        /// </summary>
+        public static void delClient(IntPtr connId)
+        {
+            Form_XJMain.delClient(connId);
         }
         #endregion
     }

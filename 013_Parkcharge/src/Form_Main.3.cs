@@ -12,6 +12,7 @@ using Park_charge.logs;
 using Park_charge.otherEquipment.cardetail;
 using Park_charge.otherEquipment.greenLed;
 using Park_charge.otherPay.common;
+using Park_charge.otherPay.etc.etc6;
 using Park_charge.otherPay.定制项目;
 using Park_charge.otherPay.定制项目.接口8_兰科卡口系统;
 using Park_charge.otherPay.定制项目.接口9_吉林平台;

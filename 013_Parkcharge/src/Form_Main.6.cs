@@ -31,7 +31,7 @@ using Park_charge.otherPay.定制项目._2025.接口127_荆门门禁平台对接
 using Park_charge.otherPay.定制项目._2025.接口128_辽源高新区化工产业园管控平台;
 using Park_charge.otherPay.定制项目._2025.接口135_安溪智慧停车欠费追缴平台;
 using Park_charge.otherPay.定制项目.接口19_门禁开闸接口;
-using Park_charge.otherPay.定制项目.接口19_门禁开闸接口.PAS;
+using Park_charge.otherPay.定制项目.接口7_山西运城管控车辆门禁;
 using Park_charge.otherPay.定制项目.接口4_绿云酒店接口;
 using Park_charge.otherPay.定制项目.接口6_平台确认开闸;
 using Park_charge.plate;

@@ -1653,7 +1653,7 @@ namespace Park_charge.plate {
         /// <param name="opStateMsg">具体操作类型信息</param>
         /// <param name="downControlIP"></param>
         /// <param name="downControlName"></param>
-        private static void SaveDownLog(string plateNumber, string beginTime, string endTime, int opType, string opName, int opState, string opStateMsg, string downControlIP, string downControlName) {
+        private void SaveDownLog(string plateNumber, string beginTime, string endTime, int opType, string opName, int opState, string opStateMsg, string downControlIP, string downControlName) {
             string sql = "insert into Sys_Park_DownWhite(plateNumber,beginTime,endTime,opType,opTime,opName,opState,opStateMsg,downControlIP,downControlName) ";
             sql += " values('" + SqlText(plateNumber) + "','" + SqlText(beginTime) + "','" + SqlText(endTime) + "'," + opType + ",GetDate(),'" + SqlText(opName) + "'," + opState + ",";
             sql += "'" + SqlText(opStateMsg) + "','" + SqlText(downControlIP) + "','" + SqlText(downControlName) + "')";

@@ -98,7 +98,7 @@ namespace Park_charge.quartz
                     }
                     else if (Form_Main.controlList[i].zsc3 == 4)
                     {
-                        CaltaVik.VzClientSDK_SJ.VzLPRClient_IsConnected(Form_Main.VcHandles[i], ref r2);
+                        CaltaVik.VzClientSDK_SJ.VzLPRClient_IsConnected(Form_Main.VcHandles[i], out r2);
                     }
                     else
                     {

@@ -46,7 +46,7 @@ using Park_charge.otherPay.定制项目._2023.接口60_利德铁路货场门控�
 using Park_charge.otherPay.定制项目._2023.接口61_佛山南海区车辆出入识别系统;
 using Park_charge.otherPay.定制项目._2023.接口62_淮优出行智慧停车平台接入;
 using Park_charge.otherPay.定制项目._2023.接口63_calmevel进出记录上传;
-using Park_charge.otherPay.定制项目._2023.接口64_pritedor;
+using Park_charge.otherPay.定制项目._2023.接口64_雄忻高铁四标三工区;
 using Park_charge.otherPay.定制项目._2023.接口65_安荣信数采平台台账;
 using Park_charge.otherPay.定制项目._2023.接口66_智慧伊吾闸机系统接口;
 using Park_charge.otherPay.定制项目._2023.接口67_张家口机动车企业门禁;
