@@ -1,4 +1,5 @@
 using Park_common.config;
+using Park_common.entity;
 using Park_common.skin;
 using Park_common.unit;
 using System;
@@ -7,27 +8,47 @@ using System.Windows.Forms;
 
 namespace Park_manage
 {
-    static class Program
+    public static class Program
     {
+        /// <summary>
+        /// 一个实例：进程存在期间持有
+        /// </summary>
+        private static Mutex mutex;
+
         /// <summary>
         /// 应用程序的主入口点：一个实例，Config.ini，等待数据库，登录，主窗口
         /// </summary>
         [STAThread]
         static void Main()
         {
+            if (Start() != null)
+            {
+                User user = Login(new Form_ConnDataBase());
+                if (user != null)
+                {
+                    Application.Run(new Form_Main(user));
+                }
+            }
+        }
+
+        /// <summary>
+        /// 启动的共同部分（收费端也用）：一个实例，Config.ini，数据库设置；不能启动时提示并返回null
+        /// </summary>
+        public static IniFiles Start()
+        {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Mutex mutex = new Mutex(true, Application.ProductName, out bool bFirst);
+            mutex = new Mutex(true, Application.ProductName, out bool bFirst);
             if (!bFirst)
             {
                 MessageBox.Show("该程序已经启动", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                return;
+                return null;
             }
             IniFiles ini = new IniFiles(Application.StartupPath + "\\Config.ini");
             if (!ini.ExistINIFile())
             {
                 MessageBox.Show("缺失配置文件：\\Config.ini");
-                return;
+                return null;
             }
             DatabaseConfig.Init(ini);
             SkinConfig.Init(DatabaseConfig.skinType);
@@ -42,15 +63,23 @@ namespace Park_manage
                 DBHelper.connectionString = DatabaseConfig.DBConnectionUrl;
                 SqlServerDBHelper.connectionString = DatabaseConfig.DBConnectionUrl;
             }
-            if (new Form_ConnDataBase().ShowDialog() == DialogResult.OK)
+            return ini;
+        }
+
+        /// <summary>
+        /// 等待数据库（程序自己的连接窗口），再登录；返回登录的用户，取消时为null
+        /// </summary>
+        public static User Login(Form connDataBase)
+        {
+            if (connDataBase.ShowDialog() == DialogResult.OK)
             {
                 Form_Login login = new Form_Login();
                 if (login.ShowDialog() == DialogResult.OK)
                 {
-                    Application.Run(new Form_Main(login.user));
+                    return login.user;
                 }
             }
-            GC.KeepAlive(mutex);
+            return null;
         }
     }
 }
