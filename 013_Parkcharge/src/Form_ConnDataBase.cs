@@ -364,7 +364,14 @@ namespace Park_charge
                     cmdInfo.Add("@echo 数据库服务启动成功");
                     cmdInfo.Add("ping -n 5 127.0.0.1>nul");
                     cmdInfo.Add("exit");
-                    this.Cmd(cmdInfo);
+                    // Without cmd.exe (not Windows) the start fails like the HaoSQL branch's, and the wait goes on.
+                    try
+                    {
+                        this.Cmd(cmdInfo);
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
                 #endregion
             }

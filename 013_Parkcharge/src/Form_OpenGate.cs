@@ -24,21 +24,21 @@ namespace Park_charge
         private void Form_InPark_Load(object sender, EventArgs e)
         {
             // The path is tried as given first, then relative to ParkConfig.ParkImgUrl; Tag keeps
-            // whichever path actually loaded.
+            // whichever path actually loaded. Read through a stream, which takes the paths' backslashes under Mono too.
             if (!string.IsNullOrEmpty(InParkControlImageName) && File.Exists(InParkControlImageName))
             {
-                this.pictureBox1.Image = Image.FromFile(InParkControlImageName);
+                this.pictureBox1.Image = Image.FromStream(File.OpenRead(InParkControlImageName));
                 this.pictureBox1.Tag = InParkControlImageName;
 
             }
             else if (!string.IsNullOrEmpty(InParkControlImageName) && File.Exists(ParkConfig.ParkImgUrl + @"\" + InParkControlImageName))
             {
-                this.pictureBox1.Image = Image.FromFile(ParkConfig.ParkImgUrl + @"\" + InParkControlImageName);
+                this.pictureBox1.Image = Image.FromStream(File.OpenRead(ParkConfig.ParkImgUrl + @"\" + InParkControlImageName));
                 this.pictureBox1.Tag = ParkConfig.ParkImgUrl + @"\" + InParkControlImageName;
             }
             else
             {
-                this.pictureBox1.Image = Image.FromFile(Application.StartupPath + @"\icon\noImg.png");
+                this.pictureBox1.Image = Image.FromStream(File.OpenRead(Application.StartupPath + @"\icon\noImg.png"));
                 // An empty Tag marks that the placeholder is shown instead of a snapshot.
                 this.pictureBox1.Tag = "";
             }
