@@ -10,7 +10,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口124_海康孝感智慧�
 {
     /// <summary>
     /// 海康孝感智慧停车云平台：心跳、通道、车位与进离场（/access/v2/api/...）；参数带接入编号、毫秒时间戳、随机数、版本与车场编号，
-    /// 以 DingZhi_JieKou124_Sign（SHA256）签名
+    /// 以 DingZhi_JieKou124_Sign（SHA256，与接口16相同）签名
     /// </summary>
     class DingZhi_JieKou124_Upload
     {
