@@ -80,30 +80,25 @@ namespace Park_charge
         /// </summary>
         private void ReadCard(string cardNum, string snNum, int index)
         {
-            CardOrPlate last;
-            if (ReadCardList.TryGetValue(index, out last) && last.cardNumber == cardNum && (DateTime.Now - last.cardTime).TotalSeconds < ParkConfig.ParkPlate_ControlCard_readCardTime)
+            bool repeat = ReadCardList.ContainsKey(index) && ReadCardList[index].cardNumber == cardNum
+                && (DateTime.Now - ReadCardList[index].cardTime).TotalSeconds < ParkConfig.ParkPlate_ControlCard_readCardTime;
+            if (repeat)
             {
                 return;
             }
             ReadCardList[index] = new CardOrPlate { cardNumber = cardNum, cardTime = DateTime.Now };
-            if (ParkConfig.ParkPlate_ControlCardCheck == 3)
+            bool discount = ParkConfig.ParkPlate_ControlCardCheck == 3;
+            RunLog.Save((discount ? "刷卡优惠事件" : "刷卡进出事件") + " 车道：" + controlList[index].cName + "|卡号：" + cardNum);
+            if (discount)
             {
-                RunLog.Save("刷卡优惠事件 车道：" + controlList[index].cName + "|卡号：" + cardNum);
                 onMyCardMsg?.Invoke(index, cardNum);
                 return;
             }
-            RunLog.Save("刷卡进出事件 车道：" + controlList[index].cName + "|卡号：" + cardNum);
-            ReceivePlate(new PlateInfo
-            {
-                cardNumber = cardNum,
-                VNumber = "卡" + cardNum,
-                PlateColor = "蓝色",
-                Index = index,
-                ImgUrl = ICECapture(index),
-                cardSNNum = snNum,
-                CameraIP = controlList[index].cCameraIP,
-                inWay = 5
-            });
+            PlateInfo card = new PlateInfo { VNumber = "卡" + cardNum, cardNumber = cardNum, cardSNNum = snNum, PlateColor = "蓝色", inWay = 5 };
+            card.Index = index;
+            card.CameraIP = controlList[index].cCameraIP;
+            card.ImgUrl = ICECapture(index);
+            ReceivePlate(card);
         }
     }
 }

@@ -67,8 +67,8 @@ namespace Park_charge
                 DHlTransComChannels = new IntPtr[32];
                 InitSDK();
 
-                Thread1 = new Thread(ThreadInitTree);
-                Thread1.IsBackground = true;
+                //后台加载通道画面，线程池并发16
+                Thread1 = new Thread(ThreadInitTree) { IsBackground = true };
                 Thread1.Start();
                 smartThread.Cancel(true);
                 smartThread.Concurrency = 16;
@@ -199,37 +199,38 @@ namespace Park_charge
         /// </summary>
         private void InitDelegates()
         {
-            onConnectionCamera += new DConnectionCamera(Connection);
-            onInOutParkUI += new DInOutParkUI(InOutParkUI);
-            onShowImg += new DShowImg(ShowImg);
-            onICECapture += new DICECapture(ICECapture);
-            onrefreshImgAndVNumber += new DrefreshImgAndVNumber(refreshImgAndVNumber);
-            onReceiveSerialPort += new DReceiveSerialPort(ReceiveSerialPort);
-            onOpenInParkForm += new DOpenInParkForm(OpenInParkForm);
-            onOpenOutParkForm += new DOpenOutParkForm(OpenOutParkForm);
-            onOpenOutParkForm2 += new DOpenOutParkForm2(OpenOutParkForm2);
-            onOpenOutParkByPay += new DOpenOutParkByPay(OpenOutParkByPay);
-            onReceivePlate += new DReceivePlate(ReceivePlate);
-            onReconnectionCamera += new DReconnectionCamera(ReconnectionCamera);
-            onRefreshSit += new DRefreshSit(RefreshSit);
-            onRefreshSitInvoke += new DRefreshSitInvoke(RefreshSitInvoke);
-            onInitUser += new DInitUser(InitUser);
-            onReceiveInPayCharge -= new DReceiveInPayCharge(ReceiveInPayCharge);
-            onReceiveInPayCharge += new DReceiveInPayCharge(ReceiveInPayCharge);
-            onCameraEncryption += new DCameraEncryption(CameraEncryption);
+            onConnectionCamera += Connection;
+            onInOutParkUI += InOutParkUI;
+            onShowImg += ShowImg;
+            onICECapture += ICECapture;
+            onrefreshImgAndVNumber += refreshImgAndVNumber;
+            onReceiveSerialPort += ReceiveSerialPort;
+            onOpenInParkForm += OpenInParkForm;
+            onOpenOutParkForm += OpenOutParkForm;
+            onOpenOutParkForm2 += OpenOutParkForm2;
+            onOpenOutParkByPay += OpenOutParkByPay;
+            onReceivePlate += ReceivePlate;
+            onReconnectionCamera += ReconnectionCamera;
+            onRefreshSit += RefreshSit;
+            onRefreshSitInvoke += RefreshSitInvoke;
+            onInitUser += InitUser;
+            onReceiveInPayCharge -= ReceiveInPayCharge;
+            onReceiveInPayCharge += ReceiveInPayCharge;
+            onCameraEncryption += CameraEncryption;
             //有车位时自动入场（1进场 2出场）
             onAutoInOutPark += (plate, index, type) => BeginInvoke(new Action(() =>
             {
                 if (type == 1) ReceiveInPark(plate, index); else ReceiveOutPark(plate, index);
             }));
+            //真视相机（C3）的串口、IO与车牌
             serial_recv_ += OnserialRECV;
-            io_revc += OnIOStateRECV;
-            onVzClientSDKPlateInfo += new VzClientSDKPlateInfo(onVzPlateInfo);
             serial_recv__C3 += OnserialRECV;
+            io_revc += OnIOStateRECV;
             io_revc_C3 += OnIOStateRECV;
-            onVzClientSDKPlateInfo_C3 += new VzClientSDKPlateInfo_C3(onVzPlateInfo_C3);
-            analyzerDataCallBack2 -= new Park_cameraSDK.DaHua.OEM.fAnalyzerDataCallBack(DHAnalyzerDataCallBack2);
-            analyzerDataCallBack2 += new Park_cameraSDK.DaHua.OEM.fAnalyzerDataCallBack(DHAnalyzerDataCallBack2);
+            onVzClientSDKPlateInfo += onVzPlateInfo;
+            onVzClientSDKPlateInfo_C3 += onVzPlateInfo_C3;
+            analyzerDataCallBack2 -= DHAnalyzerDataCallBack2;
+            analyzerDataCallBack2 += DHAnalyzerDataCallBack2;
         }
         #endregion
 
@@ -238,20 +239,7 @@ namespace Park_charge
         {
             try
             {
-                SoftDogQuartz.Start();
-                DefaultLEDQuartz.Start();
-                RefreshSitQuartz.Start();
-                CameraQuartz.Start();
-                BackUpQuartz.start();
-                if (ParkConfig.ParkServer_DingZhi_QinQingChe_Open == 1 || ParkConfig.ParkCamera_DownWhiteCar == 1 || ParkConfig.ParkNetPay_ETC3_Open == 1 || ParkConfig.Park_restart == 1
-                    || (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && ParkConfig.ParkServer_DingZhi_parkAddHour_MonthEndTo0 == 1))
-                {
-                    TimeQuartz.Start();
-                }
-                if (ParkConfig.ParkTemp_blackByQuartz == 1)
-                {
-                    MinutesQuart.Start();
-                }
+                Form_XJMain.StartQuartz();
                 if (!isDingZhiServer)
                 {
                     RunLog.Save("检测不到定制服务专用加密狗，关闭上传服务");
@@ -265,24 +253,7 @@ namespace Park_charge
             }
             try
             {
-                if (ParkConfig.ParkTemp_ChargeByAreas == 1)
-                {
-                    ParkPlateDao.InitAreasList();
-                }
-                if (ParkConfig.DeptSpaceFull_InLimit > 0)
-                {
-                    ParkPlateDao.initDepart();
-                }
-                if (ParkConfig.P_AutoGetQrCode == 1)
-                {
-                    ParkConfig.GetQrCodeState = 1;
-                }
-                ParkPlateDao.InitAuthGroupList();
-                SysParkPlateDao.InitAuthSpaceCount();
-                ParkPlateDao.InitAuthTime();
-                ParkPlateDao.InitPlateChar();
-                ParkPlateDao.initInParkRecordsByAreaId();
-                HolidayDao.init();
+                Form_XJMain.InitCaches();
                 StartPayServer();
             }
             catch (Exception ex)
@@ -291,45 +262,21 @@ namespace Park_charge
             }
             if (ParkConfig.ParkPlate_ControlCard_Open == 1)
             {
+                //刷卡：卡号与车牌核对(模式2)时记下每个车道的卡和车牌
+                ReadCardList = new Dictionary<int, CardOrPlate>();
+                cardOrPlateList = ParkConfig.ParkPlate_ControlCardCheck == 2 ? new Dictionary<int, CardOrPlate>() : null;
                 int port;
                 int.TryParse(ParkConfig.ParkPlate_ControlCard_ReceiveServerPort, out port);
                 ReadCardServer.bStopWatchServer = false;
+                ReadCardServer.onReadCard += ReadCard;
                 ReadCardServer.WatchingServerRuning(ParkConfig.ParkPlate_ControlCard_ReceiveServerIP, port);
-                ReadCardList = new Dictionary<int, CardOrPlate>();
-                ReadCardServer.onReadCard += new ReadCardServer.DReadCard(ReadCard);
-                if (ParkConfig.ParkPlate_ControlCardCheck == 2)
-                {
-                    cardOrPlateList = new Dictionary<int, CardOrPlate>();
-                }
             }
             if (ParkConfig.ParkCamera_healthCode_Open == 1)
             {
                 ReadCodeList = new Dictionary<int, healthCodeOrPlate>();
                 healthCodeOrPlateList = new Dictionary<int, healthCodeOrPlate>();
             }
-            if (ParkConfig.ParkPlate_RemainSpaceLED_Open == 1)
-            {
-                LEDServer.Start();
-            }
-            PanelUdpServer.Start();
-            if (ParkConfig.ParkCamera_BigCar_Open == 1)
-            {
-                CarDetailServer.Start();
-                CarDetailChargeDao.Init();
-            }
-            if (ParkConfig.ParkLCD_android2_Open == 1)
-            {
-                try
-                {
-                    Process.Start(new ProcessStartInfo(Application.StartupPath + @"\中间件服务.exe") { UseShellExecute = false, CreateNoWindow = true });
-                }
-                catch (Exception ex)
-                {
-                    Log.Error("调用中间件服务.exe异常：" + ex.Message);
-                }
-                HttpServerUtil.Start();
-                AndroidLCDUtil2.Init();
-            }
+            Form_XJMain.StartDeviceServers();
         }
 
         /// <summary>

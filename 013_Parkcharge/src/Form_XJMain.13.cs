@@ -17,13 +17,14 @@ namespace Park_charge
     public partial class Form_XJMain : Form
     {
         /// <summary>
-        /// Reads the window style of the control's native handle. Before the handle exists there is
+        /// Reads whether the control shows its vertical scroll bar. Before the handle exists there is
         /// no window to query, so the result is false and no handle is forced into being.
         /// </summary>
         internal static bool IsVerticalScrollBarVisible(Control ctrl)
         {
             if (!ctrl.IsHandleCreated) return false;
-            return (GetWindowLong(ctrl.Handle, GWL_STYLE) & WS_VSCROLL) != 0;
+            // VerticalScroll.Visible reads the WS_VSCROLL state without user32, which Mono does not have.
+            return ctrl is ScrollableControl && ((ScrollableControl)ctrl).VerticalScroll.Visible;
         }
 
         #region 界面初始化操作

@@ -681,24 +681,7 @@ namespace Park_charge
                 // exception from one start skips every start after it, with nothing logged.
                 try
                 {
-                    SoftDogQuartz.Start();
-                    DefaultLEDQuartz.Start();
-                    RefreshSitQuartz.Start();
-                    CameraQuartz.Start();
-                    BackUpQuartz.start();
-
-                    // The shared timer job runs only when at least one feature that depends on it
-                    // is enabled.
-                    if (ParkConfig.ParkServer_DingZhi_QinQingChe_Open == 1 || ParkConfig.ParkCamera_DownWhiteCar == 1 || ParkConfig.ParkNetPay_ETC3_Open == 1 || ParkConfig.Park_restart == 1
-                        || (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && ParkConfig.ParkServer_DingZhi_parkAddHour_MonthEndTo0 == 1))
-                    {
-                        TimeQuartz.Start();
-                    }
-
-                    if (ParkConfig.ParkTemp_blackByQuartz == 1)
-                    {
-                        MinutesQuart.Start();
-                    }
+                    StartQuartz();
 
                     // Without the custom-service dongle, DingZhiUtil.init is called, and the log
                     // records that uploads are turned off.
@@ -915,24 +898,7 @@ namespace Park_charge
                 // including StartPayServer.
                 try
                 {
-                    if (ParkConfig.ParkTemp_ChargeByAreas == 1)
-                    {
-                        ParkPlateDao.InitAreasList();
-                    }
-                    if (ParkConfig.DeptSpaceFull_InLimit > 0)
-                    {
-                        ParkPlateDao.initDepart();
-                    }
-                    if (ParkConfig.P_AutoGetQrCode == 1)
-                    {
-                        ParkConfig.GetQrCodeState = 1;
-                    }
-                    ParkPlateDao.InitAuthGroupList();
-                    SysParkPlateDao.InitAuthSpaceCount();
-                    ParkPlateDao.InitAuthTime();
-                    ParkPlateDao.InitPlateChar();
-                    ParkPlateDao.initInParkRecordsByAreaId();
-                    HolidayDao.init();
+                    InitCaches();
 
                     StartPayServer();
                 }
@@ -980,42 +946,7 @@ namespace Park_charge
                 #endregion
 
 
-                //剩余车位LED
-                if (ParkConfig.ParkPlate_RemainSpaceLED_Open == 1)
-                {
-                    LEDServer.Start();
-                }
-
-                //云屏幕UDP
-                PanelUdpServer.Start();
-
-                //详情显示
-                if (ParkConfig.ParkCamera_BigCar_Open == 1)
-                {
-                    CarDetailServer.Start();
-                    CarDetailChargeDao.Init();
-                }
-
-                if (ParkConfig.ParkLCD_android2_Open == 1)
-                {
-                    // The middleware process is started with no window and no shell. A start
-                    // failure is logged, and the HTTP server and LCD setup still run.
-                    Process p = new Process();
-                    try
-                    {
-                        p.StartInfo.UseShellExecute = false;
-                        p.StartInfo.FileName = Application.StartupPath + @"\中间件服务.exe";
-                        p.StartInfo.CreateNoWindow = true;
-                        p.Start();
-                    }
-                    catch (Exception ex)
-                    {
-                        Log.Error("调用数据库管理.exe异常：" + ex.Message);
-                    }
-                    HttpServerUtil.Start();
-
-                    AndroidLCDUtil2.Init();
-                }
+                StartDeviceServers();
 
 
             
@@ -1049,5 +980,98 @@ namespace Park_charge
         }
 
 
+
+        /// <summary>
+        /// 加载时启动的定时任务（磅房界面的加载也用）
+        /// </summary>
+        internal static void StartQuartz()
+        {
+            SoftDogQuartz.Start();
+            DefaultLEDQuartz.Start();
+            RefreshSitQuartz.Start();
+            CameraQuartz.Start();
+            BackUpQuartz.start();
+
+            // The shared timer job runs only when at least one feature that depends on it
+            // is enabled.
+            if (ParkConfig.ParkServer_DingZhi_QinQingChe_Open == 1 || ParkConfig.ParkCamera_DownWhiteCar == 1 || ParkConfig.ParkNetPay_ETC3_Open == 1 || ParkConfig.Park_restart == 1
+                || (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && ParkConfig.ParkServer_DingZhi_parkAddHour_MonthEndTo0 == 1))
+            {
+                TimeQuartz.Start();
+            }
+
+            if (ParkConfig.ParkTemp_blackByQuartz == 1)
+            {
+                MinutesQuart.Start();
+            }
+        }
+
+        /// <summary>
+        /// 车场区域、部门、授权组、节假日等缓存（磅房界面的加载也用）
+        /// </summary>
+        internal static void InitCaches()
+        {
+            if (ParkConfig.ParkTemp_ChargeByAreas == 1)
+            {
+                ParkPlateDao.InitAreasList();
+            }
+            if (ParkConfig.DeptSpaceFull_InLimit > 0)
+            {
+                ParkPlateDao.initDepart();
+            }
+            if (ParkConfig.P_AutoGetQrCode == 1)
+            {
+                ParkConfig.GetQrCodeState = 1;
+            }
+            ParkPlateDao.InitAuthGroupList();
+            SysParkPlateDao.InitAuthSpaceCount();
+            ParkPlateDao.InitAuthTime();
+            ParkPlateDao.InitPlateChar();
+            ParkPlateDao.initInParkRecordsByAreaId();
+            HolidayDao.init();
+        }
+
+        /// <summary>
+        /// 剩余车位LED、云屏幕UDP、大车详情、安卓屏服务（磅房界面的加载也用）
+        /// </summary>
+        internal static void StartDeviceServers()
+        {
+            //剩余车位LED
+            if (ParkConfig.ParkPlate_RemainSpaceLED_Open == 1)
+            {
+                LEDServer.Start();
+            }
+
+            //云屏幕UDP
+            PanelUdpServer.Start();
+
+            //详情显示
+            if (ParkConfig.ParkCamera_BigCar_Open == 1)
+            {
+                CarDetailServer.Start();
+                CarDetailChargeDao.Init();
+            }
+
+            if (ParkConfig.ParkLCD_android2_Open == 1)
+            {
+                // The middleware process is started with no window and no shell. A start
+                // failure is logged, and the HTTP server and LCD setup still run.
+                Process p = new Process();
+                try
+                {
+                    p.StartInfo.UseShellExecute = false;
+                    p.StartInfo.FileName = Application.StartupPath + @"\中间件服务.exe";
+                    p.StartInfo.CreateNoWindow = true;
+                    p.Start();
+                }
+                catch (Exception ex)
+                {
+                    Log.Error("调用数据库管理.exe异常：" + ex.Message);
+                }
+                HttpServerUtil.Start();
+
+                AndroidLCDUtil2.Init();
+            }
+        }
     }
 }

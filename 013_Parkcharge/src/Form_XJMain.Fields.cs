@@ -61,13 +61,13 @@ namespace Park_charge
         /// <summary>
         /// SDK回调委托放在静态变量里，防止被回收
         /// </summary>
-        private static QYNetSDK.FGetImageCB2 fGetImageCB2 = null;
-        private static QYNetSDK.FGetReportCBEx fGetReportCBEx = null;
-        private static QYNetSDK.FGetOffLinePayRecordCB fGetOffLinePayRecordCB = null;
-        private static QYNetSDK.FGetOffLineImageCBEx fGetOffLineImageCBEx = null;
+        private static QYNetSDK.FGetImageCB2 fGetImageCB2 = null;//千易识别图片
         private static QYNetSDK2.FGetImageCB2 fGetImageCB22 = null;
+        private static QYNetSDK.FGetReportCBEx fGetReportCBEx = null;//千易识别结果
         private static QYNetSDK2.FGetReportCBEx fGetReportCBEx2 = null;
+        private static QYNetSDK.FGetOffLinePayRecordCB fGetOffLinePayRecordCB = null;//千易脱机缴费记录
         private static QYNetSDK2.FGetOffLinePayRecordCB fGetOffLinePayRecordCB2 = null;
+        private static QYNetSDK.FGetOffLineImageCBEx fGetOffLineImageCBEx = null;//千易手动抓拍
         private static QYNetSDK2.FGetOffLineImageCBEx fGetOffLineImageCBEx2 = null;
         private static CHCNetSDK.MSGCallBack_V31 hk_falarmData_V31 = null;//海康报警回调
         private static CHCNetSDK.SERIALDATACALLBACK fSerialDataCallBack = null;//海康透明通道回调

@@ -19,26 +19,23 @@ namespace Park_charge
     public partial class Form_XJMain : Form
     {
         #region 初始化树
-        private void ThreadInitTree(object obj)
-        {
-            this.BeginInvoke(onInitTree);
-        }
-
         /// <summary>
-        /// 读取权限和区域，生成左侧菜单和通道画面（连接相机），显示当天进出记录
+        /// 读取权限和区域，生成左侧菜单和通道画面（连接相机），显示当天数量与记录
         /// </summary>
         private void InitTree()
         {
-            user.rolePermission = Park_manage_dao.RoleMenuDao.selectByRole(user.roleId);
-            parkAreasList = Park_manage_dao.control.ControlDao.QueryArea();
             HasSmallPark = DBHelper.ExecuteScalar("select count(1) from V_Park_Control where cParkType=2") > 0;
+            parkAreasList = Park_manage_dao.control.ControlDao.QueryArea();
+            user.rolePermission = Park_manage_dao.RoleMenuDao.selectByRole(user.roleId);
             InItTopBtn();
             InItView();
             RefreshSitInvoke(0);
-            if (ParkConfig.ParkLCD_OpenAndroidLCD == 1)
-            {
-                Park_charge.unit.AndroidLCD.AndroidLCDUtil.InitControlDetails();
-            }
+            if (ParkConfig.ParkLCD_OpenAndroidLCD == 1) Park_charge.unit.AndroidLCD.AndroidLCDUtil.InitControlDetails();
+        }
+
+        private void ThreadInitTree(object obj)
+        {
+            this.BeginInvoke(onInitTree);
         }
 
         /// <summary>
@@ -111,11 +108,12 @@ namespace Park_charge
         private void refreshImgAndVNumber(int i, string VNumber, Color color)
         {
             ViewPanel lane = ViewPanelOf(i);
-            if (lane != null)
+            if (lane == null)
             {
-                lane.LabelTitle = lane.labelName.Tag + "|识别:" + VNumber;
-                lane.LabelTitleColor = color;
+                return;
             }
+            lane.LabelTitle = lane.labelName.Tag + "|识别:" + VNumber;
+            lane.LabelTitleColor = color;
         }
 
         /// <summary>
