@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Park.Tests.Database;
+using Park.Tests.Libs;
+using Park_charge;
+using Park_charge_dao.plate;
+using Park_common.config;
+using Park_common.entity.chargeSys;
+using Park_common.entity.control;
+using Park_common.entity.park;
+using Park_common.unit;
+using Park_manage_dao.control;
+using Xunit;
+
+namespace Park.Tests.ChargeWindows
+{
+    /// <summary>
+    /// The in/out-warehouse window (Form_XJMain, XingJiangOpen=1) and the weighbridge window (Form_BFMain,
+    /// DorveVanOpen=1): a vehicle read at an entry lane of this computer goes through the window's ReceiveInPark,
+    /// with the window's delegates as its Load wires them.
+    /// </summary>
+    public class ChargeWindowsTests : IDisposable
+    {
+        private const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        public ChargeWindowsTests()
+        {
+            SchemaDatabase.Create();
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,ChargeStandardId,computerName,isDel) values('入口',1,1,1,1,"
+                + BillTests.Type1() + ",'" + Environment.MachineName + "',0);insert into Sys_Park_Control_Other(controlId,inControlPayCharge) values(1,0)");
+            ParkConfig.ParkTemp_narmal_InWay = 1;
+        }
+
+        public void Dispose()
+        {
+            ParkConfig.ParkServer_DingZhi_XingJiangOpen = 0;
+            ParkConfig.ParkServer_DingZhi_DorveVanOpen = 0;
+            ParkConfig.ParkTemp_narmal_InWay = 0;
+            ParkConfig.ParkSpaceFull_InLimit = 0;
+            ParkConfig.ParkSpaceFull_NoInWay = 0;
+        }
+
+        /// <summary>
+        /// The window with its lanes and areas; ReceiveInPark shows the result and opens the confirmation
+        /// through the delegates Load connects.
+        /// </summary>
+        private static Form Window(Type type, Dictionary<int, ControlInfo> lanes)
+        {
+            type.GetField("controlList").SetValue(null, lanes);
+            type.GetField("parkAreasList").SetValue(null, ControlDao.QueryArea());
+            Form window = (Form)Activator.CreateInstance(type);
+            window.CreateControl();
+            Assert.NotEqual(IntPtr.Zero, window.Handle);
+            foreach (string name in new[] { "InOutParkUI", "OpenInParkForm" })
+            {
+                FieldInfo field = type.GetField("on" + name, Own);
+                field.SetValue(window, Delegate.CreateDelegate(field.FieldType, window, name));
+            }
+            return window;
+        }
+
+        /// <summary>
+        /// The plate read at the entry lane (ParkPlateDao.GetPlateInfo) enters through the window as a temporary
+        /// vehicle (临停车, the state the entry rules take for it).
+        /// </summary>
+        private static ParkPlateInfo Enter(Type type, string plateNumber)
+        {
+            Dictionary<int, ControlInfo> lanes = ControlDao.QueryAll();
+            using (Form window = Window(type, lanes))
+            {
+                ParkPlateInfo plate = ParkPlateDao.GetPlateInfo(lanes[0], new PlateInfo { VNumber = plateNumber, PlateColor = "蓝色" }, "admin");
+                Assert.Equal(0, plate.authType);
+                plate.plateState = EnumUtil.TPARK_PLATE_STATE.临停车;
+                type.GetMethod("ReceiveInPark", Own).Invoke(window, new object[] { plate, 0 });
+                Application.DoEvents();
+                return plate;
+            }
+        }
+
+        private static int InParkRecords(string plateNumber)
+        {
+            return DBHelper.ExecuteScalar("select count(1) from Sys_Park_InParkRecords where plateNumber='" + plateNumber + "' and InParkControlName='入口'");
+        }
+
+        private static string LastEvent(string plateNumber)
+        {
+            return DBHelper.ExecuteValue("select eventID || '|' || eventStr from Sys_Park_InOutRecords where plateNumber='" + plateNumber + "' order by id desc limit 1");
+        }
+
+        [Fact]
+        public void AVehicleEnteringTheWarehouseWindowGetsItsEntryRecord()
+        {
+            ParkConfig.ParkServer_DingZhi_XingJiangOpen = 1;
+            ParkPlateInfo plate = Enter(typeof(Form_XJMain), "粤B12345");
+            Assert.Equal(1, InParkRecords("粤B12345"));
+            Assert.Same(plate, Form_XJMain.InOutPlateList[0]);
+        }
+
+        [Fact]
+        public void AVehicleEnteringTheWeighbridgeWindowGetsItsEntryRecord()
+        {
+            ParkConfig.ParkServer_DingZhi_DorveVanOpen = 1;
+            Enter(typeof(Form_BFMain), "粤B12345");
+            Assert.Equal(1, InParkRecords("粤B12345"));
+        }
+
+        [Fact]
+        public void TemporaryVehiclesRefusedAtEntryLeaveOnlyTheRefusal()
+        {
+            ParkConfig.ParkServer_DingZhi_XingJiangOpen = 1;
+            ParkConfig.ParkTemp_narmal_InWay = 3;
+            ParkPlateInfo plate = Enter(typeof(Form_XJMain), "粤B12345");
+            Assert.Equal(0, InParkRecords("粤B12345"));
+            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.其它规则处理 + "|临时车禁止入场", LastEvent("粤B12345"));
+            Assert.Equal("临时车禁止入场", plate.resultContent);
+        }
+
+        [Fact]
+        public void TemporaryVehiclesSetToPassUnderTheBarAreRecordedAsSuch()
+        {
+            ParkConfig.ParkServer_DingZhi_DorveVanOpen = 1;
+            ParkConfig.ParkTemp_narmal_InWay = 2;
+            Enter(typeof(Form_BFMain), "粤B12345");
+            Assert.Equal(1, InParkRecords("粤B12345"));
+            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.空杆放行 + "|", LastEvent("粤B12345"));
+            Assert.Equal(1, Form_BFMain.controlList[0].BrakeID);
+        }
+
+        [Fact]
+        public void AFullParkRefusesTemporaryVehiclesWhenSetToRefuse()
+        {
+            ParkConfig.ParkServer_DingZhi_XingJiangOpen = 1;
+            ParkConfig.ParkSpaceFull_InLimit = 2;
+            ParkConfig.ParkSpaceFull_NoInWay = 2;
+            Enter(typeof(Form_XJMain), "粤B12345");
+            Assert.Equal(0, InParkRecords("粤B12345"));
+            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.停放空间不足不能进出 + "|临停车,车位已满禁止入场", LastEvent("粤B12345"));
+        }
+    }
+}
