@@ -59,6 +59,7 @@ namespace Park_charge
 
             //底部状态栏
             this.tableLayoutPanel6 = new TableLayoutPanel { Dock = DockStyle.Bottom, Height = 30, RowCount = 1, ColumnCount = 6 };
+            this.tableLayoutPanel6.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             this.label_userName2 = Status<Label>(this.tableLayoutPanel6, font, "值班人员：", out this.label5);
             this.label_loginTime2 = Status<Label>(this.tableLayoutPanel6, font, "登录时间：", out this.label12);
             this.label_nowTime = Status<Label>(this.tableLayoutPanel6, font, "当前时间：", out this.label8);
