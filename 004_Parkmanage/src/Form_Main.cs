@@ -30,6 +30,10 @@ namespace Park_manage
             ("车场设置", "车道批量修改", () => new Form_ControlPiLiangAdd(ControlIds())),
             ("车场设置", "优惠新增", () => new Form_FreeAdd(0)),
             ("车场设置", "车型识别", () => new Form_BigCar()),
+            ("车场设置", "车场参数设置", () => new park.parkSetting.Form_ParkSetting()),
+            ("车场设置", "平台对接设置", () => new park.parkSetting.Form_ParkSetting2()),
+            ("车场设置", "电子支付设置", () => new park.netPay.Form_NetPay()),
+            ("车场设置", "显示屏/语音设置", () => new park.led.Form_LED()),
             ("记录查询", "入场覆盖记录", () => new Form_coverRecords()),
         };
 

@@ -36,7 +36,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton_ParkFix_noexist_OutWay1.AutoSize = true;
             this.radioButton_ParkFix_noexist_OutWay1.Checked = true;
-            this.radioButton_ParkFix_noexist_OutWay1.Location = new System.Drawing.Point(20, 146);
+            this.radioButton_ParkFix_noexist_OutWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton_ParkFix_noexist_OutWay1.Name = "radioButton_ParkFix_noexist_OutWay1";
             this.radioButton_ParkFix_noexist_OutWay1.Size = new System.Drawing.Size(284, 29);
             this.radioButton_ParkFix_noexist_OutWay1.TabIndex = 0;
@@ -46,7 +46,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_noexist_OutWay2
             // 
             this.radioButton_ParkFix_noexist_OutWay2.AutoSize = true;
-            this.radioButton_ParkFix_noexist_OutWay2.Location = new System.Drawing.Point(20, 185);
+            this.radioButton_ParkFix_noexist_OutWay2.Location = new System.Drawing.Point(20, 69);
             this.radioButton_ParkFix_noexist_OutWay2.Name = "radioButton_ParkFix_noexist_OutWay2";
             this.radioButton_ParkFix_noexist_OutWay2.Size = new System.Drawing.Size(114, 29);
             this.radioButton_ParkFix_noexist_OutWay2.TabIndex = 1;
@@ -56,7 +56,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_noexist_OutWay3
             // 
             this.radioButton_ParkFix_noexist_OutWay3.AutoSize = true;
-            this.radioButton_ParkFix_noexist_OutWay3.Location = new System.Drawing.Point(144, 185);
+            this.radioButton_ParkFix_noexist_OutWay3.Location = new System.Drawing.Point(144, 69);
             this.radioButton_ParkFix_noexist_OutWay3.Name = "radioButton_ParkFix_noexist_OutWay3";
             this.radioButton_ParkFix_noexist_OutWay3.Size = new System.Drawing.Size(154, 29);
             this.radioButton_ParkFix_noexist_OutWay3.TabIndex = 2;
@@ -66,7 +66,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_noexist_OutWay4
             // 
             this.radioButton_ParkFix_noexist_OutWay4.AutoSize = true;
-            this.radioButton_ParkFix_noexist_OutWay4.Location = new System.Drawing.Point(20, 224);
+            this.radioButton_ParkFix_noexist_OutWay4.Location = new System.Drawing.Point(20, 108);
             this.radioButton_ParkFix_noexist_OutWay4.Name = "radioButton_ParkFix_noexist_OutWay4";
             this.radioButton_ParkFix_noexist_OutWay4.Size = new System.Drawing.Size(74, 29);
             this.radioButton_ParkFix_noexist_OutWay4.TabIndex = 3;
@@ -76,7 +76,7 @@ namespace Park_manage.park.parkSetting
             // numeric_ParkFix_noexist_OutMoney
             // 
             this.numeric_ParkFix_noexist_OutMoney.DecimalPlaces = 2;
-            this.numeric_ParkFix_noexist_OutMoney.Location = new System.Drawing.Point(104, 224);
+            this.numeric_ParkFix_noexist_OutMoney.Location = new System.Drawing.Point(104, 108);
             this.numeric_ParkFix_noexist_OutMoney.Maximum = new decimal(new int[] {
             100000,
             0,
@@ -89,7 +89,7 @@ namespace Park_manage.park.parkSetting
             // label51
             // 
             this.label51.AutoSize = true;
-            this.label51.Location = new System.Drawing.Point(204, 224);
+            this.label51.Location = new System.Drawing.Point(204, 108);
             this.label51.Name = "label51";
             this.label51.Size = new System.Drawing.Size(26, 25);
             this.label51.TabIndex = 5;
@@ -110,7 +110,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton_ParkFix_normal_OutWay1.AutoSize = true;
             this.radioButton_ParkFix_normal_OutWay1.Checked = true;
-            this.radioButton_ParkFix_normal_OutWay1.Location = new System.Drawing.Point(20, 106);
+            this.radioButton_ParkFix_normal_OutWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton_ParkFix_normal_OutWay1.Name = "radioButton_ParkFix_normal_OutWay1";
             this.radioButton_ParkFix_normal_OutWay1.Size = new System.Drawing.Size(154, 29);
             this.radioButton_ParkFix_normal_OutWay1.TabIndex = 0;
@@ -120,7 +120,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_normal_OutWay2
             // 
             this.radioButton_ParkFix_normal_OutWay2.AutoSize = true;
-            this.radioButton_ParkFix_normal_OutWay2.Location = new System.Drawing.Point(20, 145);
+            this.radioButton_ParkFix_normal_OutWay2.Location = new System.Drawing.Point(20, 69);
             this.radioButton_ParkFix_normal_OutWay2.Name = "radioButton_ParkFix_normal_OutWay2";
             this.radioButton_ParkFix_normal_OutWay2.Size = new System.Drawing.Size(154, 29);
             this.radioButton_ParkFix_normal_OutWay2.TabIndex = 1;
@@ -142,7 +142,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton_ParkFix_overTime_OutWay1.AutoSize = true;
             this.radioButton_ParkFix_overTime_OutWay1.Checked = true;
-            this.radioButton_ParkFix_overTime_OutWay1.Location = new System.Drawing.Point(20, 106);
+            this.radioButton_ParkFix_overTime_OutWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton_ParkFix_overTime_OutWay1.Name = "radioButton_ParkFix_overTime_OutWay1";
             this.radioButton_ParkFix_overTime_OutWay1.Size = new System.Drawing.Size(134, 29);
             this.radioButton_ParkFix_overTime_OutWay1.TabIndex = 0;
@@ -152,7 +152,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_overTime_OutWay2
             // 
             this.radioButton_ParkFix_overTime_OutWay2.AutoSize = true;
-            this.radioButton_ParkFix_overTime_OutWay2.Location = new System.Drawing.Point(20, 145);
+            this.radioButton_ParkFix_overTime_OutWay2.Location = new System.Drawing.Point(20, 69);
             this.radioButton_ParkFix_overTime_OutWay2.Name = "radioButton_ParkFix_overTime_OutWay2";
             this.radioButton_ParkFix_overTime_OutWay2.Size = new System.Drawing.Size(154, 29);
             this.radioButton_ParkFix_overTime_OutWay2.TabIndex = 1;
@@ -167,7 +167,7 @@ namespace Park_manage.park.parkSetting
             this.tabPage2.Controls.Add(this.checkBox_ParkFix_SpaceTo1);
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage2.Size = new System.Drawing.Size(895, 1504);
+            this.tabPage2.Size = new System.Drawing.Size(895, 866);
             this.tabPage2.TabIndex = 0;
             this.tabPage2.Text = "一位多车";
             this.tabPage2.UseVisualStyleBackColor = true;
@@ -200,7 +200,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton__ParkFix_SpaceTo1_InWay1.AutoSize = true;
             this.radioButton__ParkFix_SpaceTo1_InWay1.Checked = true;
-            this.radioButton__ParkFix_SpaceTo1_InWay1.Location = new System.Drawing.Point(20, 223);
+            this.radioButton__ParkFix_SpaceTo1_InWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton__ParkFix_SpaceTo1_InWay1.Name = "radioButton__ParkFix_SpaceTo1_InWay1";
             this.radioButton__ParkFix_SpaceTo1_InWay1.Size = new System.Drawing.Size(194, 29);
             this.radioButton__ParkFix_SpaceTo1_InWay1.TabIndex = 0;
@@ -210,7 +210,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_InWay2
             // 
             this.radioButton__ParkFix_SpaceTo1_InWay2.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_InWay2.Location = new System.Drawing.Point(224, 223);
+            this.radioButton__ParkFix_SpaceTo1_InWay2.Location = new System.Drawing.Point(224, 30);
             this.radioButton__ParkFix_SpaceTo1_InWay2.Name = "radioButton__ParkFix_SpaceTo1_InWay2";
             this.radioButton__ParkFix_SpaceTo1_InWay2.Size = new System.Drawing.Size(114, 29);
             this.radioButton__ParkFix_SpaceTo1_InWay2.TabIndex = 1;
@@ -220,7 +220,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_InWay3
             // 
             this.radioButton__ParkFix_SpaceTo1_InWay3.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_InWay3.Location = new System.Drawing.Point(20, 262);
+            this.radioButton__ParkFix_SpaceTo1_InWay3.Location = new System.Drawing.Point(20, 69);
             this.radioButton__ParkFix_SpaceTo1_InWay3.Name = "radioButton__ParkFix_SpaceTo1_InWay3";
             this.radioButton__ParkFix_SpaceTo1_InWay3.Size = new System.Drawing.Size(234, 29);
             this.radioButton__ParkFix_SpaceTo1_InWay3.TabIndex = 2;
@@ -230,7 +230,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_InWay4
             // 
             this.radioButton__ParkFix_SpaceTo1_InWay4.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_InWay4.Location = new System.Drawing.Point(264, 262);
+            this.radioButton__ParkFix_SpaceTo1_InWay4.Location = new System.Drawing.Point(264, 69);
             this.radioButton__ParkFix_SpaceTo1_InWay4.Name = "radioButton__ParkFix_SpaceTo1_InWay4";
             this.radioButton__ParkFix_SpaceTo1_InWay4.Size = new System.Drawing.Size(154, 29);
             this.radioButton__ParkFix_SpaceTo1_InWay4.TabIndex = 3;
@@ -240,7 +240,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_InWay5
             // 
             this.radioButton__ParkFix_SpaceTo1_InWay5.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_InWay5.Location = new System.Drawing.Point(20, 301);
+            this.radioButton__ParkFix_SpaceTo1_InWay5.Location = new System.Drawing.Point(20, 108);
             this.radioButton__ParkFix_SpaceTo1_InWay5.Name = "radioButton__ParkFix_SpaceTo1_InWay5";
             this.radioButton__ParkFix_SpaceTo1_InWay5.Size = new System.Drawing.Size(154, 29);
             this.radioButton__ParkFix_SpaceTo1_InWay5.TabIndex = 4;
@@ -263,7 +263,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton__ParkFix_SpaceTo1_OutWay1.AutoSize = true;
             this.radioButton__ParkFix_SpaceTo1_OutWay1.Checked = true;
-            this.radioButton__ParkFix_SpaceTo1_OutWay1.Location = new System.Drawing.Point(20, 145);
+            this.radioButton__ParkFix_SpaceTo1_OutWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton__ParkFix_SpaceTo1_OutWay1.Name = "radioButton__ParkFix_SpaceTo1_OutWay1";
             this.radioButton__ParkFix_SpaceTo1_OutWay1.Size = new System.Drawing.Size(194, 29);
             this.radioButton__ParkFix_SpaceTo1_OutWay1.TabIndex = 0;
@@ -273,7 +273,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_OutWay2
             // 
             this.radioButton__ParkFix_SpaceTo1_OutWay2.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_OutWay2.Location = new System.Drawing.Point(20, 184);
+            this.radioButton__ParkFix_SpaceTo1_OutWay2.Location = new System.Drawing.Point(20, 69);
             this.radioButton__ParkFix_SpaceTo1_OutWay2.Name = "radioButton__ParkFix_SpaceTo1_OutWay2";
             this.radioButton__ParkFix_SpaceTo1_OutWay2.Size = new System.Drawing.Size(154, 29);
             this.radioButton__ParkFix_SpaceTo1_OutWay2.TabIndex = 1;
@@ -283,7 +283,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_OutWay3
             // 
             this.radioButton__ParkFix_SpaceTo1_OutWay3.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_OutWay3.Location = new System.Drawing.Point(20, 223);
+            this.radioButton__ParkFix_SpaceTo1_OutWay3.Location = new System.Drawing.Point(20, 108);
             this.radioButton__ParkFix_SpaceTo1_OutWay3.Name = "radioButton__ParkFix_SpaceTo1_OutWay3";
             this.radioButton__ParkFix_SpaceTo1_OutWay3.Size = new System.Drawing.Size(154, 29);
             this.radioButton__ParkFix_SpaceTo1_OutWay3.TabIndex = 2;
@@ -323,7 +323,7 @@ namespace Park_manage.park.parkSetting
             this.groupBox24.Controls.Add(this.radioButton__ParkFix_SpaceTo1_Charge3);
             this.groupBox24.Controls.Add(this.radioButton__ParkFix_SpaceTo1_Charge2);
             this.groupBox24.Controls.Add(this.radioButton__ParkFix_SpaceTo1_Charge1);
-            this.groupBox24.Location = new System.Drawing.Point(15, 258);
+            this.groupBox24.Location = new System.Drawing.Point(15, 12);
             this.groupBox24.Name = "groupBox24";
             this.groupBox24.Size = new System.Drawing.Size(800, 120);
             this.groupBox24.TabIndex = 0;
@@ -334,7 +334,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton__ParkFix_SpaceTo1_Charge1.AutoSize = true;
             this.radioButton__ParkFix_SpaceTo1_Charge1.Checked = true;
-            this.radioButton__ParkFix_SpaceTo1_Charge1.Location = new System.Drawing.Point(20, 109);
+            this.radioButton__ParkFix_SpaceTo1_Charge1.Location = new System.Drawing.Point(20, 30);
             this.radioButton__ParkFix_SpaceTo1_Charge1.Name = "radioButton__ParkFix_SpaceTo1_Charge1";
             this.radioButton__ParkFix_SpaceTo1_Charge1.Size = new System.Drawing.Size(254, 29);
             this.radioButton__ParkFix_SpaceTo1_Charge1.TabIndex = 0;
@@ -344,7 +344,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_Charge2
             // 
             this.radioButton__ParkFix_SpaceTo1_Charge2.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_Charge2.Location = new System.Drawing.Point(284, 109);
+            this.radioButton__ParkFix_SpaceTo1_Charge2.Location = new System.Drawing.Point(284, 30);
             this.radioButton__ParkFix_SpaceTo1_Charge2.Name = "radioButton__ParkFix_SpaceTo1_Charge2";
             this.radioButton__ParkFix_SpaceTo1_Charge2.Size = new System.Drawing.Size(214, 29);
             this.radioButton__ParkFix_SpaceTo1_Charge2.TabIndex = 1;
@@ -354,7 +354,7 @@ namespace Park_manage.park.parkSetting
             // radioButton__ParkFix_SpaceTo1_Charge3
             // 
             this.radioButton__ParkFix_SpaceTo1_Charge3.AutoSize = true;
-            this.radioButton__ParkFix_SpaceTo1_Charge3.Location = new System.Drawing.Point(20, 148);
+            this.radioButton__ParkFix_SpaceTo1_Charge3.Location = new System.Drawing.Point(20, 69);
             this.radioButton__ParkFix_SpaceTo1_Charge3.Name = "radioButton__ParkFix_SpaceTo1_Charge3";
             this.radioButton__ParkFix_SpaceTo1_Charge3.Size = new System.Drawing.Size(194, 29);
             this.radioButton__ParkFix_SpaceTo1_Charge3.TabIndex = 2;
@@ -365,7 +365,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.comboBox_Fix_SpaceTo1_ChargeStands.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_Fix_SpaceTo1_ChargeStands.FormattingEnabled = true;
-            this.comboBox_Fix_SpaceTo1_ChargeStands.Location = new System.Drawing.Point(224, 148);
+            this.comboBox_Fix_SpaceTo1_ChargeStands.Location = new System.Drawing.Point(224, 69);
             this.comboBox_Fix_SpaceTo1_ChargeStands.Name = "comboBox_Fix_SpaceTo1_ChargeStands";
             this.comboBox_Fix_SpaceTo1_ChargeStands.Size = new System.Drawing.Size(274, 32);
             this.comboBox_Fix_SpaceTo1_ChargeStands.TabIndex = 3;
@@ -373,7 +373,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_XuQi
             // 
             this.checkBox_ParkFix_SpaceTo1_XuQi.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_XuQi.Location = new System.Drawing.Point(15, 388);
+            this.checkBox_ParkFix_SpaceTo1_XuQi.Location = new System.Drawing.Point(15, 142);
             this.checkBox_ParkFix_SpaceTo1_XuQi.Name = "checkBox_ParkFix_SpaceTo1_XuQi";
             this.checkBox_ParkFix_SpaceTo1_XuQi.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkFix_SpaceTo1_XuQi.TabIndex = 1;
@@ -383,7 +383,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit
             // 
             this.checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit.AutoSize = true;
-            this.checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit.Location = new System.Drawing.Point(15, 427);
+            this.checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit.Location = new System.Drawing.Point(15, 181);
             this.checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit.Name = "checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit";
             this.checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit.Size = new System.Drawing.Size(354, 29);
             this.checkBox_ParkFix_SpaceToOne_FailStopCidNoLitmit.TabIndex = 2;
@@ -393,7 +393,7 @@ namespace Park_manage.park.parkSetting
             // label107
             // 
             this.label107.AutoSize = true;
-            this.label107.Location = new System.Drawing.Point(15, 466);
+            this.label107.Location = new System.Drawing.Point(15, 220);
             this.label107.Name = "label107";
             this.label107.Size = new System.Drawing.Size(86, 25);
             this.label107.TabIndex = 3;
@@ -401,7 +401,7 @@ namespace Park_manage.park.parkSetting
             // 
             // checked_ParkFix_SpaceToOne_FailStopCids
             // 
-            this.checked_ParkFix_SpaceToOne_FailStopCids.Location = new System.Drawing.Point(111, 466);
+            this.checked_ParkFix_SpaceToOne_FailStopCids.Location = new System.Drawing.Point(111, 220);
             this.checked_ParkFix_SpaceToOne_FailStopCids.Name = "checked_ParkFix_SpaceToOne_FailStopCids";
             this.checked_ParkFix_SpaceToOne_FailStopCids.Size = new System.Drawing.Size(400, 30);
             this.checked_ParkFix_SpaceToOne_FailStopCids.TabIndex = 4;
@@ -423,7 +423,7 @@ namespace Park_manage.park.parkSetting
             this.groupBox111.Controls.Add(this.checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount);
             this.groupBox111.Controls.Add(this.checkBox_ParkFix_InBigParkSpaceNum);
             this.groupBox111.Controls.Add(this.checkBox_ParkFix_InParkSpaceNumVaild);
-            this.groupBox111.Location = new System.Drawing.Point(15, 270);
+            this.groupBox111.Location = new System.Drawing.Point(15, 12);
             this.groupBox111.Name = "groupBox111";
             this.groupBox111.Size = new System.Drawing.Size(800, 120);
             this.groupBox111.TabIndex = 0;
@@ -433,7 +433,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_InParkSpaceNumVaild
             // 
             this.checkBox_ParkFix_InParkSpaceNumVaild.AutoSize = true;
-            this.checkBox_ParkFix_InParkSpaceNumVaild.Location = new System.Drawing.Point(20, 106);
+            this.checkBox_ParkFix_InParkSpaceNumVaild.Location = new System.Drawing.Point(20, 30);
             this.checkBox_ParkFix_InParkSpaceNumVaild.Name = "checkBox_ParkFix_InParkSpaceNumVaild";
             this.checkBox_ParkFix_InParkSpaceNumVaild.Size = new System.Drawing.Size(194, 29);
             this.checkBox_ParkFix_InParkSpaceNumVaild.TabIndex = 0;
@@ -443,7 +443,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_InBigParkSpaceNum
             // 
             this.checkBox_ParkFix_InBigParkSpaceNum.AutoSize = true;
-            this.checkBox_ParkFix_InBigParkSpaceNum.Location = new System.Drawing.Point(224, 106);
+            this.checkBox_ParkFix_InBigParkSpaceNum.Location = new System.Drawing.Point(224, 30);
             this.checkBox_ParkFix_InBigParkSpaceNum.Name = "checkBox_ParkFix_InBigParkSpaceNum";
             this.checkBox_ParkFix_InBigParkSpaceNum.Size = new System.Drawing.Size(234, 29);
             this.checkBox_ParkFix_InBigParkSpaceNum.TabIndex = 1;
@@ -453,7 +453,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount
             // 
             this.checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount.AutoSize = true;
-            this.checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount.Location = new System.Drawing.Point(20, 145);
+            this.checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount.Location = new System.Drawing.Point(20, 69);
             this.checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount.Name = "checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount";
             this.checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount.Size = new System.Drawing.Size(174, 29);
             this.checkBox_ParkFix_InBigParkSpaceNum_pParkSpaceCount.TabIndex = 2;
@@ -463,7 +463,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_InWay_BigPark
             // 
             this.checkBox_ParkFix_SpaceTo1_InWay_BigPark.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_InWay_BigPark.Location = new System.Drawing.Point(204, 145);
+            this.checkBox_ParkFix_SpaceTo1_InWay_BigPark.Location = new System.Drawing.Point(204, 69);
             this.checkBox_ParkFix_SpaceTo1_InWay_BigPark.Name = "checkBox_ParkFix_SpaceTo1_InWay_BigPark";
             this.checkBox_ParkFix_SpaceTo1_InWay_BigPark.Size = new System.Drawing.Size(254, 29);
             this.checkBox_ParkFix_SpaceTo1_InWay_BigPark.TabIndex = 3;
@@ -477,7 +477,7 @@ namespace Park_manage.park.parkSetting
             this.groupBox112.Controls.Add(this.label109);
             this.groupBox112.Controls.Add(this.checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount);
             this.groupBox112.Controls.Add(this.checkBox_ParkFix_InSmallParkSpaceNum);
-            this.groupBox112.Location = new System.Drawing.Point(15, 400);
+            this.groupBox112.Location = new System.Drawing.Point(15, 142);
             this.groupBox112.Name = "groupBox112";
             this.groupBox112.Size = new System.Drawing.Size(800, 120);
             this.groupBox112.TabIndex = 1;
@@ -487,7 +487,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_InSmallParkSpaceNum
             // 
             this.checkBox_ParkFix_InSmallParkSpaceNum.AutoSize = true;
-            this.checkBox_ParkFix_InSmallParkSpaceNum.Location = new System.Drawing.Point(20, 107);
+            this.checkBox_ParkFix_InSmallParkSpaceNum.Location = new System.Drawing.Point(20, 30);
             this.checkBox_ParkFix_InSmallParkSpaceNum.Name = "checkBox_ParkFix_InSmallParkSpaceNum";
             this.checkBox_ParkFix_InSmallParkSpaceNum.Size = new System.Drawing.Size(234, 29);
             this.checkBox_ParkFix_InSmallParkSpaceNum.TabIndex = 0;
@@ -497,7 +497,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount
             // 
             this.checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount.AutoSize = true;
-            this.checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount.Location = new System.Drawing.Point(264, 107);
+            this.checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount.Location = new System.Drawing.Point(264, 30);
             this.checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount.Name = "checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount";
             this.checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount.Size = new System.Drawing.Size(174, 29);
             this.checkBox_ParkFix_InSmallParkSpaceNum_pParkSpaceCount.TabIndex = 1;
@@ -507,7 +507,7 @@ namespace Park_manage.park.parkSetting
             // label109
             // 
             this.label109.AutoSize = true;
-            this.label109.Location = new System.Drawing.Point(20, 146);
+            this.label109.Location = new System.Drawing.Point(20, 69);
             this.label109.Name = "label109";
             this.label109.Size = new System.Drawing.Size(146, 25);
             this.label109.TabIndex = 2;
@@ -515,7 +515,7 @@ namespace Park_manage.park.parkSetting
             // 
             // numeric_ParkFix_InSmallParkSpaceNum_OverTime
             // 
-            this.numeric_ParkFix_InSmallParkSpaceNum_OverTime.Location = new System.Drawing.Point(176, 146);
+            this.numeric_ParkFix_InSmallParkSpaceNum_OverTime.Location = new System.Drawing.Point(176, 69);
             this.numeric_ParkFix_InSmallParkSpaceNum_OverTime.Maximum = new decimal(new int[] {
             100000,
             0,
@@ -528,7 +528,7 @@ namespace Park_manage.park.parkSetting
             // label110
             // 
             this.label110.AutoSize = true;
-            this.label110.Location = new System.Drawing.Point(306, 146);
+            this.label110.Location = new System.Drawing.Point(306, 69);
             this.label110.Name = "label110";
             this.label110.Size = new System.Drawing.Size(146, 25);
             this.label110.TabIndex = 4;
@@ -555,7 +555,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_ChuZhi
             // 
             this.checkBox_ParkFix_SpaceTo1_ChuZhi.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_ChuZhi.Location = new System.Drawing.Point(15, 167);
+            this.checkBox_ParkFix_SpaceTo1_ChuZhi.Location = new System.Drawing.Point(15, 12);
             this.checkBox_ParkFix_SpaceTo1_ChuZhi.Name = "checkBox_ParkFix_SpaceTo1_ChuZhi";
             this.checkBox_ParkFix_SpaceTo1_ChuZhi.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkFix_SpaceTo1_ChuZhi.TabIndex = 0;
@@ -565,7 +565,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_CuoFeng
             // 
             this.checkBox_ParkFix_SpaceTo1_CuoFeng.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_CuoFeng.Location = new System.Drawing.Point(239, 167);
+            this.checkBox_ParkFix_SpaceTo1_CuoFeng.Location = new System.Drawing.Point(239, 12);
             this.checkBox_ParkFix_SpaceTo1_CuoFeng.Name = "checkBox_ParkFix_SpaceTo1_CuoFeng";
             this.checkBox_ParkFix_SpaceTo1_CuoFeng.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkFix_SpaceTo1_CuoFeng.TabIndex = 1;
@@ -575,7 +575,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_ChuShiCid
             // 
             this.checkBox_ParkFix_SpaceTo1_ChuShiCid.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_ChuShiCid.Location = new System.Drawing.Point(15, 206);
+            this.checkBox_ParkFix_SpaceTo1_ChuShiCid.Location = new System.Drawing.Point(15, 51);
             this.checkBox_ParkFix_SpaceTo1_ChuShiCid.Name = "checkBox_ParkFix_SpaceTo1_ChuShiCid";
             this.checkBox_ParkFix_SpaceTo1_ChuShiCid.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkFix_SpaceTo1_ChuShiCid.TabIndex = 2;
@@ -585,7 +585,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_ChuZhiCid
             // 
             this.checkBox_ParkFix_SpaceTo1_ChuZhiCid.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_ChuZhiCid.Location = new System.Drawing.Point(239, 206);
+            this.checkBox_ParkFix_SpaceTo1_ChuZhiCid.Location = new System.Drawing.Point(239, 51);
             this.checkBox_ParkFix_SpaceTo1_ChuZhiCid.Name = "checkBox_ParkFix_SpaceTo1_ChuZhiCid";
             this.checkBox_ParkFix_SpaceTo1_ChuZhiCid.Size = new System.Drawing.Size(234, 29);
             this.checkBox_ParkFix_SpaceTo1_ChuZhiCid.TabIndex = 3;
@@ -595,7 +595,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_CuoFengCid
             // 
             this.checkBox_ParkFix_SpaceTo1_CuoFengCid.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_CuoFengCid.Location = new System.Drawing.Point(15, 245);
+            this.checkBox_ParkFix_SpaceTo1_CuoFengCid.Location = new System.Drawing.Point(15, 90);
             this.checkBox_ParkFix_SpaceTo1_CuoFengCid.Name = "checkBox_ParkFix_SpaceTo1_CuoFengCid";
             this.checkBox_ParkFix_SpaceTo1_CuoFengCid.Size = new System.Drawing.Size(234, 29);
             this.checkBox_ParkFix_SpaceTo1_CuoFengCid.TabIndex = 4;
@@ -605,7 +605,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_BalanceByPerson
             // 
             this.checkBox_ParkFix_BalanceByPerson.AutoSize = true;
-            this.checkBox_ParkFix_BalanceByPerson.Location = new System.Drawing.Point(259, 245);
+            this.checkBox_ParkFix_BalanceByPerson.Location = new System.Drawing.Point(259, 90);
             this.checkBox_ParkFix_BalanceByPerson.Name = "checkBox_ParkFix_BalanceByPerson";
             this.checkBox_ParkFix_BalanceByPerson.Size = new System.Drawing.Size(174, 29);
             this.checkBox_ParkFix_BalanceByPerson.TabIndex = 5;
@@ -615,7 +615,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_cuofengLimitMoney
             // 
             this.checkBox_ParkFix_SpaceTo1_cuofengLimitMoney.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_cuofengLimitMoney.Location = new System.Drawing.Point(15, 284);
+            this.checkBox_ParkFix_SpaceTo1_cuofengLimitMoney.Location = new System.Drawing.Point(15, 129);
             this.checkBox_ParkFix_SpaceTo1_cuofengLimitMoney.Name = "checkBox_ParkFix_SpaceTo1_cuofengLimitMoney";
             this.checkBox_ParkFix_SpaceTo1_cuofengLimitMoney.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkFix_SpaceTo1_cuofengLimitMoney.TabIndex = 6;
@@ -625,7 +625,7 @@ namespace Park_manage.park.parkSetting
             // label38
             // 
             this.label38.AutoSize = true;
-            this.label38.Location = new System.Drawing.Point(239, 284);
+            this.label38.Location = new System.Drawing.Point(239, 129);
             this.label38.Name = "label38";
             this.label38.Size = new System.Drawing.Size(86, 25);
             this.label38.TabIndex = 7;
@@ -634,7 +634,7 @@ namespace Park_manage.park.parkSetting
             // numeric_ParkFix_SpaceTo1_MaxMoney
             // 
             this.numeric_ParkFix_SpaceTo1_MaxMoney.DecimalPlaces = 2;
-            this.numeric_ParkFix_SpaceTo1_MaxMoney.Location = new System.Drawing.Point(335, 284);
+            this.numeric_ParkFix_SpaceTo1_MaxMoney.Location = new System.Drawing.Point(335, 129);
             this.numeric_ParkFix_SpaceTo1_MaxMoney.Maximum = new decimal(new int[] {
             100000,
             0,
@@ -657,7 +657,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_CardOpen
             // 
             this.checkBox_ParkFix_SpaceTo1_CardOpen.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_CardOpen.Location = new System.Drawing.Point(15, 49);
+            this.checkBox_ParkFix_SpaceTo1_CardOpen.Location = new System.Drawing.Point(15, 12);
             this.checkBox_ParkFix_SpaceTo1_CardOpen.Name = "checkBox_ParkFix_SpaceTo1_CardOpen";
             this.checkBox_ParkFix_SpaceTo1_CardOpen.Size = new System.Drawing.Size(234, 29);
             this.checkBox_ParkFix_SpaceTo1_CardOpen.TabIndex = 0;
@@ -680,7 +680,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SpaceTo1_OldAuth
             // 
             this.checkBox_ParkFix_SpaceTo1_OldAuth.AutoSize = true;
-            this.checkBox_ParkFix_SpaceTo1_OldAuth.Location = new System.Drawing.Point(15, 127);
+            this.checkBox_ParkFix_SpaceTo1_OldAuth.Location = new System.Drawing.Point(15, 12);
             this.checkBox_ParkFix_SpaceTo1_OldAuth.Name = "checkBox_ParkFix_SpaceTo1_OldAuth";
             this.checkBox_ParkFix_SpaceTo1_OldAuth.Size = new System.Drawing.Size(274, 29);
             this.checkBox_ParkFix_SpaceTo1_OldAuth.TabIndex = 0;
@@ -690,7 +690,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_InSmallParkCar
             // 
             this.checkBox_ParkFix_InSmallParkCar.AutoSize = true;
-            this.checkBox_ParkFix_InSmallParkCar.Location = new System.Drawing.Point(15, 166);
+            this.checkBox_ParkFix_InSmallParkCar.Location = new System.Drawing.Point(15, 51);
             this.checkBox_ParkFix_InSmallParkCar.Name = "checkBox_ParkFix_InSmallParkCar";
             this.checkBox_ParkFix_InSmallParkCar.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkFix_InSmallParkCar.TabIndex = 1;
@@ -700,7 +700,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_InSmallParkCarByMoneyTime
             // 
             this.checkBox_ParkFix_InSmallParkCarByMoneyTime.AutoSize = true;
-            this.checkBox_ParkFix_InSmallParkCarByMoneyTime.Location = new System.Drawing.Point(239, 166);
+            this.checkBox_ParkFix_InSmallParkCarByMoneyTime.Location = new System.Drawing.Point(239, 51);
             this.checkBox_ParkFix_InSmallParkCarByMoneyTime.Name = "checkBox_ParkFix_InSmallParkCarByMoneyTime";
             this.checkBox_ParkFix_InSmallParkCarByMoneyTime.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkFix_InSmallParkCarByMoneyTime.TabIndex = 2;
@@ -710,7 +710,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_FirstChargeOpen
             // 
             this.checkBox_ParkFix_FirstChargeOpen.AutoSize = true;
-            this.checkBox_ParkFix_FirstChargeOpen.Location = new System.Drawing.Point(15, 205);
+            this.checkBox_ParkFix_FirstChargeOpen.Location = new System.Drawing.Point(15, 90);
             this.checkBox_ParkFix_FirstChargeOpen.Name = "checkBox_ParkFix_FirstChargeOpen";
             this.checkBox_ParkFix_FirstChargeOpen.Size = new System.Drawing.Size(234, 29);
             this.checkBox_ParkFix_FirstChargeOpen.TabIndex = 3;
@@ -723,7 +723,7 @@ namespace Park_manage.park.parkSetting
             this.tabPage3.Controls.Add(this.checkBox_ParkFix_SmallParkNotIn);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage3.Size = new System.Drawing.Size(895, 954);
+            this.tabPage3.Size = new System.Drawing.Size(895, 486);
             this.tabPage3.TabIndex = 0;
             this.tabPage3.Text = "地库设置";
             this.tabPage3.UseVisualStyleBackColor = true;
@@ -762,7 +762,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SmallPark_FailStop
             // 
             this.checkBox_ParkFix_SmallPark_FailStop.AutoSize = true;
-            this.checkBox_ParkFix_SmallPark_FailStop.Location = new System.Drawing.Point(20, 407);
+            this.checkBox_ParkFix_SmallPark_FailStop.Location = new System.Drawing.Point(20, 30);
             this.checkBox_ParkFix_SmallPark_FailStop.Name = "checkBox_ParkFix_SmallPark_FailStop";
             this.checkBox_ParkFix_SmallPark_FailStop.Size = new System.Drawing.Size(274, 29);
             this.checkBox_ParkFix_SmallPark_FailStop.TabIndex = 0;
@@ -772,7 +772,7 @@ namespace Park_manage.park.parkSetting
             // label9
             // 
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(20, 446);
+            this.label9.Location = new System.Drawing.Point(20, 69);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(126, 25);
             this.label9.TabIndex = 1;
@@ -780,7 +780,7 @@ namespace Park_manage.park.parkSetting
             // 
             // numeric_ParkFix_SmallPark_FailStop_Time1
             // 
-            this.numeric_ParkFix_SmallPark_FailStop_Time1.Location = new System.Drawing.Point(156, 446);
+            this.numeric_ParkFix_SmallPark_FailStop_Time1.Location = new System.Drawing.Point(156, 69);
             this.numeric_ParkFix_SmallPark_FailStop_Time1.Maximum = new decimal(new int[] {
             100000,
             0,
@@ -793,7 +793,7 @@ namespace Park_manage.park.parkSetting
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(286, 446);
+            this.label10.Location = new System.Drawing.Point(286, 69);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(146, 25);
             this.label10.TabIndex = 3;
@@ -802,7 +802,7 @@ namespace Park_manage.park.parkSetting
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(20, 486);
+            this.label11.Location = new System.Drawing.Point(20, 109);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(86, 25);
             this.label11.TabIndex = 4;
@@ -810,7 +810,7 @@ namespace Park_manage.park.parkSetting
             // 
             // numeric_ParkFix_SmallPark_FailStop_Time2
             // 
-            this.numeric_ParkFix_SmallPark_FailStop_Time2.Location = new System.Drawing.Point(116, 486);
+            this.numeric_ParkFix_SmallPark_FailStop_Time2.Location = new System.Drawing.Point(116, 109);
             this.numeric_ParkFix_SmallPark_FailStop_Time2.Maximum = new decimal(new int[] {
             100000,
             0,
@@ -823,7 +823,7 @@ namespace Park_manage.park.parkSetting
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(246, 486);
+            this.label12.Location = new System.Drawing.Point(246, 109);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(126, 25);
             this.label12.TabIndex = 6;
@@ -833,7 +833,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.groupBox20.Controls.Add(this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay2);
             this.groupBox20.Controls.Add(this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1);
-            this.groupBox20.Location = new System.Drawing.Point(20, 526);
+            this.groupBox20.Location = new System.Drawing.Point(20, 149);
             this.groupBox20.Name = "groupBox20";
             this.groupBox20.Size = new System.Drawing.Size(800, 80);
             this.groupBox20.TabIndex = 7;
@@ -844,7 +844,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1.AutoSize = true;
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1.Checked = true;
-            this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1.Location = new System.Drawing.Point(20, 67);
+            this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1.Name = "radioButton_ParkFix_SmallPark_FailStop_ChargeWay1";
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1.Size = new System.Drawing.Size(214, 29);
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay1.TabIndex = 0;
@@ -854,7 +854,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_SmallPark_FailStop_ChargeWay2
             // 
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay2.AutoSize = true;
-            this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay2.Location = new System.Drawing.Point(244, 67);
+            this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay2.Location = new System.Drawing.Point(244, 30);
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay2.Name = "radioButton_ParkFix_SmallPark_FailStop_ChargeWay2";
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay2.Size = new System.Drawing.Size(214, 29);
             this.radioButton_ParkFix_SmallPark_FailStop_ChargeWay2.TabIndex = 1;
@@ -867,7 +867,7 @@ namespace Park_manage.park.parkSetting
             this.groupBox21.Controls.Add(this.radioButton_ParkFix_SmallPark_FailStop_Charge3);
             this.groupBox21.Controls.Add(this.radioButton_ParkFix_SmallPark_FailStop_Charge2);
             this.groupBox21.Controls.Add(this.radioButton_ParkFix_SmallPark_FailStop_Charge1);
-            this.groupBox21.Location = new System.Drawing.Point(20, 616);
+            this.groupBox21.Location = new System.Drawing.Point(20, 239);
             this.groupBox21.Name = "groupBox21";
             this.groupBox21.Size = new System.Drawing.Size(800, 120);
             this.groupBox21.TabIndex = 8;
@@ -878,7 +878,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton_ParkFix_SmallPark_FailStop_Charge1.AutoSize = true;
             this.radioButton_ParkFix_SmallPark_FailStop_Charge1.Checked = true;
-            this.radioButton_ParkFix_SmallPark_FailStop_Charge1.Location = new System.Drawing.Point(20, 109);
+            this.radioButton_ParkFix_SmallPark_FailStop_Charge1.Location = new System.Drawing.Point(20, 30);
             this.radioButton_ParkFix_SmallPark_FailStop_Charge1.Name = "radioButton_ParkFix_SmallPark_FailStop_Charge1";
             this.radioButton_ParkFix_SmallPark_FailStop_Charge1.Size = new System.Drawing.Size(254, 29);
             this.radioButton_ParkFix_SmallPark_FailStop_Charge1.TabIndex = 0;
@@ -888,7 +888,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_SmallPark_FailStop_Charge2
             // 
             this.radioButton_ParkFix_SmallPark_FailStop_Charge2.AutoSize = true;
-            this.radioButton_ParkFix_SmallPark_FailStop_Charge2.Location = new System.Drawing.Point(284, 109);
+            this.radioButton_ParkFix_SmallPark_FailStop_Charge2.Location = new System.Drawing.Point(284, 30);
             this.radioButton_ParkFix_SmallPark_FailStop_Charge2.Name = "radioButton_ParkFix_SmallPark_FailStop_Charge2";
             this.radioButton_ParkFix_SmallPark_FailStop_Charge2.Size = new System.Drawing.Size(214, 29);
             this.radioButton_ParkFix_SmallPark_FailStop_Charge2.TabIndex = 1;
@@ -898,7 +898,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkFix_SmallPark_FailStop_Charge3
             // 
             this.radioButton_ParkFix_SmallPark_FailStop_Charge3.AutoSize = true;
-            this.radioButton_ParkFix_SmallPark_FailStop_Charge3.Location = new System.Drawing.Point(20, 148);
+            this.radioButton_ParkFix_SmallPark_FailStop_Charge3.Location = new System.Drawing.Point(20, 69);
             this.radioButton_ParkFix_SmallPark_FailStop_Charge3.Name = "radioButton_ParkFix_SmallPark_FailStop_Charge3";
             this.radioButton_ParkFix_SmallPark_FailStop_Charge3.Size = new System.Drawing.Size(194, 29);
             this.radioButton_ParkFix_SmallPark_FailStop_Charge3.TabIndex = 2;
@@ -909,7 +909,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.comboBox_Fix_SmallPark_FailStop_ChargeStands.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_Fix_SmallPark_FailStop_ChargeStands.FormattingEnabled = true;
-            this.comboBox_Fix_SmallPark_FailStop_ChargeStands.Location = new System.Drawing.Point(224, 148);
+            this.comboBox_Fix_SmallPark_FailStop_ChargeStands.Location = new System.Drawing.Point(224, 69);
             this.comboBox_Fix_SmallPark_FailStop_ChargeStands.Name = "comboBox_Fix_SmallPark_FailStop_ChargeStands";
             this.comboBox_Fix_SmallPark_FailStop_ChargeStands.Size = new System.Drawing.Size(274, 32);
             this.comboBox_Fix_SmallPark_FailStop_ChargeStands.TabIndex = 3;
@@ -917,7 +917,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkFix_SmallPark_FailStopCidNoLitmit
             // 
             this.checkBox_ParkFix_SmallPark_FailStopCidNoLitmit.AutoSize = true;
-            this.checkBox_ParkFix_SmallPark_FailStopCidNoLitmit.Location = new System.Drawing.Point(20, 746);
+            this.checkBox_ParkFix_SmallPark_FailStopCidNoLitmit.Location = new System.Drawing.Point(20, 369);
             this.checkBox_ParkFix_SmallPark_FailStopCidNoLitmit.Name = "checkBox_ParkFix_SmallPark_FailStopCidNoLitmit";
             this.checkBox_ParkFix_SmallPark_FailStopCidNoLitmit.Size = new System.Drawing.Size(354, 29);
             this.checkBox_ParkFix_SmallPark_FailStopCidNoLitmit.TabIndex = 9;
@@ -927,7 +927,7 @@ namespace Park_manage.park.parkSetting
             // label104
             // 
             this.label104.AutoSize = true;
-            this.label104.Location = new System.Drawing.Point(384, 746);
+            this.label104.Location = new System.Drawing.Point(384, 369);
             this.label104.Name = "label104";
             this.label104.Size = new System.Drawing.Size(86, 25);
             this.label104.TabIndex = 10;
@@ -935,7 +935,7 @@ namespace Park_manage.park.parkSetting
             // 
             // checked_ParkFix_SmallPark_FailStopCids
             // 
-            this.checked_ParkFix_SmallPark_FailStopCids.Location = new System.Drawing.Point(480, 746);
+            this.checked_ParkFix_SmallPark_FailStopCids.Location = new System.Drawing.Point(480, 369);
             this.checked_ParkFix_SmallPark_FailStopCids.Name = "checked_ParkFix_SmallPark_FailStopCids";
             this.checked_ParkFix_SmallPark_FailStopCids.Size = new System.Drawing.Size(300, 30);
             this.checked_ParkFix_SmallPark_FailStopCids.TabIndex = 11;
@@ -946,7 +946,7 @@ namespace Park_manage.park.parkSetting
             this.tabPage4.Controls.Add(this.checkBox_ParkFix_Auth);
             this.tabPage4.Name = "tabPage4";
             this.tabPage4.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage4.Size = new System.Drawing.Size(815, 1258);
+            this.tabPage4.Size = new System.Drawing.Size(815, 617);
             this.tabPage4.TabIndex = 0;
             this.tabPage4.Text = "无权限车";
             this.tabPage4.UseVisualStyleBackColor = true;

@@ -17,7 +17,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton_ParkCuoFeng_normal2_InWay1.AutoSize = true;
             this.radioButton_ParkCuoFeng_normal2_InWay1.Checked = true;
-            this.radioButton_ParkCuoFeng_normal2_InWay1.Location = new System.Drawing.Point(20, 184);
+            this.radioButton_ParkCuoFeng_normal2_InWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton_ParkCuoFeng_normal2_InWay1.Name = "radioButton_ParkCuoFeng_normal2_InWay1";
             this.radioButton_ParkCuoFeng_normal2_InWay1.Size = new System.Drawing.Size(114, 29);
             this.radioButton_ParkCuoFeng_normal2_InWay1.TabIndex = 0;
@@ -27,7 +27,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkCuoFeng_normal2_InWay2
             // 
             this.radioButton_ParkCuoFeng_normal2_InWay2.AutoSize = true;
-            this.radioButton_ParkCuoFeng_normal2_InWay2.Location = new System.Drawing.Point(20, 223);
+            this.radioButton_ParkCuoFeng_normal2_InWay2.Location = new System.Drawing.Point(20, 69);
             this.radioButton_ParkCuoFeng_normal2_InWay2.Name = "radioButton_ParkCuoFeng_normal2_InWay2";
             this.radioButton_ParkCuoFeng_normal2_InWay2.Size = new System.Drawing.Size(114, 29);
             this.radioButton_ParkCuoFeng_normal2_InWay2.TabIndex = 1;
@@ -37,7 +37,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkCuoFeng_normal2_InWay3
             // 
             this.radioButton_ParkCuoFeng_normal2_InWay3.AutoSize = true;
-            this.radioButton_ParkCuoFeng_normal2_InWay3.Location = new System.Drawing.Point(20, 262);
+            this.radioButton_ParkCuoFeng_normal2_InWay3.Location = new System.Drawing.Point(20, 108);
             this.radioButton_ParkCuoFeng_normal2_InWay3.Name = "radioButton_ParkCuoFeng_normal2_InWay3";
             this.radioButton_ParkCuoFeng_normal2_InWay3.Size = new System.Drawing.Size(154, 29);
             this.radioButton_ParkCuoFeng_normal2_InWay3.TabIndex = 2;
@@ -47,7 +47,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkCuoFeng_normal2_InWay4
             // 
             this.radioButton_ParkCuoFeng_normal2_InWay4.AutoSize = true;
-            this.radioButton_ParkCuoFeng_normal2_InWay4.Location = new System.Drawing.Point(20, 301);
+            this.radioButton_ParkCuoFeng_normal2_InWay4.Location = new System.Drawing.Point(20, 147);
             this.radioButton_ParkCuoFeng_normal2_InWay4.Name = "radioButton_ParkCuoFeng_normal2_InWay4";
             this.radioButton_ParkCuoFeng_normal2_InWay4.Size = new System.Drawing.Size(194, 29);
             this.radioButton_ParkCuoFeng_normal2_InWay4.TabIndex = 3;
@@ -71,7 +71,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.radioButton_ParkCuoFeng_normal1_InWay1.AutoSize = true;
             this.radioButton_ParkCuoFeng_normal1_InWay1.Checked = true;
-            this.radioButton_ParkCuoFeng_normal1_InWay1.Location = new System.Drawing.Point(20, 184);
+            this.radioButton_ParkCuoFeng_normal1_InWay1.Location = new System.Drawing.Point(20, 30);
             this.radioButton_ParkCuoFeng_normal1_InWay1.Name = "radioButton_ParkCuoFeng_normal1_InWay1";
             this.radioButton_ParkCuoFeng_normal1_InWay1.Size = new System.Drawing.Size(114, 29);
             this.radioButton_ParkCuoFeng_normal1_InWay1.TabIndex = 0;
@@ -81,7 +81,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkCuoFeng_normal1_InWay2
             // 
             this.radioButton_ParkCuoFeng_normal1_InWay2.AutoSize = true;
-            this.radioButton_ParkCuoFeng_normal1_InWay2.Location = new System.Drawing.Point(20, 223);
+            this.radioButton_ParkCuoFeng_normal1_InWay2.Location = new System.Drawing.Point(20, 69);
             this.radioButton_ParkCuoFeng_normal1_InWay2.Name = "radioButton_ParkCuoFeng_normal1_InWay2";
             this.radioButton_ParkCuoFeng_normal1_InWay2.Size = new System.Drawing.Size(114, 29);
             this.radioButton_ParkCuoFeng_normal1_InWay2.TabIndex = 1;
@@ -91,7 +91,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkCuoFeng_normal1_InWay3
             // 
             this.radioButton_ParkCuoFeng_normal1_InWay3.AutoSize = true;
-            this.radioButton_ParkCuoFeng_normal1_InWay3.Location = new System.Drawing.Point(20, 262);
+            this.radioButton_ParkCuoFeng_normal1_InWay3.Location = new System.Drawing.Point(20, 108);
             this.radioButton_ParkCuoFeng_normal1_InWay3.Name = "radioButton_ParkCuoFeng_normal1_InWay3";
             this.radioButton_ParkCuoFeng_normal1_InWay3.Size = new System.Drawing.Size(154, 29);
             this.radioButton_ParkCuoFeng_normal1_InWay3.TabIndex = 2;
@@ -101,7 +101,7 @@ namespace Park_manage.park.parkSetting
             // radioButton_ParkCuoFeng_normal1_InWay4
             // 
             this.radioButton_ParkCuoFeng_normal1_InWay4.AutoSize = true;
-            this.radioButton_ParkCuoFeng_normal1_InWay4.Location = new System.Drawing.Point(20, 301);
+            this.radioButton_ParkCuoFeng_normal1_InWay4.Location = new System.Drawing.Point(20, 147);
             this.radioButton_ParkCuoFeng_normal1_InWay4.Name = "radioButton_ParkCuoFeng_normal1_InWay4";
             this.radioButton_ParkCuoFeng_normal1_InWay4.Size = new System.Drawing.Size(194, 29);
             this.radioButton_ParkCuoFeng_normal1_InWay4.TabIndex = 3;
@@ -114,7 +114,7 @@ namespace Park_manage.park.parkSetting
             this.tabPage20.Controls.Add(this.groupBox101);
             this.tabPage20.Name = "tabPage20";
             this.tabPage20.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPage20.Size = new System.Drawing.Size(895, 593);
+            this.tabPage20.Size = new System.Drawing.Size(895, 297);
             this.tabPage20.TabIndex = 0;
             this.tabPage20.Text = "进出限制";
             this.tabPage20.UseVisualStyleBackColor = true;
@@ -136,7 +136,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_FixLimitByHourOpen
             // 
             this.checkBox_FixLimitByHourOpen.AutoSize = true;
-            this.checkBox_FixLimitByHourOpen.Location = new System.Drawing.Point(20, 151);
+            this.checkBox_FixLimitByHourOpen.Location = new System.Drawing.Point(20, 30);
             this.checkBox_FixLimitByHourOpen.Name = "checkBox_FixLimitByHourOpen";
             this.checkBox_FixLimitByHourOpen.Size = new System.Drawing.Size(294, 29);
             this.checkBox_FixLimitByHourOpen.TabIndex = 0;
@@ -146,7 +146,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_FixLimitByHourCar1
             // 
             this.checkBox_FixLimitByHourCar1.AutoSize = true;
-            this.checkBox_FixLimitByHourCar1.Location = new System.Drawing.Point(20, 190);
+            this.checkBox_FixLimitByHourCar1.Location = new System.Drawing.Point(20, 69);
             this.checkBox_FixLimitByHourCar1.Name = "checkBox_FixLimitByHourCar1";
             this.checkBox_FixLimitByHourCar1.Size = new System.Drawing.Size(334, 29);
             this.checkBox_FixLimitByHourCar1.TabIndex = 1;
@@ -157,7 +157,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.comboBox_FixLimitByHourCar1AuthType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_FixLimitByHourCar1AuthType.FormattingEnabled = true;
-            this.comboBox_FixLimitByHourCar1AuthType.Location = new System.Drawing.Point(364, 190);
+            this.comboBox_FixLimitByHourCar1AuthType.Location = new System.Drawing.Point(364, 69);
             this.comboBox_FixLimitByHourCar1AuthType.Name = "comboBox_FixLimitByHourCar1AuthType";
             this.comboBox_FixLimitByHourCar1AuthType.Size = new System.Drawing.Size(250, 32);
             this.comboBox_FixLimitByHourCar1AuthType.TabIndex = 2;
@@ -165,7 +165,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_FixLimitByHourCar2
             // 
             this.checkBox_FixLimitByHourCar2.AutoSize = true;
-            this.checkBox_FixLimitByHourCar2.Location = new System.Drawing.Point(20, 232);
+            this.checkBox_FixLimitByHourCar2.Location = new System.Drawing.Point(20, 111);
             this.checkBox_FixLimitByHourCar2.Name = "checkBox_FixLimitByHourCar2";
             this.checkBox_FixLimitByHourCar2.Size = new System.Drawing.Size(334, 29);
             this.checkBox_FixLimitByHourCar2.TabIndex = 3;
@@ -176,7 +176,7 @@ namespace Park_manage.park.parkSetting
             // 
             this.comboBox_FixLimitByHourCar2AuthType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_FixLimitByHourCar2AuthType.FormattingEnabled = true;
-            this.comboBox_FixLimitByHourCar2AuthType.Location = new System.Drawing.Point(364, 232);
+            this.comboBox_FixLimitByHourCar2AuthType.Location = new System.Drawing.Point(364, 111);
             this.comboBox_FixLimitByHourCar2AuthType.Name = "comboBox_FixLimitByHourCar2AuthType";
             this.comboBox_FixLimitByHourCar2AuthType.Size = new System.Drawing.Size(250, 32);
             this.comboBox_FixLimitByHourCar2AuthType.TabIndex = 4;
@@ -197,7 +197,7 @@ namespace Park_manage.park.parkSetting
             // label46
             // 
             this.label46.AutoSize = true;
-            this.label46.Location = new System.Drawing.Point(20, 68);
+            this.label46.Location = new System.Drawing.Point(20, 30);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(126, 25);
             this.label46.TabIndex = 0;
@@ -205,7 +205,7 @@ namespace Park_manage.park.parkSetting
             // 
             // numeric_ParkFix_MinParkHour
             // 
-            this.numeric_ParkFix_MinParkHour.Location = new System.Drawing.Point(156, 68);
+            this.numeric_ParkFix_MinParkHour.Location = new System.Drawing.Point(156, 30);
             this.numeric_ParkFix_MinParkHour.Maximum = new decimal(new int[] {
             100000,
             0,
@@ -218,7 +218,7 @@ namespace Park_manage.park.parkSetting
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(286, 68);
+            this.label47.Location = new System.Drawing.Point(286, 30);
             this.label47.Name = "label47";
             this.label47.Size = new System.Drawing.Size(226, 25);
             this.label47.TabIndex = 2;
@@ -227,7 +227,7 @@ namespace Park_manage.park.parkSetting
             // linkLabel3
             // 
             this.linkLabel3.AutoSize = true;
-            this.linkLabel3.Location = new System.Drawing.Point(522, 68);
+            this.linkLabel3.Location = new System.Drawing.Point(522, 30);
             this.linkLabel3.Name = "linkLabel3";
             this.linkLabel3.Size = new System.Drawing.Size(106, 25);
             this.linkLabel3.TabIndex = 3;
@@ -250,7 +250,7 @@ namespace Park_manage.park.parkSetting
             // label65
             // 
             this.label65.AutoSize = true;
-            this.label65.Location = new System.Drawing.Point(15, 559);
+            this.label65.Location = new System.Drawing.Point(15, 12);
             this.label65.Name = "label65";
             this.label65.Size = new System.Drawing.Size(106, 25);
             this.label65.TabIndex = 0;
@@ -258,7 +258,7 @@ namespace Park_manage.park.parkSetting
             // 
             // textBox_ParkText
             // 
-            this.textBox_ParkText.Location = new System.Drawing.Point(131, 559);
+            this.textBox_ParkText.Location = new System.Drawing.Point(131, 12);
             this.textBox_ParkText.Name = "textBox_ParkText";
             this.textBox_ParkText.Size = new System.Drawing.Size(250, 30);
             this.textBox_ParkText.TabIndex = 1;
@@ -266,7 +266,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ChargeMoneyTo0
             // 
             this.checkBox_ChargeMoneyTo0.AutoSize = true;
-            this.checkBox_ChargeMoneyTo0.Location = new System.Drawing.Point(15, 599);
+            this.checkBox_ChargeMoneyTo0.Location = new System.Drawing.Point(15, 52);
             this.checkBox_ChargeMoneyTo0.Name = "checkBox_ChargeMoneyTo0";
             this.checkBox_ChargeMoneyTo0.Size = new System.Drawing.Size(244, 29);
             this.checkBox_ChargeMoneyTo0.TabIndex = 2;
@@ -281,7 +281,7 @@ namespace Park_manage.park.parkSetting
             this.groupBox34.Controls.Add(this.Btn_ImgUrl);
             this.groupBox34.Controls.Add(this.pictureBox_ParkLogoImgUrl);
             this.groupBox34.Controls.Add(this.label16);
-            this.groupBox34.Location = new System.Drawing.Point(15, 638);
+            this.groupBox34.Location = new System.Drawing.Point(15, 91);
             this.groupBox34.Name = "groupBox34";
             this.groupBox34.Size = new System.Drawing.Size(860, 160);
             this.groupBox34.TabIndex = 3;
@@ -291,7 +291,7 @@ namespace Park_manage.park.parkSetting
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(20, 138);
+            this.label16.Location = new System.Drawing.Point(20, 30);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(86, 25);
             this.label16.TabIndex = 0;
@@ -299,7 +299,7 @@ namespace Park_manage.park.parkSetting
             // 
             // pictureBox_ParkLogoImgUrl
             // 
-            this.pictureBox_ParkLogoImgUrl.Location = new System.Drawing.Point(116, 138);
+            this.pictureBox_ParkLogoImgUrl.Location = new System.Drawing.Point(116, 30);
             this.pictureBox_ParkLogoImgUrl.Name = "pictureBox_ParkLogoImgUrl";
             this.pictureBox_ParkLogoImgUrl.Size = new System.Drawing.Size(150, 100);
             this.pictureBox_ParkLogoImgUrl.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -309,7 +309,7 @@ namespace Park_manage.park.parkSetting
             // 
             // Btn_ImgUrl
             // 
-            this.Btn_ImgUrl.Location = new System.Drawing.Point(276, 138);
+            this.Btn_ImgUrl.Location = new System.Drawing.Point(276, 30);
             this.Btn_ImgUrl.Name = "Btn_ImgUrl";
             this.Btn_ImgUrl.Size = new System.Drawing.Size(100, 32);
             this.Btn_ImgUrl.TabIndex = 2;
@@ -320,7 +320,7 @@ namespace Park_manage.park.parkSetting
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(386, 138);
+            this.label18.Location = new System.Drawing.Point(386, 30);
             this.label18.Name = "label18";
             this.label18.Size = new System.Drawing.Size(86, 25);
             this.label18.TabIndex = 3;
@@ -328,7 +328,7 @@ namespace Park_manage.park.parkSetting
             // 
             // pictureBox_ParkBgImgUrl
             // 
-            this.pictureBox_ParkBgImgUrl.Location = new System.Drawing.Point(482, 138);
+            this.pictureBox_ParkBgImgUrl.Location = new System.Drawing.Point(482, 30);
             this.pictureBox_ParkBgImgUrl.Name = "pictureBox_ParkBgImgUrl";
             this.pictureBox_ParkBgImgUrl.Size = new System.Drawing.Size(150, 100);
             this.pictureBox_ParkBgImgUrl.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
@@ -338,7 +338,7 @@ namespace Park_manage.park.parkSetting
             // 
             // skinButton5
             // 
-            this.skinButton5.Location = new System.Drawing.Point(642, 138);
+            this.skinButton5.Location = new System.Drawing.Point(642, 30);
             this.skinButton5.Name = "skinButton5";
             this.skinButton5.Size = new System.Drawing.Size(100, 32);
             this.skinButton5.TabIndex = 5;
@@ -351,7 +351,7 @@ namespace Park_manage.park.parkSetting
             this.groupBox2.Controls.Add(this.label17);
             this.groupBox2.Controls.Add(this.numeric_ParkPlateStartIndex);
             this.groupBox2.Controls.Add(this.label4);
-            this.groupBox2.Location = new System.Drawing.Point(15, 808);
+            this.groupBox2.Location = new System.Drawing.Point(15, 261);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(860, 80);
             this.groupBox2.TabIndex = 4;
@@ -361,7 +361,7 @@ namespace Park_manage.park.parkSetting
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(20, 68);
+            this.label4.Location = new System.Drawing.Point(20, 30);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(306, 25);
             this.label4.TabIndex = 0;
@@ -369,7 +369,7 @@ namespace Park_manage.park.parkSetting
             // 
             // numeric_ParkPlateStartIndex
             // 
-            this.numeric_ParkPlateStartIndex.Location = new System.Drawing.Point(336, 68);
+            this.numeric_ParkPlateStartIndex.Location = new System.Drawing.Point(336, 30);
             this.numeric_ParkPlateStartIndex.Maximum = new decimal(new int[] {
             1000,
             0,
@@ -382,7 +382,7 @@ namespace Park_manage.park.parkSetting
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(466, 68);
+            this.label17.Location = new System.Drawing.Point(466, 30);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(96, 25);
             this.label17.TabIndex = 2;
@@ -399,7 +399,7 @@ namespace Park_manage.park.parkSetting
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.numeric_ParkImgDay);
             this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Location = new System.Drawing.Point(15, 898);
+            this.groupBox1.Location = new System.Drawing.Point(15, 351);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(860, 200);
             this.groupBox1.TabIndex = 5;
@@ -409,7 +409,7 @@ namespace Park_manage.park.parkSetting
             // label1
             // 
             this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(20, 152);
+            this.label1.Location = new System.Drawing.Point(20, 30);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(126, 25);
             this.label1.TabIndex = 0;
@@ -417,7 +417,7 @@ namespace Park_manage.park.parkSetting
             // 
             // numeric_ParkImgDay
             // 
-            this.numeric_ParkImgDay.Location = new System.Drawing.Point(156, 152);
+            this.numeric_ParkImgDay.Location = new System.Drawing.Point(156, 30);
             this.numeric_ParkImgDay.Maximum = new decimal(new int[] {
             3650,
             0,
@@ -430,7 +430,7 @@ namespace Park_manage.park.parkSetting
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(286, 152);
+            this.label2.Location = new System.Drawing.Point(286, 30);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(26, 25);
             this.label2.TabIndex = 2;
@@ -439,7 +439,7 @@ namespace Park_manage.park.parkSetting
             // label50
             // 
             this.label50.AutoSize = true;
-            this.label50.Location = new System.Drawing.Point(20, 192);
+            this.label50.Location = new System.Drawing.Point(20, 70);
             this.label50.Name = "label50";
             this.label50.Size = new System.Drawing.Size(166, 25);
             this.label50.TabIndex = 3;
@@ -447,14 +447,14 @@ namespace Park_manage.park.parkSetting
             // 
             // textBox_ParkImgUrl
             // 
-            this.textBox_ParkImgUrl.Location = new System.Drawing.Point(196, 192);
+            this.textBox_ParkImgUrl.Location = new System.Drawing.Point(196, 70);
             this.textBox_ParkImgUrl.Name = "textBox_ParkImgUrl";
             this.textBox_ParkImgUrl.Size = new System.Drawing.Size(400, 30);
             this.textBox_ParkImgUrl.TabIndex = 4;
             // 
             // Btn_ImgDir
             // 
-            this.Btn_ImgDir.Location = new System.Drawing.Point(606, 192);
+            this.Btn_ImgDir.Location = new System.Drawing.Point(606, 70);
             this.Btn_ImgDir.Name = "Btn_ImgDir";
             this.Btn_ImgDir.Size = new System.Drawing.Size(100, 32);
             this.Btn_ImgDir.TabIndex = 5;
@@ -465,7 +465,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_AutoCopyToServer
             // 
             this.checkBox_AutoCopyToServer.AutoSize = true;
-            this.checkBox_AutoCopyToServer.Location = new System.Drawing.Point(20, 234);
+            this.checkBox_AutoCopyToServer.Location = new System.Drawing.Point(20, 112);
             this.checkBox_AutoCopyToServer.Name = "checkBox_AutoCopyToServer";
             this.checkBox_AutoCopyToServer.Size = new System.Drawing.Size(234, 29);
             this.checkBox_AutoCopyToServer.TabIndex = 6;
@@ -475,14 +475,14 @@ namespace Park_manage.park.parkSetting
             // 
             // textBox_ServerParkImgUrl
             // 
-            this.textBox_ServerParkImgUrl.Location = new System.Drawing.Point(264, 234);
+            this.textBox_ServerParkImgUrl.Location = new System.Drawing.Point(264, 112);
             this.textBox_ServerParkImgUrl.Name = "textBox_ServerParkImgUrl";
             this.textBox_ServerParkImgUrl.Size = new System.Drawing.Size(400, 30);
             this.textBox_ServerParkImgUrl.TabIndex = 7;
             // 
             // skinButton3
             // 
-            this.skinButton3.Location = new System.Drawing.Point(674, 234);
+            this.skinButton3.Location = new System.Drawing.Point(674, 112);
             this.skinButton3.Name = "skinButton3";
             this.skinButton3.Size = new System.Drawing.Size(100, 32);
             this.skinButton3.TabIndex = 8;
@@ -612,7 +612,7 @@ namespace Park_manage.park.parkSetting
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(15, 91);
+            this.label3.Location = new System.Drawing.Point(15, 12);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(56, 25);
             this.label3.TabIndex = 0;
@@ -620,7 +620,7 @@ namespace Park_manage.park.parkSetting
             // 
             // Btn_AreaAdd
             // 
-            this.Btn_AreaAdd.Location = new System.Drawing.Point(81, 91);
+            this.Btn_AreaAdd.Location = new System.Drawing.Point(81, 12);
             this.Btn_AreaAdd.Name = "Btn_AreaAdd";
             this.Btn_AreaAdd.Size = new System.Drawing.Size(100, 32);
             this.Btn_AreaAdd.TabIndex = 1;
@@ -630,7 +630,7 @@ namespace Park_manage.park.parkSetting
             // 
             // Btn_AreaEdit
             // 
-            this.Btn_AreaEdit.Location = new System.Drawing.Point(191, 91);
+            this.Btn_AreaEdit.Location = new System.Drawing.Point(191, 12);
             this.Btn_AreaEdit.Name = "Btn_AreaEdit";
             this.Btn_AreaEdit.Size = new System.Drawing.Size(100, 32);
             this.Btn_AreaEdit.TabIndex = 2;
@@ -640,7 +640,7 @@ namespace Park_manage.park.parkSetting
             // 
             // Btn_AreaDel
             // 
-            this.Btn_AreaDel.Location = new System.Drawing.Point(301, 91);
+            this.Btn_AreaDel.Location = new System.Drawing.Point(301, 12);
             this.Btn_AreaDel.Name = "Btn_AreaDel";
             this.Btn_AreaDel.Size = new System.Drawing.Size(100, 32);
             this.Btn_AreaDel.TabIndex = 3;
@@ -651,7 +651,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_Self_RemainCountState
             // 
             this.checkBox_Self_RemainCountState.AutoSize = true;
-            this.checkBox_Self_RemainCountState.Location = new System.Drawing.Point(15, 133);
+            this.checkBox_Self_RemainCountState.Location = new System.Drawing.Point(15, 54);
             this.checkBox_Self_RemainCountState.Name = "checkBox_Self_RemainCountState";
             this.checkBox_Self_RemainCountState.Size = new System.Drawing.Size(174, 29);
             this.checkBox_Self_RemainCountState.TabIndex = 4;
@@ -661,7 +661,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_Self_RemainCountStateVIP
             // 
             this.checkBox_Self_RemainCountStateVIP.AutoSize = true;
-            this.checkBox_Self_RemainCountStateVIP.Location = new System.Drawing.Point(199, 133);
+            this.checkBox_Self_RemainCountStateVIP.Location = new System.Drawing.Point(199, 54);
             this.checkBox_Self_RemainCountStateVIP.Name = "checkBox_Self_RemainCountStateVIP";
             this.checkBox_Self_RemainCountStateVIP.Size = new System.Drawing.Size(264, 29);
             this.checkBox_Self_RemainCountStateVIP.TabIndex = 5;
@@ -671,7 +671,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkSpace_smallParkSitCheck
             // 
             this.checkBox_ParkSpace_smallParkSitCheck.AutoSize = true;
-            this.checkBox_ParkSpace_smallParkSitCheck.Location = new System.Drawing.Point(473, 133);
+            this.checkBox_ParkSpace_smallParkSitCheck.Location = new System.Drawing.Point(473, 54);
             this.checkBox_ParkSpace_smallParkSitCheck.Name = "checkBox_ParkSpace_smallParkSitCheck";
             this.checkBox_ParkSpace_smallParkSitCheck.Size = new System.Drawing.Size(254, 29);
             this.checkBox_ParkSpace_smallParkSitCheck.TabIndex = 6;
@@ -732,7 +732,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkSpace_smallParkCanIn
             // 
             this.checkBox_ParkSpace_smallParkCanIn.AutoSize = true;
-            this.checkBox_ParkSpace_smallParkCanIn.Location = new System.Drawing.Point(20, 106);
+            this.checkBox_ParkSpace_smallParkCanIn.Location = new System.Drawing.Point(20, 30);
             this.checkBox_ParkSpace_smallParkCanIn.Name = "checkBox_ParkSpace_smallParkCanIn";
             this.checkBox_ParkSpace_smallParkCanIn.Size = new System.Drawing.Size(194, 29);
             this.checkBox_ParkSpace_smallParkCanIn.TabIndex = 0;
@@ -742,7 +742,7 @@ namespace Park_manage.park.parkSetting
             // label39
             // 
             this.label39.AutoSize = true;
-            this.label39.Location = new System.Drawing.Point(224, 106);
+            this.label39.Location = new System.Drawing.Point(224, 30);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(166, 25);
             this.label39.TabIndex = 1;
@@ -751,7 +751,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkSpace_GreenNoCannot
             // 
             this.checkBox_ParkSpace_GreenNoCannot.AutoSize = true;
-            this.checkBox_ParkSpace_GreenNoCannot.Location = new System.Drawing.Point(20, 145);
+            this.checkBox_ParkSpace_GreenNoCannot.Location = new System.Drawing.Point(20, 69);
             this.checkBox_ParkSpace_GreenNoCannot.Name = "checkBox_ParkSpace_GreenNoCannot";
             this.checkBox_ParkSpace_GreenNoCannot.Size = new System.Drawing.Size(214, 29);
             this.checkBox_ParkSpace_GreenNoCannot.TabIndex = 2;
@@ -761,7 +761,7 @@ namespace Park_manage.park.parkSetting
             // checkBox_ParkSpace_YGreenNoCannot
             // 
             this.checkBox_ParkSpace_YGreenNoCannot.AutoSize = true;
-            this.checkBox_ParkSpace_YGreenNoCannot.Location = new System.Drawing.Point(244, 145);
+            this.checkBox_ParkSpace_YGreenNoCannot.Location = new System.Drawing.Point(244, 69);
             this.checkBox_ParkSpace_YGreenNoCannot.Name = "checkBox_ParkSpace_YGreenNoCannot";
             this.checkBox_ParkSpace_YGreenNoCannot.Size = new System.Drawing.Size(174, 29);
             this.checkBox_ParkSpace_YGreenNoCannot.TabIndex = 3;
