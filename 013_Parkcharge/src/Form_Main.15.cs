@@ -2,20 +2,14 @@ using CCWin.SkinControl;
 using DSkin;
 using Park_cameraSDK;
 using Park_charge.Quartz;
-using Park_charge.utils;
 using Park_charge_dao;
-using Park_ClientRequest;
 using Park_common;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.control;
-using Park_common.utils;
 using Park_LargeBtn;
 using Park_manage_dao;
 using Park_ViewPanel;
-using Park_XsocketHelper;
-using Park_ZiFuChar;
-using SmartThreadPoolExample;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -31,8 +25,9 @@ namespace Park_charge
 			// Reading Handle on a control without one would force its window to be created, so
 			// such a control is reported as having no scroll bar.
 			if (!ctrl.IsHandleCreated) return false;
-			// The vertical scroll bar shows when the WS_VSCROLL style bit is set on the window.
-			return (GetWindowLong(ctrl.Handle, GWL_STYLE) & WS_VSCROLL) != 0;
+			// The vertical scroll bar shows when the WS_VSCROLL style bit is set on the window;
+			// VerticalScroll.Visible reads that state without user32, which Mono does not have.
+			return ctrl is ScrollableControl && ((ScrollableControl)ctrl).VerticalScroll.Visible;
 		}
 
 		/// <summary>

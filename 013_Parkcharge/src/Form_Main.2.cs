@@ -1,14 +1,10 @@
 using System;
 using System.Linq;
-using System.Speech;
 using System.Threading;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Media;
 using System.Windows.Forms;
-using System.Web.Services;
-using System.Web.Services.Protocols;
-using System.Speech.Synthesis;
 using System.Collections.Generic;
 using System.Management;
 using System.Runtime;
@@ -17,73 +13,28 @@ using Park_common.unit;
 using Park_common.config;
 using Park_common.entity.park;
 using Park_common.entity.chargeSys;
-using Park_charge_dao.chargeSys;
 using Park_charge.register;
-using Park_charge.entity.dahua;
-using Park_charge.entity.park;
 using Park_charge.Quartz;
-using Park_charge.util;
 using Park_charge_dao.other;
 using Park_manage_dao.park;
 using Park_manage_dao.control;
-using Park_manage_dao.other;
-using Park_manage_dao.set;
-using ParkInterface_Dao.hangzhou;
-using ParkInterface_Entity.hangzhou;
 using Park_ViewPanel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using Quartz;
-using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using System.Net.Http.Headers;
-using Park_common.entity.net;
-using Park_common.entity.alert;
-using Park_charge.Quartz.blackArrears;
-using Park_charge.Quartz.blackArrears.unit;
-using Park_charge_dao.park;
-using Park_charge.Quartz.erweima;
-using Park_common.entity.cjsf;
-using Park_charge.otherPay.cjsf;
 using Park_charge.otherPay.common;
-using Park_charge.Quartz.pwm;
-using Park_charge_dao.blackArrears;
-using Park_charge.Quartz.carDetail;
-using Park_charge_dao.other.RabbitMQ;
-using Park_common.httpFSJ;
-using MQTTnet;
-using MQTTnet.Client;
 using Park_cameraSDK.DaHua;
 using Park_cameraSDK.DaHua.OEM;
-using Park_cameraSDK.JieTai;
-using ParkInterface_Dao.hangzhou.OpenService;
-using Park_cameraSDK.bit;
-using DevExpress.XtraEditors.Popup;
 using Park_cameraSDK.CaltaVik;
-using Park_cameraSDK.bit.Model;
-using Park_common.entity.xingkong;
-using Park_common.entity.alert.deviceErr;
-using ParkInterface_Dao.NongHang;
-using Park_charge_dao.chargeYZ;
-using Park_cameraSDK.JinBu;
-using Park_cameraSDK.GuangHong;
-using Apache.NMS;
-using Apache.NMS.ActiveMQ;
 using static Park_cameraSDK.CHCNetSDK;
 using static Park_cameraSDK.ZNYKTY6;
 using static Park_cameraSDK.ValvaRio.ipcsdk;
-using Park_charge.net.anneng;
-using Park_charge.erweima;
-using Park_common.entity.wy168;
-using Park_charge_dao.guangfu;
-using Park_charge.device;
 using static Park_cameraSDK.CaltaVik.VzClientSDK_C3;
 using Park_cameraSDK.GallaRo;
 using Park_LargeBtn;
-using Park_common.entity.xingkong2;
-using ParkInterface_Dao.NongHang2;
 using Amib.Threading;
+using Park_middleWare;
 
 namespace Park_charge
 {
@@ -733,7 +684,7 @@ namespace Park_charge
                     }
                     if (ParkConfig.ParkTemp_blackByQuartz == 1 ||
                         ParkConfig.park_arrearsOpen == 1 ||
-                        ParkConfig.Dingzhi04_JaltaRoOpen == 1 ||
+                        ParkConfig.Dingzhi04_JiDaOpen == 1 ||
                         ParkConfig.Dingzhi07_Open == 1)
                     {
                         MinutesQuart.Start();

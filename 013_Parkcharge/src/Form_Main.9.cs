@@ -1,13 +1,9 @@
-using Park_charge_dao.bussiness;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Park_common.unit;
-using Park_charge.config;
 using Park_charge.logs;
-using Park_charge.controls;
-using Park_charge.hard;
 using Park_common.entity.chargeSys;
 using Park_charge_dao.plate;
 using Park_common.entity.unit;
@@ -17,23 +13,12 @@ using Park_common.config;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using Park_common.entity.control;
-using SDK.Project;
 using Park_charge.unit;
-using Park_cameraSDK.entity;
 using Amib.Threading;
 using Park_common.entity;
-using Park_common.department;
-using Park_charge.ge;
-using Park_charge.otherEquipment.ardwareConvert;
-using Park_common.file;
-using Park_charge.wifi;
-using Park_charge.voice;
 using Park_charge.inout;
-using Park_charge.license;
-using Amib.Threading.Internal;
-using Park_common.project;
-using Park_device_sdk.江西天路;
 using Park_charge.otherPay;
+using static Park_common.enums.ParkEnums;
 
 namespace Park_charge
 {
@@ -146,7 +131,7 @@ namespace Park_charge
                         if ("无牌车".Equals(info.VNumber) || "_无_".Equals(info.VNumber) || string.IsNullOrEmpty(info.VNumber))
                         {
                             //无牌车二维码显示
-                            if ((ParkConfig.ParkNoPlate_AutoShowQrCode == 1 && controlList[info.Index].cIOType == (int)IOState.入口) || (ParkConfig.ParkNoPlate_AutoShowQrCode2 == 1 && controlList[info.Index].cIOType == (int)IOState.出口))
+                            if ((ParkConfig.ParkNoPlate_AutoShowQrCode == 1 && controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口) || (ParkConfig.ParkNoPlate_AutoShowQrCode2 == 1 && controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.出口))
                             {
                                 // The QR code message is sent before the no-plate handling below.
                                 // It goes out even when that handling later drops the reading.
@@ -227,7 +212,7 @@ namespace Park_charge
                             }
                             if (isWuPaiJiaoFei)
                             {
-                                if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                 {
                                     // Fixed epoch in milliseconds. The temporary plate is "临" +
                                     // lane cNumber + seconds elapsed since that epoch. Two entries
@@ -505,7 +490,7 @@ namespace Park_charge
                                     {
                                         try
                                         {
-                                            if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                            if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                             {
                                                 // The snapshot from the linked view camera is saved
                                                 // as the second entry or exit image, depending on
@@ -572,7 +557,7 @@ namespace Park_charge
                             {
                                 // Every direction that is not entry is pushed as exit (2),
                                 // including unknown.
-                                if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                 {
                                     //推送入场
                                     Park_charge.otherPay.定制项目._2023.接口60_利德铁路货场门控接口.DingZhi_JieKou60_Upload.UploadInOutDataPre(plateInfo, 1);
@@ -587,7 +572,7 @@ namespace Park_charge
                             //CH2地块道闸系统对接   接口100
                             if (ParkConfig.ParkServer_DingZhi_JieKou100_Open == 1)
                             {
-                                if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                                if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                                 {
                                     //推送入场
                                     Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系统对接.DingZhi_JieKou100_Upload.CheckPlate(plateInfo, 1);
@@ -617,7 +602,7 @@ namespace Park_charge
                             // Entry or charging runs on the UI thread through BeginInvoke.
                             // ReceivePlate releases its lock and returns 0 before that work
                             // finishes.
-                            if (controlList[info.Index].cIOType == (int)IOState.入口)  // 0 未知  1 入口  2 出口
+                            if (controlList[info.Index].cIOType == (int)EnumUtil.TPARK_IOType.入口)  // 0 未知  1 入口  2 出口
                             {                              
                                 this.BeginInvoke(new Action(()=>
                                 {

@@ -9,9 +9,9 @@ using System.Threading.Tasks;
 using System.Net.Sockets;
 using Park_charge.logs;
 using System.IO;
-using Park_charge.pay.yunWx;
 using Newtonsoft.Json;
 using Park_common.unit;
+using static Park_common.unit.EnumUtil;
 using Park_common.config;
 using Newtonsoft.Json.Linq;
 using Park_charge.otherPay.common;
@@ -20,12 +20,10 @@ using Park_common.entity.otherPay.myentity;
 using Park_common.entity.plate;
 using Park_common.entity.chargeSys;
 using MQTTnet;
-using MQTTnet.Server;
 using MQTTnet.Client;
 using Park_common.entity.otherPay.rryb;
 using MQTTnet.Protocol;
 using MQTTnet.Diagnostics;
-using MQTTnet.Packets;
 using Park_common.entity.control;
 using Park_charge.otherPay.myServer;
 using System.Windows.Forms;
@@ -1305,7 +1303,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                 }
                 if (dmsg == null || dmsg.Code != 1)
                 {
-                    Log.Debug("人员操作失败：" + dmsg.Message);
+                    Park_common.logs.Log.Debug("人员操作失败：" + dmsg.Message);
                     Remark = "人员操作失败";
                 }
                 else
@@ -1330,7 +1328,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                     long retPlateId = (dmsg.data as Plate).id;
                     if (dmsg.Code != 1)
                     {
-                        Log.Debug("车牌操作失败：" + dmsg.Message);
+                        Park_common.logs.Log.Debug("车牌操作失败：" + dmsg.Message);
                         Remark = "车牌操作失败";
                     }
                     else
@@ -1373,7 +1371,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                         // end time not after the begin time records 0.
                         if (EndTimeD > BeginTimeD)
                         {
-                            int[] ret3 = DateUtil.toResult(BeginTimeD, EndTimeD, DateUtil.diffResultFormat.mm);
+                            int[] ret3 = DateUtil.toResult(BeginTimeD, EndTimeD, DateUtil.diffResultFormat.month);
                             int days = ret3[0];
                             charge.payCount = days;
                         }

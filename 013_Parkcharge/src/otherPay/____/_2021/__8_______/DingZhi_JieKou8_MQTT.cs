@@ -1,10 +1,10 @@
+using Park_charge.otherPay.定制项目.接口8_兰科卡口系统;
 using MQTTnet;
 using MQTTnet.Client;
 using MQTTnet.Diagnostics;
 using MQTTnet.Protocol;
 using Park_charge.unit;
 using Park_common.config;
-using Park_common.user;
 using Park_common.unit;
 using System;
 using System.Threading.Tasks;

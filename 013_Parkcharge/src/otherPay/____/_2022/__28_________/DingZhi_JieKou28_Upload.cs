@@ -1,6 +1,6 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_charge.entity.pas;
 using Park_charge_dao.plate.visitor;
 using System;
 using System.IO;
@@ -1235,7 +1235,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                 }
 
                 //生成临停ID
-                String memberId = "临" + DingZhi_JieKou28_Sign.UserMd5(cardNo).ToUpper().Trim();
+                String memberId = "临" + Park_middleWare.util.SignUtil.UserMd5(cardNo).ToUpper().Trim();
                 if (memberId.Length > 10)
                 {
                     memberId = memberId.Substring(0, 10);
@@ -2028,7 +2028,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
         /// <param name="str"></param>
         /// <param name="key"></param>
         /// <returns></returns>
-        private static string AesDecrypt(string str, string key)
+        public static string AesDecrypt(string str, string key)
         {
             try
             {
@@ -2093,7 +2093,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                 Park_charge.logs.NetWorkLog.Save("发送PAS服务端数据：" + memo + json);
 
                 FileInfo fileInfo = new FileInfo(fileUrl);
-                String result = Upload_Pas.HttpUploadFile("http://parking.example/parkServer/v2/api/uploadImage", fileUrl, fileInfo.Name, arg, System.Text.Encoding.UTF8);
+                String result = Park_charge.unit.HttpUtil.HttpUploadFile("http://parking.example/parkServer/v2/api/uploadImage", fileUrl, fileInfo.Name, arg, System.Text.Encoding.UTF8);
                 Park_charge.logs.NetWorkLog.Save("收到PAS服务端数据：" + memo + result);
                 String imgurl = "";
                 if (!string.IsNullOrEmpty(result))
@@ -2105,7 +2105,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                     }
                     catch (Exception ex)
                     {
-                        Park_charge.logs.Log.Warn("解析返回数据异常：" + ex.Message + "||数据：" + result);
+                        Park_common.logs.Log.Warn("解析返回数据异常：" + ex.Message + "||数据：" + result);
                     }
                     if (jsonObject != null)
                     {
