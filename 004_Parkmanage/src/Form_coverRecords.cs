@@ -326,28 +326,29 @@ namespace Park_manage
 		{
 			// Image names come from hidden grid columns and are resolved under ParkImgUrl. A
 			// missing or empty name shows the bundled placeholder. The Tag is set to "" in that
-			// case, so clicking the placeholder opens nothing.
+			// case, so clicking the placeholder opens nothing. The files are read through
+			// File, which also takes these "\\" paths under Mono, where Image.FromFile does not.
 			string file_name = ((ColumnView)this.gridView1).GetRowCellDisplayText(((ColumnView)this.gridView1).FocusedRowHandle, "InParkControlImageName").ToString();
 			if (!string.IsNullOrEmpty(file_name) && System.IO.File.Exists(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name))
 			{
-				this.pictureBox_InPark1.Image = Image.FromFile(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name);
+				this.pictureBox_InPark1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name)));
 				this.pictureBox_InPark1.Tag = Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name;
 			}
 			else
 			{
-				this.pictureBox_InPark1.Image = Image.FromFile(Application.StartupPath + "\\icon\\noImg.png");
+				this.pictureBox_InPark1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Application.StartupPath + "\\icon\\noImg.png")));
 				this.pictureBox_InPark1.Tag = "";
 			}
 			// Same lookup for the photo taken at the overwriting entry.
 			file_name = ((ColumnView)this.gridView1).GetRowCellDisplayText(((ColumnView)this.gridView1).FocusedRowHandle, "coverParkControlImageName").ToString();
 			if (!string.IsNullOrEmpty(file_name) && System.IO.File.Exists(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name))
 			{
-				this.pictureBox_cover.Image = Image.FromFile(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name);
+				this.pictureBox_cover.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name)));
 				this.pictureBox_cover.Tag = Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name;
 			}
 			else
 			{
-				this.pictureBox_cover.Image = Image.FromFile(Application.StartupPath + "\\icon\\noImg.png");
+				this.pictureBox_cover.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Application.StartupPath + "\\icon\\noImg.png")));
 				this.pictureBox_cover.Tag = "";
 			}
 		}
