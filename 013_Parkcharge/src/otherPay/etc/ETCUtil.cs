@@ -111,7 +111,7 @@ namespace Park_charge.otherPay.etc
                                     //如果未出场，则判断车辆是否还有剩余支付费用
                                     ControlInfo controlInfo = new ControlInfo
                                     {
-                                        cIOType = CIOType.CISend.GetHashCode()
+                                        cIOType = Park_common.unit.EnumUtil.TPARK_IOTYPE.TPIT_OUT.GetHashCode()
                                     };
                                     // Recalculates the fee for the plate as if it were at the
                                     // exit. This shows whether another payment has covered it in
@@ -120,7 +120,7 @@ namespace Park_charge.otherPay.etc
                                     {
                                         VNumber = "",
                                         PlateColor = "蓝色",
-                                        inWay = WayType.ICReader.GetHashCode(),
+                                        inWay = 5,//刷卡(IC读卡器)进出，同 Form_Main 刷卡时的 inWay
                                     };
                                     ParkPlateInfo handPayInfo = null;
                                     plateInfo2.VNumber = plateInfo.plateNumber;
@@ -372,9 +372,20 @@ namespace Park_charge.otherPay.etc
         /// <summary>
         /// 销毁队列
         /// </summary>
+        /// <summary>
+        /// 没有接入扣费协议的 ETC 平台：同一车道同一车牌只受理一次，应答未支付
+        /// </summary>
+        public static Result_ETC NotConnected(Dictionary<long, string> payList, ParkPlateInfo plateInfo, string name)
+        {
+            payList[plateInfo.OutParkControlNumber] = plateInfo.plateNumber;
+            Result_ETC result = new Result_ETC { code = 0, plateNumber = plateInfo.plateNumber, message = name + "平台未接入，未扣费" };
+            logs.NetWorkLog.Save(plateInfo.plateNumber + "|" + result.message);
+            return result;
+        }
+
         public static void DisposeQueue()
         {
-            Park_charge.logs.Log.Error("销毁：ETC消息任务队列");
+            Park_common.logs.Log.Error("销毁：ETC消息任务队列");
             // Stops the queue that every PayByPlate call shares.
             asyncTaskQueue.Dispose();
         }

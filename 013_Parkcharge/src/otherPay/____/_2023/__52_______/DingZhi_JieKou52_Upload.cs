@@ -1,3 +1,4 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
@@ -1255,7 +1256,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
 
                                         if (resultVO == null || resultVO.Code != 1)
                                         {
-                                            Park_charge.logs.Log.Debug("人员操作失败：" + resultVO.Message);
+                                            Park_common.logs.Log.Debug("人员操作失败：" + resultVO.Message);
                                             message = "人员操作失败";
                                         }
                                         else
@@ -1280,7 +1281,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
 
                                             if (resultVO.Code != 1)
                                             {
-                                                Park_charge.logs.Log.Debug("车牌操作失败：" + resultVO.Message);
+                                                Park_common.logs.Log.Debug("车牌操作失败：" + resultVO.Message);
                                                 message = "车牌操作失败";
                                             }
                                             else
@@ -1314,7 +1315,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
                                                 DateTime.TryParse(expireTime, out endTimeDate);
                                                 if (endTimeDate > beginTimeDate)
                                                 {
-                                                    int[] result1 = DateUtil.toResult(beginTimeDate, endTimeDate, DateUtil.diffResultFormat.DAY);
+                                                    int[] result1 = DateUtil.toResult(beginTimeDate, endTimeDate, DateUtil.diffResultFormat.天);
                                                     int dayCount = result1[0];
                                                     plateCharge.payCount = dayCount;
                                                 }

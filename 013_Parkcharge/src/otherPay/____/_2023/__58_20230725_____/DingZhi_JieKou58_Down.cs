@@ -1,12 +1,11 @@
+using Park_common.logs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Park_charge.logs;
 using Park_charge.otherPay.common;
 using Park_charge.otherPay.myServer;
-using Park_charge.service;
 using Park_common.config;
 using Park_common.entity.control;
-using Park_common.entity.lpr;
 using Park_common.entity.otherPay.myentity;
 using Park_common.entity.plate;
 using Park_common.entity.unit;
@@ -464,7 +463,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口58_20230725局域网接�
                                     DateTime.TryParse(endTime, out endTime_d);
                                     if (endTime_d > beginTime_d)
                                     {
-                                        int[] ress = DateUtil.toResult(beginTime_d, endTime_d, DateUtil.diffResultFormat.mm);
+                                        int[] ress = DateUtil.toResult(beginTime_d, endTime_d, DateUtil.diffResultFormat.month);
                                         int tian = ress[0];
                                         pc.payCount = tian;
                                     }
