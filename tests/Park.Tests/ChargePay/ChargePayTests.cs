@@ -13,6 +13,7 @@ using Park_common.entity.chargeSys;
 using Park_common.otherPay.dravalor.entity;
 using Park_common.unit;
 using Park_middleWare;
+using Form_Main = Park_charge.Form_Main;
 using Xunit;
 
 namespace Park.Tests.ChargePay

@@ -136,7 +136,7 @@ namespace Park.Tests.ChargeWindows
             ParkConfig.ParkSpaceFull_NoInWay = 2;
             Enter(typeof(Form_XJMain), "粤B12345");
             Assert.Equal(0, InParkRecords("粤B12345"));
-            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.停放空间不足不能进出 + "|临停车,车位已满禁止入场", LastEvent("粤B12345"));
+            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.停放空间不足不能进出 + "|" + EnumUtil.TPARK_PLATE_STATE.临停车 + ",车位已满禁止入场", LastEvent("粤B12345"));
         }
     }
 }

@@ -508,17 +508,18 @@ namespace Park_charge.otherPay.定制项目
 
         /// <summary>
         /// 平台已接收：进出记录的upload_third加上接口标识（如{dz14}），补传时不再上传
+        /// （+ 旁的 '' 让免安装数据库也按字符串连接）
         /// </summary>
         public static void SetUploaded(ParkPlateInfo plate, int ioType, string indexStr)
         {
             if (ioType == 1)
             {
-                DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+@tag where id=@id",
+                DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+''+@tag where id=@id",
                     new SqlParameter("@tag", indexStr), new SqlParameter("@id", plate.inParkId));
             }
             else
             {
-                DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+@tag where id=@id",
+                DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+''+@tag where id=@id",
                     new SqlParameter("@tag", indexStr), new SqlParameter("@id", plate.outParkId));
             }
         }

@@ -73,7 +73,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口35_天津环保对接
                 JObject jo = DingZhiUtil.PostJson(" [车辆台账] ", ParkConfig.ParkServer_DingZhi_JieKou35_httpUrl + "/vehicle/info", data, Token());
                 if (DingZhiUtil.IsValue(jo, "code", "0", "200"))
                 {
-                    DBHelper.ExecuteNonQuery("update Sys_Park_Plate_Parameter set upload_third=ISNULL(upload_third,'')+@tag where id=@id", new SqlParameter("@tag", indexStr), new SqlParameter("@id", row["id"]));
+                    DBHelper.ExecuteNonQuery("update Sys_Park_Plate_Parameter set upload_third=ISNULL(upload_third,'')+''+@tag where id=@id", new SqlParameter("@tag", indexStr), new SqlParameter("@id", row["id"]));
                 }
                 DateUtil.Delay(200);
             }
