@@ -29,6 +29,9 @@ namespace Park.Tests.ManageSettings
         public Form Form;
         private readonly string link = Path.Combine(Application.StartupPath, "Config.ini");
         private readonly Timer timer = new Timer { Interval = 50 };
+        // the settings as they were before the window: put back when it closes, for the tests that follow
+        private readonly Dictionary<FieldInfo, object> before = typeof(ParkConfig).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Where(f => !f.IsLiteral && !f.IsInitOnly).ToDictionary(f => f, f => f.GetValue(null));
 
         public SettingsWindow(params string[] settings)
         {
@@ -104,6 +107,10 @@ namespace Park.Tests.ManageSettings
             }
             File.Delete(link);
             File.Delete(ConfigPath);
+            foreach (KeyValuePair<FieldInfo, object> setting in before)
+            {
+                setting.Key.SetValue(null, setting.Value);
+            }
         }
     }
 }
