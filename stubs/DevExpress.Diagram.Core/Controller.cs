@@ -14,12 +14,12 @@ namespace DevExpress.Diagram.Core
     public class DiagramController
     {
         public const string FileDialogFilter = "XML Files (*.xml)|*.xml|All Files (*.*)|*.*";
-        public static readonly DiagramTool DefaultTool = new DiagramTool("Pointer");
-        public static readonly DiagramTool ConnectorTool = new DiagramTool("Connector");
-        public static readonly DiagramTool RectangleTool = new ItemTool("Rectangle", BasicShapes.Rectangle);
-        public static readonly DiagramTool EllipseTool = new ItemTool("Ellipse", BasicShapes.Ellipse);
-        public static readonly DiagramTool RightTriangleTool = new ItemTool("RightTriangle", BasicShapes.RightTriangle);
-        public static readonly DiagramTool HexagonTool = new ItemTool("Hexagon", BasicShapes.Hexagon);
+        public static readonly DiagramTool DefaultTool = new PointerTool();
+        public static readonly DiagramTool ConnectorTool = new DevExpress.Diagram.Core.ConnectorTool();
+        public static readonly DiagramTool RectangleTool = new ShapeTool(BasicShapes.Rectangle);
+        public static readonly DiagramTool EllipseTool = new ShapeTool(BasicShapes.Ellipse);
+        public static readonly DiagramTool RightTriangleTool = new ShapeTool(BasicShapes.RightTriangle);
+        public static readonly DiagramTool HexagonTool = new ShapeTool(BasicShapes.Hexagon);
         public const double MinZoom = 0.01, MaxZoom = 50, MinExportDPI = 1, MaxExportDPI = 4800, MinExportScale = 0.01, MaxExportScale = 100;
 
         public DiagramController(IDiagramControl diagram)
@@ -28,6 +28,7 @@ namespace DevExpress.Diagram.Core
         }
 
         public IDiagramControl Diagram { get; private set; }
+        public IList<IDiagramItem> SelectedItems { get { return Diagram.SelectedItems; } }
 
         public DiagramTool CoerceTool(DiagramTool tool) { return tool ?? DefaultTool; }
         public StencilCollection CoerceSelectedStencils(StencilCollection stencils) { return stencils ?? new StencilCollection(); }
@@ -36,6 +37,8 @@ namespace DevExpress.Diagram.Core
         public double CoerceExportScale(double scale) { return Math.Max(MinExportScale, Math.Min(MaxExportScale, scale)); }
 
         void Redraw() { Diagram.Invalidate(); }
+        /// <summary>Items take their theme style when their appearance is read, so there is nothing to bring up to date.</summary>
+        public void UpdateItemCustomStyle(IDiagramItem item) { }
         public void OnActiveToolChanged() { Redraw(); }
         public void OnCanvasSizeModeChanged() { Redraw(); }
         public void OnEnableProportionalResizingChanged(bool oldValue) { }
@@ -97,6 +100,7 @@ namespace DevExpress.Diagram.Core
         }
 
         public double FontSize { get; private set; }
+        public FontFamily FontFamily { get { return new FontFamily(GetFontFamily()); } }
         public DiagramFontEffects FontEffects { get; private set; }
 
         /// <summary>The settings' family where the machine has it, else the default sans-serif one.</summary>
@@ -160,15 +164,15 @@ namespace DevExpress.Diagram.Core
 
     public class AxisLine
     {
-        public AxisLine(System.Windows.Point start, System.Windows.Point end, bool isMajor)
+        public AxisLine(System.Windows.Point from, System.Windows.Point to, bool isMajor)
         {
-            Start = start;
-            End = end;
+            From = from;
+            To = to;
             IsMajor = isMajor;
         }
 
-        public System.Windows.Point Start { get; private set; }
-        public System.Windows.Point End { get; private set; }
+        public System.Windows.Point From { get; private set; }
+        public System.Windows.Point To { get; private set; }
         public bool IsMajor { get; private set; }
     }
 
@@ -200,10 +204,6 @@ namespace DevExpress.Diagram.Core
 }
 
 
-namespace DevExpress.Diagram.Core.Localization
-{
-    public enum DiagramControlStringId { None }
-}
 
 namespace DevExpress.Diagram.Core.Themes
 {

@@ -75,6 +75,7 @@ namespace DevExpress.Diagram.Core
 
     public interface IDiagramShape : IDiagramShapeBase
     {
+        string Content { get; set; }
     }
 
     public interface IDiagramContainer : IDiagramShapeBase
@@ -135,6 +136,7 @@ namespace DevExpress.Diagram.Core
     public interface IDiagramControl
     {
         IList<IDiagramItem> Items { get; }
+        IList<IDiagramItem> SelectedItems { get; }
         DiagramTool ActiveTool { get; set; }
         DiagramTheme Theme { get; }
         void Invalidate();
@@ -149,20 +151,32 @@ namespace DevExpress.Diagram.Core
         public static void NotifyInteractionChanged(this IDiagramItem item) { item.ItemController.OnInteractionChanged(); }
         public static void NotifyInteractionAndSelectionCommandsChanged(this IDiagramItem item) { item.ItemController.OnInteractionChanged(); }
 
-        public static Rect RotatedBounds(this IDiagramItem item)
+        /// <summary>The item's box in its parent's coordinates; items are not rotated here, so the angle is 0.</summary>
+        public static Rect_Angle RotatedBounds(this IDiagramItem item)
         {
-            return new Rect(item.Position, new Size(Math.Max(0, item.Width), Math.Max(0, item.Height)));
+            return new Rect_Angle(new Rect(item.Position, new Size(Math.Max(0, item.Width), Math.Max(0, item.Height))), 0);
         }
 
-        public static Rect RotatedDiagramBounds(this IDiagramItem item)
+        /// <summary>The item's box in the diagram's coordinates.</summary>
+        public static Rect_Angle RotatedDiagramBounds(this IDiagramItem item)
         {
-            Rect bounds = item.RotatedBounds();
+            Rect bounds = item.RotatedBounds().Rect;
             for (IDiagramItem parent = item.ParentItem; parent != null; parent = parent.ParentItem)
                 bounds.Offset(parent.Position.X, parent.Position.Y);
-            return bounds;
+            return new Rect_Angle(bounds, 0);
         }
 
-        public static Rect BoundedRect(this Rect rect) { return rect; }
+        /// <summary>The smallest upright box around the rotated box.</summary>
+        public static Rect BoundedRect(this Rect_Angle bounds)
+        {
+            if (bounds.Angle == 0)
+                return bounds.Rect;
+            System.Windows.Media.Matrix rotation = System.Windows.Media.Matrix.Identity;
+            rotation.RotateAt(bounds.Angle, bounds.Rect.X + bounds.Rect.Width / 2, bounds.Rect.Y + bounds.Rect.Height / 2);
+            Point[] corners = { bounds.Rect.TopLeft, bounds.Rect.TopRight, bounds.Rect.BottomRight, bounds.Rect.BottomLeft };
+            rotation.Transform(corners);
+            return new Rect(new Point(corners.Min(p => p.X), corners.Min(p => p.Y)), new Point(corners.Max(p => p.X), corners.Max(p => p.Y)));
+        }
 
         /// <summary>Sizes an image item to its picture.</summary>
         public static void FitToImage(this IDiagramImage image)
@@ -175,6 +189,19 @@ namespace DevExpress.Diagram.Core
 
         /// <summary>The width of the band around a shape's outline that hit tests count as on it.</summary>
         public static int GetActualSelectionStrokeThickness(this IDiagramShapeBase shape) { return 7; }
+    }
+
+    /// <summary>A box turned by an angle (degrees) about its centre.</summary>
+    public struct Rect_Angle
+    {
+        public Rect_Angle(Rect rect, double angle)
+        {
+            Rect = rect;
+            Angle = angle;
+        }
+
+        public Rect Rect { get; private set; }
+        public double Angle { get; private set; }
     }
 
     /// <summary>A brush of the engine: a solid colour.</summary>
@@ -206,7 +233,7 @@ namespace DevExpress.Diagram.Core
     }
 
     /// <summary>The outline of a shape: figures of points in item coordinates, each closed or open, filled or not.</summary>
-    public class ShapeGeometry
+    public partial class ShapeGeometry
     {
         public ShapeGeometry(IEnumerable<ShapeFigure> figures)
         {
@@ -333,6 +360,22 @@ namespace DevExpress.Diagram.Core
         public ItemTool(string id, ShapeDescription shape) : base(id, shape) { }
     }
 
+    public class PointerTool : DiagramTool
+    {
+        public PointerTool() : base("Pointer") { }
+    }
+
+    public class ConnectorTool : DiagramTool
+    {
+        public ConnectorTool() : base("Connector") { }
+    }
+
+    /// <summary>Draws a shape of the given description.</summary>
+    public class ShapeTool : ItemTool
+    {
+        public ShapeTool(ShapeDescription shape) : base(shape.Id, shape) { }
+    }
+
     public interface IDragDropData
     {
         object Data { get; }
@@ -344,7 +387,7 @@ namespace DevExpress.Diagram.Core
 
     public interface IAdorner<T> : IAdorner
     {
-        T Model { get; set; }
+        T Model { get; }
     }
 
     public interface IAdornerController

@@ -40,6 +40,8 @@ namespace DevExpress.Diagram.Core.Native
         public virtual Rect InactiveEditorBounds { get { return new Rect(0, 0, Math.Max(0, Item.Width), Math.Max(0, Item.Height)); } }
 
         public virtual void OnLayoutChanged() { LayoutVersion++; }
+        /// <summary>The least height of the in-place text editor: one line of text.</summary>
+        public virtual double GetInplaceEditAdornerMinHeight() { return 20; }
         public virtual void OnInteractionChanged() { InteractionVersion++; }
     }
 
@@ -191,7 +193,7 @@ namespace DevExpress.Diagram.Core.Native
             finally { Unlock(); }
         }
 
-        public void DoIfNotLocked(Action action)
+        public void DoLockedActionIfNotLocked(Action action)
         {
             if (!IsLocked)
                 DoLockedAction(action);
@@ -242,7 +244,7 @@ namespace DevExpress.Diagram.Core.Native
                 return;
             foreach (object dataItem in Behavior.ItemsSource)
             {
-                IDiagramItem item = Behavior.CreateItem(dataItem).Item;
+                IDiagramItem item = CreateItem(dataItem);
                 Behavior.RaiseGenerateItem(ref item, dataItem, this);
                 if (item == null)
                     continue;
@@ -251,6 +253,25 @@ namespace DevExpress.Diagram.Core.Native
                 diagram.Items.Add(item);
             }
             Behavior.RaiseItemsGenerated(generatedItems.ToList(), Enumerable.Empty<IDiagramConnector>());
+        }
+
+        /// <summary>The behavior's item for a data object; else a new item like the template diagram's first, showing the object.</summary>
+        IDiagramItem CreateItem(object dataItem)
+        {
+            ItemStylePair<IDiagramItem> pair = Behavior.CreateItem(dataItem);
+            if (pair != null)
+                return pair.Item;
+            IDiagramControl template = Behavior.TemplateDiagram;
+            IDiagramItem templateItem = template != null ? template.Items.FirstOrDefault() : null;
+            if (templateItem == null)
+                return null;
+            IDiagramItem item = (IDiagramItem)Activator.CreateInstance(templateItem.GetType());
+            item.Width = templateItem.Width;
+            item.Height = templateItem.Height;
+            DiagramCallBackItemStyle style = Behavior.GetSimpleItemStyle(dataItem) as DiagramCallBackItemStyle;
+            if (style != null)
+                style.Apply(item);
+            return item;
         }
 
         public void Dispose() { attached = false; }

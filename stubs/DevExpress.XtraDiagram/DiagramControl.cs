@@ -13,7 +13,10 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Utils.Controls;
 using DevExpress.Utils.Drawing;
+using DevExpress.Data;
+using DevExpress.XtraDiagram.EnvironmentControls;
 using DevExpress.XtraDiagram.Options;
+using DevExpress.XtraToolbox;
 using DevExpress.XtraDiagram.ViewInfo;
 
 namespace DevExpress.XtraDiagram
@@ -23,7 +26,7 @@ namespace DevExpress.XtraDiagram
     }
 
     [ToolboxItem(true)]
-    public class DiagramControl : Control, IDiagramControl
+    public partial class DiagramControl : DevExpress.XtraEditors.BaseControl, IDiagramControl
     {
         public DiagramControl()
         {
@@ -39,28 +42,22 @@ namespace DevExpress.XtraDiagram
             Events = new DiagramEvents(this);
             Selection = new DiagramSelection(this);
             Commands = new DiagramCommands();
+            Commands.CommandsInvalidated += (s, e) => UpdateUI?.Invoke(this, EventArgs.Empty);
+            toolboxStateController = new ToolboxStateController(this, d => d.Toolbox as IToolboxControl);
+            propertyGridStateController = new PropertyGridStateController(this, d => d.PropertyGrid as IPropertiesEditor);
         }
 
         internal DiagramSelection Selection { get; private set; }
         public DiagramCommands Commands { get; private set; }
-        /// <summary>The toolbox shown beside the diagram, if any.</summary>
-        public Control Toolbox { get; set; }
-        /// <summary>The property grid shown beside the diagram, if any.</summary>
-        public Control PropertyGrid { get; set; }
+        /// <summary>The toolbox shown beside the diagram, if any; it is shown as the view options say.</summary>
+        public Control Toolbox { get { return toolbox; } set { toolbox = value; UpdateToolboxState(); } }
+        /// <summary>The property grid shown beside the diagram, if any; it is shown as the view options say.</summary>
+        public Control PropertyGrid { get { return propertyGrid; } set { propertyGrid = value; UpdatePropertyGridState(); } }
 
         internal void UpdateToolboxController() { UpdateToolboxState(); }
 
-        internal void UpdateToolboxState()
-        {
-            if (Toolbox != null)
-                Toolbox.Visible = OptionsView.ToolboxVisibility != ToolboxVisibility.Hide;
-        }
-
-        internal void UpdatePropertyGridState()
-        {
-            if (PropertyGrid != null)
-                PropertyGrid.Visible = OptionsView.PropertiesPanelVisibility == PropertiesPanelVisibility.Visible;
-        }
+        internal void UpdateToolboxState() { toolboxStateController.UpdatePropertyState(); }
+        internal void UpdatePropertyGridState() { propertyGridStateController.UpdatePropertyState(); }
 
         /// <summary>A point of the control's client area in the document's coordinates (page origin, unzoomed).</summary>
         public System.Windows.Point PointToDocument(System.Windows.Point point)
@@ -98,10 +95,16 @@ namespace DevExpress.XtraDiagram
             EventHandler<DiagramItemsChangedEventArgs> handler = ItemsChanged;
             if (handler != null)
                 handler(this, new DiagramItemsChangedEventArgs(item, action));
+            Selection.ValidateSelection();
+            Commands.InvalidateCommands();
             Invalidate();
         }
 
-        internal void OnOptionsChanged(DiagramOptionsBase options) { Invalidate(); }
+        internal void OnOptionsChanged(DiagramOptionsBase options)
+        {
+            Commands.InvalidateCommands();
+            Invalidate();
+        }
         public void UpdateViewPort() { Invalidate(); }
 
         /// <summary>The page, at the top left with a margin, scaled by the zoom factor.</summary>
@@ -134,6 +137,7 @@ namespace DevExpress.XtraDiagram
                     cache.Graphics.Restore(itemState);
                 }
                 cache.Graphics.Restore(state);
+                DiagramViewInfo.AdornerController.Draw(cache);
             }
         }
 
@@ -150,7 +154,7 @@ namespace DevExpress.XtraDiagram
 namespace DevExpress.XtraDiagram.ViewInfo
 {
     /// <summary>What the control's painters read: the control and its zoom.</summary>
-    public class DiagramControlViewInfo
+    public partial class DiagramControlViewInfo
     {
         public DiagramControlViewInfo(DiagramControl owner)
         {

@@ -17,6 +17,7 @@ namespace DevExpress.XtraDiagram
     {
         public static System.Windows.Rect ToCoreRect(this RectangleF rect) { return ConvertHelper.ToCoreRect(rect); }
         public static System.Windows.Size ToCoreSize(this SizeF size) { return ConvertHelper.ToCoreSize(size); }
+        public static System.Windows.Size? ToCoreNullableSize(this SizeF? size) { return ConvertHelper.ToCoreNullableSize(size); }
         public static System.Windows.Point ToCorePoint(this PointF point) { return ConvertHelper.ToCorePoint(point); }
         public static OrientationKind ToCoreOrientation(this Orientation orientation) { return ConvertHelper.ToCoreOrientation(orientation); }
         public static Orientation ToPlatformOrientation(this OrientationKind orientation) { return ConvertHelper.ToWinOrientation(orientation); }
@@ -91,6 +92,16 @@ namespace DevExpress.XtraDiagram.Utils
     {
         const double Epsilon = 1e-6;
         public static bool IsEquals(double a, double b) { return Math.Abs(a - b) < Epsilon; }
+
+        /// <summary>Scales a box of itemSize by zoom about the centre of a box of displaySize.</summary>
+        public static Matrix CreateScaleAtCenterTransform(SizeF itemSize, SizeF displaySize, float zoom)
+        {
+            Matrix transform = new Matrix();
+            transform.Translate(displaySize.Width / 2, displaySize.Height / 2);
+            transform.Scale(zoom, zoom);
+            transform.Translate(-itemSize.Width / 2, -itemSize.Height / 2);
+            return transform;
+        }
     }
 
     public static class RectangleUtils
@@ -165,6 +176,9 @@ namespace DevExpress.XtraDiagram.Native
 {
     public static class Win32
     {
+        /// <summary>The window dialogs are owned by: the active form.</summary>
+        public static IWin32Window GetOwnerWindow() { return Form.ActiveForm; }
+
         /// <summary>The handle of a cursor read from a .cur stream, or zero when there is none.</summary>
         public static IntPtr CreateCursor(Stream stream)
         {

@@ -136,6 +136,11 @@ namespace DevExpress.XtraDiagram
         protected virtual DiagramItemController CreateItemController() { return new DiagramItemController(this); }
         protected virtual IDiagramItemDecorator CreateDecorator() { return new EmptyDecorator(); }
         protected virtual IDiagramItemView CreateView(DiagramControlViewInfo viewInfo, DiagramAppearanceObject appearance) { return null; }
+        internal IDiagramItemView CreateItemView(DiagramControlViewInfo viewInfo, DiagramAppearanceObject appearance) { return CreateView(viewInfo, appearance); }
+        internal IDiagramItemDecorator CreateDragPreviewDecorator() { return CreateDecorator(); }
+        internal IDiagramControl GetRootDiagram() { return Diagram; }
+        /// <summary>The appearance the item is painted with: its own over its theme's.</summary>
+        public DiagramAppearanceObject CustomAppearance { get { return GetActualAppearance(); } }
         internal virtual IEnumerable<string> GetHiddenProperties() { return Enumerable.Empty<string>(); }
         internal virtual void OnPaintAppearanceInitialized() { }
         protected DiagramItemCollection CreateDiagramItemCollection() { return new DiagramItemCollection(this); }

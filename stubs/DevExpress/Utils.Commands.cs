@@ -24,6 +24,12 @@ namespace DevExpress.Utils.Commands
         public object EditValue { get; set; }
     }
 
+    /// <summary>A state that carries the value a command is to set.</summary>
+    public class DefaultValueBasedCommandUIState<T> : DefaultCommandUIState, IValueBasedCommandUIState<T>
+    {
+        public T Value { get; set; }
+    }
+
     /// <summary>A command: its UI state is worked out by UpdateUIStateCore, it runs when that state is enabled.</summary>
     public abstract class Command
     {
@@ -57,6 +63,8 @@ namespace DevExpress.Utils.Commands
         public abstract void ForceExecute(ICommandUIState state);
 
         public virtual string ImageName { get { return string.Empty; } }
+        public virtual string MenuCaption { get { return string.Empty; } }
+        public virtual string Description { get { return string.Empty; } }
     }
 
     /// <summary>A command of a control, named by an id and described by localized strings.</summary>

@@ -78,7 +78,7 @@ namespace DevExpress.Utils.Drawing
     }
 
     /// <summary>What a painter draws: bounds on a graphics cache.</summary>
-    public class ObjectInfoArgs
+    public partial class ObjectInfoArgs
     {
         public ObjectInfoArgs() { }
 

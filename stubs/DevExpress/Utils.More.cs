@@ -5,6 +5,21 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 
+namespace DevExpress
+{
+    [AttributeUsage(AttributeTargets.All)]
+    public class DXCategoryAttribute : CategoryAttribute
+    {
+        public DXCategoryAttribute(string category) : base(category) { }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public class DXToolboxItemAttribute : ToolboxItemAttribute
+    {
+        public DXToolboxItemAttribute(bool defaultType) : base(defaultType) { }
+    }
+}
+
 namespace DevExpress.Utils
 {
     /// <summary>A point with float coordinates.</summary>
@@ -23,18 +38,6 @@ namespace DevExpress.Utils
     /// <summary>A unit of work that is committed or rolled back as one.</summary>
     public interface ITransactionBase
     {
-    }
-
-    [AttributeUsage(AttributeTargets.All)]
-    public class DXCategoryAttribute : CategoryAttribute
-    {
-        public DXCategoryAttribute(string category) : base(category) { }
-    }
-
-    [AttributeUsage(AttributeTargets.Class)]
-    public class DXToolboxItemAttribute : ToolboxItemAttribute
-    {
-        public DXToolboxItemAttribute(bool defaultType) : base(defaultType) { }
     }
 
     /// <summary>A list seen through another item type: reads convert with one function, writes with the other.</summary>

@@ -62,7 +62,7 @@ namespace DevExpress.Utils
         }
     }
 
-    public class TextOptions
+    public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
@@ -150,7 +150,7 @@ namespace DevExpress.Data
 
 namespace DevExpress.LookAndFeel
 {
-    public class UserLookAndFeel
+    public partial class UserLookAndFeel
     {
         public string SkinName { get; set; }
         public bool UseDefaultLookAndFeel { get; set; }

@@ -130,7 +130,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A command; each of its links on a bar or in a menu is a ToolStripItem that raises ItemClick.</summary>
-    public class BarItem : Component
+    public partial class BarItem : Component
     {
         private readonly List<ToolStripItem> links = new List<ToolStripItem>();
         private string caption;
@@ -142,7 +142,7 @@ namespace DevExpress.XtraBars
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
 
-        public string Caption
+        public virtual string Caption
         {
             get { return caption; }
             set { caption = value; links.ForEach(l => l.Text = value); }
@@ -184,7 +184,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A button; with ButtonStyle DropDown and a DropDownControl its link drops down that popup menu.</summary>
-    public class BarButtonItem : BarItem
+    public partial class BarButtonItem : BarItem
     {
         public BarButtonStyle ButtonStyle { get; set; }
         public bool ActAsDropDown { get; set; }
@@ -195,7 +195,7 @@ namespace DevExpress.XtraBars
     {
     }
 
-    public class BarSubItem : BarItem
+    public partial class BarSubItem : BarItem
     {
     }
 
@@ -203,7 +203,7 @@ namespace DevExpress.XtraBars
     {
     }
 
-    public class PopupMenu : Component
+    public partial class PopupMenu : Component
     {
         private readonly ContextMenuStrip menu = new ContextMenuStrip();
 
@@ -215,6 +215,7 @@ namespace DevExpress.XtraBars
         public void AddItem(BarItem item)
         {
             menu.Items.Add(item.CreateLink(true));
+            ItemLinks.Add(new BarItemLink(item));
         }
     }
 }

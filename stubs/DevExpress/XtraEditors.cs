@@ -29,7 +29,7 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
     }
 
-    public class SimpleButton : Button
+    public partial class SimpleButton : Button
     {
         public SimpleButton()
         {
@@ -48,7 +48,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class LabelControl : Label
+    public partial class LabelControl : Label
     {
         public LabelControl()
         {
@@ -87,7 +87,7 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class TextEdit : TextBox
+    public partial class TextEdit : TextBox
     {
         private readonly RepositoryItemTextEdit properties;
 
@@ -168,7 +168,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Simple, Flat, NoBorder }
+    public enum BorderStyles { Simple, Flat, NoBorder, Default }
 
     public enum ButtonPredefines { Glyph, Combo, DropDown }
 
@@ -270,7 +270,7 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem
+    public partial class RepositoryItemTextEdit : RepositoryItem
     {
     }
 

@@ -24,7 +24,7 @@ namespace DevExpress.XtraPrinting
 namespace DevExpress.XtraPrinting
 {
     /// <summary>Converts lengths between graphics units.</summary>
-    public static class GraphicsUnitConverter
+    public static partial class GraphicsUnitConverter
     {
         static float PerInch(System.Drawing.GraphicsUnit unit)
         {

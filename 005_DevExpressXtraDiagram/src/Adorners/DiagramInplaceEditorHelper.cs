@@ -5,7 +5,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Native;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Text;
 using DevExpress.XtraDiagram.Adorners;
 using DevExpress.XtraDiagram.Extensions;
 using DevExpress.XtraDiagram.Utils;

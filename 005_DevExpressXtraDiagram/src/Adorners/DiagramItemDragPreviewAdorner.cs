@@ -25,7 +25,7 @@ namespace DevExpress.XtraDiagram.Adorners {
             // A Bitmap cannot have zero width or height, so an empty size ends drawing before any
             // bitmap is built.
             Rectangle imageBounds = displayBounds.EnlargeToRectangle();
-            if (imageBounds.Size.IsEmpty())
+            if (imageBounds.Size.IsEmpty)
                 return;
             DrawShapePreview(cache, viewInfo, imageBounds);
             // Sized from the rotated item's bounding box in diagram-area coordinates. It is

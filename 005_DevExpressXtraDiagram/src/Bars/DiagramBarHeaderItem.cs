@@ -4,7 +4,6 @@ using DevExpress.Utils.Commands;
 using DevExpress.Utils.Localization;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraVerticalGrid.Rows;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

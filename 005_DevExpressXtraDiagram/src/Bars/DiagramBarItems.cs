@@ -4,7 +4,6 @@ namespace DevExpress.XtraDiagram.Bars {
 	using DevExpress.Utils.Commands;
 	using DevExpress.XtraBars.Commands;
 	using DevExpress.XtraBars.Ribbon;
-	using DevExpress.XtraDiagram.Printing;
 	using DevExpress.XtraDiagram.Utils;
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraPrinting;

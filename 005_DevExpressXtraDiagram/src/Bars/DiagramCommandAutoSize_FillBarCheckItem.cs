@@ -1,6 +1,5 @@
 using DevExpress.Diagram.Core;
 using System.Drawing;
-using DevExpress.XtraDiagram.Forms.Base;
 using DevExpress.XtraDiagram.Utils;
 
 namespace DevExpress.XtraDiagram.Bars {

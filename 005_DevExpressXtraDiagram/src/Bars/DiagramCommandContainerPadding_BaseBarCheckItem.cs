@@ -1,5 +1,4 @@
 using DevExpress.Diagram.Core;
-using DevExpress.XtraDiagram.Forms.Base;
 using DevExpress.XtraDiagram.Utils;
 
 namespace DevExpress.XtraDiagram.Bars {

@@ -3,6 +3,7 @@ using DevExpress.Diagram.Core;
 using DevExpress.Diagram.Core.Commands;
 using DevExpress.Utils;
 using DevExpress.Utils.Commands;
+using DevExpress.XtraDiagram.Utils;
 
 
 namespace DevExpress.XtraDiagram.Bars {

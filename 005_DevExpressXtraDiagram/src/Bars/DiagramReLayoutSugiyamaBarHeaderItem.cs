@@ -3,7 +3,6 @@ using DevExpress.Diagram.Core.Localization;
 using DevExpress.Utils;
 using DevExpress.Utils.Commands;
 using DevExpress.XtraBars;
-using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraDiagram.Utils;
 namespace DevExpress.XtraDiagram.Bars {
     /// <summary>

@@ -1,5 +1,4 @@
 using DevExpress.Diagram.Core.Native;
-using DevExpress.Utils.Localization.Internal;
 
 namespace DevExpress.XtraDiagram.Bars {
     /// <summary>

@@ -1,6 +1,5 @@
 using DevExpress.Diagram.Core.Localization;
 using DevExpress.Diagram.Core.Themes;
-using DevExpress.Data.Utils;
 using DevExpress.XtraBars.Commands;
 using DevExpress.XtraBars.Commands.Internal;
 using DevExpress.XtraBars.Commands.Ribbon;

@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
-using DevExpress.Diagram.Native;
 using DevExpress.Diagram.Core.Themes;
 using DevExpress.Diagram.Core;
 using System.Windows.Forms;
-using DevExpress.Diagram.Core.Popups;
 
 namespace DevExpress.XtraDiagram.Bars {
     internal static class DrawingHelper {

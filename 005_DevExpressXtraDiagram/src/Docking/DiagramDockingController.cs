@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010;
 using System.ComponentModel;
-using DevExpress.XtraTabbedMdi;
 
 namespace DevExpress.XtraDiagram.Docking {
 	/// <summary>

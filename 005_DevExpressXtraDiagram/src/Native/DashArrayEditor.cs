@@ -11,7 +11,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.Utils;
 using DevExpress.Internal;
 using DevExpress.XtraDiagram.Options;
-using DevExpress.XtraDiagram.Rendering;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using System.Drawing.Drawing2D;

@@ -11,7 +11,6 @@ using Dev::DevExpress.XtraPrinting.ViewInfo;
 using Dev::DevExpress.XtraPrinting.Control;
 using Dev::DevExpress.Utils;
 using Dev::DevExpress.XtraPrinting.Preview;
-using Dev::DevExpress.XtraPrinting.Commands;
 
 namespace DevExpress.XtraDiagram.Native {
 	/// <summary>

@@ -10,7 +10,6 @@ using DevExpress.Diagram.Core.Localization;
 using System.Drawing.Printing;
 using DevExpress.Internal;
 using System.Collections;
-using DevExpress.Internal.FluentInterfaces;
 
 namespace DevExpress.XtraDiagram.Native {
     [ToolboxItem(false)]

@@ -3,7 +3,6 @@ using DevExpress.Diagram.Core;
 using DevExpress.XtraDiagram.Paint;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraDiagram.Ribbon.Native;
 using DevExpress.Diagram.Core.Localization;
 
 namespace DevExpress.XtraDiagram.Native {

@@ -2,7 +2,6 @@ namespace DevExpress.XtraDiagram.Native {
     using System.Windows.Forms;
     using DevExpress.Diagram.Core;
     using DevExpress.Diagram.Core.Native;
-    using DevExpress.XtraDiagram.ViewModel;
 
     static class TemplateDesigner {
         /// <summary>

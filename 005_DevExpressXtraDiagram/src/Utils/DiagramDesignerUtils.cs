@@ -17,10 +17,8 @@ using DevExpress.Internal;
 using DevExpress.Utils.About;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.Diagram.Core.Layout.Native;
 using DevExpress.XtraDiagram.Adorners;
 using DevExpress.XtraDiagram.Docking;
-using DevExpress.XtraVerticalGrid.Internal;
 
 namespace DevExpress.XtraDiagram.Utils {
     public static class DiagramDesignerUtils {

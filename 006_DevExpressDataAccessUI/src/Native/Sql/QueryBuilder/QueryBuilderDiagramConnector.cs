@@ -6,7 +6,6 @@ namespace DevExpress.DataAccess.UI.Native.Sql.QueryBuilder {
     using DevExpress.XtraDiagram;
     using DevExpress.DataAccess.Sql;
     using DevExpress.Skins;
-    using DevExpress.Utils.Localization.Internal;
 
     public class QueryBuilderDiagramConnector : DiagramConnector, ISkinableDiagramItem {
         readonly Join relation;
