@@ -22,7 +22,7 @@ using DevExpress.XtraDiagram.Native;
 
 namespace DevExpress.XtraDiagram
 {
-    public partial class DiagramControl : ICommandAwareControl<DiagramCommandId>
+    public partial class DiagramControl : ICommandAwareControl<DiagramCommandId>, ISupportInitialize
     {
         public static readonly ItemTypeRegistrator ItemTypeRegistrator = new ItemTypeRegistrator();
         readonly ToolboxStateController toolboxStateController;
@@ -153,6 +153,9 @@ namespace DevExpress.XtraDiagram
             OptionsConnector.LineJumpStyle = model.LineJumpStyle;
             OptionsConnector.LineJumpSize = new SizeF((float)model.LineJumpWidth, (float)model.LineJumpHeight);
         }
+
+        public void BeginInit() { }
+        public void EndInit() { Invalidate(); }
 
         protected override void Dispose(bool disposing)
         {

@@ -47,18 +47,21 @@ namespace DevExpress.XtraDiagram
         public BaseControl Owner { get; private set; }
     }
 
-    /// <summary>The stencils a toolbox offers, and those checked (shown as its groups).</summary>
+    /// <summary>The stencils a toolbox offers (the diagram's, else one a selected stencil id), those selected checked.</summary>
     public class ToolboxViewModel
     {
-        readonly DiagramControl diagram;
+        readonly List<StencilInfo> stencils;
 
         public ToolboxViewModel(DiagramControl diagram)
         {
-            this.diagram = diagram;
+            StencilCollection selected = diagram.OptionsBehavior.SelectedStencils;
+            stencils = diagram.OptionsBehavior.Stencils != null ? diagram.OptionsBehavior.Stencils.ToList() : selected.Select(id => new StencilInfo(id, id)).ToList();
+            foreach (StencilInfo stencil in stencils.Where(s => selected.Contains(s.Id)))
+                stencil.IsChecked = true;
         }
 
-        public IEnumerable<StencilInfo> Stencils { get { return diagram.OptionsBehavior.Stencils; } }
-        public IEnumerable<StencilInfo> CheckedStencils { get { return Stencils.Where(s => s.IsChecked); } }
+        public IEnumerable<StencilInfo> Stencils { get { return stencils; } }
+        public IEnumerable<StencilInfo> CheckedStencils { get { return stencils.Where(s => s.IsChecked); } }
     }
 
     /// <summary>Fills a toolbox with a group a checked stencil of the diagram.</summary>
