@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using DevExpress.Diagram.Core.Routing;
 using DevExpress.Diagram.Core.Themes;
 
 namespace DevExpress.Diagram.Core
@@ -22,10 +23,29 @@ namespace DevExpress.Diagram.Core
         public static readonly DiagramTool HexagonTool = new ShapeTool(BasicShapes.Hexagon);
         public const double MinZoom = 0.01, MaxZoom = 50, MinExportDPI = 1, MaxExportDPI = 4800, MinExportScale = 0.01, MaxExportScale = 100;
 
+        readonly Dictionary<ConnectorType, IRoutingStrategy> routingStrategies = new Dictionary<ConnectorType, IRoutingStrategy>();
+
         public DiagramController(IDiagramControl diagram)
         {
             Diagram = diagram;
         }
+
+        /// <summary>How connectors of a type are routed; connectors are drawn straight here, so it is kept for them only.</summary>
+        public void RegisterRoutingStrategy(ConnectorType type, IRoutingStrategy strategy) { routingStrategies[type] = strategy; }
+        public IRoutingStrategy GetRoutingStrategy(ConnectorType type)
+        {
+            IRoutingStrategy strategy;
+            return routingStrategies.TryGetValue(type, out strategy) ? strategy : null;
+        }
+
+        /// <summary>The width of the selection frame around items.</summary>
+        internal virtual double SelectionStrokeThickness { get { return 1; } }
+        /// <summary>The sides the selection can be resized at: all.</summary>
+        internal virtual IEnumerable<ResizeMode> GetSelectionResizeModes() { return (ResizeMode[])Enum.GetValues(typeof(ResizeMode)); }
+        /// <summary>The item that dropped or pasted items go into.</summary>
+        internal virtual IDiagramItem CoerceInsertTarget(IDiagramItem suggestedTarget, IEnumerable<IDiagramItem> items, System.Windows.Point? diagramPoint) { return suggestedTarget; }
+        /// <summary>Drops dragged data on an item; there is no drag and drop here, so nothing is dropped.</summary>
+        internal virtual void Drop(IDiagramItem targetItem, IMouseArgs mouse, MoveEffect? effect, IDragDropData data) { }
 
         public IDiagramControl Diagram { get; private set; }
         public IList<IDiagramItem> SelectedItems { get { return Diagram.SelectedItems; } }

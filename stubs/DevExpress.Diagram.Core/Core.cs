@@ -137,6 +137,8 @@ namespace DevExpress.Diagram.Core
     {
         IList<IDiagramItem> Items { get; }
         IList<IDiagramItem> SelectedItems { get; }
+        /// <summary>The root item: its nested items are the diagram's items.</summary>
+        IDiagramItem Root { get; }
         DiagramTool ActiveTool { get; set; }
         DiagramTheme Theme { get; }
         void Invalidate();
@@ -528,5 +530,61 @@ namespace DevExpress.Diagram.Core
     public interface IOrgChartBehavior : IDataBindingBehaviorBase
     {
         object CreateConnectorDataContext(object from, object to);
+    }
+}
+
+namespace DevExpress.Diagram.Core
+{
+    public enum ResizeMode { Left, Top, Right, Bottom, TopLeft, TopRight, BottomLeft, BottomRight }
+
+    /// <summary>How a connector runs between its ends.</summary>
+    public class ConnectorType
+    {
+        ConnectorType(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; private set; }
+        public override string ToString() { return Name; }
+
+        public static readonly ConnectorType Straight = new ConnectorType("Straight");
+        public static readonly ConnectorType RightAngle = new ConnectorType("RightAngle");
+        public static readonly ConnectorType Curved = new ConnectorType("Curved");
+    }
+
+    /// <summary>The head at an end of a connector.</summary>
+    public class ArrowDescription
+    {
+        public ArrowDescription(string id, bool filled)
+        {
+            Id = id;
+            Filled = filled;
+        }
+
+        public string Id { get; private set; }
+        public bool Filled { get; private set; }
+        public override string ToString() { return Id; }
+    }
+
+    public static class ArrowDescriptions
+    {
+        public static readonly ArrowDescription Filled90 = new ArrowDescription("Filled90", true);
+        public static readonly ArrowDescription FilledDot = new ArrowDescription("FilledDot", true);
+        public static readonly ArrowDescription OpenedArrow = new ArrowDescription("OpenedArrow", false);
+    }
+
+    public static class DiagramControlRootExtensions
+    {
+        public static IDiagramItem RootItem(this IDiagramControl diagram) { return diagram.Root; }
+    }
+}
+
+namespace DevExpress.Diagram.Core.Routing
+{
+    /// <summary>Routes a connector between its points.</summary>
+    public interface IRoutingStrategy
+    {
+        IEnumerable<Point> RoutePoints(Point start, Point end);
     }
 }

@@ -44,6 +44,7 @@ namespace DevExpress.XtraDiagram
         public event EventHandler TitleChanged;
 
         public Command CreateCommand(DiagramCommandId id) { return DiagramCommandFactory.Create(this, id); }
+        protected virtual DiagramController CreateController() { return new DiagramController(this); }
 
         /// <summary>The document's title (its file name once saved).</summary>
         public string Title
@@ -163,6 +164,8 @@ namespace DevExpress.XtraDiagram
                 BeforeDispose?.Invoke(this, EventArgs.Empty);
             base.Dispose(disposing);
         }
+
+        IDiagramItem IDiagramControl.Root { get { return Page; } }
 
         IList<IDiagramItem> IDiagramControl.SelectedItems
         {

@@ -32,7 +32,7 @@ namespace DevExpress.XtraDiagram
         {
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.UserPaint, true);
             BackColor = Color.FromArgb(228, 228, 228);
-            Controller = new DiagramController(this);
+            Controller = CreateController();
             Items = new DiagramItemCollection(this);
             OptionsView = new DiagramOptionsView(this);
             OptionsBehavior = new DiagramOptionsBehavior(this);

@@ -239,6 +239,10 @@ namespace DevExpress.XtraDiagram
             this.endPoint = endPoint;
         }
 
+        /// <summary>How the connector runs; it is drawn straight whatever the type.</summary>
+        public ConnectorType Type { get; set; } = ConnectorType.Straight;
+        /// <summary>The head at the end of the connector; an open arrow is drawn as lines, the others filled.</summary>
+        public ArrowDescription EndArrow { get; set; } = ArrowDescriptions.Filled90;
         public DiagramItem BeginItem { get { return beginItem; } set { beginItem = value; OnPropertiesChanged(); } }
         public DiagramItem EndItem { get { return endItem; } set { endItem = value; OnPropertiesChanged(); } }
         public string Content { get; set; }
@@ -289,7 +293,7 @@ namespace DevExpress.XtraDiagram
                     e,
                     new PointF(e.X - ux * ArrowLength - uy * ArrowHalfWidth, e.Y - uy * ArrowLength + ux * ArrowHalfWidth),
                     new PointF(e.X - ux * ArrowLength + uy * ArrowHalfWidth, e.Y - uy * ArrowLength - ux * ArrowHalfWidth) });
-                paths.Add(new DiagramGraphicsPath(arrow, true));
+                paths.Add(new DiagramGraphicsPath(arrow, EndArrow.Filled));
             }
             PointF middle = new PointF((b.X + e.X) / 2, (b.Y + e.Y) / 2);
             return new DiagramConnectorView(7, paths, appearance, Content, middle);

@@ -267,11 +267,11 @@ namespace DevExpress.XtraBars.Ribbon
     public delegate void InplaceGalleryEventHandler(object sender, InplaceGalleryEventArgs e);
 
     /// <summary>Groups of gallery items; checking an item as the check mode says.</summary>
-    public class BaseGallery
+    public partial class BaseGallery
     {
         public BaseGallery()
         {
-            Groups = new OwnedCollection<GalleryItemGroup>(g => g.Gallery = this, g => g.Gallery = null);
+            Groups = new OwnedCollection<GalleryItemGroup>(g => { g.Gallery = this; OnGroupsChanged(); }, g => { g.Gallery = null; OnGroupsChanged(); });
         }
 
         public OwnedCollection<GalleryItemGroup> Groups { get; private set; }

@@ -169,7 +169,7 @@ namespace DevExpress.XtraEditors
         public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
     }
 
-    public class MemoEdit : TextEdit
+    public partial class MemoEdit : TextEdit
     {
         public MemoEdit() : base(new RepositoryItemMemoEdit())
         {
@@ -280,7 +280,7 @@ namespace DevExpress.XtraEditors
     public delegate void ListBoxDrawItemEventHandler(object sender, ListBoxDrawItemEventArgs e);
 
     /// <summary>A ListBox; DrawItem handlers paint items themselves, Loaded is raised once it is shown.</summary>
-    public class ListBoxControl : ListBox
+    public partial class ListBoxControl : ListBox
     {
         ListBoxDrawItemEventHandler drawItem;
         ToolTipController toolTipController;
@@ -518,7 +518,7 @@ namespace DevExpress.XtraEditors.Repository
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
     }

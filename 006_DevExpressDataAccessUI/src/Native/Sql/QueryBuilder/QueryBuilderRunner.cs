@@ -3,8 +3,6 @@ namespace DevExpress.DataAccess.UI.Native.Sql.QueryBuilder {
     using System;
     using System.Windows.Forms;
     using DevExpress.Data;
-    using DevExpress.Data.Helpers;
-    using DevExpress.Data.Native;
     using DevExpress.DataAccess.Native.Sql.QueryBuilder;
     using DevExpress.DataAccess.Sql;
     using DevExpress.DataAccess.UI.Wizard.Services;
