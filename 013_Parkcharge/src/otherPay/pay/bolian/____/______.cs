@@ -1,12 +1,9 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Park_common.entity.params_;
 using Park_common.entity.plate;
 using Park_common.entity.unit;
 using Park_common.unit;
 using Park_manage_dao.plate;
-using Park_manage_dao.unit;
-using Park_ViewPanel.info;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -162,7 +159,7 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
                         }
                         else
                         {
-                            Park_charge.logs.Log.Debug("人员操作失败：" + result.Message);
+                            Park_common.logs.Log.Debug("人员操作失败：" + result.Message);
                             msg = "人员操作失败";
 
                             // Skips the rest of this plate, leaving no plate, group, payment or
@@ -196,7 +193,7 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
                         }
                         else
                         {
-                            Park_charge.logs.Log.Debug("车牌操作失败：" + result.Message);
+                            Park_common.logs.Log.Debug("车牌操作失败：" + result.Message);
                             msg = "车牌操作失败";
                             continue;
                         }
