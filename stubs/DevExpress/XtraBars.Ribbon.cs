@@ -127,6 +127,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : Control, ISupportInitialize
     {
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        readonly Dictionary<RibbonPage, Tuple<TabPage, List<BarItemLink>>> pageTabs = new Dictionary<RibbonPage, Tuple<TabPage, List<BarItemLink>>>();
 
         public RibbonControl()
         {
@@ -156,24 +157,38 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginInit() { }
         public void EndInit() { UpdateLayout(); }
 
-        /// <summary>Builds a tab for each visible page (of a visible category), its groups' items on one tool strip.</summary>
+        /// <summary>Shows a tab for each visible page (of a visible category), its groups' items on one tool strip; a page's
+        /// tab is built again only when its items have changed.</summary>
         public void UpdateLayout()
         {
             tabs.TabPages.Clear();
             foreach (RibbonPage page in AllPages.Where(p => p.Visible && (p.Category == null || p.Category.Visible)))
             {
-                ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
-                foreach (RibbonPageGroup group in page.Groups.Where(g => g.Visible))
+                List<BarItemLink> links = page.Groups.Where(g => g.Visible).SelectMany(g => g.ItemLinks).ToList();
+                Tuple<TabPage, List<BarItemLink>> tab;
+                if (!pageTabs.TryGetValue(page, out tab) || !tab.Item2.SequenceEqual(links))
                 {
-                    if (strip.Items.Count > 0)
-                        strip.Items.Add(new ToolStripSeparator());
-                    foreach (BarItemLink link in group.ItemLinks)
-                        strip.Items.Add(link.Item.CreateLink(false));
+                    if (tab != null)
+                        tab.Item1.Dispose();
+                    pageTabs[page] = tab = Tuple.Create(CreateTab(page), links);
                 }
-                TabPage tab = new TabPage(page.Text ?? page.Name);
-                tab.Controls.Add(strip);
-                tabs.TabPages.Add(tab);
+                tabs.TabPages.Add(tab.Item1);
             }
+        }
+
+        static TabPage CreateTab(RibbonPage page)
+        {
+            ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
+            foreach (RibbonPageGroup group in page.Groups.Where(g => g.Visible))
+            {
+                if (strip.Items.Count > 0)
+                    strip.Items.Add(new ToolStripSeparator());
+                foreach (BarItemLink link in group.ItemLinks)
+                    strip.Items.Add(link.Item.CreateLink(false));
+            }
+            TabPage tab = new TabPage(page.Text ?? page.Name);
+            tab.Controls.Add(strip);
+            return tab;
         }
     }
 
