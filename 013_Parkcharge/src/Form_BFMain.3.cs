@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
 using Newtonsoft.Json;
 using Park_common.config;
 using Park_common.entity.chargeSys;
@@ -11,65 +10,21 @@ using Park_common.entity.control;
 using Park_common.entity.unit;
 using Park_charge_dao.plate;
 using Park_charge.logs;
-using Park_charge.otherEquipment.LED;
 using Park_charge.unit;
 using Park_common.unit;
-using Park_charge.rules._1;
 using Park_charge.handInOut;
 using Park_charge.otherPay.ppyun;
 using Park_charge.otherPay.dravalor;
 using Park_charge.otherPay.bolian;
-using Park_charge.otherPay.sxtc;
-using Park_charge.otherPay.cx;
 using Park_charge.otherPay.jtcyun;
 using Park_charge.otherPay.pas;
-using Park_charge.otherPay.daxi;
 using Park_charge.otherPay.tzhyun;
-using Park_cameraSDK.entity;
 using Park_cameraSDK;
-using Park_charge.otherPay.lft;
 using Park_charge.otherPay.定制项目;
-using Park_charge.otherPay.定制项目.增玺提供的定制方案;
-using Park_charge.otherPay.定制项目.华顺项目;
 using Park_charge.otherPay.定制项目.接口9_吉林平台;
 using Park_charge.otherPay.定制项目.接口1_高新区接口;
-using Park_charge.otherPay.定制项目.锟鹏智城;
-using Park_charge.otherPay.定制项目.AA公共方案;
-using Park_charge.otherPay.控制器推送;
-using Park_charge.控制器推送.易泊OTDT物联网推送;
 using Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系统对接;
-using Park_charge.@event.CarInFormEvent;
-using Park_charge.@event.CarOutFormEvent;
-using Park_charge.otherPay.daxi.DaXi_BLL;
-using Park_charge.otherPay.pattern;
-using Park_charge.otherPay.service;
-using Park_charge.otherPay.debug;
-using Park_charge.otherEquipment.截压检测;
 using Park_charge.otherEquipment.readCode1;
-using static Park_charge.otherPay.tzhyun.Song_TZH_Msg;
-using static Park_charge.otherPay.对接中心_平台.Upload_Platform;
-using Park_charge.otherPay.对接中心_平台;
-using static Park_charge.otherPay.闽政通.Song_MinZhengTong_Msg;
-using static Park_charge.otherPay.闽政通.service.MQTT_Service;
-using Park_charge.otherPay.定制项目._2019._01.接口14_安平县项目;
-using Park_charge.otherPay.安平县第三方接口;
-using Park_charge.基础通讯.TCP管理;
-using Park_common.缓存表;
-using Park_charge.otherEquipment.PWM;
-using Park_charge.otherPay.随行付;
-using Park_charge.otherPay.定制项目._2019._11.接口17_襄阳中百加油卡;
-using 批量调用接口可设置传递参数.CarInOut.InParkEvent;
-using 批量调用接口可设置传递参数.CarInOut.OutParkEvent;
-using 批量调用接口可设置传递参数.Mosquitto;
-using Park_charge.second.MQTT.别墅_诗派.Service;
-using Park_common.third.salt;
-using Park_charge.otherPay.定制项目._2020._9.接口18_家家停车系统;
-using Park_common.缓存表.YWD_MiaoXian;
-using Park_charge.otherPay.定制项目._2022._1.接口20_苏州匠博;
-using Park_charge.rules;
-using Park_charge.second.视频收费统一接口.CPU_Ctrl;
-using Park_charge.second.视频收费统一接口;
-using Park_charge.http;
 
 namespace Park_charge
 {
@@ -453,7 +408,7 @@ namespace Park_charge
                 // skipped. With more than one such lane, cashier windows run in multi-lane mode.
                 foreach (var item in controlList)
                 {
-                    if ((item.Value.cIOType == (int)CIOTYPE.OutPark || item.Value.controlOther.inControlPayCharge == 1) && item.Value.cCameraState != (int)CAMERASTATE.otherConnect)
+                    if ((item.Value.cIOType == (int)EnumUtil.TPARK_IOType.出口 || item.Value.controlOther.inControlPayCharge == 1) && item.Value.cCameraState != Park_common.pub_Message.PubMessage.C_CAMERASTATE.QUIT)
                     {
                         controlList[item.Key].outNumber = tempCount;
                         tempCount++;
@@ -620,7 +575,7 @@ namespace Park_charge
                 case 4://第三方接口出入场
                     // Third-party events are routed by the lane's configured direction. They are
                     // queued with BeginInvoke so the handlers run on the UI thread.
-                    if (controlList[index].cIOType == (int)CIOTYPE.InPark)
+                    if (controlList[index].cIOType == (int)EnumUtil.TPARK_IOType.入口)
                     {
                         BeginInvoke(new System.Action(() =>
                         {

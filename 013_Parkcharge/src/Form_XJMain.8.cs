@@ -2,23 +2,8 @@ using Newtonsoft.Json;
 using Park_cameraSDK;
 using Park_common.config;
 using Park_common.unit;
-using Park_charge.bll.Interface;
-using Park_charge.bll.Main;
-using Park_charge.bll.Main.Operation.Operation_print;
-using Park_charge.bll.Main.impl;
-using Park_charge.bll.Main.impl.Charge;
-using Park_charge.command;
-using Park_charge.command.commandImpl;
-using Park_charge.entity;
-using Park_charge.entity.UIEntities;
-using Park_charge.event_.@delegate;
 using Park_charge.logs;
 using Park_charge.unit;
-using Park_charge.unit.dahua;
-using Park_charge.unit.hangzhou;
-using Park_charge.unit.hangzhou.socket;
-using Park_charge.unit.huaxiaocr;
-using Park_charge.view.sss;
 using Park_LargeBtn;
 using Park_ViewPanel;
 using System;
@@ -913,10 +898,10 @@ namespace Park_charge
 								osdInfo.u32CustomJpeg = 1u;
 								// getColor16 is applied to the same string twice, so the video and
 								// JPEG overlays get the same colour value.
-								string color16 = getColor16("5CBB44");
+								string color16 = Form_BFMain.getColor16("5CBB44");
 								osdInfo.u32ColorVideo = Convert.ToUInt32(color16, 16);
 								color16 = "";
-								color16 = getColor16("5CBB44");
+								color16 = Form_BFMain.getColor16("5CBB44");
 								osdInfo.u32ColorJpeg = Convert.ToUInt32(color16, 16);
 								osdInfo.szCustomJpeg6 = controlList[cameraCInfo.index].cName;
 								Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetOSDCfg(hand_ice, ref osdInfo);
