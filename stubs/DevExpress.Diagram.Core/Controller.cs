@@ -7,6 +7,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using DevExpress.Diagram.Core.Routing;
 using DevExpress.Diagram.Core.Themes;
 
 namespace DevExpress.Diagram.Core
@@ -14,20 +15,40 @@ namespace DevExpress.Diagram.Core
     public class DiagramController
     {
         public const string FileDialogFilter = "XML Files (*.xml)|*.xml|All Files (*.*)|*.*";
-        public static readonly DiagramTool DefaultTool = new DiagramTool("Pointer");
-        public static readonly DiagramTool ConnectorTool = new DiagramTool("Connector");
-        public static readonly DiagramTool RectangleTool = new ItemTool("Rectangle", BasicShapes.Rectangle);
-        public static readonly DiagramTool EllipseTool = new ItemTool("Ellipse", BasicShapes.Ellipse);
-        public static readonly DiagramTool RightTriangleTool = new ItemTool("RightTriangle", BasicShapes.RightTriangle);
-        public static readonly DiagramTool HexagonTool = new ItemTool("Hexagon", BasicShapes.Hexagon);
+        public static readonly DiagramTool DefaultTool = new PointerTool();
+        public static readonly DiagramTool ConnectorTool = new DevExpress.Diagram.Core.ConnectorTool();
+        public static readonly DiagramTool RectangleTool = new ShapeTool(BasicShapes.Rectangle);
+        public static readonly DiagramTool EllipseTool = new ShapeTool(BasicShapes.Ellipse);
+        public static readonly DiagramTool RightTriangleTool = new ShapeTool(BasicShapes.RightTriangle);
+        public static readonly DiagramTool HexagonTool = new ShapeTool(BasicShapes.Hexagon);
         public const double MinZoom = 0.01, MaxZoom = 50, MinExportDPI = 1, MaxExportDPI = 4800, MinExportScale = 0.01, MaxExportScale = 100;
+
+        readonly Dictionary<ConnectorType, IRoutingStrategy> routingStrategies = new Dictionary<ConnectorType, IRoutingStrategy>();
 
         public DiagramController(IDiagramControl diagram)
         {
             Diagram = diagram;
         }
 
+        /// <summary>How connectors of a type are routed; connectors are drawn straight here, so it is kept for them only.</summary>
+        public void RegisterRoutingStrategy(ConnectorType type, IRoutingStrategy strategy) { routingStrategies[type] = strategy; }
+        public IRoutingStrategy GetRoutingStrategy(ConnectorType type)
+        {
+            IRoutingStrategy strategy;
+            return routingStrategies.TryGetValue(type, out strategy) ? strategy : null;
+        }
+
+        /// <summary>The width of the selection frame around items.</summary>
+        internal virtual double SelectionStrokeThickness { get { return 1; } }
+        /// <summary>The sides the selection can be resized at: all.</summary>
+        internal virtual IEnumerable<ResizeMode> GetSelectionResizeModes() { return (ResizeMode[])Enum.GetValues(typeof(ResizeMode)); }
+        /// <summary>The item that dropped or pasted items go into.</summary>
+        internal virtual IDiagramItem CoerceInsertTarget(IDiagramItem suggestedTarget, IEnumerable<IDiagramItem> items, System.Windows.Point? diagramPoint) { return suggestedTarget; }
+        /// <summary>Drops dragged data on an item; there is no drag and drop here, so nothing is dropped.</summary>
+        internal virtual void Drop(IDiagramItem targetItem, IMouseArgs mouse, MoveEffect? effect, IDragDropData data) { }
+
         public IDiagramControl Diagram { get; private set; }
+        public IList<IDiagramItem> SelectedItems { get { return Diagram.SelectedItems; } }
 
         public DiagramTool CoerceTool(DiagramTool tool) { return tool ?? DefaultTool; }
         public StencilCollection CoerceSelectedStencils(StencilCollection stencils) { return stencils ?? new StencilCollection(); }
@@ -36,6 +57,8 @@ namespace DevExpress.Diagram.Core
         public double CoerceExportScale(double scale) { return Math.Max(MinExportScale, Math.Min(MaxExportScale, scale)); }
 
         void Redraw() { Diagram.Invalidate(); }
+        /// <summary>Items take their theme style when their appearance is read, so there is nothing to bring up to date.</summary>
+        public void UpdateItemCustomStyle(IDiagramItem item) { }
         public void OnActiveToolChanged() { Redraw(); }
         public void OnCanvasSizeModeChanged() { Redraw(); }
         public void OnEnableProportionalResizingChanged(bool oldValue) { }
@@ -97,6 +120,7 @@ namespace DevExpress.Diagram.Core
         }
 
         public double FontSize { get; private set; }
+        public FontFamily FontFamily { get { return new FontFamily(GetFontFamily()); } }
         public DiagramFontEffects FontEffects { get; private set; }
 
         /// <summary>The settings' family where the machine has it, else the default sans-serif one.</summary>
@@ -160,15 +184,15 @@ namespace DevExpress.Diagram.Core
 
     public class AxisLine
     {
-        public AxisLine(System.Windows.Point start, System.Windows.Point end, bool isMajor)
+        public AxisLine(System.Windows.Point from, System.Windows.Point to, bool isMajor)
         {
-            Start = start;
-            End = end;
+            From = from;
+            To = to;
             IsMajor = isMajor;
         }
 
-        public System.Windows.Point Start { get; private set; }
-        public System.Windows.Point End { get; private set; }
+        public System.Windows.Point From { get; private set; }
+        public System.Windows.Point To { get; private set; }
         public bool IsMajor { get; private set; }
     }
 
@@ -200,10 +224,6 @@ namespace DevExpress.Diagram.Core
 }
 
 
-namespace DevExpress.Diagram.Core.Localization
-{
-    public enum DiagramControlStringId { None }
-}
 
 namespace DevExpress.Diagram.Core.Themes
 {

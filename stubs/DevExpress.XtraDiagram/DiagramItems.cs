@@ -136,6 +136,11 @@ namespace DevExpress.XtraDiagram
         protected virtual DiagramItemController CreateItemController() { return new DiagramItemController(this); }
         protected virtual IDiagramItemDecorator CreateDecorator() { return new EmptyDecorator(); }
         protected virtual IDiagramItemView CreateView(DiagramControlViewInfo viewInfo, DiagramAppearanceObject appearance) { return null; }
+        internal IDiagramItemView CreateItemView(DiagramControlViewInfo viewInfo, DiagramAppearanceObject appearance) { return CreateView(viewInfo, appearance); }
+        internal IDiagramItemDecorator CreateDragPreviewDecorator() { return CreateDecorator(); }
+        internal IDiagramControl GetRootDiagram() { return Diagram; }
+        /// <summary>The appearance the item is painted with: its own over its theme's.</summary>
+        public DiagramAppearanceObject CustomAppearance { get { return GetActualAppearance(); } }
         internal virtual IEnumerable<string> GetHiddenProperties() { return Enumerable.Empty<string>(); }
         internal virtual void OnPaintAppearanceInitialized() { }
         protected DiagramItemCollection CreateDiagramItemCollection() { return new DiagramItemCollection(this); }
@@ -234,6 +239,10 @@ namespace DevExpress.XtraDiagram
             this.endPoint = endPoint;
         }
 
+        /// <summary>How the connector runs; it is drawn straight whatever the type.</summary>
+        public ConnectorType Type { get; set; } = ConnectorType.Straight;
+        /// <summary>The head at the end of the connector; an open arrow is drawn as lines, the others filled.</summary>
+        public ArrowDescription EndArrow { get; set; } = ArrowDescriptions.Filled90;
         public DiagramItem BeginItem { get { return beginItem; } set { beginItem = value; OnPropertiesChanged(); } }
         public DiagramItem EndItem { get { return endItem; } set { endItem = value; OnPropertiesChanged(); } }
         public string Content { get; set; }
@@ -284,7 +293,7 @@ namespace DevExpress.XtraDiagram
                     e,
                     new PointF(e.X - ux * ArrowLength - uy * ArrowHalfWidth, e.Y - uy * ArrowLength + ux * ArrowHalfWidth),
                     new PointF(e.X - ux * ArrowLength + uy * ArrowHalfWidth, e.Y - uy * ArrowLength - ux * ArrowHalfWidth) });
-                paths.Add(new DiagramGraphicsPath(arrow, true));
+                paths.Add(new DiagramGraphicsPath(arrow, EndArrow.Filled));
             }
             PointF middle = new PointF((b.X + e.X) / 2, (b.Y + e.Y) / 2);
             return new DiagramConnectorView(7, paths, appearance, Content, middle);
