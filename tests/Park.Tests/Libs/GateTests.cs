@@ -40,12 +40,12 @@ namespace Park.Tests.Libs
             return Read(plateNumber);
         }
 
-        private ParkPlateInfo Read(string plateNumber)
+        private ParkPlateInfo Read(string plateNumber, ControlInfo lane = null)
         {
             PlateInfo info = new PlateInfo();
             info.VNumber = plateNumber;
             info.PlateColor = "蓝色";
-            return ParkPlateDao.GetPlateInfo(exit, info, "admin");
+            return ParkPlateDao.GetPlateInfo(lane ?? exit, info, "admin");
         }
 
         [Fact]
@@ -53,6 +53,7 @@ namespace Park.Tests.Libs
         {
             ParkPlateInfo plate = AtExit("粤B12345", 210);
             Assert.Equal(0, plate.authType);
+            Assert.Equal(EnumUtil.TPARK_PLATE_STATE.临时车, plate.plateState);// the case Form_Main.ReceiveOutPark charges
             Assert.Equal("计费成功", plate.billMsg);
             Assert.Equal(11m, plate.receiveMoney);
             Assert.Equal(11m, plate.nowPayMoney);
@@ -66,6 +67,21 @@ namespace Park.Tests.Libs
             Assert.Equal(1, plate.authType);
             Assert.Equal(EnumUtil.TPARK_PLATE_STATE.VIP固定车, plate.plateState);
             Assert.Equal(0m, plate.nowPayMoney);
+        }
+
+        /// <summary>
+        /// At an entry lane the lookup's states are the ones the booth's entry switch (Form_Main.ReceiveInPark) takes in:
+        /// an unknown plate as its temporary car, a valid monthly plate as its monthly car.
+        /// </summary>
+        [Fact]
+        public void AtAnEntryLaneTheLookupGivesTheStatesTheBoothLetsIn()
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,ChargeStandardId,computerName,isDel) values('入口',1,1,1,1,"
+                + chargeId + ",'" + Environment.MachineName + "',0)");
+            ControlInfo entry = ControlDao.QueryAll()[0];// cNumber 1 comes before the exit
+            PlateListTests.Register("张三", "粤B88888", chargeId, DateTime.Now.AddDays(-10), DateTime.Now.AddDays(20));
+            Assert.Equal(EnumUtil.TPARK_PLATE_STATE.临停车, Read("粤B12345", entry).plateState);
+            Assert.Equal(EnumUtil.TPARK_PLATE_STATE.月租车, Read("粤B88888", entry).plateState);
         }
 
         [Fact]
