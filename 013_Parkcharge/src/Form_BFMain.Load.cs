@@ -48,6 +48,8 @@ namespace Park_charge
             TYPE_LingTong_LED2 = 4
         }
 
+        private Form_XJMain.CameraCallbacks cameras;//相机SDK回调（与出入库界面共用）
+
         private void Form_BFMain_Load(object sender, EventArgs e)
         {
             InitUser(user);
@@ -175,16 +177,33 @@ namespace Park_charge
 
         #region 相机SDK与委托
         /// <summary>
-        /// 华夏、真视、千易（有zsc3=3的千易相机用QYNetSDK2）、大华、海康SDK初始化
+        /// 华夏、真视、千易（有zsc3=3的千易相机用QYNetSDK2）、大华、海康SDK初始化；相机回调与出入库界面共用一份
         /// </summary>
         private void InitSDK()
         {
+            cameras = new Form_XJMain.CameraCallbacks(this, ReceivePlate, ICECapture, SaveImg, new DShowImg(ShowImg), new DReceiveSerialPort(ReceiveSerialPort),
+                new Action<VzClientSDK.VZ_LPR_MSG_PLATE_INFO, int>((plate, nConfidence) => onVzPlateInfo(plate)));
             Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Init();
             Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_LogConfig(ParkConfig.ParkCamera_BLogOpen == 1 ? 1 : 0, Application.StartupPath + "\\Logs");
             VzClientSDK.VzLPRClient_Setup();
             VzClientSDK_C3.VzLPRClient_Setup();
             AddEnvironmentPaths(Application.StartupPath + @"\SDK\QY2");
             Console.Write(isQYNetSDK2 ? QYNetSDK2.Net_Init() : QYNetSDK.Net_Init());
+            //千易的识别图片回调在这里登记，IO与脱机记录回调由Connection登记
+            if (isQYNetSDK2)
+            {
+                QYNetSDK2.Net_RegImageRecv2(fGetImageCB22 = cameras.FGetImageCB22);
+                fGetReportCBEx2 = cameras.FGetReportCBEx2;
+                fGetOffLinePayRecordCB2 = cameras.FGetOffLinePayRecordCB2;
+                fGetOffLineImageCBEx2 = cameras.FGetOffLineImageCBEx2;
+            }
+            else
+            {
+                QYNetSDK.Net_RegImageRecv2(fGetImageCB2 = cameras.FGetImageCB2);
+                fGetReportCBEx = cameras.FGetReportCBEx;
+                fGetOffLinePayRecordCB = cameras.FGetOffLinePayRecordCB;
+                fGetOffLineImageCBEx = cameras.FGetOffLineImageCBEx;
+            }
             Park_cameraSDK.DaHua.NETClient.Init();
             Park_cameraSDK.DaHua.NETClient.SetAutoReconnect();
             Park_cameraSDK.DaHua.OEM.NETClient.Init();
@@ -217,6 +236,8 @@ namespace Park_charge
             onReceiveInPayCharge -= ReceiveInPayCharge;
             onReceiveInPayCharge += ReceiveInPayCharge;
             onCameraEncryption += CameraEncryption;
+            onFormSetAppState += SetAppStateForm;
+            onSetAppState += SetAppState;
             //有车位时自动入场（1进场 2出场）
             onAutoInOutPark += (plate, index, type) => BeginInvoke(new Action(() =>
             {
@@ -231,6 +252,41 @@ namespace Park_charge
             onVzClientSDKPlateInfo_C3 += onVzPlateInfo_C3;
             analyzerDataCallBack2 -= DHAnalyzerDataCallBack2;
             analyzerDataCallBack2 += DHAnalyzerDataCallBack2;
+            qyUpdatePlateInfo2 = cameras.onQYUpdatePlateInfo2;
+            //华夏、真视（含C3）、大华相机的回调：车牌经本界面的ReceivePlate处理
+            onPlate = cameras.SDK_OnPlate;
+            onSerialPort = cameras.SDK_OnSerialPort;
+            onPastPlate = cameras.SDK_OnPastPlate;
+            onIOEvent = cameras.SDK_OnIOEvent;
+            m_PlateResultCB += cameras.OnPlateResult;
+            m_PlateResultCB_C3 += cameras.OnPlateResult;
+            analyzerDataCallBack += cameras.DHAnalyzerDataCallBack;
+            transComCallBack += cameras.DHfTransComCallBack;
+            transComCallBack2 += cameras.DHfTransComCallBack2;
+        }
+
+        /// <summary>
+        /// 云服务（PP云）连接状态，来自通道线程，转到界面线程
+        /// </summary>
+        public void SetAppStateForm(AppState state, int type)
+        {
+            this.BeginInvoke(onSetAppState, new object[] { state, type });
+        }
+
+        /// <summary>
+        /// 磅房界面没有状态按钮：连上后不再提示，未连上前第一次断开或异常时提示一次
+        /// </summary>
+        private void SetAppState(AppState state, int type)
+        {
+            if (type < 0 || state == AppState.Starting)
+            {
+                return;
+            }
+            if (state != AppState.Started && SetAppStateF)
+            {
+                MessageBox.Show("云服务端连接失败，请检查网络连接！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            SetAppStateF = false;
         }
         #endregion
 

@@ -217,7 +217,7 @@ namespace Park_charge
                 // plateInfo is replaced by a fresh lookup here, so every later step uses the
                 // reloaded record, not the one passed to the constructor. The chosen charge
                 // standard is applied after this so the lookup cannot overwrite it.
-                plateInfo = ParkPlateDao.GetPlateInfo(plateInfo.controlInfo, info,Form_Main.user.userName);
+                plateInfo = ParkPlateDao.GetPlateInfo(plateInfo.controlInfo, info,ThreadHardUtil.MainWindow.user.userName);
                 plateInfo.info = info;
 
                 // Disabled before saving so a second trigger (F5, remote gate or remote command)
@@ -239,13 +239,13 @@ namespace Park_charge
                 // Charge at entry only when this lane's extra settings enable it and the fresh
                 // plate state is STATIC, TEMP, CHARGE or GENERAL. Every other state saves and
                 // opens the gate directly, with no entry payment.
-                if (Form_Main.controlList[plateInfo.controlInfo.index].controlOther != null//开启了入场就收费的设备
-                    && Form_Main.controlList[plateInfo.controlInfo.index].controlOther.inControlPayCharge == 1
+                if (ThreadHardUtil.MainWindow.controlList[plateInfo.controlInfo.index].controlOther != null//开启了入场就收费的设备
+                    && ThreadHardUtil.MainWindow.controlList[plateInfo.controlInfo.index].controlOther.inControlPayCharge == 1
                     && (!(plateInfo.plateState != EnumUtil.TPARK_PLATE_STATE.STATIC && plateInfo.plateState != EnumUtil.TPARK_PLATE_STATE.TEMP && plateInfo.plateState != EnumUtil.TPARK_PLATE_STATE.CHARGE) || plateInfo.plateState == EnumUtil.TPARK_PLATE_STATE.GENERAL))
                 {
                     // On a failed save only the message is kept. Neither payment nor gate opening
                     // starts, and the dialog still closes.
-                    ResultVO r = SysParkPlateDao.SaveInPark(plateInfo, Form_Main.controlList[plateInfo.controlInfo.index]);
+                    ResultVO r = SysParkPlateDao.SaveInPark(plateInfo, ThreadHardUtil.MainWindow.controlList[plateInfo.controlInfo.index]);
                     if (r.Code != 1)
                     {
                         plateInfo.resultContent = r.Message;
@@ -258,12 +258,12 @@ namespace Park_charge
                         msg.authType = plateInfo.authType;
                         msg.authTypeStr = plateInfo.authTypeStr;
                         msg.inTime = plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss");
-                        Form_Main.onReceiveInPayCharge(plateInfo, plateInfo.controlInfo.index, msg);
+                        ThreadHardUtil.MainWindow.onReceiveInPayCharge(plateInfo, plateInfo.controlInfo.index, msg);
                     }
                 }
                 else//未开启,直接入场.
                 {
-                    ResultVO r = SysParkPlateDao.SaveInPark(plateInfo, Form_Main.controlList[plateInfo.controlInfo.index]);
+                    ResultVO r = SysParkPlateDao.SaveInPark(plateInfo, ThreadHardUtil.MainWindow.controlList[plateInfo.controlInfo.index]);
                     if (r.Code != 1)
                     {
                         plateInfo.resultContent = r.Message;
@@ -272,7 +272,7 @@ namespace Park_charge
                     if (ParkConfig.InParkPrintInfo == 1) print(plateInfo);
                     // Runs even when the save failed. Mode 2 is passed through unchanged to the
                     // main form's open routine.
-                    Form_Main.onOpenOutParkByPay(plateInfo, plateInfo.controlInfo.index, 2);
+                    ThreadHardUtil.MainWindow.onOpenOutParkByPay(plateInfo, plateInfo.controlInfo.index, 2);
                 }
                 Close();
             }
@@ -286,7 +286,7 @@ namespace Park_charge
             sortedParams.Add("车牌类型", plateInfo.authTypeStr);
             sortedParams.Add("入场时间", plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             sortedParams.Add("入场通道", plateInfo.InParkControlName);
-            sortedParams.Add("收费人员", Form_Main.user.userName);
+            sortedParams.Add("收费人员", ThreadHardUtil.MainWindow.user.userName);
             sortedParams.Add("打印时间", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             PrintUtil.Print("停车场入场小票", sortedParams);
         }

@@ -449,6 +449,8 @@ namespace Park_charge
             }
         }
 
+        internal partial class CameraCallbacks // 相机SDK回调，出入库界面与磅房界面共用（见Form_XJMain.Cameras.cs）
+        {
         #region 华夏版车牌识别回调 车牌识别
 
         // imgurl1 车牌识别抓拍图   strIP 相机IP   strNum 识别出的车牌号   strColor识别出来的车牌颜色   nVehicleColor识别出来的车牌颜色编号
@@ -815,7 +817,7 @@ namespace Park_charge
             }
         }
 
-        private int FGetImageCB2(int tHandle, uint uiImageId, ref T_ImageUserInfo2 tImageInfo, ref T_PicInfo tPicInfo)
+        internal int FGetImageCB2(int tHandle, uint uiImageId, ref T_ImageUserInfo2 tImageInfo, ref T_PicInfo tPicInfo)
         {
             try
             {
@@ -937,7 +939,7 @@ namespace Park_charge
         }
 
         //2.0库
-        private int FGetImageCB22(int tHandle, uint uiImageId, ref Park_cameraSDK.GallaRo.QYNetSDK2.T_ImageUserInfo2 tImageInfo, ref Park_cameraSDK.GallaRo.QYNetSDK2.T_PicInfo tPicInfo)
+        internal int FGetImageCB22(int tHandle, uint uiImageId, ref Park_cameraSDK.GallaRo.QYNetSDK2.T_ImageUserInfo2 tImageInfo, ref Park_cameraSDK.GallaRo.QYNetSDK2.T_PicInfo tPicInfo)
         {
             try
             {
@@ -1046,5 +1048,6 @@ namespace Park_charge
             return 0;
         }
         #endregion
+        }
     }
 }

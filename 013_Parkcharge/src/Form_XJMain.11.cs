@@ -17,7 +17,9 @@ namespace Park_charge
 {
     public partial class Form_XJMain : Form
     {
-        private int FGetReportCBEx(int tHandle, byte ucType, IntPtr ptMessage, IntPtr pUserData)
+        internal partial class CameraCallbacks // 相机SDK回调，出入库界面与磅房界面共用（见Form_XJMain.Cameras.cs）
+        {
+        internal int FGetReportCBEx(int tHandle, byte ucType, IntPtr ptMessage, IntPtr pUserData)
         {
             int handlei = -1;
             // Maps the SDK handle to a control index; handlei stays -1 when no handle matches, and
@@ -170,7 +172,7 @@ namespace Park_charge
         /// Mirrors FGetReportCBEx line for line; a change to one needs the same change in the other
         /// to keep both callbacks consistent.
         /// </summary>
-        private int FGetReportCBEx2(int tHandle, byte ucType, IntPtr ptMessage, IntPtr pUserData)
+        internal int FGetReportCBEx2(int tHandle, byte ucType, IntPtr ptMessage, IntPtr pUserData)
         {
             int handlei = -1;
             for (int i = 0; i < VcSerialHandles.Length; i++)
@@ -313,7 +315,7 @@ namespace Park_charge
         /// Only offline records (ucType 0) are stored; every other ucType is acknowledged with 0
         /// and dropped.
         /// </summary>
-        private int FGetOffLinePayRecordCB(int tHandle, byte ucType, ref QYNetSDK.T_VehPayRsp ptVehPayInfo, uint uiLen, ref QYNetSDK.T_PicInfo tPicInfo, IntPtr obj)
+        internal int FGetOffLinePayRecordCB(int tHandle, byte ucType, ref QYNetSDK.T_VehPayRsp ptVehPayInfo, uint uiLen, ref QYNetSDK.T_PicInfo tPicInfo, IntPtr obj)
         {
             if (ucType == 0)//离线数据
             {
@@ -398,7 +400,7 @@ namespace Park_charge
             return 0;
         }
 
-        private int FGetOffLineImageCBEx(int tHandle, uint uiImageId, ref QYNetSDK.T_ImageUserInfo tImageInfo, ref QYNetSDK.T_PicInfo tPicInfo, IntPtr obj)
+        internal int FGetOffLineImageCBEx(int tHandle, uint uiImageId, ref QYNetSDK.T_ImageUserInfo tImageInfo, ref QYNetSDK.T_PicInfo tPicInfo, IntPtr obj)
         {
             int handlei = -1;
             for (int i = 0; i < VcSerialHandles.Length; i++)
@@ -457,7 +459,7 @@ namespace Park_charge
         /// <summary>
         /// Mirrors FGetOffLinePayRecordCB for the QYNetSDK2 types; keep the two in step.
         /// </summary>
-        private int FGetOffLinePayRecordCB2(int tHandle, byte ucType, ref QYNetSDK2.T_VehPayRsp ptVehPayInfo, uint uiLen, ref QYNetSDK2.T_PicInfo tPicInfo, IntPtr obj)
+        internal int FGetOffLinePayRecordCB2(int tHandle, byte ucType, ref QYNetSDK2.T_VehPayRsp ptVehPayInfo, uint uiLen, ref QYNetSDK2.T_PicInfo tPicInfo, IntPtr obj)
         {
             if (ucType == 0)//离线数据
             {
@@ -531,7 +533,7 @@ namespace Park_charge
         /// <summary>
         /// Mirrors FGetOffLineImageCBEx for the QYNetSDK2 types; keep the two in step.
         /// </summary>
-        private int FGetOffLineImageCBEx2(int tHandle, uint uiImageId, ref QYNetSDK2.T_ImageUserInfo tImageInfo, ref QYNetSDK2.T_PicInfo tPicInfo, IntPtr obj)
+        internal int FGetOffLineImageCBEx2(int tHandle, uint uiImageId, ref QYNetSDK2.T_ImageUserInfo tImageInfo, ref QYNetSDK2.T_PicInfo tPicInfo, IntPtr obj)
         {
             int handlei = -1;
             for (int i = 0; i < VcSerialHandles.Length; i++)
@@ -615,7 +617,7 @@ namespace Park_charge
             }
         }
 
-        private void DHfTransComCallBack(IntPtr lLoginID, IntPtr lTransComChannel, IntPtr pBuffer, uint dwBufSize, IntPtr dwUser)
+        internal void DHfTransComCallBack(IntPtr lLoginID, IntPtr lTransComChannel, IntPtr pBuffer, uint dwBufSize, IntPtr dwUser)
         {
             // dwUser carries the control index registered with this callback; on a 64-bit process
             // ToInt32 throws OverflowException if the value does not fit in an int.
@@ -634,7 +636,7 @@ namespace Park_charge
         /// <summary>
         /// Mirrors DHfTransComCallBack; keep the two in step.
         /// </summary>
-        private void DHfTransComCallBack2(IntPtr lLoginID, IntPtr lTransComChannel, IntPtr pBuffer, uint dwBufSize, IntPtr dwUser)
+        internal void DHfTransComCallBack2(IntPtr lLoginID, IntPtr lTransComChannel, IntPtr pBuffer, uint dwBufSize, IntPtr dwUser)
         {
             int handlei = dwUser.ToInt32();
             byte[] bytes = new byte[dwBufSize];
@@ -642,6 +644,7 @@ namespace Park_charge
             string strTemp = BitConverter.ToString(bytes);
             strTemp = strTemp.Replace("-", " ");
             this.BeginInvoke(onReceiveSerialPort, new object[] { strTemp, controlList[handlei].cCameraIP });
+        }
         }
     }
 }

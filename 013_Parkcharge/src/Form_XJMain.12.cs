@@ -21,12 +21,14 @@ namespace Park_charge
 {
 	public partial class Form_XJMain : Form
 	{
+		internal partial class CameraCallbacks // 相机SDK回调，出入库界面与磅房界面共用（见Form_XJMain.Cameras.cs）
+		{
 		/// <summary>
 		/// Analyzer callback for the first camera SDK. dwUser carries the key into controlList that
 		/// gives the camera IP. Only manual snaps and traffic-junction events are handled; any
 		/// other event type returns 0 without work.
 		/// </summary>
-		private int DHAnalyzerDataCallBack(IntPtr lAnalyzerHandle, uint dwEventType, IntPtr pEventInfo, IntPtr pBuffer, uint dwBufSize, IntPtr dwUser, int nSequence, IntPtr reserved)
+		internal int DHAnalyzerDataCallBack(IntPtr lAnalyzerHandle, uint dwEventType, IntPtr pEventInfo, IntPtr pBuffer, uint dwBufSize, IntPtr dwUser, int nSequence, IntPtr reserved)
 		{
 			// The user value is narrowed to int to index controlList, so the key stored there must
 			// fit in 32 bits.
@@ -40,7 +42,7 @@ namespace Park_charge
 				{
 					NET_DEV_EVENT_TRAFFICJUNCTION_INFO nET_DEV_EVENT_TRAFFICJUNCTION_INFO = (NET_DEV_EVENT_TRAFFICJUNCTION_INFO)Marshal.PtrToStructure(pEventInfo, typeof(NET_DEV_EVENT_TRAFFICJUNCTION_INFO));
 					Form_XJMain.DHEventInfo dHEventInfo = new Form_XJMain.DHEventInfo();
-					string dwIP = Form_XJMain.controlList[hashCode].cCameraIP;
+					string dwIP = controlList[hashCode].cCameraIP;
 					dHEventInfo.PlateNumber = nET_DEV_EVENT_TRAFFICJUNCTION_INFO.stTrafficCar.szPlateNumber;
 					string carnumber = dHEventInfo.PlateNumber;
 					// An empty plate string is replaced by the no-plate label for display and file
@@ -126,7 +128,7 @@ namespace Park_charge
 					string text = GetFileUrl(false, carnumber, dwIP);
 					// Interface updates go through BeginInvoke because this callback runs on an
 					// SDK thread, not the UI thread.
-					base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
+					this.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 					{
 						dwIP,
 						carnumber,
@@ -147,9 +149,9 @@ namespace Park_charge
 						if (File.Exists(text))
 						{
 							// Image slot 1 is the full snapshot; slot 2 is the plate close-up.
-							base.BeginInvoke(Form_XJMain.onShowImg, new object[]
+							this.BeginInvoke(onShowImg, new object[]
 							{
-								Form_XJMain.controlList[hashCode].cCameraIP,
+								controlList[hashCode].cCameraIP,
 								text,
 								1,
 								carnumber
@@ -185,9 +187,9 @@ namespace Park_charge
 									fileStream2.Dispose();
 									if (File.Exists(text2))
 									{
-										base.BeginInvoke(Form_XJMain.onShowImg, new object[]
+										this.BeginInvoke(onShowImg, new object[]
 										{
-											Form_XJMain.controlList[hashCode].cCameraIP,
+											controlList[hashCode].cCameraIP,
 											text2,
 											2,
 											carnumber
@@ -210,7 +212,7 @@ namespace Park_charge
 			{
 				NET_DEV_EVENT_TRAFFIC_MANUALSNAP_INFO nET_DEV_EVENT_TRAFFIC_MANUALSNAP_INFO = (NET_DEV_EVENT_TRAFFIC_MANUALSNAP_INFO)Marshal.PtrToStructure(pEventInfo, typeof(NET_DEV_EVENT_TRAFFIC_MANUALSNAP_INFO));
 				Form_XJMain.DHEventInfo dHEventInfo2 = new Form_XJMain.DHEventInfo();
-				string dwIP2 = Form_XJMain.controlList[hashCode].cCameraIP;
+				string dwIP2 = controlList[hashCode].cCameraIP;
 				dHEventInfo2.PlateNumber = nET_DEV_EVENT_TRAFFIC_MANUALSNAP_INFO.stTrafficCar.szPlateNumber;
 				string carnumber2 = dHEventInfo2.PlateNumber;
 				if (string.IsNullOrEmpty(dHEventInfo2.PlateNumber))
@@ -288,7 +290,7 @@ namespace Park_charge
 					Marshal.Copy(pBuffer, dHEventInfo2.Buffer, 0, (int)dwBufSize);
 				}
 				string text3 = GetFileUrl(false, carnumber2, dwIP2);
-				base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
+				this.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 				{
 					dwIP2,
 					carnumber2,
@@ -305,9 +307,9 @@ namespace Park_charge
 					fileStream3.Dispose();
 					if (File.Exists(text3))
 					{
-						base.BeginInvoke(Form_XJMain.onShowImg, new object[]
+						this.BeginInvoke(onShowImg, new object[]
 						{
-							Form_XJMain.controlList[hashCode].cCameraIP,
+							controlList[hashCode].cCameraIP,
 							text3,
 							1,
 							carnumber2
@@ -334,9 +336,9 @@ namespace Park_charge
 								fileStream4.Dispose();
 								if (File.Exists(text4))
 								{
-									base.BeginInvoke(Form_XJMain.onShowImg, new object[]
+									this.BeginInvoke(onShowImg, new object[]
 									{
-										Form_XJMain.controlList[hashCode].cCameraIP,
+										controlList[hashCode].cCameraIP,
 										text4,
 										2,
 										carnumber2
@@ -355,6 +357,7 @@ namespace Park_charge
 				}
 			}
 			return 0;
+		}
 		}
 
 		/// <summary>

@@ -467,6 +467,8 @@ namespace Park_charge
                 DHanalyzerHandles = new IntPtr[] { IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero };
                 DHlTransComChannels = new IntPtr[] { IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero };
 
+                cameras = new CameraCallbacks(this, ReceivePlate, ICECapture, SaveImg, new DShowImg(ShowImg), new DReceiveSerialPort(ReceiveSerialPort), new VzClientSDKPlateInfo(onVzPlateInfo));
+
                 #region 初始化SDK
 
                 //华夏初始化
@@ -499,15 +501,15 @@ namespace Park_charge
                     // and a second load does not register a new instance.
                     if (fGetImageCB22 == null)
                     {
-                        fGetImageCB22 = new QYNetSDK2.FGetImageCB2(FGetImageCB22);
+                        fGetImageCB22 = new QYNetSDK2.FGetImageCB2(cameras.FGetImageCB22);
                         QYNetSDK2.Net_RegImageRecv2(fGetImageCB22);
                     }
                     if (fGetReportCBEx2 == null)
-                        fGetReportCBEx2 = new QYNetSDK2.FGetReportCBEx(FGetReportCBEx2);
+                        fGetReportCBEx2 = new QYNetSDK2.FGetReportCBEx(cameras.FGetReportCBEx2);
                     if (fGetOffLinePayRecordCB2 == null)
-                        fGetOffLinePayRecordCB2 = new QYNetSDK2.FGetOffLinePayRecordCB(FGetOffLinePayRecordCB2);
+                        fGetOffLinePayRecordCB2 = new QYNetSDK2.FGetOffLinePayRecordCB(cameras.FGetOffLinePayRecordCB2);
                     if (fGetOffLineImageCBEx2 == null)
-                        fGetOffLineImageCBEx2 = new QYNetSDK2.FGetOffLineImageCBEx(FGetOffLineImageCBEx2);
+                        fGetOffLineImageCBEx2 = new QYNetSDK2.FGetOffLineImageCBEx(cameras.FGetOffLineImageCBEx2);
                 }
                 else
                 {
@@ -517,15 +519,15 @@ namespace Park_charge
                     Console.Write(ret);
                     if (fGetImageCB2 == null)
                     {
-                        fGetImageCB2 = new QYNetSDK.FGetImageCB2(FGetImageCB2);
+                        fGetImageCB2 = new QYNetSDK.FGetImageCB2(cameras.FGetImageCB2);
                         QYNetSDK.Net_RegImageRecv2(fGetImageCB2);
                     }
                     if (fGetReportCBEx == null)
-                        fGetReportCBEx = new QYNetSDK.FGetReportCBEx(FGetReportCBEx);
+                        fGetReportCBEx = new QYNetSDK.FGetReportCBEx(cameras.FGetReportCBEx);
                     if (fGetOffLinePayRecordCB == null)
-                        fGetOffLinePayRecordCB = new QYNetSDK.FGetOffLinePayRecordCB(FGetOffLinePayRecordCB);
+                        fGetOffLinePayRecordCB = new QYNetSDK.FGetOffLinePayRecordCB(cameras.FGetOffLinePayRecordCB);
                     if (fGetOffLineImageCBEx == null)
-                        fGetOffLineImageCBEx = new QYNetSDK.FGetOffLineImageCBEx(FGetOffLineImageCBEx);
+                        fGetOffLineImageCBEx = new QYNetSDK.FGetOffLineImageCBEx(cameras.FGetOffLineImageCBEx);
                 }
 
                 
@@ -587,17 +589,16 @@ namespace Park_charge
                 #region 华夏相机委托
                 // The HuaXia delegates are kept in fields so they stay alive while the SDK can
                 // still call them.
-                onPlate = new ipcsdk.ICE_IPCSDK_OnPlate(SDK_OnPlate);
-                onSerialPort = new ipcsdk.ICE_IPCSDK_OnSerialPort(SDK_OnSerialPort);
-                onPastPlate = new ipcsdk.ICE_IPCSDK_OnPastPlate(SDK_OnPastPlate);
-                onIOEvent = new ipcsdk.ICE_IPCSDK_OnIOEvent(SDK_OnIOEvent);
+                onPlate = new ipcsdk.ICE_IPCSDK_OnPlate(cameras.SDK_OnPlate);
+                onSerialPort = new ipcsdk.ICE_IPCSDK_OnSerialPort(cameras.SDK_OnSerialPort);
+                onPastPlate = new ipcsdk.ICE_IPCSDK_OnPastPlate(cameras.SDK_OnPastPlate);
+                onIOEvent = new ipcsdk.ICE_IPCSDK_OnIOEvent(cameras.SDK_OnIOEvent);
                 #endregion
 
                 #region 铅翼相机委托
 
-                updatePlateInfo = new UpdatePlateInfo(onPlateInfo);
-                qyUpdatePlateInfo = new QYUpdatePlateInfo(onQYUpdatePlateInfo);
-                qyUpdatePlateInfo2 = new QYUpdatePlateInfo2(onQYUpdatePlateInfo2);
+                qyUpdatePlateInfo = cameras.qyUpdatePlateInfo;
+                qyUpdatePlateInfo2 = cameras.qyUpdatePlateInfo2;
                 onrefreshImgAndVNumber += new DrefreshImgAndVNumber(refreshImgAndVNumber);
                 onReceiveSerialPort += new DReceiveSerialPort(ReceiveSerialPort);
                 onOpenInParkForm += new DOpenInParkForm(OpenInParkForm);
@@ -609,7 +610,7 @@ namespace Park_charge
                 #endregion
 
                 #region 真视相机委托
-                m_PlateResultCB += OnPlateResult;
+                m_PlateResultCB += cameras.OnPlateResult;
                 serial_recv_ += OnserialRECV;
                 io_revc += OnIOStateRECV;
                 onVzClientSDKPlateInfo += new VzClientSDKPlateInfo(onVzPlateInfo);
@@ -644,15 +645,15 @@ namespace Park_charge
 
                 // The same remove-then-add pattern is used for the DaHua callbacks, for both the
                 // standard and the OEM SDK.
-                analyzerDataCallBack -= new Park_cameraSDK.DaHua.fAnalyzerDataCallBack(DHAnalyzerDataCallBack);
-                transComCallBack -= new Park_cameraSDK.DaHua.fTransComCallBack(DHfTransComCallBack);
-                analyzerDataCallBack += new Park_cameraSDK.DaHua.fAnalyzerDataCallBack(DHAnalyzerDataCallBack);
-                transComCallBack += new Park_cameraSDK.DaHua.fTransComCallBack(DHfTransComCallBack);
+                analyzerDataCallBack -= new Park_cameraSDK.DaHua.fAnalyzerDataCallBack(cameras.DHAnalyzerDataCallBack);
+                transComCallBack -= new Park_cameraSDK.DaHua.fTransComCallBack(cameras.DHfTransComCallBack);
+                analyzerDataCallBack += new Park_cameraSDK.DaHua.fAnalyzerDataCallBack(cameras.DHAnalyzerDataCallBack);
+                transComCallBack += new Park_cameraSDK.DaHua.fTransComCallBack(cameras.DHfTransComCallBack);
 
                 analyzerDataCallBack2 -= new Park_cameraSDK.DaHua.OEM.fAnalyzerDataCallBack(DHAnalyzerDataCallBack2);
-                transComCallBack2 -= new Park_cameraSDK.DaHua.OEM.fTransComCallBack(DHfTransComCallBack2);
+                transComCallBack2 -= new Park_cameraSDK.DaHua.OEM.fTransComCallBack(cameras.DHfTransComCallBack2);
                 analyzerDataCallBack2 += new Park_cameraSDK.DaHua.OEM.fAnalyzerDataCallBack(DHAnalyzerDataCallBack2);
-                transComCallBack2 += new Park_cameraSDK.DaHua.OEM.fTransComCallBack(DHfTransComCallBack2);
+                transComCallBack2 += new Park_cameraSDK.DaHua.OEM.fTransComCallBack(cameras.DHfTransComCallBack2);
 
                 
 

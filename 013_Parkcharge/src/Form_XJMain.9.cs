@@ -708,8 +708,10 @@ namespace Park_charge
             return 0;
         }
 
+        internal partial class CameraCallbacks // 相机SDK回调，出入库界面与磅房界面共用（见Form_XJMain.Cameras.cs）
+        {
         //车牌识别回调
-        private int OnPlateResult(int handle, IntPtr pUserData, IntPtr pResult, uint uNumPlates, CaltaVik.VzClientSDK.VZ_LPRC_RESULT_TYPE eResultType, IntPtr pImgFull, IntPtr pImgPlateClip)
+        internal int OnPlateResult(int handle, IntPtr pUserData, IntPtr pResult, uint uNumPlates, CaltaVik.VzClientSDK.VZ_LPRC_RESULT_TYPE eResultType, IntPtr pImgFull, IntPtr pImgPlateClip)
         {
             // A result type of 0 is ignored, and no IP lookup or image save happens for it.
             if (eResultType == 0)
@@ -822,6 +824,7 @@ namespace Park_charge
             // The callback always returns 0 to the SDK.
             return 0;
 
+        }
         }
 
 

@@ -107,8 +107,6 @@ namespace Park_charge
         private static ipcsdk.ICE_IPCSDK_OnPastPlate onPastPlate;
         private static ipcsdk.ICE_IPCSDK_OnIOEvent onIOEvent;
         private ICE_OSDAttr_S osdInfo = new ICE_OSDAttr_S();
-        private ICE_VDC_PICTRUE_INFO_S vdcInfo = new ICE_VDC_PICTRUE_INFO_S();
-        private ICE_VBR_RESULT_S vbrResult = new ICE_VBR_RESULT_S();
 
         private UpdatePlateInfo updatePlateInfo;
         public QYUpdatePlateInfo qyUpdatePlateInfo;

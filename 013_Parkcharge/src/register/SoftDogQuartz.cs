@@ -25,12 +25,13 @@ namespace Park_charge.register
         {
             try
             {
-                // This refreshes Form_Main.KeyPath by ref each run. The red-flag branch below
-                // reads it.
-                int ret = Form_Main.ytsoftkey.FindPort(0, ref Form_Main.KeyPath);
-
                 //定制版本不用过期测试
                 bool skipExpiryCheck = ParkConfig.ParkServer_DingZhi_XingJiangOpen == 1 || ParkConfig.ParkServer_DingZhi_DorveVanOpen == 1;
+
+                // This refreshes Form_Main.KeyPath by ref each run. The red-flag branch below
+                // reads it. The custom windows skip the check and never set Form_Main.ytsoftkey,
+                // so the clean-up below still runs for them.
+                int ret = skipExpiryCheck ? 0 : Form_Main.ytsoftkey.FindPort(0, ref Form_Main.KeyPath);
 
                 if (!skipExpiryCheck && ParkConfig.softFlag == 1)
                 {

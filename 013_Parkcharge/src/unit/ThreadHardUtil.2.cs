@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Park_common.config;
 using Park_common.entity;
+using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.entity.park;
 using Park_common.logs;
@@ -179,6 +180,8 @@ namespace Park_charge.unit
             public static int[] VcSerialHandles => BF ? Form_BFMain.VcSerialHandles : XJ ? Form_XJMain.VcSerialHandles : Form_Main.VcSerialHandles;
             public static IntPtr[] DHHandles => BF ? Form_BFMain.DHHandles : XJ ? Form_XJMain.DHHandles : Form_Main.DHHandles;
             public static IntPtr[] DHlTransComChannels => BF ? Form_BFMain.DHlTransComChannels : XJ ? Form_XJMain.DHlTransComChannels : Form_Main.DHlTransComChannels;
+            public static Action<ParkPlateInfo, int, int> onOpenOutParkByPay => BF ? Form_BFMain.onOpenOutParkByPay.Invoke : XJ ? Form_XJMain.onOpenOutParkByPay.Invoke : Form_Main.onOpenOutParkByPay.Invoke;
+            public static Action<ParkPlateInfo, int, MsgInfo> onReceiveInPayCharge => BF ? Form_BFMain.onReceiveInPayCharge.Invoke : XJ ? Form_XJMain.onReceiveInPayCharge.Invoke : Form_Main.onReceiveInPayCharge.Invoke;
         }
 
         private sealed partial class cc

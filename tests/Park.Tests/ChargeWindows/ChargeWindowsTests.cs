@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Park.Tests.Database;
 using Park.Tests.Libs;
+using Park_cameraSDK;
+using Park_cameraSDK.ValvaRio;
 using Park_charge;
+using Park_charge.loading;
+using Park_common.entity;
 using Park_charge_dao.plate;
 using Park_common.config;
 using Park_common.entity.chargeSys;
@@ -33,8 +38,11 @@ namespace Park.Tests.ChargeWindows
             ParkConfig.ParkTemp_narmal_InWay = 1;
         }
 
+        private readonly string images = ParkConfig.ParkImgUrl;
+
         public void Dispose()
         {
+            ParkConfig.ParkImgUrl = images;
             ParkConfig.ParkServer_DingZhi_XingJiangOpen = 0;
             ParkConfig.ParkServer_DingZhi_DorveVanOpen = 0;
             ParkConfig.ParkTemp_narmal_InWay = 0;
@@ -106,6 +114,35 @@ namespace Park.Tests.ChargeWindows
             Assert.Equal(1, InParkRecords("粤B12345"));
         }
 
+        /// <summary>
+        /// The ICE camera of a weighbridge lane reads a plate: the SDK callbacks that the window's InitSDK and
+        /// InitDelegates register (shared with the warehouse window) and Connection hands to the camera bring it
+        /// to the window's ReceivePlate, and the vehicle enters.
+        /// </summary>
+        [Fact]
+        public void APlateReadByAWeighbridgeLanesCameraEntersThroughTheWindow()
+        {
+            ParkConfig.ParkServer_DingZhi_DorveVanOpen = 1;
+            ParkConfig.ParkImgUrl = Path.Combine(Path.GetTempPath(), "park_" + Path.GetRandomFileName()) + "\\";
+            Form_BFMain.user = new User { userName = "admin" };
+            Dictionary<int, ControlInfo> lanes = ControlDao.QueryAll();
+            lanes[0].cCameraIP = "127.0.0.1";
+            using (Form window = Window(typeof(Form_BFMain), lanes))
+            {
+                typeof(Form_BFMain).GetField("loading", Own).SetValue(window, new cameraLoading(1));
+                foreach (string step in new[] { "InitSDK", "InitDelegates" })
+                {
+                    typeof(Form_BFMain).GetMethod(step, Own).Invoke(window, null);
+                }
+                CameraCInfo camera = new CameraCInfo { index = 0, cameraModel = 2, IP = lanes[0].cCameraIP, Handle = window.Handle };
+                Assert.Equal(1, ((CameraCInfo)((Form_BFMain)window).Connection(camera)).ResultState);
+                Assert.Equal(1, ipcsdk.RaisePlate(camera.IP, "粤B12345"));
+                for (int i = 0; i < 3; i++) Application.DoEvents();
+                Assert.Equal(1, InParkRecords("粤B12345"));
+                ipcsdk.ICE_IPCSDK_Close(Form_BFMain.ICEHandles[0]);
+            }
+        }
+
         [Fact]
         public void TemporaryVehiclesRefusedAtEntryLeaveOnlyTheRefusal()
         {
@@ -136,7 +173,7 @@ namespace Park.Tests.ChargeWindows
             ParkConfig.ParkSpaceFull_NoInWay = 2;
             Enter(typeof(Form_XJMain), "粤B12345");
             Assert.Equal(0, InParkRecords("粤B12345"));
-            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.停放空间不足不能进出 + "|临停车,车位已满禁止入场", LastEvent("粤B12345"));
+            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.停放空间不足不能进出 + "|" + EnumUtil.TPARK_PLATE_STATE.临停车 + ",车位已满禁止入场", LastEvent("粤B12345"));
         }
     }
 }
