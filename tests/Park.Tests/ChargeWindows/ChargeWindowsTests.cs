@@ -9,6 +9,7 @@ using Park_cameraSDK;
 using Park_cameraSDK.ValvaRio;
 using Park_charge;
 using Park_charge.loading;
+using Park_charge.register;
 using Park_common.entity;
 using Park_charge_dao.plate;
 using Park_common.config;
@@ -39,10 +40,12 @@ namespace Park.Tests.ChargeWindows
         }
 
         private readonly string images = ParkConfig.ParkImgUrl;
+        private readonly int imageDays = ParkConfig.ParkImgDay;
 
         public void Dispose()
         {
             ParkConfig.ParkImgUrl = images;
+            ParkConfig.ParkImgDay = imageDays;
             ParkConfig.ParkServer_DingZhi_XingJiangOpen = 0;
             ParkConfig.ParkServer_DingZhi_DorveVanOpen = 0;
             ParkConfig.ParkTemp_narmal_InWay = 0;
@@ -141,6 +144,44 @@ namespace Park.Tests.ChargeWindows
                 Assert.Equal(1, InParkRecords("粤B12345"));
                 ipcsdk.ICE_IPCSDK_Close(Form_BFMain.ICEHandles[0]);
             }
+        }
+
+        /// <summary>
+        /// The entry confirmation (Form_InPark) of a weighbridge lane: confirming saves the entry with the
+        /// window's lanes and operator and hands the vehicle back to the window to open the gate.
+        /// </summary>
+        [Fact]
+        public void ConfirmingTheEntryDialogOfAWeighbridgeLaneEntersTheVehicle()
+        {
+            ParkConfig.ParkServer_DingZhi_DorveVanOpen = 1;
+            Form_BFMain.user = new User { userName = "admin" };
+            Dictionary<int, ControlInfo> lanes = ControlDao.QueryAll();
+            using (Form window = Window(typeof(Form_BFMain), lanes))
+            using (Form_InPark dialog = new Form_InPark(ParkPlateDao.GetPlateInfo(lanes[0], new PlateInfo { VNumber = "粤B12345", PlateColor = "蓝色" }, "admin")))
+            {
+                FieldInfo open = typeof(Form_BFMain).GetField("onOpenOutParkByPay");
+                open.SetValue(null, Delegate.CreateDelegate(open.FieldType, window, "OpenOutParkByPay"));
+                dialog.Show();
+                ((Button)typeof(Form_InPark).GetField("Btn1", Own).GetValue(dialog)).PerformClick();
+                Assert.Equal(1, InParkRecords("粤B12345"));
+            }
+        }
+
+        /// <summary>
+        /// The hourly licence job has no expiry check to make in the weighbridge window (and Form_Main's dongle
+        /// object is not there), yet it still clears the picture folders older than ParkImgDay.
+        /// </summary>
+        [Fact]
+        public void TheHourlyJobClearsOldPictureFoldersInTheWeighbridgeWindow()
+        {
+            ParkConfig.ParkServer_DingZhi_DorveVanOpen = 1;
+            ParkConfig.ParkImgUrl = Path.Combine(Path.GetTempPath(), "park_" + Path.GetRandomFileName());
+            ParkConfig.ParkImgDay = 30;
+            string old = Directory.CreateDirectory(Path.Combine(ParkConfig.ParkImgUrl, DateTime.Now.AddDays(-40).ToString("yyyyMMdd"))).FullName;
+            string today = Directory.CreateDirectory(Path.Combine(ParkConfig.ParkImgUrl, DateTime.Now.ToString("yyyyMMdd"))).FullName;
+            new SoftDogQuartz().Execute(null);
+            Assert.False(Directory.Exists(old));
+            Assert.True(Directory.Exists(today));
         }
 
         [Fact]
