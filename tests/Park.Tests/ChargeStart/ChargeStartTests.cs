@@ -188,7 +188,7 @@ namespace Park.Tests.ChargeStart
         [Fact]
         public void TheLoginAfterTheDatabaseWaitGivesTheUserWithTheBoothsMenus()
         {
-            DatabaseConfig.Init(new IniFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "setup", "Config.ini")));
+            DatabaseConfig.Init(new IniFiles(Path.Combine(SchemaDatabase.Root, "setup", "Config.ini")));
             When<Form_Login>(f =>
             {
                 Get<TextBox>(f, "textBox_userName").Text = "admin";

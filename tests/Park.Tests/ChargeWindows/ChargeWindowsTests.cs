@@ -202,7 +202,8 @@ namespace Park.Tests.ChargeWindows
             ParkConfig.ParkTemp_narmal_InWay = 2;
             Enter(typeof(Form_BFMain), "粤B12345");
             Assert.Equal(1, InParkRecords("粤B12345"));
-            Assert.Equal((int)EnumUtil.TPARK_INOUT_EVENT.空杆放行 + "|", LastEvent("粤B12345"));
+            // the entry's own record is written by the background queue, so the two records come in either order
+            Assert.Equal(1, DBHelper.ExecuteScalar("select count(1) from Sys_Park_InOutRecords where plateNumber='粤B12345' and eventID=" + (int)EnumUtil.TPARK_INOUT_EVENT.空杆放行));
             Assert.Equal(1, Form_BFMain.controlList[0].BrakeID);
         }
 

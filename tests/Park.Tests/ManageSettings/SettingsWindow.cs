@@ -36,10 +36,9 @@ namespace Park.Tests.ManageSettings
         public SettingsWindow(params string[] settings)
         {
             SchemaDatabase.Create();
-            string root = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..");
             ConfigPath = Path.Combine(Path.GetTempPath(), "park_" + Path.GetRandomFileName() + ".ini");
             // a given setting replaces the shipped one (the first of two equal keys is the one read)
-            IEnumerable<string> shipped = File.ReadAllLines(Path.Combine(root, "setup", "Config.ini")).Where(l => !settings.Any(s => l.StartsWith(s.Split('=')[0] + "=")));
+            IEnumerable<string> shipped = File.ReadAllLines(Path.Combine(SchemaDatabase.Root, "setup", "Config.ini")).Where(l => !settings.Any(s => l.StartsWith(s.Split('=')[0] + "=")));
             File.WriteAllText(ConfigPath, string.Join("\n", shipped) + "\n" + string.Join("\n", settings) + "\n");
             File.Delete(link);
             Assert(symlink(ConfigPath, link) == 0, "cannot link " + link);
