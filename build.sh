@@ -17,7 +17,13 @@ dotnet build Park.sln -nologo -v q -clp:ErrorsOnly || exit 1
 [ "$1" = test ] || exit 0
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 run() { if [ -z "$DISPLAY" ]; then xvfb-run -a "$@"; else "$@"; fi; }
-out=$(MONO_IOMAP=all run mono "$runner" tests/Park.Tests/bin/Park.Tests.dll -noshadow -parallel none 2>&1)
+tests() { MONO_IOMAP=all run mono "$runner" tests/Park.Tests/bin/Park.Tests.dll -noshadow -parallel none 2>&1; }
+out=$(tests)
+# Mono 6.8 now and then aborts in its garbage collector (README, Tests): only then, never on a failed test, run once more
+if ! echo "$out" | grep -q 'Total: ' && echo "$out" | grep -q 'Native Crash Reporting'; then
+  echo "$out" | grep -m1 -E '^\* Assertion|^Got a SIG'; echo "the Mono runtime aborted; running the tests once more"
+  out=$(tests)
+fi
 echo "$out" | grep -vE '^\s*$' | tail -40
 total=$(echo "$out" | grep -oE 'Total: [0-9]+' | tail -1 | grep -oE '[0-9]+')
 failed=$(echo "$out" | grep -oE 'Failed: [0-9]+' | tail -1 | grep -oE '[0-9]+')
