@@ -530,7 +530,10 @@ namespace Park_manage
                 {
                     this.BeginInvoke(onProgress, count);
                 }
-                timer1.Change(1000, -1);
+                if (count < maxCount)
+                {
+                    timer1.Change(1000, -1);
+                }
             }
         }
 

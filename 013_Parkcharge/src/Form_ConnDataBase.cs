@@ -79,8 +79,8 @@ namespace Park_charge
             progressBar1.Value = 0;
             labelPro.Text = "0/" + maxCount;
 
-            // One-shot timer (period -1): each tick re-arms itself, so a slow database query can
-            // never overlap the next tick.
+            // One-shot timer (period -1): a tick that still polls re-arms it, so a slow database
+            // query can never overlap the next tick.
             timer1 = new System.Threading.Timer(timer1_Tick, 0, 1000, -1);
 
             //加载本地配置
@@ -493,9 +493,12 @@ namespace Park_charge
                 {
                     this.BeginInvoke(onProgress, count);
                 }
-                // Re-armed even on the last attempt; the next tick sees count == maxCount and does
-                // nothing, so polling ends after about 120 seconds.
-                timer1.Change(1000, Timeout.Infinite);
+                // Re-armed only while the poll goes on: after a success the queued update closes the
+                // form, whose FormClosing disposes the timer, and polling ends after maxCount tries.
+                if (count < maxCount)
+                {
+                    timer1.Change(1000, Timeout.Infinite);
+                }
             }
         }
 
