@@ -383,15 +383,15 @@ namespace Park_manage.park.parkSetting
 
                 ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_Open", checkBox_ParkServer_DingZhi_JieKou49_Open.Checked ? "1" : "0");
                 ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_OpenPark", checkBox_ParkServer_DingZhi_JieKou49_OpenPark.Checked ? "1" : "0");
-                // Date and time pickers store their displayed Text, so the stored format follows
-                // each control's format and the machine's culture settings.
-                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_beginTime", dtp_ParkServer_DingZhi_JieKou49_beginTime.Text.ToString());
-                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_endTime", dtp_ParkServer_DingZhi_JieKou49_endTime.Text.ToString());
+                // Date and time pickers store the text they show (long time, short date) from their
+                // Value, which a picker on a page never shown keeps too, where Mono gives no Text.
+                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_beginTime", dtp_ParkServer_DingZhi_JieKou49_beginTime.Value.ToLongTimeString());
+                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_endTime", dtp_ParkServer_DingZhi_JieKou49_endTime.Value.ToLongTimeString());
                 ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_parkMins", numeric_ParkServer_DingZhi_JieKou49_parkMins.Text.ToString());
-                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openBeginDate", dtp_ParkServer_DingZhi_JieKou49_openBeginDate.Text.ToString());
-                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openBeginTime", dtp_ParkServer_DingZhi_JieKou49_openBeginTime.Text.ToString());
-                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openEndDate", dtp_ParkServer_DingZhi_JieKou49_openEndDate.Text.ToString());
-                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openEndTime", dtp_ParkServer_DingZhi_JieKou49_openEndTime.Text.ToString());
+                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openBeginDate", dtp_ParkServer_DingZhi_JieKou49_openBeginDate.Value.ToShortDateString());
+                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openBeginTime", dtp_ParkServer_DingZhi_JieKou49_openBeginTime.Value.ToLongTimeString());
+                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openEndDate", dtp_ParkServer_DingZhi_JieKou49_openEndDate.Value.ToShortDateString());
+                ini.IniWriteValue("ParkConfig", "ParkServer_DingZhi_JieKou49_openEndTime", dtp_ParkServer_DingZhi_JieKou49_openEndTime.Value.ToLongTimeString());
                 // With no authType selected, the stored key is left as it was rather than cleared.
                 if (comboBox_ParkServer_DingZhi_JieKou49_authType.SelectedValue != null)
                 {
