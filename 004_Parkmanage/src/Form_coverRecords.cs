@@ -374,13 +374,13 @@ namespace Park_manage
 				if (this.form_Image == null || this.form_Image.IsDisposed)
 				{
 					this.form_Image = new Form_Image();
-					this.form_Image.PictureBox1.Image = Image.FromFile(path);
+					this.form_Image.PictureBox1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
 					this.form_Image.Text = path;
 					this.form_Image.ShowDialog();
 				}
 				else
 				{
-					this.form_Image.PictureBox1.Image = Image.FromFile(path);
+					this.form_Image.PictureBox1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
 					this.form_Image.Text = path;
 					this.form_Image.ShowDialog();
 				}

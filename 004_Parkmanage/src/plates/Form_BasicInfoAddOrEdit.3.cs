@@ -16,7 +16,7 @@ namespace Park_manage.plates
             if (form_Camera.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
-                // Image.FromFile throws on a missing file, so the path is checked first and the
+                // Reading a missing file throws, so the path is checked first and the
                 // user is shown the full path that was tried.
                 if (!System.IO.File.Exists(Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl))
                 {
@@ -25,7 +25,7 @@ namespace Park_manage.plates
                 }
                 else
                 {
-                    pictureBox_driverCardImage.Image = Image.FromFile(Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl);
+                    pictureBox_driverCardImage.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl)));
                     // Tag keeps the full path for the enlarged view, while the text box gets only
                     // the part returned by the camera form, without the ParkImgUrl prefix.
                     pictureBox_driverCardImage.Tag = Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl;
@@ -50,7 +50,7 @@ namespace Park_manage.plates
                 }
                 else
                 {
-                    pictureBox_driverCardImage2.Image = Image.FromFile(Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl);
+                    pictureBox_driverCardImage2.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl)));
                     pictureBox_driverCardImage2.Tag = Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl;
                     textBox_driverCardImage2.Text = form_Camera.GetFileUrl;
                 }
@@ -73,13 +73,13 @@ namespace Park_manage.plates
                 if (this.form_Image == null || this.form_Image.IsDisposed)
                 {
                     this.form_Image = new Park_charge.unit.Form_Image();
-                    this.form_Image.PictureBox1.Image = Image.FromFile(filename);
+                    this.form_Image.PictureBox1.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(filename)));
                     this.form_Image.Text = filename;
                     this.form_Image.ShowDialog();
                 }
                 else
                 {
-                    this.form_Image.PictureBox1.Image = Image.FromFile(filename);
+                    this.form_Image.PictureBox1.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(filename)));
                     this.form_Image.Text = filename;
                     this.form_Image.ShowDialog();
                 }
@@ -101,7 +101,7 @@ namespace Park_manage.plates
                 }
                 else
                 {
-                    pictureBox_driverCardImage3.Image = Image.FromFile(Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl);
+                    pictureBox_driverCardImage3.Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl)));
                     pictureBox_driverCardImage3.Tag = Park_common.config.ParkConfig.ParkImgUrl + form_Camera.GetFileUrl;
                     textBox_driverCardImage3.Text = form_Camera.GetFileUrl;
                 }

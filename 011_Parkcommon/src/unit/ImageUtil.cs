@@ -92,7 +92,7 @@ namespace Park_charge.unit
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             try
             {
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fileFullName);
+                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new MemoryStream(File.ReadAllBytes(fileFullName)));
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] arr = new byte[ms.Length];
                 ms.Position = 0;
@@ -247,7 +247,7 @@ namespace Park_charge.unit
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             try
             {
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fileFullName);
+                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new MemoryStream(File.ReadAllBytes(fileFullName)));
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] arr = new byte[ms.Length];
                 ms.Position = 0;
@@ -290,7 +290,7 @@ namespace Park_charge.unit
 
             try
             {
-                oImage = System.Drawing.Image.FromFile(sFile);
+                oImage = System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(sFile)));
                 ImageFormat tFormat = oImage.RawFormat;
                 System.IO.FileInfo soFile = new System.IO.FileInfo(sFile);
 
@@ -373,7 +373,10 @@ namespace Park_charge.unit
                 }
                 if (jpegICIinfo != null)
                 {
-                    oBitmap.Save(dFile, jpegICIinfo, ep);
+                    using (FileStream fs = File.Create(dFile))
+                    {
+                        oBitmap.Save(fs, jpegICIinfo, ep);
+                    }
                     System.IO.FileInfo dFiletemp = new System.IO.FileInfo(dFile);
                     // Each pass lowers quality by 10 (70, 60, 50 …) and overwrites dFile; it
                     // restarts from sFile so losses are not compounded on an already-encoded file.
@@ -385,7 +388,10 @@ namespace Park_charge.unit
                 }
                 else
                 {
-                    oBitmap.Save(dFile, tFormat);
+                    using (FileStream fs = File.Create(dFile))
+                    {
+                        oBitmap.Save(fs, tFormat);
+                    }
                 }
 
                 return true;
@@ -397,8 +403,7 @@ namespace Park_charge.unit
             }
             finally
             {
-                // Image.FromFile keeps sFile locked until disposed, which also covers the early
-                // CopyTo return.
+                // Disposed on every return, the early CopyTo one included.
                 if (oImage != null)
                 {
                     oImage.Dispose();
@@ -480,7 +485,7 @@ namespace Park_charge.unit
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             try
             {
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fileFullName);
+                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new MemoryStream(File.ReadAllBytes(fileFullName)));
                 bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                 byte[] arr = new byte[ms.Length];
                 ms.Position = 0;

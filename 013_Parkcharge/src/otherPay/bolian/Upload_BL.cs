@@ -1671,7 +1671,7 @@ namespace Park_charge.otherPay.bolian
             {
                 // The bitmap is disposed only on success. The memory stream is always closed in
                 // finally.
-                Bitmap bmp = new Bitmap(fileFullName);
+                Bitmap bmp = new Bitmap(new MemoryStream(File.ReadAllBytes(fileFullName)));
                 bmp.Save(ms, ImageFormat.Jpeg);
                 byte[] arr = new byte[ms.Length];
                 ms.Position = 0;
