@@ -1,7 +1,8 @@
 // Stand-in for the HK camera/LED SDK's C# class CHCNetSDK (namespace Park_cameraSDK), with the members the booth and
 // 009's CHCNetLEDSDK call only. No device is reached: init and login succeed, CapturePicture writes a picture file,
-// the XML configuration is accepted, and RaisePlate hands a plate (as an ITS plate result) to the message callback
-// for every login to the camera with an alarm channel set up.
+// the XML configuration is accepted, and RaisePlate (or a plate sent to the camera's address, see StandInListener)
+// hands a plate (as an ITS plate result) to the message callback for every login to the camera with an alarm channel
+// set up.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -154,7 +155,7 @@ namespace Park_cameraSDK
         }
 
         public static bool NET_DVR_Init() { return true; }
-        public static bool NET_DVR_Cleanup() { lock (sync) { users.Clear(); alarms.Clear(); realPlays.Clear(); } return true; }
+        public static bool NET_DVR_Cleanup() { lock (sync) { users.Clear(); alarms.Clear(); realPlays.Clear(); } StandInListener.CloseAll(); return true; }
         public static uint NET_DVR_GetLastError() { return lastError; }
         public static bool NET_DVR_SetConnectTime(uint dwWaitTime, uint dwTryTimes) { return true; }
         public static bool NET_DVR_SetReconnect(uint dwInterval, int bEnableRecon) { return true; }
@@ -174,11 +175,20 @@ namespace Park_cameraSDK
             lock (sync)
             {
                 users[++lastHandle] = ip;
+                StandInListener.Open(ip, (plate, colour) => RaisePlate(ip, plate, colour));
                 return lastHandle;
             }
         }
 
-        public static bool NET_DVR_Logout(int lUserID) { lock (sync) return users.Remove(lUserID); }
+        public static bool NET_DVR_Logout(int lUserID)
+        {
+            lock (sync)
+            {
+                if (!users.TryGetValue(lUserID, out string ip)) return false;
+                StandInListener.Close(ip);
+                return users.Remove(lUserID);
+            }
+        }
 
         public static int NET_DVR_SetupAlarmChan_V41(int lUserID, ref NET_DVR_SETUPALARM_PARAM lpSetupParam)
         {
@@ -194,24 +204,26 @@ namespace Park_cameraSDK
 
         /// <summary>
         /// Stand-in only: the camera at ip recognises plate; the message callback gets an ITS plate result with the
-        /// plate and a scene picture for each alarm channel set up on a login to it. Returns how many calls were made.
+        /// plate (of colour, blue when none) and a scene picture for each alarm channel set up on a login to it. Returns
+        /// how many calls were made.
         /// </summary>
-        public static int RaisePlate(string ip, string plate)
+        public static int RaisePlate(string ip, string plate, string colour = null)
         {
             List<int> channels;
             lock (sync) channels = alarms.Where(a => users.TryGetValue(a.Value, out string i) && i == ip).Select(a => a.Key).ToList();
             MSGCallBack_V31 cb = messageCb;
             if (cb == null) return 0;
-            foreach (int c in channels) Raise(cb, ip, plate);
+            foreach (int c in channels) Raise(cb, ip, plate, colour);
             return channels.Count;
         }
 
-        private static void Raise(MSGCallBack_V31 cb, string ip, string plate)
+        private static void Raise(MSGCallBack_V31 cb, string ip, string plate, string colour = null)
         {
             byte[] jpeg = StandInCamera.Jpeg(plate);
             var result = new NET_ITS_PLATE_RESULT { byDriveChan = 1, dwPicNum = 1, struPicInfo = new NET_ITS_PICTURE_INFO[6] };
-            result.struPlateInfo = new NET_DVR_PLATE_INFO { byColor = 0, byEntireBelieve = 90, sLicense = new byte[16] };
-            byte[] license = Encoding.Default.GetBytes("蓝" + plate);
+            int colourIndex = StandInCamera.Colour(colour);
+            result.struPlateInfo = new NET_DVR_PLATE_INFO { byColor = (byte)colourIndex, byEntireBelieve = 90, sLicense = new byte[16] };
+            byte[] license = Encoding.Default.GetBytes(StandInCamera.Colours[colourIndex].Substring(0, 1) + plate);
             Array.Copy(license, result.struPlateInfo.sLicense, Math.Min(license.Length, 15));
             result.struPicInfo[0] = new NET_ITS_PICTURE_INFO { byType = 1, dwDataLen = (uint)jpeg.Length, pBuffer = StandInCamera.ToHGlobal(jpeg) };
             var alarmer = new NET_DVR_ALARMER { sDeviceIP = new byte[128] };

@@ -1,7 +1,8 @@
 // Stand-in for the DaHua camera SDK's C# classes (NETClient and its NET_*/EM_* types), with the members the
 // booth calls only. No device is reached: login and the other calls succeed, CapturePicture writes a picture
 // file, the traffic (white) list written through OperateTrafficList is kept per login and found again by
-// FindRecord, and RaisePlate hands a plate to the analyzer callback registered by RealLoadPicture.
+// FindRecord, and RaisePlate (or a plate sent to the camera's address, see StandInListener) hands a plate to the
+// analyzer callback registered by RealLoadPicture.
 // The same file builds the OEM copy of the SDK (stubs/DaHua.OEM, OEM defined).
 using System;
 using System.Collections.Generic;
@@ -303,7 +304,7 @@ namespace Park_cameraSDK.DaHua
         public static bool Init(fDisConnectCallBack cbDisConnect, IntPtr dwUser) { return true; }
         public static void SetAutoReconnect() { }
         public static void SetAutoReconnect(fHaveReConnectCallBack cbAutoConnect, IntPtr dwUser) { }
-        public static void Cleanup() { lock (sync) { logins.Clear(); realPlays.Clear(); analyzers.Clear(); } }
+        public static void Cleanup() { lock (sync) { logins.Clear(); realPlays.Clear(); analyzers.Clear(); } StandInListener.CloseAll(); }
         public static string GetLastError() { return lastError; }
 
         public static IntPtr Login(string pchDVRIP, ushort wDVRPort, string pchUserName, string pchPassword, EM_LOGIN_SPAC_CAP_TYPE emSpecCap, IntPtr pCapParam, ref NET_DEVICEINFO_Ex deviceInfo)
@@ -311,6 +312,7 @@ namespace Park_cameraSDK.DaHua
             IntPtr h = NewHandle();
             deviceInfo.nChanNum = 1;
             lock (sync) logins[h] = pchDVRIP;
+            StandInListener.Open(pchDVRIP, (plate, colour) => RaisePlate(pchDVRIP, plate, colour));
             return h;
         }
 
@@ -319,6 +321,8 @@ namespace Park_cameraSDK.DaHua
             lock (sync)
             {
                 foreach (var a in analyzers.Where(a => a.Value.login == lLoginID).ToList()) analyzers.Remove(a.Key);
+                if (!logins.TryGetValue(lLoginID, out string ip)) return false;
+                StandInListener.Close(ip);
                 return logins.Remove(lLoginID);
             }
         }
@@ -359,24 +363,25 @@ namespace Park_cameraSDK.DaHua
             if (!Known(lLoginID)) return false;
             string ip;
             lock (sync) ip = logins[lLoginID];
-            Raise(ip, "", EM_EVENT_IVS_TYPE.MANUALSNAP);
+            Raise(ip, "", null, EM_EVENT_IVS_TYPE.MANUALSNAP);
             return true;
         }
 
         /// <summary>
         /// Stand-in only: the camera at ip recognises plate; every analyzer registered on a login to that camera
-        /// gets a traffic-junction event with the plate and a picture. Returns how many callbacks were called.
+        /// gets a traffic-junction event with the plate (of colour, blue when none) and a picture. Returns how many
+        /// callbacks were called.
         /// </summary>
-        public static int RaisePlate(string ip, string plate) { return Raise(ip, plate, EM_EVENT_IVS_TYPE.TRAFFICJUNCTION); }
+        public static int RaisePlate(string ip, string plate, string colour = null) { return Raise(ip, plate, colour, EM_EVENT_IVS_TYPE.TRAFFICJUNCTION); }
 
-        private static int Raise(string ip, string plate, EM_EVENT_IVS_TYPE type)
+        private static int Raise(string ip, string plate, string colour, EM_EVENT_IVS_TYPE type)
         {
             List<KeyValuePair<IntPtr, Analyzer>> targets;
             lock (sync) targets = analyzers.Where(a => logins.TryGetValue(a.Value.login, out string i) && i == ip).ToList();
             byte[] jpeg = StandInCamera.Jpeg(plate);
             var info = new NET_DEV_EVENT_TRAFFICJUNCTION_INFO();
             info.stTrafficCar.szPlateNumber = plate;
-            info.stTrafficCar.szPlateColor = "Blue";
+            info.stTrafficCar.szPlateColor = new[] { "Blue", "Yellow", "White", "Black", "Green" }[StandInCamera.Colour(colour)];
             info.stTrafficCar.szPlateType = "Normal";
             info.stTrafficCar.szVehicleColor = "White";
             info.stuObject.stPicInfo.dwFileLenth = (uint)jpeg.Length;

@@ -9,6 +9,16 @@ namespace StandIn
 {
     internal static class StandInCamera
     {
+        /// <summary>The plate colours a stand-in camera reads, in the order most SDKs number them (blue 0 ... green 4).</summary>
+        public static readonly string[] Colours = { "蓝色", "黄色", "白色", "黑色", "绿色" };
+
+        /// <summary>The index in Colours of a colour given by name or by its first character; blue when none or unknown.</summary>
+        public static int Colour(string colour)
+        {
+            int i = string.IsNullOrEmpty(colour) ? -1 : Array.FindIndex(Colours, c => c[0] == colour[0]);
+            return Math.Max(0, i);
+        }
+
         public static byte[] Jpeg(string text)
         {
             using (var bmp = new Bitmap(640, 360))

@@ -1,8 +1,8 @@
 // Stand-in for the CaltaVik plate camera SDK's C# class VzClientSDK (namespace Park_cameraSDK.CaltaVik), with the
 // members the booth calls only. No device is reached: setup, open and the settings succeed, the snapshot calls
-// write a picture file, the white list imported through WhiteListImportRows is kept per handle, and RaisePlate
-// hands a plate to the callback registered by VzLPRClient_SetPlateInfoCallBack (VzClientSDK_C3: its JSON result
-// callback too).
+// write a picture file, the white list imported through WhiteListImportRows is kept per handle, and RaisePlate (or
+// a plate sent to the camera's address, see StandInListener) hands a plate to the callback registered by
+// VzLPRClient_SetPlateInfoCallBack (VzClientSDK_C3: its JSON result callback too).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -156,18 +156,26 @@ namespace Park_cameraSDK.CaltaVik
         private static int Ok(int handle) { return Find(handle) != null ? 0 : -1; }
 
         public static int VzLPRClient_Setup() { return 0; }
-        public static int VzLPRClient_Cleanup() { lock (sync) { devices.Clear(); realPlays.Clear(); } return 0; }
+        public static int VzLPRClient_Cleanup() { lock (sync) { devices.Clear(); realPlays.Clear(); } StandInListener.CloseAll(); return 0; }
 
         public static int VzLPRClient_Open(string pStrIP, ushort wPort, string pStrUserName, string pStrPassword)
         {
             lock (sync)
             {
                 devices[++lastHandle] = new Device { ip = pStrIP };
+                StandInListener.Open(pStrIP, (plate, colour) => RaisePlate(pStrIP, plate, colour));
                 return lastHandle;
             }
         }
 
-        public static int VzLPRClient_Close(int handle) { lock (sync) return devices.Remove(handle) ? 0 : -1; }
+        public static int VzLPRClient_Close(int handle)
+        {
+            Device d = Find(handle);
+            lock (sync) devices.Remove(handle);
+            if (d == null) return -1;
+            StandInListener.Close(d.ip);
+            return 0;
+        }
 
         public static int VzLPRClient_IsConnected(int handle, ref byte pStatus)
         {
@@ -207,24 +215,25 @@ namespace Park_cameraSDK.CaltaVik
 
         /// <summary>
         /// Stand-in only: the camera at ip recognises plate; each handle open on it calls its plate callback
-        /// (and its JSON result callback, see VzClientSDK_C3). Returns how many handles were reached.
+        /// (and its JSON result callback, see VzClientSDK_C3) with the plate's colour, blue when none. Returns how many
+        /// handles were reached.
         /// </summary>
-        public static int RaisePlate(string ip, string plate)
+        public static int RaisePlate(string ip, string plate, string colour = null)
         {
             List<KeyValuePair<int, Device>> targets;
             lock (sync) targets = devices.Where(d => d.Value.ip == ip).ToList();
-            foreach (var t in targets) Raise(t.Key, t.Value, plate, VZ_LPRC_RESULT_TYPE.VZ_LPRC_RESULT_STABLE);
+            foreach (var t in targets) Raise(t.Key, t.Value, plate, VZ_LPRC_RESULT_TYPE.VZ_LPRC_RESULT_STABLE, colour);
             return targets.Count;
         }
 
-        private static void Raise(int handle, Device d, string plate, VZ_LPRC_RESULT_TYPE type)
+        private static void Raise(int handle, Device d, string plate, VZ_LPRC_RESULT_TYPE type, string colour = null)
         {
             if (d.plateCb != null)
             {
                 var result = new TH_PlateResult { license = new byte[16], color = new byte[8], nConfidence = 90 };
                 byte[] text = Encoding.GetEncoding("GB2312").GetBytes(plate);
                 Array.Copy(text, result.license, Math.Min(text.Length, 15));
-                Array.Copy(Encoding.GetEncoding("GB2312").GetBytes("蓝色"), result.color, 4);
+                Array.Copy(Encoding.GetEncoding("GB2312").GetBytes(StandInCamera.Colours[StandInCamera.Colour(colour)]), result.color, 4);
                 IntPtr pResult = Marshal.AllocHGlobal(Marshal.SizeOf(result));
                 IntPtr full = Image(plate), clip = Image(plate);
                 try
@@ -239,7 +248,7 @@ namespace Park_cameraSDK.CaltaVik
                     Marshal.FreeHGlobal(clip);
                 }
             }
-            if (d.resultCb != null) VzClientSDK_C3.RaiseResult(handle, d, plate);
+            if (d.resultCb != null) VzClientSDK_C3.RaiseResult(handle, d, plate, StandInCamera.Colour(colour) + 1);
         }
 
         /// <summary>An image handed to a callback: its length, then the JPEG bytes (VzLPRClient_ImageSaveToJpeg reads it).</summary>

@@ -37,9 +37,9 @@ namespace Park_cameraSDK.CaltaVik
             return 0;
         }
 
-        internal static void RaiseResult(int handle, Device d, string plate)
+        internal static void RaiseResult(int handle, Device d, string plate, int colorType)
         {
-            string json = "{\"PlateResult\":{\"license\":\"" + plate + "\",\"license_ext_type\":0,\"colorType\":1,\"confidence\":90,\"car_brand\":{\"type\":0}}}";
+            string json = "{\"PlateResult\":{\"license\":\"" + plate + "\",\"license_ext_type\":0,\"colorType\":" + colorType + ",\"confidence\":90,\"car_brand\":{\"type\":0}}}";
             byte[] text = Encoding.GetEncoding("GB2312").GetBytes(json);
             IntPtr pText = StandIn.StandInCamera.ToHGlobal(text);
             int size = Marshal.SizeOf(typeof(VZ_IMAGE_INFO));

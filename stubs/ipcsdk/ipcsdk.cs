@@ -1,7 +1,8 @@
 // Stand-in for the ValvaRio (ICE) camera SDK's C# class ipcsdk and its ICE_* types (namespace
 // Park_cameraSDK.ValvaRio), with the members the booth and 009's HXLCDUtil call only. No device is reached: init
 // and open succeed, Capture and Trigger hand back a JPEG, the screen and port settings sent are kept per handle,
-// and RaisePlate (or Trigger) hands a plate to the plate callback registered for the camera.
+// and RaisePlate (or Trigger, or a plate sent to the camera's address, see StandInListener) hands a plate to the
+// plate callback registered for the camera.
 // Success is 1 as for the SDK's camera calls; the screen-app calls (ConnectUserApp, SetLcdCtrlMode,
 // SetLcdShowInfo) answer 0.
 using System;
@@ -130,7 +131,7 @@ namespace Park_cameraSDK.ValvaRio
         private static uint Ok(IntPtr hSDK) { return Find(hSDK) != null ? 1u : 0u; }
 
         public static void ICE_IPCSDK_Init() { }
-        public static void ICE_IPCSDK_Fini() { lock (sync) devices.Clear(); }
+        public static void ICE_IPCSDK_Fini() { lock (sync) devices.Clear(); StandInListener.CloseAll(); }
         public static void ICE_IPCSDK_LogConfig(int openLog, string logPath) { }
 
         public static IntPtr ICE_IPCSDK_OpenDevice(string pcIP)
@@ -139,6 +140,7 @@ namespace Park_cameraSDK.ValvaRio
             {
                 var h = new IntPtr(++lastHandle);
                 devices[h] = new Device { ip = pcIP };
+                StandInListener.Open(pcIP, (plate, colour) => RaisePlate(pcIP, plate, colour));
                 return h;
             }
         }
@@ -150,7 +152,12 @@ namespace Park_cameraSDK.ValvaRio
             return h;
         }
 
-        public static void ICE_IPCSDK_Close(IntPtr hSDK) { lock (sync) devices.Remove(hSDK); }
+        public static void ICE_IPCSDK_Close(IntPtr hSDK)
+        {
+            Device d = Find(hSDK);
+            lock (sync) devices.Remove(hSDK);
+            if (d != null) StandInListener.Close(d.ip);
+        }
 
         /// <summary>1 while the device is open (online).</summary>
         public static uint ICE_IPCSDK_GetStatus(IntPtr hSDK) { return Ok(hSDK); }
@@ -170,24 +177,24 @@ namespace Park_cameraSDK.ValvaRio
 
         /// <summary>
         /// Stand-in only: the camera at ip recognises plate; each handle open on it with a plate callback gets the
-        /// plate and its pictures. Returns how many callbacks were called.
+        /// plate (of colour, blue when none) and its pictures. Returns how many callbacks were called.
         /// </summary>
-        public static int RaisePlate(string ip, string plate)
+        public static int RaisePlate(string ip, string plate, string colour = null)
         {
             List<Device> targets;
             lock (sync) targets = devices.Values.Where(d => d.ip == ip && d.onPlate != null).ToList();
-            foreach (Device d in targets) Raise(d, plate);
+            foreach (Device d in targets) Raise(d, plate, colour);
             return targets.Count;
         }
 
-        private static void Raise(Device d, string plate)
+        private static void Raise(Device d, string plate, string colour = null)
         {
             byte[] jpeg = StandInCamera.Jpeg(plate);
             IntPtr pic = StandInCamera.ToHGlobal(jpeg), closeUp = StandInCamera.ToHGlobal(jpeg);
             uint capTime = (uint)DateTimeOffset.Now.ToUnixTimeSeconds();
             try
             {
-                d.onPlate(d.param, d.ip, plate, "蓝色", pic, (uint)jpeg.Length, closeUp, (uint)jpeg.Length, 0, 1, 0, 0, 90f, 0, 0, 0, 0, ++lastSerial, capTime, 0, 0);
+                d.onPlate(d.param, d.ip, plate, StandInCamera.Colours[StandInCamera.Colour(colour)], pic, (uint)jpeg.Length, closeUp, (uint)jpeg.Length, 0, 1, 0, 0, 90f, 0, 0, 0, 0, ++lastSerial, capTime, 0, 0);
             }
             finally
             {
