@@ -1,7 +1,8 @@
 // Stand-in for the GallaRo camera SDK's first C# class QYNetSDK (namespace Park_cameraSDK.GallaRo; 009's QYNetSDK2
 // is the project's own binding of the newer SDK), with the members the booth calls only. No device is reached:
-// init, add and connect succeed, a snapshot hands back a JPEG buffer, the black/white list written is kept per
-// camera, and RaisePlate hands a plate to the image callback registered by Net_RegImageRecv2.
+// init, add and connect succeed, a snapshot hands its JPEG to the image callback (and Net_GetJpgBuffer back to the
+// caller), the black/white list written is kept per camera, and RaisePlate (or a plate sent to a connected camera's
+// address, see StandInListener) hands a plate to the image callback registered by Net_RegImageRecv2.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -138,7 +139,7 @@ namespace Park_cameraSDK.GallaRo
         private static string Text(byte[] bytes) { return bytes == null ? "" : Encoding.Default.GetString(bytes).TrimEnd('\0'); }
 
         public static int Net_Init() { return 0; }
-        public static int Net_UNinit() { lock (sync) cameras.Clear(); return 0; }
+        public static int Net_UNinit() { lock (sync) cameras.Clear(); StandInListener.CloseAll(); return 0; }
 
         public static int Net_AddCamera(string ptIp)
         {
@@ -149,12 +150,18 @@ namespace Park_cameraSDK.GallaRo
             }
         }
 
-        public static int Net_DelCamera(int tHandle) { lock (sync) return cameras.Remove(tHandle) ? 0 : -1; }
+        public static int Net_DelCamera(int tHandle)
+        {
+            if (Net_DisConnCamera(tHandle) != 0) return -1;
+            lock (sync) return cameras.Remove(tHandle) ? 0 : -1;
+        }
 
+        /// <summary>Connects the camera: it listens at its address for plates (StandInListener) until disconnected.</summary>
         public static int Net_ConnCamera(int tHandle, ushort usPort, ushort usTimeout)
         {
             Camera c = Find(tHandle);
             if (c == null) return -1;
+            if (!c.connected) StandInListener.Open(c.ip, (plate, colour) => RaisePlate(c.ip, plate, colour));
             c.connected = true;
             return 0;
         }
@@ -163,6 +170,7 @@ namespace Park_cameraSDK.GallaRo
         {
             Camera c = Find(tHandle);
             if (c == null) return -1;
+            if (c.connected) StandInListener.Close(c.ip);
             c.connected = false;
             return 0;
         }
@@ -182,35 +190,48 @@ namespace Park_cameraSDK.GallaRo
 
         /// <summary>
         /// Stand-in only: the camera at ip recognises plate; the image callback is called once for each connected
-        /// handle on it with the plate and its pictures. Returns how many calls were made.
+        /// handle on it with the plate (of colour, blue when none) and its pictures. Returns how many calls were made.
         /// </summary>
-        public static int RaisePlate(string ip, string plate)
+        public static int RaisePlate(string ip, string plate, string colour = null)
         {
             List<int> handles;
             lock (sync) handles = cameras.Where(c => c.Value.ip == ip && c.Value.connected).Select(c => c.Key).ToList();
             FGetImageCB2 cb = imageCb;
             if (cb == null) return 0;
-            foreach (int h in handles)
-            {
-                var info = new T_ImageUserInfo2 { ucPlateColor = 1, szLprResult = new byte[16], ucScore = 90 };
-                byte[] text = Encoding.Default.GetBytes(plate);
-                Array.Copy(text, info.szLprResult, Math.Min(text.Length, 15));
-                byte[] jpeg = StandInCamera.Jpeg(plate);
-                var pic = new T_PicInfo { uiPanoramaPicLen = (uint)jpeg.Length, ptPanoramaPicBuff = StandInCamera.ToHGlobal(jpeg), uiVehiclePicLen = (uint)jpeg.Length, ptVehiclePicBuff = StandInCamera.ToHGlobal(jpeg) };
-                try
-                {
-                    cb(h, ++lastImageId, ref info, ref pic);
-                }
-                finally
-                {
-                    Marshal.FreeHGlobal(pic.ptPanoramaPicBuff);
-                    Marshal.FreeHGlobal(pic.ptVehiclePicBuff);
-                }
-            }
+            foreach (int h in handles) Raise(cb, h, ++lastImageId, plate, colour);
             return handles.Count;
         }
 
+        private static void Raise(FGetImageCB2 cb, int tHandle, uint imageId, string plate, string colour)
+        {
+            // the SDK's colour codes: 0 blue, 1 yellow, 2 white, 3 black, 5 green
+            int code = StandInCamera.Colour(colour);
+            var info = new T_ImageUserInfo2 { ucPlateColor = (byte)(code == 4 ? 5 : code), szLprResult = new byte[16], ucScore = 90 };
+            byte[] text = Encoding.Default.GetBytes(plate);
+            Array.Copy(text, info.szLprResult, Math.Min(text.Length, 15));
+            byte[] jpeg = StandInCamera.Jpeg(plate);
+            var pic = new T_PicInfo { uiPanoramaPicLen = (uint)jpeg.Length, ptPanoramaPicBuff = StandInCamera.ToHGlobal(jpeg), uiVehiclePicLen = (uint)jpeg.Length, ptVehiclePicBuff = StandInCamera.ToHGlobal(jpeg) };
+            try
+            {
+                cb(tHandle, imageId, ref info, ref pic);
+            }
+            finally
+            {
+                Marshal.FreeHGlobal(pic.ptPanoramaPicBuff);
+                Marshal.FreeHGlobal(pic.ptVehiclePicBuff);
+            }
+        }
+
+        /// <summary>A snap command: the camera answers through the image callback with its picture and no plate.</summary>
         public static int Net_ImageSnap(int tHandle, ref T_FrameInfo ptImageSnap)
+        {
+            if (Snap(tHandle, ref ptImageSnap) != 0) return -1;
+            FGetImageCB2 cb = imageCb;
+            if (cb != null) Raise(cb, tHandle, ptImageSnap.uiFrameId, "", null);
+            return 0;
+        }
+
+        private static int Snap(int tHandle, ref T_FrameInfo ptImageSnap)
         {
             Camera c = Find(tHandle);
             if (c == null) return -1;
@@ -230,7 +251,7 @@ namespace Park_cameraSDK.GallaRo
         public static int Net_GetJpgBuffer(int tHandle, ref IntPtr pJpgBuffer, ref ulong pJpgSize)
         {
             var frame = new T_FrameInfo();
-            if (Net_ImageSnap(tHandle, ref frame) != 0) return -1;
+            if (Snap(tHandle, ref frame) != 0) return -1;
             Camera c = Find(tHandle);
             lock (sync)
             {
