@@ -28,6 +28,8 @@ namespace Park_middleWare
 				if (iniFiles.ExistINIFile())
 				{
 					DatabaseConfig.Init(iniFiles);
+					// the booth's settings that the uploads use (ParkImgUrl for the pictures), as the booth reads them
+					ParkConfig.Init(iniFiles);
 					DBHelper.SQLType = DatabaseConfig.SQLType;
 					DBHelper.connectionString = DatabaseConfig.DBConnectionUrl;
 
