@@ -150,7 +150,7 @@ namespace Park_common.unit
 
         /// <summary>
         /// A stored procedure is answered by its statement in procedures. Columns without a declared
-        /// type (expressions) take each row's own value, as SQLite gives it.
+        /// type (expressions) take each row's own value, as SQLite gives it; the integer ids are Int32.
         /// </summary>
         public static DataTable ExecuteDataTable(CommandType type, string safeSql, params SqlParameter[] values)
         {
@@ -168,7 +168,9 @@ namespace Park_common.unit
                         {
                             name += "1";
                         }
-                        dt.Columns.Add(name, string.IsNullOrEmpty(reader.GetDataTypeName(i)) ? typeof(object) : reader.GetFieldType(i));
+                        string declared = reader.GetDataTypeName(i);
+                        // the ids (integer primary key) come back as Int32, as SQL Server's int columns give them
+                        dt.Columns.Add(name, string.IsNullOrEmpty(declared) ? typeof(object) : "integer".Equals(declared, StringComparison.OrdinalIgnoreCase) ? typeof(int) : reader.GetFieldType(i));
                     }
                     while (reader.Read())
                     {
