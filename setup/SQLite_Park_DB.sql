@@ -117,7 +117,8 @@ create table Sys_Park_CheckBfLog (
 );
 
 -- Key/value rows. cType 1: vehicle authorisation types (V_Park_AuthType, id = cCode); the other lookups
--- below use cType 2-7; 10000 and 50000-51000: values the code keeps by id or by name.
+-- below use cType 2-7 (5: the camera types the booth connects, 6: the screen chip types its code tests);
+-- 10000 and 50000-51000: values the code keeps by id or by name.
 create table Sys_Park_Common (
     id integer primary key autoincrement,
     cType int, cCode int, cCodeType int, cName text, cValue text, cValue2 text, cRemark text, cOrder int,
@@ -559,10 +560,15 @@ insert into Sys_Park_Common(cType, cCode, cName, cOrder) values
     (3, 1, '标准收费', 1), (3, 2, '阶梯收费', 2), (3, 3, '按次收费', 3), (3, 4, '昼夜收费', 4),
     (3, 5, '分时收费', 5), (3, 6, '免费', 6), (3, 7, '脚本收费', 7),
     (4, 1, '减免时间', 1), (4, 2, '减免金额', 2), (4, 3, '折扣', 3), (4, 4, '全免', 4),
+    (5, 1, '千易', 1), (5, 2, '华夏', 2), (5, 3, '真视', 3), (5, 4, '大华', 4), (5, 8, '海康', 8), (5, 11, '浙大中控', 11), (5, 12, '信路通', 12),
+    (6, 1, '类型1', 1), (6, 2, '类型2', 2), (6, 3, '类型3', 3), (6, 4, '类型4', 4),
     (7, 1, '京', 1);
 insert into Sys_Park_Area(id, parkName, parkNumber, parkLevel, allTotalCount, allFixCount, allTempCount, ChargeStandardId)
     values(1, '停车场', 1, 1, 0, 0, 0, 0);
 insert into Sys_Park_Depart(id, dName, dOrder) values(1, '停车场', 1);
+-- one monthly standard, for the vehicle types the person form asks one of
+insert into Sys_Park_PlateStandard(id, pName, pMoney, unit, isDel) values(1, '月租', 0, '月', 0);
+insert into Sys_Park_PlateStandardAndauthType(standardId, authTypeId) values(1, 1), (1, 2);
 insert into Sys_Park_Role(id, roleName) values(1, '管理员');
 -- every menu the code checks: 004 plate list 401-413, 013 1002-1031
 insert into Sys_Park_RoleMenu(roleId, menuId) values

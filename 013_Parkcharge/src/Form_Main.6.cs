@@ -1517,6 +1517,7 @@ namespace Park_charge
                     case TPARK_PLATE_STATE.无牌车计费:
                     case TPARK_PLATE_STATE.等待特殊车辆:
                     case TPARK_PLATE_STATE.超时未出不计费:
+                    case TPARK_PLATE_STATE.储值车:// 计费时从储值余额扣除(PayCharge)
                         // cParkType 1 lanes always bill at exit. Type 2 lanes bill only when
                         // smallOutParkPayCharge is 1; otherwise ParkTemp_small_OutWay decides.
                         if (controlList[index].cParkType == 1 || (controlList[index].cParkType == 2 && controlList[index].controlOther.smallOutParkPayCharge == 1))

@@ -80,7 +80,7 @@ namespace Park.Tests.ChargeStart
         /// <summary>
         /// The next window of type T that shows is answered by the action; message boxes are answered yes.
         /// </summary>
-        private void When<T>(Action<T> answer) where T : Form
+        internal void When<T>(Action<T> answer) where T : Form
         {
             answers[typeof(T)] = f => answer((T)f);
         }
@@ -104,12 +104,12 @@ namespace Park.Tests.ChargeStart
             }
         }
 
-        private static T Get<T>(object owner, string name)
+        internal static T Get<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Own | BindingFlags.Public).GetValue(owner);
         }
 
-        private static void Click(Control owner, string text)
+        internal static void Click(Control owner, string text)
         {
             foreach (Control c in owner.Controls)
             {
@@ -122,7 +122,7 @@ namespace Park.Tests.ChargeStart
             }
         }
 
-        private static void Until(Func<bool> done)
+        internal static void Until(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < 10000)
@@ -132,7 +132,7 @@ namespace Park.Tests.ChargeStart
             Assert.True(done());
         }
 
-        private static User Admin()
+        internal static User Admin()
         {
             User user = UserDao.selectByUsernamePwd("admin", EncryptUtil.Encrypt("123456"));
             user.rolePermission = RoleMenuDao.selectByRole(user.roleId);
@@ -143,7 +143,7 @@ namespace Park.Tests.ChargeStart
         /// The main window after the login: its lanes and areas, the user and the delegates Load connects;
         /// the lane cameras are not connected (handle -1).
         /// </summary>
-        private Form_Main Window(User user)
+        internal Form_Main Window(User user)
         {
             Form_Main.user = user;
             Form_Main.controlList = ControlDao.QueryAll();
@@ -169,7 +169,7 @@ namespace Park.Tests.ChargeStart
             typeof(Form_Main).GetMethod("myLargeBtn_headBtnClick", Own).Invoke(window, new object[] { new Label { Tag = name }, EventArgs.Empty });
         }
 
-        private static int InPark(string plateNumber)
+        internal static int InPark(string plateNumber)
         {
             return DBHelper.ExecuteScalar("select count(1) from Sys_Park_InParkRecords where plateNumber='" + plateNumber + "'");
         }

@@ -22,8 +22,7 @@ namespace Park.Tests.ManagePlates
             SchemaDatabase.Create();
             Forms.SignIn();
             DBHelper.ExecuteNonQuery("insert into Sys_Park_AuthGroup(aName,aOrder,isDel) values('全部权限组',1,0)");
-            DBHelper.ExecuteNonQuery("insert into Sys_Park_PlateStandard(pName,pMoney,unit,isDel) values('月卡',300,'季',0)");
-            DBHelper.ExecuteNonQuery("insert into Sys_Park_PlateStandardAndauthType(standardId,authTypeId) values(1,1)");
+            DBHelper.ExecuteNonQuery("update Sys_Park_PlateStandard set pName='月卡',pMoney=300,unit='季' where id=1");// the shipped standard of monthly vehicles
             DBHelper.ExecuteNonQuery("insert into Sys_Park_ChargeStandard(cName,chargeType,plateType,isDel) values('临时车',1,1,0)");
 
             using (Form_PersonAddOrEdit add = new Form_PersonAddOrEdit(0, 0))

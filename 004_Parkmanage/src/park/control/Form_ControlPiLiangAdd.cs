@@ -160,10 +160,11 @@ namespace Park_manage.park.control
                 info.id = 0;
                 // Position 0, the large lot, is stored as 1, and position 1, the small lot, as 2.
                 info.cParkType = comboBox_cParkType.SelectedIndex + 1;
-                // This stores the list position plus one, not the row id, so the camera list order
-                // from V_Park_CameraType decides the code. An empty list gives SelectedIndex -1,
-                // which stores 0.
-                info.cCameraType = comboBox_cCameraType.SelectedIndex + 1;
+                // The selected row's code from V_Park_CameraType (1, 2, 3, 4, 8, 11, 12: the codes the
+                // booth connects). An empty list has no SelectedValue, which stores 0.
+                int cc;
+                int.TryParse(Convert.ToString(comboBox_cCameraType.SelectedValue), out cc);
+                info.cCameraType = cc;
                 if (comboBox_cPanelType.SelectedValue != null)
                 {
                     int cp;
