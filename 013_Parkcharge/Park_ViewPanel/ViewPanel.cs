@@ -8,6 +8,8 @@ namespace Park_ViewPanel
     /// <summary>
     /// 通道画面：标题栏（通道名 + 三个按钮）、视频区 panel_View 和抓拍小图 panel_Img。
     /// 按钮与视频区都在 panelMax 里，调用方从 按钮.Parent.Parent.Tag 或 视频区.Parent.Tag 取通道号（panelMax.Tag）。
+    /// 右键菜单：Form_Main 取 SourceControl as PictureBox（panel_View）；出入库、磅房界面取 SourceControl as Panel，
+    /// 它们用 ViewPanel(true)，视频区放进 panelMax 里的一个 Panel，菜单挂在这个 Panel 上（在视频上右键由它打开）。
     /// </summary>
     public class ViewPanel : UserControl
     {
@@ -27,8 +29,13 @@ namespace Park_ViewPanel
         private SkinButton btn2;
         private SkinButton btn3;
         private bool by4;
+        private Control viewBox;
 
-        public ViewPanel()
+        public ViewPanel() : this(false)
+        {
+        }
+
+        public ViewPanel(bool viewInPanel)
         {
             panelMax = new Panel();
             panel_top = new Panel();
@@ -65,8 +72,15 @@ namespace Park_ViewPanel
             panel_Img.BackgroundImageLayout = ImageLayout.Zoom;
             panel_Img.Cursor = Cursors.Hand;
 
+            viewBox = panel_View;
+            if (viewInPanel)
+            {
+                viewBox = new Panel { Dock = DockStyle.Fill };
+                viewBox.Controls.Add(panel_View);
+            }
+
             panelMax.Dock = DockStyle.Fill;
-            panelMax.Controls.Add(panel_View);
+            panelMax.Controls.Add(viewBox);
             panelMax.Controls.Add(panel_Img);
             panelMax.Controls.Add(panel_top);
 
@@ -120,8 +134,8 @@ namespace Park_ViewPanel
 
         public ContextMenuStrip PanelViewContextMenuStrip
         {
-            get { return panel_View.ContextMenuStrip; }
-            set { panel_View.ContextMenuStrip = value; }
+            get { return viewBox.ContextMenuStrip; }
+            set { viewBox.ContextMenuStrip = value; }
         }
     }
 }

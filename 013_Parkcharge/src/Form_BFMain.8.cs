@@ -245,7 +245,7 @@ namespace Park_charge
                     controlList[kv.Key].cParkLevel = parkAreasList[v.cParkAreaId].parkLevel;
                 }
 
-                var vp = new Park_ViewPanel.ViewPanel();
+                var vp = new Park_ViewPanel.ViewPanel(true);
                 if (v.controlType == 1)
                 {
                     //抓拍控制器 初始所有控制器index等于 主键
@@ -693,6 +693,7 @@ namespace Park_charge
                     default:
                         break;
                 }
+                panel_leftBtns.Controls.Add(myLargeBtn);
             }
         }
 

@@ -276,7 +276,7 @@ namespace Park_charge
 
 
 
-                ViewPanel viewPanel = new ViewPanel();
+                ViewPanel viewPanel = new ViewPanel(true);
                 // Type 1 lanes get a panel with only the open-gate button. No camera entry is
                 // built for them, so no video is bound to the panel.
                 if (keyValue.Value.controlType == 1)
