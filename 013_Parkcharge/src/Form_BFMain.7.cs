@@ -567,6 +567,7 @@ namespace Park_charge
             Form_BFMain.user.rolePermission = list;
             Form_BFMain.parkAreasList = ControlDao.QueryArea();
             Form_BFMain.HasSmallPark = (DBHelper.ExecuteScalar("select count(1) from V_Park_Control where cParkType=2") > 0);
+            this.InItTopBtn();
             this.InItView();
             this.PickerStartDate.Value = DateTime.Now;
             this.PickerStartTime.Text = "00:00:00";

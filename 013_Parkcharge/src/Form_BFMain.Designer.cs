@@ -21,7 +21,7 @@ namespace Park_charge
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// 磅房界面：顶部按钮栏、通道画面(splitContainer1.Panel1)、右侧当天数量（入场、审核同意、审核拒绝）与磅房审核记录、底部状态栏
+        /// 磅房界面：顶部按钮栏、左侧菜单、通道画面(splitContainer1.Panel1)、右侧当天数量（入场、审核同意、审核拒绝）与磅房审核记录、底部状态栏
         /// </summary>
         private void InitializeComponent()
         {
@@ -40,6 +40,9 @@ namespace Park_charge
             this.myLargeBtn_about = Form_XJMain.TopButton(this.panel_top, "系统注册");
             this.myLargeBtn_min = Form_XJMain.TopButton(this.panel_top, "界面缩小");
             this.myLargeBtn_exit = Form_XJMain.TopButton(this.panel_top, "退出系统");
+
+            //左侧菜单，按钮由InItTopBtn生成
+            this.panel_leftBtns = Form_XJMain.Bar(new Panel { AutoScroll = true }, DockStyle.Left, 130, "panel_leftBtns");
 
             //底部状态栏：标题与内容依次靠左
             this.panel_bottom_info = new Panel { Dock = DockStyle.Bottom, Height = 30, Name = "panel_bottom_info" };
@@ -110,7 +113,7 @@ namespace Park_charge
             this.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = Color.FromArgb(236, 243, 252);
             this.ClientSize = new Size(1366, 768);
-            this.Controls.AddRange(new Control[] { this.splitContainer1, this.panel_bottom_info, this.panel_top });
+            this.Controls.AddRange(new Control[] { this.splitContainer1, this.panel_leftBtns, this.panel_bottom_info, this.panel_top });
             this.Font = new Font("微软雅黑", 9F);
             this.Name = "Form_BFMain";
             this.StartPosition = FormStartPosition.CenterScreen;

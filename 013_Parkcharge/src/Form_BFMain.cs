@@ -458,6 +458,7 @@ namespace Park_charge
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Panel panel_top;
+        private System.Windows.Forms.Panel panel_leftBtns;
         private Park_LargeBtn.MyLargeBtn myLargeBtn_login;
         private Park_LargeBtn.MyLargeBtn myLargeBtn_about;
         private Park_LargeBtn.MyLargeBtn myLargeBtn_min;
