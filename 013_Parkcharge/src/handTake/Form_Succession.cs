@@ -17,6 +17,9 @@ using System.Windows.Forms;
 
 namespace Park_charge.handTake
 {
+    // 共用窗口：用的是正在运行的主界面（磅房、出入库或Form_Main）的通道、相机句柄和操作员
+    using Form_Main = Park_charge.unit.ThreadHardUtil.MainWindow;
+
     /// <summary>
     /// Shift handover dialog. It totals the outgoing operator's exits since the shift began, checks
     /// both operators' passwords, writes one Sys_Park_Succession row and then switches Form_Main to

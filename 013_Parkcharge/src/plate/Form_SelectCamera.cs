@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using Park_charge.unit;
 using Park_common.entity.control;
 
 namespace Park_charge.plate
@@ -27,9 +28,9 @@ namespace Park_charge.plate
             btnOk.Click += btnOk_Click;
             Controls.Add(listBox);
             Controls.Add(btnOk);
-            if (Form_Main.controlList != null)
+            if (ThreadHardUtil.MainWindow.controlList != null)
             {
-                foreach (KeyValuePair<int, ControlInfo> item in Form_Main.controlList)
+                foreach (KeyValuePair<int, ControlInfo> item in ThreadHardUtil.MainWindow.controlList)
                 {
                     if (!string.IsNullOrEmpty(item.Value.cCameraIP) && !cameraIps.Contains(item.Value.cCameraIP))
                     {

@@ -1,4 +1,5 @@
 using EncryDogUtil;
+using Park_charge.unit;
 using System;
 using System.Windows.Forms;
 
@@ -16,7 +17,7 @@ namespace Park_charge.register
             SoftKeyPWD softKey = Form_Main.ytsoftkey ?? new SoftKeyPWD();
             Row("机器码", MachineCode());
             Row("加密狗", softKey.FindPort(0, ref keyPath) == 0 ? EncryDog.YReadNumber(keyPath, softKey) : "未检测到加密狗");
-            Row("试用期限", string.IsNullOrEmpty(Form_Main.createDBTime) ? "无" : Form_Main.createDBTime);
+            Row("试用期限", string.IsNullOrEmpty(ThreadHardUtil.MainWindow.createDBTime) ? "无" : ThreadHardUtil.MainWindow.createDBTime);
             Row("", "请联系供应商注册");
             Button("关闭", DialogResult.Cancel, null);
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
@@ -167,6 +168,7 @@ namespace Park_charge.unit
 
         /// <summary>
         /// 正在运行的主界面的通道、相机句柄和操作员：磅房界面、出入库界面或Form_Main
+        /// （相机回调与共用的车牌下载、交班、系统注册窗口都从这里取）
         /// </summary>
         internal static class MainWindow
         {
@@ -180,6 +182,13 @@ namespace Park_charge.unit
             public static int[] VcSerialHandles => BF ? Form_BFMain.VcSerialHandles : XJ ? Form_XJMain.VcSerialHandles : Form_Main.VcSerialHandles;
             public static IntPtr[] DHHandles => BF ? Form_BFMain.DHHandles : XJ ? Form_XJMain.DHHandles : Form_Main.DHHandles;
             public static IntPtr[] DHlTransComChannels => BF ? Form_BFMain.DHlTransComChannels : XJ ? Form_XJMain.DHlTransComChannels : Form_Main.DHlTransComChannels;
+            //磅房界面不连海康相机，两个界面都不连DA、XLT相机：这些通道都是未连接（XLT句柄只有Form_Main会设）
+            private static readonly int[] NotConnected = Enumerable.Repeat(-1, 32).ToArray();
+            public static int[] HKHandles => BF ? NotConnected : XJ ? Form_XJMain.HKHandles : Form_Main.HKHandles;
+            public static int[] DAHandles => BF || XJ ? NotConnected : Form_Main.DAHandles;
+            public static IntPtr[] XLTHandles => Form_Main.XLTHandles;
+            public static Action<User> onInitUser => BF ? Form_BFMain.onInitUser.Invoke : XJ ? Form_XJMain.onInitUser.Invoke : Form_Main.onInitUser.Invoke;
+            public static string createDBTime => BF ? Form_BFMain.createDBTime : XJ ? Form_XJMain.createDBTime : Form_Main.createDBTime;
             public static Action<ParkPlateInfo, int, int> onOpenOutParkByPay => BF ? Form_BFMain.onOpenOutParkByPay.Invoke : XJ ? Form_XJMain.onOpenOutParkByPay.Invoke : Form_Main.onOpenOutParkByPay.Invoke;
             public static Action<ParkPlateInfo, int, MsgInfo> onReceiveInPayCharge => BF ? Form_BFMain.onReceiveInPayCharge.Invoke : XJ ? Form_XJMain.onReceiveInPayCharge.Invoke : Form_Main.onReceiveInPayCharge.Invoke;
         }
