@@ -71,7 +71,12 @@ namespace Park.Tests.ChargeWindowMenus
         private void Reply<T>(Action<T> action) where T : Form
         {
             awaited = typeof(T);
-            reply = f => action((T)f);
+            // a dialog that stays open after its answer (a refused entry or password) is closed
+            reply = f =>
+            {
+                action((T)f);
+                if (f.Visible) f.Close();
+            };
         }
 
         private static T Field<T>(object owner, string name)
