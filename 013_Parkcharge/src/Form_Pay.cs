@@ -1,5 +1,6 @@
 using Park_charge.inout;
 using Park_charge.logs;
+using Park_charge.unit;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
 using Park_common.entity.unit;
@@ -10,7 +11,7 @@ using System.Windows.Forms;
 namespace Park_charge
 {
     /// <summary>
-    /// 收费窗口：出口车辆待收费时由主界面显示(onOutParkUI)；收费放行后保存出场并开闸。
+    /// 收费窗口：出口车辆待收费时由正在运行的主界面显示(onOutParkUI)；收费放行后保存出场并开闸。
     /// 窗口按车道复用，处理完只隐藏
     /// </summary>
     public class Form_Pay : Form_Dialog
@@ -57,7 +58,10 @@ namespace Park_charge
                 Location = new Point(40 + outNumber * 60, 80 + outNumber * 60);
             }
             onOutParkUI = OutParkUI;
+            //正在运行的主界面（Form_Main、出入库或磅房界面）要求关闭收费框
             Form_Main.onClosePayForm += ClosePayForm;
+            Form_XJMain.onClosePayForm += ClosePayForm;
+            Form_BFMain.onClosePayForm += ClosePayForm;
             FormClosing += delegate (object sender, FormClosingEventArgs e)
             {
                 if (e.CloseReason == CloseReason.UserClosing)
@@ -89,9 +93,9 @@ namespace Park_charge
                 return;
             }
             RunLog.Save(plate.plateNumber + "|收费放行，现付金额：" + Math.Round(plate.nowPayMoney, 2));
-            ResultVO r = SysParkPlateDao.SaveOutPark(plate, Form_Main.controlList[index]);
+            ResultVO r = SysParkPlateDao.SaveOutPark(plate, ThreadHardUtil.MainWindow.controlList[index]);
             plate.resultContent = r.Code == 1 ? "成功" : r.Message;
-            Form_Main.onOpenOutParkByPay(plate, index, 1);
+            ThreadHardUtil.MainWindow.onOpenOutParkByPay(plate, index, 1);
             Done();
         }
 
@@ -100,7 +104,7 @@ namespace Park_charge
         /// </summary>
         private void Done()
         {
-            Form_Main.PayFormList.Remove(index);
+            ThreadHardUtil.MainWindow.PayFormList.Remove(index);
             plate = null;
             Hide();
         }

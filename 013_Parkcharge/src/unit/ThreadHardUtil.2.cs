@@ -168,7 +168,7 @@ namespace Park_charge.unit
 
         /// <summary>
         /// 正在运行的主界面的通道、相机句柄和操作员：磅房界面、出入库界面或Form_Main
-        /// （相机回调与共用的车牌下载、交班、系统注册窗口都从这里取）
+        /// （相机回调与共用的收费、车牌下载、交班、系统注册窗口都从这里取）
         /// </summary>
         internal static class MainWindow
         {
@@ -188,6 +188,7 @@ namespace Park_charge.unit
             public static int[] DAHandles => BF || XJ ? NotConnected : Form_Main.DAHandles;
             public static IntPtr[] XLTHandles => Form_Main.XLTHandles;
             public static Action<User> onInitUser => BF ? Form_BFMain.onInitUser.Invoke : XJ ? Form_XJMain.onInitUser.Invoke : Form_Main.onInitUser.Invoke;
+            public static Dictionary<int, string> PayFormList => BF ? Form_BFMain.PayFormList : XJ ? Form_XJMain.PayFormList : Form_Main.PayFormList;
             public static string createDBTime => BF ? Form_BFMain.createDBTime : XJ ? Form_XJMain.createDBTime : Form_Main.createDBTime;
             public static Action<ParkPlateInfo, int, int> onOpenOutParkByPay => BF ? Form_BFMain.onOpenOutParkByPay.Invoke : XJ ? Form_XJMain.onOpenOutParkByPay.Invoke : Form_Main.onOpenOutParkByPay.Invoke;
             public static Action<ParkPlateInfo, int, MsgInfo> onReceiveInPayCharge => BF ? Form_BFMain.onReceiveInPayCharge.Invoke : XJ ? Form_XJMain.onReceiveInPayCharge.Invoke : Form_Main.onReceiveInPayCharge.Invoke;
