@@ -20,7 +20,6 @@ namespace Park_charge.plate {
     // 共用窗口：用的是正在运行的主界面（磅房、出入库或Form_Main）的通道、相机句柄和操作员
     using Form_Main = Park_charge.unit.ThreadHardUtil.MainWindow;
 
-
     public class Form_OffineDown : CCWin.Skin_DevExpress {
 
         public delegate void ProgressChanger(int count);
