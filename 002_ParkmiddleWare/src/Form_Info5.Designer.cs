@@ -112,7 +112,7 @@ namespace Park_middleWare
             // totalBooklotNum
             // 
             this.totalBooklotNum.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.totalBooklotNum.Location = new System.Drawing.Point(602, 136);
+            this.totalBooklotNum.Location = new System.Drawing.Point(183, 136);
             this.totalBooklotNum.Maximum = new decimal(new int[] {
             1000000000,
             0,
@@ -120,7 +120,7 @@ namespace Park_middleWare
             0});
             this.totalBooklotNum.Name = "totalBooklotNum";
             this.totalBooklotNum.Size = new System.Drawing.Size(137, 32);
-            this.totalBooklotNum.TabIndex = 75;
+            this.totalBooklotNum.TabIndex = 73;
             // 
             // label3
             // 
@@ -135,7 +135,7 @@ namespace Park_middleWare
             // leftBookParklotNum
             // 
             this.leftBookParklotNum.Font = new System.Drawing.Font("微软雅黑", 11F);
-            this.leftBookParklotNum.Location = new System.Drawing.Point(183, 136);
+            this.leftBookParklotNum.Location = new System.Drawing.Point(602, 136);
             this.leftBookParklotNum.Maximum = new decimal(new int[] {
             1000000000,
             0,
@@ -143,7 +143,7 @@ namespace Park_middleWare
             0});
             this.leftBookParklotNum.Name = "leftBookParklotNum";
             this.leftBookParklotNum.Size = new System.Drawing.Size(137, 32);
-            this.leftBookParklotNum.TabIndex = 73;
+            this.leftBookParklotNum.TabIndex = 75;
             // 
             // label2
             // 

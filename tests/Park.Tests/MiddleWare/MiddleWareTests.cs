@@ -2,8 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using Park.Tests.Database;
 using Park_common.unit;
 using Park_middleWare;
 using Park_middleWare.config;
@@ -78,6 +83,56 @@ namespace Park.Tests.MiddleWare
             {
                 SQLiteHelper.DataSource = oldSource;
                 DBHelper.SQLType = oldType;
+            }
+        }
+
+        /// <summary>
+        /// Platform 5's park upload (Form_Info5): the count typed beside 可预订总车位数 goes out as totalBooklotNum,
+        /// the one beside 可预订剩余车位数 as leftBookParklotNum.
+        /// </summary>
+        [Fact]
+        public void Platform5ParkUploadSendsEachBookingCountUnderItsLabel()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            string url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            HttpListener platform = new HttpListener();
+            platform.Prefixes.Add(url + "/");
+            platform.Start();
+            string body = null;
+            Task serve = Task.Run(() =>
+            {
+                HttpListenerContext context = platform.GetContext();
+                body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                byte[] reply = Encoding.UTF8.GetBytes("{\"result\":\"success\"}");
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+                context.Response.Close();
+            });
+            middleConfig.SysUpload5_Url = url;
+            middleConfig.SysUpload5_terminCode = "T1";
+            middleConfig.SysUpload5_parkCode = "P1";
+            try
+            {
+                using (Timer timer = CloseMessageBoxes())
+                using (Form_Info5 form = new Form_Info5())
+                {
+                    form.Show();
+                    foreach (var count in new[] { new { Label = "可预订总车位数", Value = 30 }, new { Label = "可预订剩余车位数", Value = 12 } })
+                    {
+                        Label label = Get<Label>(form, "label2").Parent.Controls.OfType<Label>().Single(l => l.Text == count.Label);
+                        label.Parent.Controls.OfType<NumericUpDown>().Where(n => Math.Abs(n.Top - label.Top) < 10 && n.Left > label.Left)
+                            .OrderBy(n => n.Left).First().Value = count.Value;
+                    }
+                    Get<Button>(form, "btn_save").PerformClick();
+                }
+                Assert.True(serve.Wait(20000));
+                Assert.Contains("\"totalBooklotNum\":30", body);
+                Assert.Contains("\"leftBookParklotNum\":12", body);
+            }
+            finally
+            {
+                platform.Close();
             }
         }
 
