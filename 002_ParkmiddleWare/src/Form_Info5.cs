@@ -111,14 +111,18 @@ namespace Park_middleWare
                         //错误码，停车行业数据统一查询服务平台接口协议
                         if (jObject.ContainsKey("errorCode"))
                         {
-                            // When the result is not "success" and errorCode is missing, msg stays
-                            // empty and the message box shows no text.
+                            // When the result is not "success" and errorCode is missing, the raw
+                            // reply is shown instead.
                             msg = jObject.GetValue("errorCode").ToString();
                             int m;
                             // If errorCode is not an integer, TryParse leaves m at 0, and 0 is
                             // what gets passed to GetErrorMsg.
                             int.TryParse(msg, out m);
                             msg = Upload_5.GetErrorMsg(m);
+                        }
+                        else
+                        {
+                            msg = "返回参数有误：" + ret;
                         }
 
                     }
@@ -162,12 +166,15 @@ namespace Park_middleWare
                 // gates and lanes come out in the same order in both uploads.
                 dt = DBHelper.ExecuteDataTable("select cNumber,cName,Longitude,Latitude,cIOType from V_Park_Control where cCameraState<3  ORDER BY cNumber");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Warn("查询车道异常：" + ex.Message);
+                MessageBox.Show("查询车道失败：" + ex.Message);
+                return;
             }
 
-            // A query exception is swallowed and leaves dt null, so the user gets the same "no
-            // lanes" message as for an empty result.
+            // A query exception is logged and reported above, so the "no lanes" message below
+            // only follows a null or empty result.
             if (dt != null&&dt.Rows.Count>0)
             {
                 Dictionary<string, object> dic_json = new Dictionary<string, object>();
@@ -196,7 +203,8 @@ namespace Park_middleWare
                 dic_json.Add("ns", System.Guid.NewGuid().ToString().Replace("-", "").Substring(0, 32));
                 dic_json.Add("ts", DateUtil.GetTimeSpan(DateTime.Now).ToString());
                 string ret = HttpUtil.PostByJson(middleConfig.SysUpload5_Url + "/thirdPark/gateInfoUpload", JsonConvert.SerializeObject(dic_json));
-                string msg = "";
+                // A reply that is not "success" and has no errorCode shows the raw reply.
+                string msg = "返回参数有误：" + ret;
                 if (!string.IsNullOrEmpty(ret))
                 {
                     JObject jObject = null;
@@ -274,10 +282,10 @@ namespace Park_middleWare
 
                 dic_json.Add("ns", System.Guid.NewGuid().ToString().Replace("-", "").Substring(0, 32));
                 dic_json.Add("ts", DateUtil.GetTimeSpan(DateTime.Now).ToString());
-                // msg still holds the gate upload's success text here. If the lane reply is not
-                // "success" and has no errorCode, msg is not overwritten, and the box shows that
-                // earlier text.
+                // msg still holds the gate upload's success text here, so it is reset to the raw
+                // reply; a lane reply that is not "success" and has no errorCode shows that text.
                 ret = HttpUtil.PostByJson(middleConfig.SysUpload5_Url + "/thirdPark/laneInfoUpload", JsonConvert.SerializeObject(dic_json));
+                msg = "返回参数有误：" + ret;
                 if (!string.IsNullOrEmpty(ret))
                 {
                     JObject jObject = null;
