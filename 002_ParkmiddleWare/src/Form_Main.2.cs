@@ -333,6 +333,10 @@ namespace Park_middleWare
                 // sees nothing.
                 Log.Error("调用数据库管理.exe异常：" + ex.Message);
             }
+            finally
+            {
+                process.Dispose();
+            }
         }
 
         private void button1_Click_1(object sender, EventArgs e)
