@@ -338,6 +338,7 @@ namespace Park_middleWare
                     // entry instead of adding another. Any failure in this block leaves the INI
                     // changes in place.
                     rk.SetValue(name, path);
+                    rk.Close();
                 }
                 catch (Exception)
                 {
@@ -463,6 +464,7 @@ namespace Park_middleWare
                         e.Cancel = true;
                     }
                     form_Pwd.Close();
+                    form_Pwd.Dispose();
                 }
             }
         }
