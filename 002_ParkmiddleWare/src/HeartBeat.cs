@@ -31,10 +31,10 @@ namespace Park_middleWare
 			{
 				Upload_11.KeepAliveRequest();
 
-				// The trigger fires on seconds 0 and 30, so a run normally lands on 23:00:00 once
-				// a day. If the run starts late, the string no longer matches and that day's time
-				// sync is skipped.
-				if (DateTime.Now.ToString("HH:mm:ss").Equals("23:00:00"))
+				// The trigger fires on seconds 0 and 30, so a run is scheduled for 23:00:00 once
+				// a day. The scheduled fire time is checked, so a run that starts late still
+				// performs that day's time sync.
+				if ((context.ScheduledFireTimeUtc ?? DateTimeOffset.Now).LocalDateTime.ToString("HH:mm:ss").Equals("23:00:00"))
 				{
 					Upload_11.TimeSyncRequest();
 				}
