@@ -38,9 +38,9 @@ namespace Park_middleWare.config
             DataTable dataTable = null;
             try
             {
-                // Any failure here, from the query or from reading a column, is swallowed by the
-                // empty catch. The list is left holding whatever rows were added before the
-                // failure, or stays empty, and nothing is logged.
+                // Any failure here, from the query or from reading a column, is caught and logged
+                // below. The list is left holding whatever rows were added before the
+                // failure, or stays empty.
                 dataTable = DBHelper.ExecuteDataTable("select * from Sys_Park_ThirdUpByPlate");
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
@@ -83,8 +83,10 @@ namespace Park_middleWare.config
                     }
                 }
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                Park_common.logs.Log.Error("ThirdByPlateList初始化异常：" + ex.Message);
+            }
         }
 
         /// <summary>
