@@ -40,6 +40,7 @@ namespace Park_middleWare.other
             }
             catch (Exception e1)
             {
+                Log.Warn("查询入场记录异常：" + e1.Message);
             }
             // A failed query leaves dataTable null and skips only the entry half; the exit half
             // below still runs.
@@ -135,6 +136,7 @@ namespace Park_middleWare.other
             }
             catch (Exception e1)
             {
+                Log.Warn("查询出场记录异常：" + e1.Message);
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
