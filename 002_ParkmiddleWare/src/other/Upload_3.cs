@@ -77,6 +77,7 @@ namespace Park_middleWare.other
             }
             catch (Exception e1)
             {
+                Log.Warn("查询入场记录异常：" + e1.Message);
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
@@ -189,6 +190,7 @@ namespace Park_middleWare.other
             }
             catch (Exception e1)
             {
+                Log.Warn("查询出场记录异常：" + e1.Message);
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
@@ -299,6 +301,7 @@ namespace Park_middleWare.other
             }
             catch (Exception e1)
             {
+                Log.Warn("查询通道信息异常：" + e1.Message);
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
@@ -335,6 +338,7 @@ namespace Park_middleWare.other
             }
             catch (Exception e1)
             {
+                Log.Warn("查询车辆信息异常：" + e1.Message);
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
@@ -631,8 +635,9 @@ namespace Park_middleWare.other
                 }
                 return Convert.ToBase64String(toEnBytes, 0, toEnBytes.Length);
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Log.Warn("公钥加密异常：" + e.Message);
                 return "";
             }
         }
