@@ -38,7 +38,7 @@ namespace Park_middleWare.other._10_selvabex
                     // of the 5 slots until newer records push it out.
                     dt = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_InParkRecords where (upload_third is null or upload_third='')  or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY InParkTime DESC");
                 }
-                catch (Exception) { }
+                catch (Exception ex) { Log.Warn("查询入场记录异常：" + ex.Message); }
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
@@ -141,7 +141,7 @@ namespace Park_middleWare.other._10_selvabex
                 {
                     dt = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_OutParkRecords where (upload_third is null or upload_third='')  or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY OutParkTime DESC");
                 }
-                catch (Exception) { }
+                catch (Exception ex) { Log.Warn("查询出场记录异常：" + ex.Message); }
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
