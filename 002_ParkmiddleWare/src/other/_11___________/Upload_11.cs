@@ -95,8 +95,9 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                     // records.
                     innerList = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_InParkRecords where (upload_third is null or upload_third='')  or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY InParkTime DESC");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Log.Debug("查询入场记录异常: " + ex.Message);
                 }
                 if (innerList != null && innerList.Rows.Count > 0)
                 {
@@ -114,7 +115,7 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                         {
                             DateTime InParkTime;
                             // If InParkTime does not parse, it stays DateTime.MinValue and that
-                            // value is sent, minus 8 hours.
+                            // value is sent without the 8-hour shift.
                             DateTime.TryParse(innerList.Rows[i]["InParkTime"].ToString(), out InParkTime);
                             proto.MyProto.UploadVehicleAccessRecordRequest uploadVehicleAccessRecordRequest = new proto.MyProto.UploadVehicleAccessRecordRequest();
                             uploadVehicleAccessRecordRequest.serialNo = id.ToString();
@@ -170,7 +171,7 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                             // Shifts local time back 8 hours before sending, so 08:30 local
                             // becomes 00:30. This assumes the local clock runs 8 hours ahead of
                             // the time the platform expects.
-                            uploadVehicleAccessRecordRequest.accessTime = InParkTime.AddHours(-8);
+                            uploadVehicleAccessRecordRequest.accessTime = InParkTime >= DateTime.MinValue.AddHours(8) ? InParkTime.AddHours(-8) : InParkTime;
                             uploadVehicleAccessRecordRequest.accessImageUrl = innerList.Rows[i]["InParkControlImageName"].ToString();//图片上传
                             uploadVehicleAccessRecordRequest.accessVideoUrl = "";//视频上传
                             uploadVehicleAccessRecordRequest.emergencyLevel = middleConfig.SysUpload11_EmergencyLevel;
@@ -205,8 +206,9 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                 {
                     innerList = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_OutParkRecords where (upload_third is null or upload_third='')  or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY OutParkTime DESC");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Log.Debug("查询出场记录异常: " + ex.Message);
                 }
                 if (innerList != null && innerList.Rows.Count > 0)
                 {
@@ -274,7 +276,7 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                             uploadVehicleAccessRecordRequest.vehicleType = "1";//1：危险品车2：重型柴油车
                             uploadVehicleAccessRecordRequest.associatedNo = middleConfig.SysUpload11_Token + inParkID;//关联记录单号，在入场记录为空、在出场记录填入场记录单号“TOKEN编码+入场记录单号”
                             uploadVehicleAccessRecordRequest.accessType = 2;//1：入场记录2：出场记录
-                            uploadVehicleAccessRecordRequest.accessTime = OutParkTime.AddHours(-8);
+                            uploadVehicleAccessRecordRequest.accessTime = OutParkTime >= DateTime.MinValue.AddHours(8) ? OutParkTime.AddHours(-8) : OutParkTime;
                             uploadVehicleAccessRecordRequest.accessImageUrl = innerList.Rows[i]["OutParkControlImageName"].ToString();//图片上传
                             uploadVehicleAccessRecordRequest.accessVideoUrl = "";//视频上传
                             uploadVehicleAccessRecordRequest.emergencyLevel = middleConfig.SysUpload11_EmergencyLevel;
@@ -317,8 +319,9 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                     innerList = DBHelper.ExecuteDataTable("select TOP 5 * from V_Park_PlateList where (upload_third is null or upload_third='')  or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY createTime DESC");
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Log.Debug("查询车辆信息异常: " + ex.Message);
                 }
                 if (innerList != null && innerList.Rows.Count > 0)
                 {
@@ -540,7 +543,11 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                         else
                         {
                             // If the response is null or its Code is not 1, result_11 may still be
-                            // null at this point, because it is only created on the success path.
+                            // null at this point, so it is created here when needed.
+                            if (Form_Main.uploadResult.result_11 == null)
+                            {
+                                Form_Main.uploadResult.result_11 = new other.result.Result_Count();
+                            }
                             Form_Main.uploadResult.result_11.FailCount++;
                         }
                         break;
@@ -590,6 +597,10 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
                         }
                         else
                         {
+                            if (Form_Main.uploadResult.result_11 == null)
+                            {
+                                Form_Main.uploadResult.result_11 = new other.result.Result_Count();
+                            }
                             Form_Main.uploadResult.result_11.FailCount++;
                         }
                         break;
