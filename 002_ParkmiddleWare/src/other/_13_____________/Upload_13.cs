@@ -47,6 +47,7 @@ namespace Park_middleWare.other._13_襄阳景区平台上传进出记录
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("读取未上传入场记录异常：" + ex.Message);
 
                 }
                 #endregion
@@ -157,6 +158,7 @@ namespace Park_middleWare.other._13_襄阳景区平台上传进出记录
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("读取未上传出场记录异常：" + ex.Message);
 
                 }
                 #endregion
