@@ -149,13 +149,13 @@ namespace Park_middleWare.other._4
                 try
                 {
                     // A row is pending when upload_third is null, empty, or lacks this uploader's
-                    // marker. Query failures are swallowed and leave dt null, so that half of the
+                    // marker. Query failures are logged and leave dt null, so that half of the
                     // run does nothing.
                     dt = Park_common.unit.DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_InParkRecords where (upload_third is null or upload_third='')  or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY InParkTime DESC");
                 }
                 catch (Exception e)
                 {
-
+                    Park_common.logs.Log.Warn("查询入场记录异常：" + e.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -321,7 +321,7 @@ namespace Park_middleWare.other._4
                 }
                 catch (Exception e)
                 {
-
+                    Park_common.logs.Log.Warn("查询出场记录异常：" + e.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -471,7 +471,7 @@ namespace Park_middleWare.other._4
                              * 则说明是预支付场景
                              * 上传离线支付信息
                              */
-                            if (nowPayMoney > 0 || receiveMoney == 0)
+                            if (isSuccess && (nowPayMoney > 0 || receiveMoney == 0))
                             {
                                 // The map is reused, so it must be cleared first. Otherwise the
                                 // old Sign and the exit fields would be signed again and duplicate
@@ -640,7 +640,7 @@ namespace Park_middleWare.other._4
                 }
                 catch (Exception e)
                 {
-
+                    Park_common.logs.Log.Warn("查询月租充值记录异常：" + e.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -719,12 +719,12 @@ namespace Park_middleWare.other._4
                 System.Data.DataTable dt = null;
                 try
                 {
-                    // A query failure is swallowed, and the run then sends nothing.
+                    // A query failure is logged, and the run then sends nothing.
                     dt = Park_common.unit.DBHelper.ExecuteDataTable("select cName,cNumber from V_Park_Control where cCameraState<3");
                 }
                 catch (Exception e)
                 {
-
+                    Park_common.logs.Log.Warn("查询设备状态异常：" + e.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
