@@ -109,13 +109,13 @@ namespace Park_middleWare.other._5
                 DataTable inDT = null;
                 try
                 {
-                    // A query failure is ignored and leaves inDT null, so the entry pass is
+                    // A query failure is logged and leaves inDT null, so the entry pass is
                     // skipped for this call.
                     inDT = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_InParkRecords where (upload_third is null or upload_third='')  or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY InParkTime DESC");
                 }
                 catch (Exception e3)
                 {
-
+                    Log.Warn("查询入场数据异常：" + e3.Message);
                 }
                 if (inDT != null && inDT.Rows.Count > 0)
                 {
@@ -275,7 +275,7 @@ namespace Park_middleWare.other._5
                 }
                 catch (Exception e3)
                 {
-
+                    Log.Warn("查询出场数据异常：" + e3.Message);
                 }
                 if (outDT != null && outDT.Rows.Count > 0)
                 {
