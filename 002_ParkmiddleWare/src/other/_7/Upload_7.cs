@@ -118,8 +118,9 @@ namespace Park_middleWare.other._7
                     dt = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_InParkRecords where (upload_third is null or upload_third='') " +
                     " or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY InParkTime DESC");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Log.Warn("查询入场记录异常：" + ex.Message);
                 }
 
                 if (dt != null && dt.Rows.Count > 0)
@@ -242,8 +243,9 @@ namespace Park_middleWare.other._7
                     dt = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_OutParkRecords where (upload_third is null or upload_third='') " +
                     " or CHARINDEX('" + index + "',upload_third)<=0 ORDER BY OutParkTime DESC");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Log.Warn("查询出场记录异常：" + ex.Message);
                 }
 
                 if (dt != null && dt.Rows.Count > 0)
@@ -418,8 +420,11 @@ namespace Park_middleWare.other._7
                             "select third_str1,cNumber,cName from V_Park_Control where cCameraState<3"
                         );
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Log.Warn("加载车道信息异常：" + ex.Message);
+                    CInfoList = null;
+                    return;
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -452,10 +457,10 @@ namespace Park_middleWare.other._7
                 {
                     BaseInfo = kv.Value as Dictionary<string, Object>;
                     // Only the logged copy is cut to its first 30 characters of image data; the
-                    // request body below serializes the untouched dic. An image string shorter
-                    // than 30 characters makes Substring throw, and the exception leaves this
-                    // method before any request is sent.
-                    BaseInfo["ImgData"] = BaseInfo["ImgData"].ToString().Substring(0, 30);
+                    // request body below serializes the untouched dic. A shorter or missing
+                    // image string is logged as it is.
+                    string imgData = Convert.ToString(BaseInfo["ImgData"]);
+                    BaseInfo["ImgData"] = imgData.Length > 30 ? imgData.Substring(0, 30) : imgData;
                 }
             }
             if (BaseInfo != null)
