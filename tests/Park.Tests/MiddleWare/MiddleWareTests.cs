@@ -87,6 +87,29 @@ namespace Park.Tests.MiddleWare
         }
 
         /// <summary>
+        /// Platform 8 adds a monthly vehicle (6.6 service.parking.vip.create): the plate keeps the id of its
+        /// authorisation type's standard (月租, id 1, 0 元), not its price.
+        /// </summary>
+        [Fact]
+        public void VehicleAddedByPlatform8KeepsItsStandardsId()
+        {
+            string oldSource = SQLiteHelper.DataSource;
+            int oldType = DBHelper.SQLType;
+            SchemaDatabase.Create();
+            try
+            {
+                typeof(Form_Main).Assembly.GetType("Park_middleWare.other._8.Down_8").GetMethod("ReceiveAll2").Invoke(null, new object[] {
+                    "{\"service\":\"service.parking.vip.create\",\"plate\":\"鲁B66666\",\"realname\":\"张三\",\"mobile\":\"13800000000\",\"charge_type\":\"1\",\"start_time\":\"2024-01-01 00:00:00\",\"end_time\":\"2024-12-31 23:59:59\"}" });
+                Assert.Equal("1", DBHelper.ExecuteValue("select plateStandard from Sys_Park_Plate where plateNumber='鲁B66666'"));
+            }
+            finally
+            {
+                SQLiteHelper.DataSource = oldSource;
+                DBHelper.SQLType = oldType;
+            }
+        }
+
+        /// <summary>
         /// Platform 5's park upload (Form_Info5): the count typed beside 可预订总车位数 goes out as totalBooklotNum,
         /// the one beside 可预订剩余车位数 as leftBookParklotNum.
         /// </summary>

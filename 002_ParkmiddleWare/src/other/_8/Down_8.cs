@@ -122,7 +122,14 @@ namespace Park_middleWare.other._8
                 dt = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where plateNumber='" + plate.Replace("'", "''") + "'");
             }
             catch (Exception e1)
-            { }
+            {
+                Log.Debug("车辆信息查询异常：" + e1.Message);
+                resultMap.Add("vips", new List<Dictionary<string, Object>>());
+                resultMap.Add("message", "查询异常");
+                resultMap.Add("result_code", "1500");
+                SocketClient_8.SendMsg(JsonConvert.SerializeObject(resultMap), "6.1 车辆信息查询");
+                return;
+            }
 
             List<Dictionary<string, Object>> vips = new List<Dictionary<string, Object>>();
             if (dt != null && dt.Rows.Count > 0)
@@ -314,7 +321,7 @@ namespace Park_middleWare.other._8
                     try
                     { upinfoDt = DBHelper.ExecuteDataTable("select *  FROM V_Park_PlateList where plateId=" + plateId); }
                     catch (Exception e1)
-                    { }
+                    { Log.Debug("车辆信息查询异常：" + e1.Message); }
                     if (upinfoDt != null && upinfoDt.Rows.Count > 0)
                     {
                         int personId1;
@@ -391,7 +398,7 @@ namespace Park_middleWare.other._8
                 dt = DBHelper.ExecuteDataTable("select * from V_Park_AuthType where id>0");
             }
             catch (Exception e1)
-            { }
+            { Log.Debug("收费标准查询异常：" + e1.Message); }
 
             List<Dictionary<string, Object>> row = new List<Dictionary<string, Object>>();
             if (dt != null && dt.Rows.Count > 0)
@@ -568,7 +575,7 @@ namespace Park_middleWare.other._8
             person.plate.pRemark = "平台添加";
             person.plate.cardNumber = id_card;
             person.plate.pChargeId = DBHelper.ExecuteScalar("select  TOP 1 id from Sys_Park_ChargeStandard ORDER BY id");
-            int plateStandard = DBHelper.ExecuteScalar("select TOP 1 p.pMoney from  V_Park_PlateStandard p  INNER JOIN Sys_Park_PlateStandardAndauthType a on p.id = a.standardId INNER JOIN V_Park_AuthType t on a.authTypeId = t.id where t.id = " + authType);
+            int plateStandard = DBHelper.ExecuteScalar("select TOP 1 p.id from  V_Park_PlateStandard p  INNER JOIN Sys_Park_PlateStandardAndauthType a on p.id = a.standardId INNER JOIN V_Park_AuthType t on a.authTypeId = t.id where t.id = " + authType);
             person.plate.plateStandard = plateStandard;
             person.id = personId;
             person.plate.id = plateId;
@@ -587,7 +594,7 @@ namespace Park_middleWare.other._8
                 vo = PersonDao.Update(person);
                 if (vo == null || vo.Code != 1)
                 {
-                    Log.Debug("人员修改失败：" + vo.Message);
+                    Log.Debug("人员修改失败：" + (vo == null ? "null" : vo.Message));
                     resultMsg = "人员修改失败";
                 }
                 else
@@ -662,7 +669,7 @@ namespace Park_middleWare.other._8
                 vo = PersonDao.Save(person);
                 if (vo == null || vo.Code != 1)
                 {
-                    Log.Debug("人员新增失败：" + vo.Message);
+                    Log.Debug("人员新增失败：" + (vo == null ? "null" : vo.Message));
                     resultMsg = "人员新增失败";
                 }
                 else
