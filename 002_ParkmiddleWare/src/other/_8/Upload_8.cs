@@ -46,6 +46,7 @@ namespace Park_middleWare.other._8
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("查询月租会员异常：" + ex.Message);
                 }
                 if (dt != null)
                     if (dt.Rows.Count > 0)
@@ -142,7 +143,7 @@ namespace Park_middleWare.other._8
                 }
                 catch (Exception ex)
                 {
-
+                    Log.Warn("查询月租删除记录异常：" + ex.Message);
                 }
                 if (dt != null)
                     if (dt.Rows.Count > 0)
@@ -235,6 +236,7 @@ namespace Park_middleWare.other._8
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("查询入场记录异常：" + ex.Message);
                 }
                 if (dt != null)
                     if (dt.Rows.Count > 0)
@@ -299,6 +301,7 @@ namespace Park_middleWare.other._8
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("查询出场记录异常：" + ex.Message);
                 }
                 if (dt != null)
                     if (dt.Rows.Count > 0)
