@@ -34,6 +34,7 @@ namespace Park_middleWare.other._8.tcp
             {
                 try
                 {
+                    webSocket4Net.Closed -= new EventHandler(websocket_Closed);
                     webSocket4Net.Close();
                     webSocket4Net.Dispose();
                     Log.Debug("断开服务端 " + ServerIP + " 成功");
