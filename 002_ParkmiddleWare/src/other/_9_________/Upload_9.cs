@@ -40,9 +40,9 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                     dt1_0 = DBHelper.ExecuteDataTable("select TOP 5 r.* from Sys_Park_InParkRecords r LEFT JOIN Sys_Park_Plate_Parameter p on r.plateNumber = p.plateNumber " +
                         " where datediff(ss,r.InParkTime,GETDATE())>10 and (p.upload_yun=1) and ((r.upload_third is null or r.upload_third='')  or CHARINDEX('{9}',r.upload_third)<=0) ORDER BY r.InParkTime DESC");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Log.Warn("查询入场数据异常：" + ex.Message);
                 }
                 if (dt1_0 != null && dt1_0.Rows.Count > 0)
                 {
@@ -169,7 +169,7 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                                         //场内车辆推送
                                         param.Clear();
                                         param.Add("hbdjbm", dt1_0.Rows[i]["plateNumber"].ToString());
-                                        param.Add("zcrq", inparktime.ToString("yyyy-MM-dd"));//车辆注册日期
+                                        param.Add("zcrq", dt_i.Rows[0]["registeredTime"].ToString());//车辆注册日期
                                         param.Add("clsbdh", dt_i.Rows[0]["carVinNum"].ToString());
                                         param.Add("fdjh", dt_i.Rows[0]["engineNum"].ToString());
                                         string pinfangduan = "";
@@ -274,9 +274,9 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                     dt1_0 = DBHelper.ExecuteDataTable("select TOP 5 r.* from Sys_Park_OutParkRecords r LEFT JOIN Sys_Park_Plate_Parameter p on r.plateNumber = p.plateNumber " +
                         " where datediff(ss,r.OutParkTime,GETDATE())>10 and  (p.upload_yun=1) and ((r.upload_third is null or r.upload_third='')  or CHARINDEX('{9}',r.upload_third)<=0) ORDER BY r.OutParkTime DESC");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Log.Warn("查询出场数据异常：" + ex.Message);
                 }
                 if (dt1_0 != null && dt1_0.Rows.Count > 0)
                 {
@@ -427,9 +427,9 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                     // eligible in UploadInOutData.
                     dt1_0 = DBHelper.ExecuteDataTable("select TOP 5 * from Sys_Park_Plate_Parameter where plateColor='黄色' and (upload_yun is null or upload_yun=0) ");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Log.Warn("查询车辆档案异常：" + ex.Message);
                 }
                 if (dt1_0 != null && dt1_0.Rows.Count > 0)
                 {
@@ -636,9 +636,9 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                     // Gates with cCameraState 3 are left out of the alarm report.
                     dt1_0 = DBHelper.ExecuteDataTable("select cNumber from Sys_Park_Control where cCameraState!=3");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    Log.Warn("查询通道异常：" + ex.Message);
                 }
                 if (dt1_0 != null && dt1_0.Rows.Count > 0)
                 {
