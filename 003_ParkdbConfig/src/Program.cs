@@ -32,6 +32,7 @@ namespace Park_dbConfig
                     DBHelper.connectionString = DatabaseConfig.DBConnectionUrl;
                     SqlServerDBHelper.connectionString = DatabaseConfig.DBConnectionUrl;
                     Application.Run(new Form_Main());
+                    GC.KeepAlive(mutex);
                 }
                 else
                 {
