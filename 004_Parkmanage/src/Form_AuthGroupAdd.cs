@@ -145,8 +145,8 @@ namespace Park_manage
                 }
             }
             // Checks run in order (name, duplicate, lane selection), and only the first failure is
-            // shown. This test uses the untrimmed text, while the stored name is trimmed.
-            if (txt_groupName.Text == "")
+            // shown. This test uses the trimmed text, as does the stored name.
+            if (txt_groupName.Text.Trim() == "")
             {
                 MessageBox.Show("请先输入权限组名!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -175,9 +175,18 @@ namespace Park_manage
                     // Every edit resets upload_yun to 0.
                     sql = "update Sys_Park_AuthGroup set aName='" + txt_groupName.Text.Trim().Replace("'", "''") + "',upload_yun=0 where id=" + id;
                 }
-                // Any result above 0 counts as success. For an insert, that same value becomes the
-                // group id used below.
-                int rowCount = DBHelper.ExecuteNonQuery(sql);
+                // Any result above 0 counts as success. For an insert, the value is the new
+                // group's identity (the batch runs once), used as the group id below.
+                int rowCount = 0;
+                if (isEdit)
+                {
+                    rowCount = DBHelper.ExecuteNonQuery(sql);
+                }
+                else
+                {
+                    DataTable idDt = DBHelper.ExecuteDataTable(sql);
+                    if (idDt != null && idDt.Rows.Count > 0) int.TryParse(idDt.Rows[0][0].ToString(), out rowCount);
+                }
                 if (rowCount > 0)
                 {
                     if (id > 0)
