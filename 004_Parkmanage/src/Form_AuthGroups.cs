@@ -104,8 +104,8 @@ namespace Park_manage
                 };
             }
             // Both raw strings are pasted into the IN lists below, so they must pass IsIdList
-            // first. If either fails, nothing is written, but the dialog still reports success and
-            // closes with OK.
+            // first. If either fails, nothing is written, and the dialog reports failure and stays
+            // open.
             if (array != null && array.Length != 0 && array2 != null && array2.Length != 0 && IsIdList(ids) && IsIdList(this.keys))
             {
                 // Deleting every existing link first makes this a replace rather than a merge.
@@ -126,6 +126,11 @@ namespace Park_manage
                 // sent to the cloud again with the new groups.
                 DBHelper.ExecuteNonQuery("update Sys_Park_Plate set upload_yun=0,upload_yun2=0 where personId in(" + this.keys + ")");
                 DBHelper.ExecuteNonQuery("update Sys_Park_Person set upload_yun=0,upload_yun2=0 where id in(" + this.keys + ")");
+            }
+            else
+            {
+                MessageBox.Show("操作失败", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
             }
             MessageBox.Show("操作成功", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             base.DialogResult = DialogResult.OK;
