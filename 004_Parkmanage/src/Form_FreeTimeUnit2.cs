@@ -100,6 +100,7 @@ namespace Park_manage
 
         private void Form_FreeTimeUnit_Load(object sender, EventArgs e)
         {
+            if (freeTime > numericUpDown1.Maximum) numericUpDown1.Maximum = freeTime;
             numericUpDown1.Value = freeTime;//原时长
             // Defaults to minutes, so a save without choosing a unit adds plain minutes.
             comboBox_timeType.SelectedIndex = 0;
