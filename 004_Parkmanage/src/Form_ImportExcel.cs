@@ -76,6 +76,7 @@ namespace Park_manage
 			{
 				Form_ImportExcel.msgBuilder.Clear();
 				Form_ImportExcel.msgCount = 1;
+				Form_ImportExcel.msgBuilder.Append(msg + "\r\n");
 			}
 			else
 			{
@@ -101,6 +102,7 @@ namespace Park_manage
 			string session = "Sheet1";
 			DataTable excelTableByOleDB = WordUtil.GetExcelTableByOleDB(text, session);
 			bool personNameFlag = this.checkBox1.Checked;
+			bool imported = false;
 			bool flag2 = Form_ImportExcel.importType == 0;
 			if (flag2)
 			{
@@ -221,7 +223,7 @@ namespace Park_manage
 									bool @checked = this.checkBox2.Checked;
 									if (@checked)
 									{
-										bool flag8 = !string.IsNullOrEmpty(resultVO.Message);
+										bool flag8 = excelTableByOleDB.Columns.Contains(array[j]) && !string.IsNullOrEmpty(resultVO.Message);
 										if (flag8)
 										{
 											person.pNumber = resultVO.Message;
@@ -781,6 +783,7 @@ namespace Park_manage
 						{
 							"添加完成，总共添加成功：" + num5 + "条,失败：" + num6 + "条"
 						});
+						imported = num5 > 0;
 					}
 					else
 					{
@@ -919,9 +922,11 @@ namespace Park_manage
 																										else
 																										{
 																											decimal num7;
-																											decimal.TryParse(resultVO4.Message, out num7);
-																											bool flag50 = num7 < 0m;
-																											if (flag50)
+																											if (!decimal.TryParse(resultVO4.Message, out num7) && !string.IsNullOrWhiteSpace(resultVO4.Message))
+																											{
+																												resultVO4.Message = array4[m] + ":" + resultVO4.Message + "|数据格式不合格";
+																											}
+																											else if (num7 < 0m)
 																											{
 																												resultVO4.Message = string.Concat(new string[]
 																												{
@@ -1187,6 +1192,7 @@ namespace Park_manage
 							{
 								"添加完成，总共添加成功：" + num8 + "条,失败：" + num9 + "条"
 							});
+							imported = num8 > 0;
 						}
 						else
 						{
@@ -1516,6 +1522,7 @@ namespace Park_manage
 								{
 									"添加完成，总共添加成功：" + num13 + "条,失败：" + num14 + "条"
 								});
+								imported = num13 > 0;
 							}
 							else
 							{
@@ -1529,7 +1536,7 @@ namespace Park_manage
 					}
 				}
 			}
-			e.Cancel = true;
+			e.Cancel = imported;
 		}
 
 		private ResultVO SaveSpace(AreaSpaceInfo space)
@@ -1820,22 +1827,25 @@ namespace Park_manage
 				if (flag10)
 				{
 					bool flag11 = this.pNumber > 0;
-					if (flag11)
+					if (string.IsNullOrEmpty(person.pNumber))
 					{
-						this.pNumber++;
-						person.pNumber = this.pNumber.ToString();
-					}
-					else
-					{
-						this.pNumber = DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person") + 1;
-						person.pNumber = this.pNumber.ToString();
+						if (flag11)
+						{
+							this.pNumber++;
+							person.pNumber = this.pNumber.ToString();
+						}
+						else
+						{
+							this.pNumber = DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person") + 1;
+							person.pNumber = this.pNumber.ToString();
+						}
 					}
 					resultVO = PersonDao.Save(person);
 					person.id = (resultVO.data as Person).id;
 				}
 				else
 				{
-					this.pNumber = DBHelper.ExecuteScalar("select pNumber from Sys_Park_Person where id=" + num6) + 1;
+					this.pNumber = Math.Max(this.pNumber, DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person"));
 					person.id = (long)num6;
 					resultVO = PersonDao.Update(person);
 				}
@@ -2055,6 +2065,7 @@ namespace Park_manage
 
 		private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			this.btn_import.Enabled = true;
 			bool cancelled = e.Cancelled;
 			if (cancelled)
 			{
