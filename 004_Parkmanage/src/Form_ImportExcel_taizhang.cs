@@ -89,10 +89,11 @@ namespace Park_manage
         private void setLogMsg(string msg)
         {
             // After more than 10000 messages the buffer is emptied and counting restarts at 1. The
-            // message that triggers the clear is not appended.
+            // message that triggers the clear starts the new buffer.
             if (msgCount > 10000)
             {
                 msgBuilder.Clear();
+                msgBuilder.Append(msg + "\r\n");
                 msgCount = 1;
             }
             else
@@ -137,6 +138,7 @@ namespace Park_manage
             // Only the sheet named "Sheet1" is read. A null or empty table falls through to the
             // "table empty or wrong format" message.
             DataTable myTable = WordUtil.GetExcelTableByOleDB(strConn, strTable);//读取Excel
+            bool imported = false;
 
             // Type 0 and types 1/2 run the same row checks. They differ only in the header list,
             // in how the photo columns map to fields, and in which optional column is read. A
@@ -376,13 +378,15 @@ namespace Park_manage
                             }
                             if (ExcelHead[j] == "运输量(吨)")
                             {
-                                // Text that fails to parse leaves temp at 0, which passes. A blank
-                                // or non-numeric tonnage is therefore imported as 0. Only a parsed
-                                // negative value, e.g. "-5", fails the row.
+                                // A blank tonnage leaves temp at 0, which passes, so it is
+                                // imported as 0. Non-numeric text or a parsed negative value,
+                                // e.g. "-5", fails the row.
                                 decimal temp = 0;
-                                decimal.TryParse(vo2.Message, out temp);
-
-                                if (temp < 0)
+                                if (!decimal.TryParse(vo2.Message, out temp) && !string.IsNullOrWhiteSpace(vo2.Message))
+                                {
+                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据格式不合格";
+                                }
+                                else if (temp < 0)
                                 {
                                     vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据必须大于0";
                                 }
@@ -482,6 +486,7 @@ namespace Park_manage
                         }
 
                         this.BeginInvoke(msgDelegate, new object[] { "添加完成，总共添加成功：" + successNum + "条,失败：" + failNum + "条" });
+                        imported = successNum > 0;
                     }
                     else
                     {
@@ -711,9 +716,11 @@ namespace Park_manage
                             if (ExcelHead[j] == "运输量(吨)")
                             {
                                 decimal temp = 0;
-                                decimal.TryParse(vo2.Message, out temp);
-
-                                if (temp < 0)
+                                if (!decimal.TryParse(vo2.Message, out temp) && !string.IsNullOrWhiteSpace(vo2.Message))
+                                {
+                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据格式不合格";
+                                }
+                                else if (temp < 0)
                                 {
                                     vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据必须大于0";
                                 }
@@ -805,6 +812,7 @@ namespace Park_manage
                         }
 
                         this.BeginInvoke(msgDelegate, new object[] { "添加完成，总共添加成功：" + successNum + "条,失败：" + failNum + "条" });
+                        imported = successNum > 0;
                     }
                     else
                     {
@@ -817,9 +825,9 @@ namespace Park_manage
                 }
             }
 
-            // Setting Cancel marks the run as cancelled. The RunWorkerCompleted handler sees
-            // Cancelled as true even when the import finished normally.
-            e.Cancel = true;
+            // Setting Cancel marks the run as cancelled. The RunWorkerCompleted handler takes
+            // Cancelled as success, so it is set only when at least one row was saved.
+            e.Cancel = imported;
         }
         #endregion
 
@@ -874,14 +882,14 @@ namespace Park_manage
                         // record from one ledger kind to another.
                         sb.Append("huowuName='" + SqlValue(person.huowuName) + "',dataType= " + this.type);
 
-                        // The optional columns are added under the same switches that added their
-                        // headers in bw_DoWork, so the fields read from the sheet are the ones
-                        // written.
-                        if (ParkConfig.ParkServer_DingZhi_JieKou112_Open == 1)
+                        // The optional columns are added under the same switches and types that
+                        // added their headers in bw_DoWork, so the fields read from the sheet are
+                        // the ones written.
+                        if (ParkConfig.ParkServer_DingZhi_JieKou112_Open == 1 && this.type != 0)
                         {
                             sb.Append(",provRegisterCode='" + SqlValue(person.provRegisterCode) + "' ");
                         }
-                        if (ParkConfig.ParkServer_DingZhi_JieKou113_Open == 1 || ParkConfig.ParkServer_DingZhi_JieKou120_Open == 1)
+                        if ((ParkConfig.ParkServer_DingZhi_JieKou113_Open == 1 || ParkConfig.ParkServer_DingZhi_JieKou120_Open == 1) && this.type == 0)
                         {
                             sb.Append(",clzl='" + SqlValue(person.clzl) + "' ");
                         }

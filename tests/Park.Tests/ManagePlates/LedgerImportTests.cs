@@ -72,5 +72,17 @@ namespace Park.Tests.ManagePlates
             Assert.Equal("表格数据检测不合格！请参考检测结果改进表格", Forms.Messages[Forms.Messages.Count - 1]);
             Assert.Equal(0, DBHelper.ExecuteScalar("select count(1) from Sys_Park_Plate_Parameter"));
         }
+
+        [Fact]
+        public void ARowWithATonnageInWordsStopsTheWholeSheet()
+        {
+            SchemaDatabase.Create();
+            Forms.SignIn();
+            string[] row = Row("冀A22222", "李四", "2018-03-02");
+            row[2] = "三十";
+            Import(Row("冀A11111", "张三", "2019-05-01"), row);
+            Assert.Equal("表格数据检测不合格！请参考检测结果改进表格", Forms.Messages[Forms.Messages.Count - 1]);
+            Assert.Equal(0, DBHelper.ExecuteScalar("select count(1) from Sys_Park_Plate_Parameter"));
+        }
     }
 }
