@@ -50,8 +50,8 @@ namespace Park_manage
 
         private void btn_save_Click(object sender, EventArgs e)
         {
-            // An all-space entry passes this check and becomes an empty plate after Trim.
-            if (string.IsNullOrEmpty(this.textBox_newPlate.Text))
+            // An empty or all-space entry is rejected here, so the trimmed plate is never empty.
+            if (string.IsNullOrWhiteSpace(this.textBox_newPlate.Text))
             {
                 MessageBox.Show("请先输入新车牌!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -64,7 +64,7 @@ namespace Park_manage
 
             // A non-empty result means another registration already owns the new plate; only its
             // first row is used.
-            DataTable dt = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where plateNumber='" + sqlPlate + "' ");
+            DataTable dt = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where plateNumber='" + sqlPlate + "' and plateId<>" + plateId + " ");
             if (dt != null && dt.Rows.Count > 0)
             {
                 int authType = 0;
