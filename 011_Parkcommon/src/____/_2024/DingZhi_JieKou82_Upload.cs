@@ -187,7 +187,7 @@ namespace Park_manage.定制项目._2024
             }
             catch (Exception e)
             {
-
+                Log.Debug("查询摄像头数据异常：" + e.Message);
             }
             if (tmp_dt != null && tmp_dt.Rows.Count > 0)
             {
@@ -264,7 +264,7 @@ namespace Park_manage.定制项目._2024
             }
             catch (Exception e)
             {
-
+                Log.Debug("查询设备状态数据异常：" + e.Message);
             }
             if (tmp_dt != null && tmp_dt.Rows.Count > 0)
             {
