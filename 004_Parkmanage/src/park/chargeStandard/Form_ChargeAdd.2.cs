@@ -119,8 +119,8 @@ namespace Park_manage.park.chargeStandard
 			{
 				return;
 			}
-			// Stays null if the query throws. The empty catch swallows the error, and every branch
-			// below then skips loading, so the screen silently keeps its defaults.
+			// Stays null if the query throws. The catch reports the error, makes the page
+			// read-only and returns, so the defaults are not taken for the saved settings.
 			DataTable dataTable = null;
 			try
 			{
@@ -130,8 +130,11 @@ namespace Park_manage.park.chargeStandard
 				string cmdText = "select * from Sys_Park_ChargeStandard_Detail where 1=1 and chargeStandardId=" + this.chargeId + " and chargeType=" + chargeType;
 				dataTable = Park_common.unit.DBHelper.ExecuteDataTable(cmdText);
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message);
+				this.tabControl1.Enabled = false;
+				return;
 			}
 			// Each branch collects the name/value rows into a ChargeInfo object, then copies them
 			// to the controls. It returns after loading, or breaks out when there are no rows.
