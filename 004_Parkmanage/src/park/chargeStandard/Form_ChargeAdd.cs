@@ -495,11 +495,17 @@ namespace Park_manage.park.chargeStandard
                 DataTable dt = null;
                 try
                 {
-                    // If the query fails, the exception is swallowed and dt stays null. The form
-                    // then keeps its designer defaults, as it would for an id with no row.
+                    // If the query fails, the error is shown and the dialog closes without
+                    // loading, so a blank form cannot be saved over the stored standard.
                     dt = DBHelper.ExecuteDataTable("select * from V_Park_ChargeStandard where id=" + chargeId);
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("读取收费标准失败：" + ex.Message);
+                    this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                    this.Close();
+                    return;
+                }
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     cName = dt.Rows[0]["cName"].ToString();
