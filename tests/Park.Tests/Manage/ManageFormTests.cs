@@ -137,5 +137,20 @@ namespace Park.Tests.Manage
             }
             Assert.Equal("员工优惠|2|5.5|减免金额", DBHelper.ExecuteValue("select freeTitle||'|'||freeType||'|'||freeMoney||'|'||freeTypeStr from V_Park_FreeList"));
         }
+
+        [Fact]
+        public void EditingADiscountByDayWritesItsNewHours()
+        {
+            SchemaDatabase.Create();
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_FreeList(id,freeTitle,freeType,freeTime,freeMoney,freeDiscount) values(3,'按天',4,2,0,0)");
+            using (AnswerMessageBoxes())
+            using (Form_FreeAdd form = new Form_FreeAdd(3))
+            {
+                form.Show();
+                Get<NumericUpDown>(form, "numeric_freeTime").Value = 5;
+                Get<Button>(form, "btn_save").PerformClick();
+            }
+            Assert.Equal("4|5", DBHelper.ExecuteValue("select freeType||'|'||freeTime from Sys_Park_FreeList where id=3"));
+        }
     }
 }

@@ -73,6 +73,11 @@ namespace Park_manage.park.free
                 // literal.
                 string title = this.txt_freeTitle.Text.Replace("'", "''");
                 int result = 0;
+                if (this.comboBox_freeType.SelectedValue == null)
+                {
+                    MessageBox.Show("请先选择优惠类型!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 // If the value is not numeric, result stays 0, which matches no case below, so
                 // only type and title are written.
                 int.TryParse(this.comboBox_freeType.SelectedValue.ToString(), out result);
@@ -88,11 +93,12 @@ namespace Park_manage.park.free
                     else
                     {
                         string str = "update Sys_Park_FreeList set freeType=" + result + ",freeTitle='" + title + "'";
-                        // Only types 1 to 3 add a value column; any other type updates just type
+                        // Only types 1 to 4 add a value column; any other type updates just type
                         // and title.
                         switch (result)
                         {
                             case 1:
+                            case 4:
                                 str = str + ",freeTime=" + this.numeric_freeTime.Value;
                                 break;
 
@@ -185,12 +191,13 @@ namespace Park_manage.park.free
             DataTable table = null;
             try
             {
-                // Only types with id below 5 are offered. A failed query is swallowed, and the
+                // Only types with id below 5 are offered. A failed query is reported, and the
                 // list is then left empty.
                 table = Park_common.unit.DBHelper.ExecuteDataTable("select * from V_Park_FreeType where id < 5");
             }
             catch (Exception)
             {
+                MessageBox.Show("优惠类型加载失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             // This removes the four designer items, so after a failed or empty query the list has
             // nothing to choose.
@@ -212,6 +219,8 @@ namespace Park_manage.park.free
                 }
                 catch (Exception)
                 {
+                    MessageBox.Show("优惠信息加载失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    this.btn_save.Enabled = false;
                 }
                 if ((table != null) && (table.Rows.Count > 0))
                 {
