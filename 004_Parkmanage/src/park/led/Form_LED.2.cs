@@ -38,11 +38,15 @@ namespace Park_manage.park.led
                         DataTable dt = null;
                         try
                         {
-                            // Any error from the query is swallowed and dt stays null, so the
-                            // editor keeps whatever the last lane put into it.
+                            // An error from the query is reported and the handler stops, so the
+                            // editor's values are not taken as this lane's set.
                             dt = DBHelper.ExecuteDataTable("select * from Sys_Park_Control_Led where id=" + ledId + "");
                         }
-                        catch (Exception) { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("读取LED显示失败：" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            return;
+                        }
                         if (dt != null && dt.Rows.Count > 0)
                         {
                             // The query is by id, so normally one row comes back; if there were
