@@ -403,6 +403,7 @@ namespace Park_manage.park.led
 
             // A return of -1 means the camera could not be added; the disconnect handler uses that
             // same -1 as its "no camera" marker.
+            Btn_cameraDisConn_Click(sender, e);
             QYHandle = QYLCDSDK.Net_AddCamera(comboBox_cCameraIPs.Text);
             if (QYHandle == -1)
             {
@@ -416,6 +417,7 @@ namespace Park_manage.park.led
             if (ret != 0)
             {
                 QYLCDSDK.Net_DelCamera(QYHandle);
+                QYHandle = -1;
                 MessageBox.Show("连接相机失败!", "提示");
                 return;
             }
@@ -426,6 +428,7 @@ namespace Park_manage.park.led
             if (ret != 0)
             {
                 QYLCDSDK.Net_DelCamera(QYHandle);
+                QYHandle = -1;
                 MessageBox.Show("读取广告配置失败!", "提示");
                 return;
             }
