@@ -571,7 +571,7 @@ namespace Park_manage.park.led
 
             }
 
-            DataTable _androidZDYDT = _zdyDt;
+            DataTable _androidZDYDT = null;
             try
             {
                 // The Android rows hold only text1 to text5. No colours, fonts or time flags are
