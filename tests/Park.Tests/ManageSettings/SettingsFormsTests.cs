@@ -86,7 +86,7 @@ namespace Park.Tests.ManageSettings
 
                 Assert.Contains("这里只能填微泊云服务器IP！您所填的IP有误", w.Messages);
                 Assert.Equal("", w.Setting("ParkNetPay_JaldeVia_IPAddress"));
-                Assert.Equal("1", w.Setting("ParkYunPayType_PAS"));
+                Assert.Equal("", w.Setting("ParkYunPayType_PAS"));
             }
         }
 

@@ -21,6 +21,17 @@ namespace Park_manage.park.netPay
             IniFiles ini = new IniFiles(Application.StartupPath + "\\Config.ini");
             if (ini != null && ini.ExistINIFile())
             {
+                // The JaldeVia addresses are checked before anything is written.
+                if (checkBox_JaldeVia_IsOpen2.Checked && !"203.0.113.20".Equals(textBox_JaldeVia_IP2.Text.ToString()))
+                {
+                    MessageBox.Show("这里只能填微泊云服务器IP！您所填的IP有误");
+                    return;
+                }
+                if (!checkBox_JaldeVia_IsOpen2.Checked && "203.0.113.20".Equals(textBox_JaldeVia_IP.Text.ToString()))
+                {
+                    MessageBox.Show("您填写的是微泊云服务器IP！您所填的IP有误");
+                    return;
+                }
                 // The text is written without validation, so a value that is not a number is
                 // stored as it is.
                 ini.IniWriteValue("ParkConfig", "prepayFreeTime", prepayFreeTime.Text.ToString());
@@ -103,8 +114,8 @@ namespace Park_manage.park.netPay
                 }
                 ini.IniWriteValue("ParkConfig", "ParkYunPayType", ParkYunPayType.ToString());
 
-                // This runs before any JaldeVia setting is written or checked, so the database
-                // changes still happen even if an IP check further down returns early.
+                // This runs before any JaldeVia setting is written. The IP checks have already
+                // passed at the top of the save.
                 if (checkBox_JaldeVia_IsOpen.Checked|| checkBox_JaldeVia_IsOpen2.Checked)
                 {
                     // Each statement matches only rows flagged 1 and sets them to 0, so it touches
@@ -273,8 +284,8 @@ namespace Park_manage.park.netPay
                 {
                     yunServerType = 2;
                 }
-                // The static field is updated here as well as in the file. Since this comes before
-                // the IP checks, it keeps the new value even if a check below returns early.
+                // The static field is updated here as well as in the file. The IP checks have
+                // already passed at this point.
                 JaldeViaInfo.yunServerType = yunServerType;
                 ini.IniWriteValue("ParkConfig", "yunServerType", yunServerType.ToString());
                 //微拍空中停车
@@ -287,9 +298,8 @@ namespace Park_manage.park.netPay
                     // case-sensitively and without trimming. Any other value stops the save here.
                     if (!"203.0.113.20".Equals(textBox_JaldeVia_IP2.Text.ToString()))
                     {
-                        // Returning at this point skips the rest of the save, including
-                        // ParkConfig.Init, InitUI and the close prompt. Keys written above stay in
-                        // the file.
+                        // The same check at the top of the save has already refused such an
+                        // address before anything was written, so this return is not reached.
                         MessageBox.Show("这里只能填微泊云服务器IP！您所填的IP有误");
                         return;
                     }
