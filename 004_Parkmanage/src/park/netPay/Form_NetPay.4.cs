@@ -69,6 +69,7 @@ namespace Park_manage.park.netPay
                 checkBox_JTCYun_IsOpen.Checked = false;
                 checkBox_BSYun_IsOpen.Checked = false;
                 checkBox_TZHYun_IsOpen.Checked = false;
+                checkBox_rrybYun_IsOpen.Checked = false;
             }
             // This also runs when the box is unchecked, including by another platform's handler,
             // so a platform that gets turned off always loses its QR-code option too.
@@ -258,6 +259,7 @@ namespace Park_manage.park.netPay
                 // Both sides are upper-cased, so the password match ignores case.
                 if (pwdForm.textBox1.Text.ToUpper() == MyConst.superPwd.ToUpper())
                 {
+                    pwdForm.Dispose();
                     return true;
                 }
                 else
@@ -265,7 +267,7 @@ namespace Park_manage.park.netPay
                     MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            pwdForm.Close();
+            pwdForm.Dispose();
             return false;
         }
 
@@ -278,6 +280,7 @@ namespace Park_manage.park.netPay
                 // case or it can never match.
                 if (pwdForm.textBox1.Text.ToUpper() == "MORE_SETTINGS_PASSWORD_PLACEHOLDER")
                 {
+                    pwdForm.Dispose();
                     return true;
                 }
                 else
@@ -285,7 +288,7 @@ namespace Park_manage.park.netPay
                     MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
-            pwdForm.Close();
+            pwdForm.Dispose();
             return false;
         }
 
@@ -317,6 +320,7 @@ namespace Park_manage.park.netPay
         {
             if (checkBox_ETC2_Open.Checked)
             {
+                checkBox_ETC1_NXOpen.Checked = false;
                 checkBox_ETC1_Open.Checked = false;
                 checkBox_ETC4_Open.Checked = false;
                 checkBox_ETC3_Open.Checked = false;
@@ -329,6 +333,7 @@ namespace Park_manage.park.netPay
         {
             if (checkBox_ETC3_Open.Checked)
             {
+                checkBox_ETC1_NXOpen.Checked = false;
                 checkBox_ETC1_Open.Checked = false;
                 checkBox_ETC2_Open.Checked = false;
                 checkBox_ETC4_Open.Checked = false;
@@ -444,6 +449,7 @@ namespace Park_manage.park.netPay
         {
             if (checkBox_ETC5_Open.Checked)
             {
+                checkBox_ETC1_NXOpen.Checked = false;
                 checkBox_ETC1_Open.Checked = false;
                 checkBox_ETC2_Open.Checked = false;
                 checkBox_ETC3_Open.Checked = false;
@@ -552,6 +558,7 @@ namespace Park_manage.park.netPay
         {
             if (checkBox_ETC6_Open.Checked)
             {
+                checkBox_ETC1_NXOpen.Checked = false;
                 checkBox_ETC1_Open.Checked = false;
                 checkBox_ETC2_Open.Checked = false;
                 checkBox_ETC3_Open.Checked = false;
@@ -564,6 +571,7 @@ namespace Park_manage.park.netPay
         {
             if (checkBox_ETC4_Open.Checked)
             {
+                checkBox_ETC1_NXOpen.Checked = false;
                 checkBox_ETC1_Open.Checked = false;
                 checkBox_ETC2_Open.Checked = false;
                 checkBox_ETC3_Open.Checked = false;
