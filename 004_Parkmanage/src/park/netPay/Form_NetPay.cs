@@ -457,7 +457,7 @@ namespace Park_manage.park.netPay
         /// <summary>
         /// Fills gridControl2 with the lanes whose cCameraState is below 3, ordered by cNumber,
         /// together with each lane's etc columns (address, port, mac, tx power, channel). If the
-        /// query throws, the exception is swallowed and the grid is bound to null, so the window
+        /// query throws, the error is shown to the user and the grid is bound to null, so the window
         /// still opens with an empty grid.
         /// </summary>
         private void InitTable2()
@@ -472,7 +472,7 @@ namespace Park_manage.park.netPay
                 // blank; no error is raised.
                 dd = DBHelper.ExecuteDataTable("select id,cName,cNumber,etcIP,etcPort,etcMac,etcTxPower,etcPLLChannelID from V_Park_Control where  cCameraState<3  order by cNumber");
             }
-            catch (Exception ee) { }
+            catch (Exception ee) { MessageBox.Show(ee.Message); }
             gridControl2.DataSource = dd;
         }
         /// <summary>
@@ -488,7 +488,7 @@ namespace Park_manage.park.netPay
                 // lanes in the same order, but each holds its own copy of the rows.
                 dd = DBHelper.ExecuteDataTable("select id,cName,third_str1 from V_Park_Control where  cCameraState<3  order by cNumber");
             }
-            catch (Exception ee) { }
+            catch (Exception ee) { MessageBox.Show(ee.Message); }
             gridControl3.DataSource = dd;
         }
         /// <summary>
@@ -502,7 +502,7 @@ namespace Park_manage.park.netPay
             {
                 dd = DBHelper.ExecuteDataTable("select id,cName,third_str1 from V_Park_Control where  cCameraState<3  order by cNumber");
             }
-            catch (Exception ee) { }
+            catch (Exception ee) { MessageBox.Show(ee.Message); }
             // A null dd is bound as-is, which shows an empty grid.
             gridControl4.DataSource = dd;
         }
