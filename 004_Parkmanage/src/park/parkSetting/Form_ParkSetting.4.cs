@@ -258,7 +258,12 @@ namespace Park_manage.park.parkSetting
                 {
                     // Image.FromFile keeps the file open while the image is in use. Tag stores the
                     // chosen path for later use.
+                    Image oldLogo = pictureBox_ParkLogoImgUrl.Image;
                     pictureBox_ParkLogoImgUrl.Image = Image.FromFile(dig.FileName);
+                    if (oldLogo != null)
+                    {
+                        oldLogo.Dispose();
+                    }
                     pictureBox_ParkLogoImgUrl.Tag = dig.FileName;
                 }
                 else
@@ -276,7 +281,12 @@ namespace Park_manage.park.parkSetting
             {
                 if (File.Exists(dig.FileName))
                 {
+                    Image oldBg = pictureBox_ParkBgImgUrl.Image;
                     pictureBox_ParkBgImgUrl.Image = Image.FromFile(dig.FileName);
+                    if (oldBg != null)
+                    {
+                        oldBg.Dispose();
+                    }
                     pictureBox_ParkBgImgUrl.Tag = dig.FileName;
                 }
                 else
@@ -418,6 +428,7 @@ namespace Park_manage.park.parkSetting
                     }
                 }
                 frmPwd.Close();
+                frmPwd.Dispose();
                 // Setting Checked to true fires this handler again, which skips the prompt because
                 // f is already true. Cancelling the prompt leaves f false, so the box stays clear.
                 checkBox_ParkCameraEncryption.Checked = f;
@@ -571,6 +582,7 @@ namespace Park_manage.park.parkSetting
                     }
                 }
                 frmPwd.Close();
+                frmPwd.Dispose();
                 checkBox_ParkPanelEncryption.Checked = f2;
             }
         }
@@ -611,6 +623,7 @@ namespace Park_manage.park.parkSetting
             {
                 if (frmPwd.textBox1.Text.ToLower() == "your_password_here")
                 {
+                    frmPwd.Dispose();
                     return true;
                 }
                 else
@@ -619,6 +632,7 @@ namespace Park_manage.park.parkSetting
                 }
             }
             frmPwd.Close();
+            frmPwd.Dispose();
             return false;
         }
 
