@@ -120,24 +120,30 @@ namespace Park_manage.park.parkSetting
             comboBox_ParkOneChannelOneCarInByAreaId.DataSource = dt1;
             comboBox_ParkOneChannelOneCarInByAreaId.DisplayMember = "parkName";
             comboBox_ParkOneChannelOneCarInByAreaId.ValueMember = "id";
-            // This runs even when dt is null or empty. With no rows, setting SelectedIndex to 0
-            // throws, and because this precedes the other Init calls in Load, a failed area query
-            // stops the rest of the form from loading.
-            comboBox_ParkOneChannelOneCarInByAreaId.SelectedIndex = 0;
+            // With no rows, setting SelectedIndex to 0 would throw, so the first entry is only
+            // selected when the table has rows.
+            if (dt1 != null && dt1.Rows.Count > 0)
+            {
+                comboBox_ParkOneChannelOneCarInByAreaId.SelectedIndex = 0;
+            }
 
             cbo_areaKeys.Properties.Items.Clear();
             cmb__SpecialPlate_GreenAreas.Properties.Items.Clear();
             if (dt != null && dt.Rows.Count > 0)
             {
-                // One item array is added to both checked lists, so each list holds the same
-                // CheckedListBoxItem instances.
+                // Each checked list gets its own item array, so check states stay separate.
                 CheckedListBoxItem[] items = new CheckedListBoxItem[dt.Rows.Count];
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     items[i] = new CheckedListBoxItem(dt.Rows[i]["id"], dt.Rows[i]["parkName"].ToString());
                 }
                 this.cbo_areaKeys.Properties.Items.AddRange(items);
-                this.cmb__SpecialPlate_GreenAreas.Properties.Items.AddRange(items);
+                CheckedListBoxItem[] greenItems = new CheckedListBoxItem[dt.Rows.Count];
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    greenItems[i] = new CheckedListBoxItem(dt.Rows[i]["id"], dt.Rows[i]["parkName"].ToString());
+                }
+                this.cmb__SpecialPlate_GreenAreas.Properties.Items.AddRange(greenItems);
 
                 // The stored setting is a comma-separated list of area ids, matched against item
                 // values as strings after trimming. For example, "3, 5" checks the areas with id 3
@@ -197,8 +203,9 @@ namespace Park_manage.park.parkSetting
                 // no match below, and the combo box keeps its first entry.
                 dt = DBHelper.ExecuteDataTable("select id,cName from Sys_Park_ChargeStandard  where 1=1 and (isDel =0 or isDel is null)");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show("收费标准加载失败: " + ex.Message);
             }
             // Items.Clear is called before binding. A ListBox or ComboBox cannot have both
             // manually added items and a DataSource, so any design-time items must go first.
