@@ -460,7 +460,7 @@ public partial class Form_ParkSetting2 : CCWin.Skin_DevExpress
 			groupBox124.Controls.Add((Control)textBox_ParkServer_DingZhi_JieKou113_username);
 			groupBox124.Controls.Add((Control)label568);
 			groupBox124.Controls.Add((Control)checkBox_ParkServer_DingZhi_JieKou113_Open);
-			groupBox124.Location = new System.Drawing.Point(6, 270);
+			groupBox124.Location = new System.Drawing.Point(6, 370);
 			groupBox124.Name = "groupBox124";
 			groupBox124.Size = new System.Drawing.Size(1010, 311);
 			groupBox124.TabIndex = 206;
