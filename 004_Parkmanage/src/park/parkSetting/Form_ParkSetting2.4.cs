@@ -153,8 +153,8 @@ namespace Park_manage.park.parkSetting
                     {
                         using (System.Data.SqlClient.SqlConnection sqlConn = new System.Data.SqlClient.SqlConnection(constr))
                         {
-                            // The stopwatch only starts once the thread runs. Until then Elapsed
-                            // stays at zero and the wait loop below keeps polling.
+                            // The stopwatch is already started before the thread is launched,
+                            // so this call leaves it running.
                             sw.Start();
                             sqlConn.Open();
                             if (sqlConn.State == ConnectionState.Open)
@@ -175,6 +175,7 @@ namespace Park_manage.park.parkSetting
                     }
                 });
                 th.IsBackground = true;
+                sw.Start();
                 th.Start();
 
                 // The loop polls every 200 ms and only ends when connectFlag is set or 3 seconds
@@ -708,6 +709,7 @@ namespace Park_manage.park.parkSetting
                     }
                 }
                 pwd.Close();
+                pwd.Dispose();
                 // This assignment re-raises CheckedChanged. With f true it is skipped by the
                 // guard; with f false the box is already unchecked, so nothing changes.
                 this.checkBox_ParkServer_DingZhi_JieKou79_Open.Checked = f;
@@ -790,6 +792,7 @@ namespace Park_manage.park.parkSetting
                     }
                 }
                 pwd.Close();
+                pwd.Dispose();
                 this.checkBox_ParkServer_DingZhi_JieKou82_Open.Checked = f;
             }
         }
@@ -816,6 +819,7 @@ namespace Park_manage.park.parkSetting
                     }
                 }
                 pwd.Close();
+                pwd.Dispose();
                 this.checkBox_ParkServer_DingZhi_JieKou116_Open.Checked = f;
             }
         }
