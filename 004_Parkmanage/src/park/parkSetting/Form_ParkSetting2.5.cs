@@ -143,6 +143,7 @@ namespace Park_manage.park.parkSetting {
                     }
                 }
                 form_Pwd.Close();
+                form_Pwd.Dispose();
                 // Only a confirmed, matching entry leaves f true here; every other path writes
                 // false back to the checkbox.
                 checkBox_ParkServer_DingZhi_JieKou119_Open.Checked = f;
@@ -211,7 +212,7 @@ namespace Park_manage.park.parkSetting {
                     if ("200".Equals(code)) {
                         MessageBox.Show("车场上传成功！");
                     } else {
-                        string msg = o.GetValue("msg").ToString();
+                        string msg = o.GetValue("msg")?.ToString();
                         MessageBox.Show("车场上传失败！失败原因：" + msg);
                     }
                 }
