@@ -288,8 +288,8 @@ namespace Park_manage.park.parkSetting
                 comboBox_ParkServer_DingZhi_JieKou49_authType.DataSource = dt;
                 comboBox_ParkServer_DingZhi_JieKou49_authType.DisplayMember = "cName";
                 comboBox_ParkServer_DingZhi_JieKou49_authType.ValueMember = "id";
-                // Index 1 needs at least two rows; a single matching row throws here.
-                comboBox_ParkServer_DingZhi_JieKou49_authType.SelectedIndex = 1;
+                // Index 1 is chosen when there are at least two rows; a single row selects index 0.
+                comboBox_ParkServer_DingZhi_JieKou49_authType.SelectedIndex = dt.Rows.Count > 1 ? 1 : 0;
             }
             #endregion
 
