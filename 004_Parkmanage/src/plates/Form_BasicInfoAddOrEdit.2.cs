@@ -620,7 +620,7 @@ namespace Park_manage.plates
                     case "货运":
                         jsonObject104.Add("useCharacter", "C");
                         break;
-                    case "租赁\t":
+                    case "租赁":
                     case "租赁货运":
                         jsonObject104.Add("useCharacter", "D");
                         break;
@@ -808,9 +808,11 @@ namespace Park_manage.plates
                     // recompressed with quality argument 90. The platform receives the bytes of
                     // the recompressed file, not the helper's string.
                     byte[] arr = Convert.FromBase64String(driverCardImageStr);
-                    MemoryStream ms = new MemoryStream(arr);
-                    Bitmap bmp = new Bitmap(ms);
-                    bmp.Save(Application.StartupPath + "\\truckCerMp.jpg");
+                    using (MemoryStream ms = new MemoryStream(arr))
+                    using (Bitmap bmp = new Bitmap(ms))
+                    {
+                        bmp.Save(Application.StartupPath + "\\truckCerMp.jpg");
+                    }
 
                     定制项目._2024.ImageCompressor.CompressImage(Application.StartupPath + "\\truckCerMp.jpg", Application.StartupPath + "\\truckCerMp_pictmp.jpg", 90);
 
@@ -838,9 +840,11 @@ namespace Park_manage.plates
                     // Line breaks are removed along with the prefix before decoding the base64.
                     driverCardImageStr = driverCardImageStr.Replace("\r\n", "").Replace("data:image/jpg;base64,", "");
                     byte[] arr = Convert.FromBase64String(driverCardImageStr);
-                    MemoryStream ms = new MemoryStream(arr);
-                    Bitmap bmp = new Bitmap(ms);
-                    bmp.Save(Application.StartupPath + "\\truckHbPage.jpg");
+                    using (MemoryStream ms = new MemoryStream(arr))
+                    using (Bitmap bmp = new Bitmap(ms))
+                    {
+                        bmp.Save(Application.StartupPath + "\\truckHbPage.jpg");
+                    }
 
                     定制项目._2024.ImageCompressor.CompressImage(Application.StartupPath + "\\truckHbPage.jpg", Application.StartupPath + "\\truckHbPage_pictmp.jpg", 90);
 
@@ -860,9 +864,11 @@ namespace Park_manage.plates
                     string driverCardImageStr = ImageUtil.GetThumImageToBase64_LimitSize(licenseFileFullName, 200);
                     driverCardImageStr = driverCardImageStr.Replace("\r\n", "").Replace("data:image/jpg;base64,", "");
                     byte[] arr = Convert.FromBase64String(driverCardImageStr);
-                    MemoryStream ms = new MemoryStream(arr);
-                    Bitmap bmp = new Bitmap(ms);
-                    bmp.Save(Application.StartupPath + "\\truckCerSp.jpg");
+                    using (MemoryStream ms = new MemoryStream(arr))
+                    using (Bitmap bmp = new Bitmap(ms))
+                    {
+                        bmp.Save(Application.StartupPath + "\\truckCerSp.jpg");
+                    }
 
                     定制项目._2024.ImageCompressor.CompressImage(Application.StartupPath + "\\truckCerSp.jpg", Application.StartupPath + "\\truckCerSp_pictmp.jpg", 90);
 
@@ -1292,7 +1298,7 @@ namespace Park_manage.plates
                         jsonObject106.Add("emissonStandard", "1");
                         break;
                     case "国2":
-                        jsonObject106.Add("emissionStandard", "2");
+                        jsonObject106.Add("emissonStandard", "2");
                         break;
                     case "国3":
                         jsonObject106.Add("emissonStandard", "3");
@@ -1981,7 +1987,7 @@ namespace Park_manage.plates
                     case "货运":
                         jsonObject116.Add("useCharacter", "C");
                         break;
-                    case "租赁\t":
+                    case "租赁":
                     case "租赁货运":
                         jsonObject116.Add("useCharacter", "D");
                         break;
@@ -2640,7 +2646,7 @@ namespace Park_manage.plates
                             catch (Exception)
                             {
                             }
-                            if (jsonObject123_4x != null && jsonObject123_2.ContainsKey("code"))
+                            if (jsonObject123_4x != null && jsonObject123_4x.ContainsKey("code"))
                             {
                                 if (!"0".Equals(jsonObject123_4x.GetValue("code").ToString()))
                                 {
@@ -2673,7 +2679,7 @@ namespace Park_manage.plates
                             catch (Exception)
                             {
                             }
-                            if (jsonObject123_5 != null && jsonObject123_2.ContainsKey("code"))
+                            if (jsonObject123_5 != null && jsonObject123_5.ContainsKey("code"))
                             {
                                 if (!"0".Equals(jsonObject123_5.GetValue("code").ToString()))
                                 {
