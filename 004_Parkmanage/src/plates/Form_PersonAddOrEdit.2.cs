@@ -497,7 +497,7 @@ namespace Park_manage.plates
             
                     if (result == null || result.Code != 1)
                     {
-                        MessageBox.Show("人员新增失败：" + result.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("人员新增失败：" + (result == null ? "" : result.Message), "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
