@@ -72,7 +72,10 @@ namespace Park_manage.plates {
                 }
                 ds_plates = DBHelper.ExecuteDataTable("select * from V_Park_AuthType where id>0 and id !=30000 "
                     + whereSql);
-            } catch (Exception ea) { }
+            } catch (Exception ea) {
+                Log.Error("V_Park_AuthType|异常：" + ea.Message);
+                MessageBox.Show("身份类型加载失败：" + ea.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
             comboBox_authType.DataSource = null; comboBox_authType.Items.Clear();
             authTypeCodeList.Clear();
             if (ds_plates != null && ds_plates.Rows.Count > 0) {
@@ -97,10 +100,10 @@ namespace Park_manage.plates {
                     comboBox_authType.SelectedIndex = 0;
                 }
                 if (plateId > 0 && null != personByEdit && null != personByEdit.plate
-                    && personByEdit.plate.authType > 0) {
+                    && personByEdit.plate.authType > 0 && authTypeCodeList.ContainsKey(personByEdit.plate.authType)) {
                     comboBox_authType.SelectedValue = personByEdit.plate.authType;
-                    // The indexer throws if the stored authority type was filtered out of the list
-                    // loaded above.
+                    // A stored authority type that was filtered out of the list loaded above keeps
+                    // the default selection.
                     labelMonth.Visible = authTypeCodeList[personByEdit.plate.authType] != (int)AuthTypeCodeEnum.Value;
                     numeric_FactMoney.Visible = authTypeCodeList[personByEdit.plate.authType] != (int)AuthTypeCodeEnum.Value;
                     labelBalance.Visible = authTypeCodeList[personByEdit.plate.authType] == (int)AuthTypeCodeEnum.Value;
@@ -602,11 +605,14 @@ namespace Park_manage.plates {
             int time = (int)numeric_time.Value;
             DateTime baseTime;
             // When editing, the extension counts from the stored end time. Otherwise it counts
-            // from the begin date. If the date cannot be parsed, it starts from DateTime.MinValue.
+            // from the begin date. If the date cannot be parsed, it starts from now.
             if (null != personByEdit && null != personByEdit.plate && plateId > 0 && personID > 0) {
                 DateTime.TryParse(personByEdit.plate.endTime, out baseTime);
             } else {
                 DateTime.TryParse(dtp_BeginDateYMD.Text, out baseTime);
+            }
+            if (baseTime <= DateTime.MinValue) {
+                baseTime = DateTime.Now;
             }
             // Index 1 adds years and index 2 adds days. Any other index adds months, so 3 months
             // from 2020-01-31 gives 2020-04-30.
