@@ -100,7 +100,7 @@ namespace Park_manage.plates
 			}
 			if (ParkConfig.Dingzhi03_Open == 1 && ParkConfig.Dingzhi03_userName.Equals(Form_Main.user.userName))
 			{
-				whereSql = " and authTypeStr='酒店车辆' ";
+				whereSql = whereSql + " and authTypeStr='酒店车辆' ";
 			}
 			if (comboBox_plateType.SelectedIndex > 0)
 			{
@@ -252,7 +252,7 @@ namespace Park_manage.plates
 			}
 			if (ParkConfig.Dingzhi03_Open == 1 && ParkConfig.Dingzhi03_userName.Equals(Form_Main.user.userName))
 			{
-				whereSql = " and authTypeStr='酒店车辆' ";
+				whereSql = whereSql + " and authTypeStr='酒店车辆' ";
 			}
 			if (comboBox_authType.SelectedIndex > 0)
 			{
@@ -363,7 +363,7 @@ namespace Park_manage.plates
 			}
 			if (ParkConfig.Dingzhi03_Open == 1 && ParkConfig.Dingzhi03_userName.Equals(Form_Main.user.userName))
 			{
-				whereSql = " and authTypeStr='酒店车辆' ";
+				whereSql = whereSql + " and authTypeStr='酒店车辆' ";
 			}
 			if (comboBox_authType.SelectedIndex > 0)
 			{
@@ -634,6 +634,7 @@ namespace Park_manage.plates
 				if (resultVO.Code != 1)
 				{
 					MessageBox.Show("删除失败：" + resultVO.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					form_DeletePlateOrPerson.Dispose();
 					return;
 				}
 				if (personIds != null && personIds.Count > 0)
