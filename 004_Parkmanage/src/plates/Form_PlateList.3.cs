@@ -452,6 +452,10 @@ namespace Park_manage.plates
                 return;
             }
 
+            if (bw.IsBusy)
+            {
+                return;
+            }
             saveFileDialogExport.FileName = "车牌导入报表模板";
             saveFileDialogExport.Filter = "Excel 97-2003工作簿（*.xls）|*.xls|Excel 工作簿（*.xlsx）|*.xlsx";
             saveFileDialogExport.FilterIndex = 1;
@@ -504,6 +508,10 @@ namespace Park_manage.plates
                 return;
             }
 
+            if (bw.IsBusy)
+            {
+                return;
+            }
             saveFileDialogExport.FileName = "一位多车报表";
             saveFileDialogExport.Filter = "Excel 97-2003工作簿（*.xls）|*.xls|Excel 工作簿（*.xlsx）|*.xlsx";
             saveFileDialogExport.FilterIndex = 1;
@@ -537,6 +545,10 @@ namespace Park_manage.plates
 
         private void btn_excelOut4_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (bw.IsBusy)
+            {
+                return;
+            }
             saveFileDialogExport.FileName = "车库车位报表";
             saveFileDialogExport.Filter = "Excel 97-2003工作簿（*.xls）|*.xls|Excel 工作簿（*.xlsx）|*.xlsx";
             saveFileDialogExport.FilterIndex = 1;
@@ -592,13 +604,17 @@ namespace Park_manage.plates
                 if (!flag)
                 {
                     MessageBox.Show("导出失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    e.Result = false;
+                    return;
                 }
             }
             else
             {
                 MessageBox.Show("检测到此报表无数据,请先添加或查询出数据才能导出!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                e.Result = false;
+                return;
             }
-            // Setting Cancel is how this worker reports that it has finished.
+            // Setting Cancel is how this worker reports that it has finished successfully.
             // bw_RunWorkerCompleted takes the Cancelled branch as success and offers to open the
             // file. Without it, a normal finish would fall through to the final "导出失败" message.
             e.Cancel = true;
@@ -613,8 +629,8 @@ namespace Park_manage.plates
         }
 
         /// <summary>
-        /// Cancelled means DoWork ran to its end, Error carries an exception thrown inside DoWork,
-        /// and any other outcome is shown as a failure. The progress bar is hidden on every path.
+        /// Cancelled means DoWork finished the export, Error carries an exception thrown inside DoWork,
+        /// and any other outcome is a failure, shown here unless DoWork already reported it. The progress bar is hidden on every path.
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -626,7 +642,7 @@ namespace Park_manage.plates
             }
             else if (e.Error != null)
                 MessageBox.Show(e.Error.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            else
+            else if (e.Result == null)
                 MessageBox.Show("导出失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             progressBar.Visible = false;
         }
