@@ -506,9 +506,9 @@ namespace Park_manage.plates
             {
                 q = DBHelper.ExecuteDataTable("select * from V_Park_AuthType where id>0 and id !=30000");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("查询类型加载失败：" + ex.Message);
             }
             this.comboBox_authType.Items.Clear();
             if (q != null && q.Rows.Count > 0)
@@ -570,9 +570,9 @@ namespace Park_manage.plates
                     q = DBHelper.ExecuteDataTable(CommandType.Text, "select * from Sys_Park_AuthGroup where aName=@aName  and (isDel =0 or isDel is null) ORDER BY aOrder", new SqlParameter[] { new SqlParameter("@aName", ParkConfig.Dingzhi01_deptName ?? "") });
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("权限组加载失败：" + ex.Message);
             }
             this.comboBoxAuthGroups.Items.Clear();
             if (q != null && q.Rows.Count > 0)
