@@ -211,10 +211,18 @@ namespace Park_manage.plates
                     strSql.Append(" WHERE 1=1 ");
                     dTable = DBHelper.ExecuteDataTable(strSql.ToString());
                 }
+                else
+                {
+                    strSql.Append("select DISTINCT plateNumber as '车牌号',(strftime('%Y%m%d', beginTime)||'_'||time(beginTime)) as '开始时间',(strftime('%Y%m%d', endTime)||'_'||time(endTime)) as '结束时间' from V_Park_PlateList pl");
+                    strSql.Append(" INNER JOIN V_Park_AuthGroupControls c on c.personId = pl.personId ");
+                    strSql.Append(" WHERE 1=1 ");
+                    dTable = DBHelper.ExecuteDataTable(strSql.ToString());
+                }
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("导出失败：" + ex.Message);
+                return;
             }
             if (dTable != null && dTable.Rows.Count > 0)
             {
@@ -274,7 +282,8 @@ namespace Park_manage.plates
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("导出失败：" + ex.Message);
+                return;
             }
             if (dTable != null && dTable.Rows.Count > 0)
             {
@@ -324,7 +333,8 @@ namespace Park_manage.plates
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("导出失败：" + ex.Message);
+                return;
             }
             if (dTable != null && dTable.Rows.Count > 0)
             {
