@@ -116,12 +116,13 @@ namespace Park_manage.unit
 			DataTable dataTable = null;
 			try
 			{
-				// A query failure is swallowed and the grid is bound to null, leaving it empty
-				// rather than stopping the dialog from opening.
+				// A query failure is reported to the operator and the grid is bound to null, leaving
+				// it empty rather than stopping the dialog from opening.
 				dataTable = DBHelper.ExecuteDataTable("select r.*,c.cName as 'controlName' from Sys_Park_Control_Other r INNER JOIN V_Park_Control c on r.controlId=c.id ");
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show("读取车型识别设备列表失败：" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			this.gridControl1.DataSource = dataTable;
 		}
