@@ -85,7 +85,7 @@ namespace DevExpress.XtraDiagram.Adorners {
 			availableRect = availableRect.InflateRect(padding.Invert());
 			// Padding wider or taller than the available size leaves no room for text, so the
 			// result is empty.
-			if(availableRect.Size.IsEmpty)
+			if(availableRect.Width <= 0 || availableRect.Height <= 0)
 				return Rectangle.Empty;
 			availableRect = CalcDiagramEditorTextRect(availableRect, textBoxBestHeight, vertAlignment);
 			return availableRect;
