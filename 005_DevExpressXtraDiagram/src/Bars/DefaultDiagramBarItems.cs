@@ -218,7 +218,7 @@ namespace DevExpress.XtraDiagram.Bars {
         /// simple list of separate keys. Change it only by checking the combined value.
         /// </summary>
         protected override Keys GetDefaultShortcutKeys() {
-            return ((((((Keys.LButton | Keys.RButton) | Keys.ShiftKey)
+            return ((((((Keys.LButton) | Keys.ShiftKey)
                         | Keys.Space) | Keys.Space)
                         | Keys.Control));
         }
@@ -236,8 +236,8 @@ namespace DevExpress.XtraDiagram.Bars {
     }
 
     /// <summary>
-    /// This check item selects the connector tool. It has the same default shortcut value as the
-    /// pointer tool.
+    /// This check item selects the connector tool. Its default shortcut differs from the
+    /// pointer tool's.
     /// </summary>
     [EditorBrowsable(EditorBrowsableState.Never)]
     public class DiagramCommandSelectTool_ConnectorToolBarCheckItem : DiagramCommandBarCheckItem {
@@ -258,8 +258,8 @@ namespace DevExpress.XtraDiagram.Bars {
             return ImageUtils.LoadImage(imagePath, false);
         }
         /// <summary>
-        /// This is the same combined key value as the pointer tool, so the two items register the
-        /// same shortcut.
+        /// This combined key value differs from the pointer tool's, so the two items register
+        /// different shortcuts.
         /// </summary>
         protected override Keys GetDefaultShortcutKeys() {
             return ((((((Keys.LButton | Keys.RButton) | Keys.ShiftKey)

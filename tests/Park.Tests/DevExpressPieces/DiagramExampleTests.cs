@@ -1,5 +1,7 @@
 using System.Linq;
+using DevExpress.Diagram.Core;
 using DevExpress.XtraDiagram;
+using DevExpress.XtraDiagram.Bars;
 using Xunit;
 
 namespace Park.Tests.DevExpressPieces
@@ -19,6 +21,14 @@ namespace Park.Tests.DevExpressPieces
                 Assert.Same(shapes[1], connector.EndItem);
                 Assert.All(diagram.Items, x => Assert.Same(diagram, x.Diagram));
             }
+        }
+
+        [Fact]
+        public void PointerAndConnectorToolsHaveTheirOwnShortcuts()
+        {
+            var pointer = new DiagramCommandSelectTool_PointerToolBarCheckItem();
+            var connector = new DiagramCommandSelectTool_ConnectorToolBarCheckItem();
+            Assert.NotEqual(connector.ItemShortcut.Key, pointer.ItemShortcut.Key);
         }
     }
 }
