@@ -37,11 +37,12 @@ namespace DevExpress.XtraDiagram.Bars {
                 if(IsLoading) {
                     defaultDesignTimeCaptionValue = value;
                 }
+                bool hasDefaultSuperTip = SuperTipHasDefaultContent();
                 base.Caption = value;
                 UpdateItemCaption();
                 // A supertip that still matches the defaults is rebuilt so it follows the new
                 // text. A customized supertip is left alone.
-                if(!SuperTipHasDefaultContent()) {
+                if(hasDefaultSuperTip) {
                     UpdateSuperTipAndShortCut();
                 }
             }
@@ -49,8 +50,9 @@ namespace DevExpress.XtraDiagram.Bars {
         public override string Description {
             get { return base.Description; }
             set {
+                bool hasDefaultSuperTip = SuperTipHasDefaultContent();
                 base.Description = value;
-                if(!SuperTipHasDefaultContent()) {
+                if(hasDefaultSuperTip) {
                     UpdateSuperTipAndShortCut();
                 }
             }
