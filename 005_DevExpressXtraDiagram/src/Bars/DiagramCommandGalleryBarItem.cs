@@ -78,7 +78,7 @@ namespace DevExpress.XtraDiagram.Bars {
             ForEachGalleryItems(item => {
                 var galleryItem = item as DiagramGalleryItem<TItemValue>;
                 // Every item with an equal Value is checked, not only the CurrentItem instance.
-                if(galleryItem != null && galleryItem.Value.Equals(CurrentItem.Value)) {
+                if(galleryItem != null && CurrentItem != null && galleryItem.Value.Equals(CurrentItem.Value)) {
                     refreshCheckItemsLock++;
                     Gallery.SetItemCheck(item, true, true);
                     isItemCheck++;

@@ -30,5 +30,17 @@ namespace Park.Tests.DevExpressPieces
             var connector = new DiagramCommandSelectTool_ConnectorToolBarCheckItem();
             Assert.NotEqual(connector.ItemShortcut.Key, pointer.ItemShortcut.Key);
         }
+
+        [Fact]
+        public void ThemesGalleryTakesNoCurrentItem()
+        {
+            using (DiagramControl diagram = DiagramExample.Program.CreateDiagram())
+            {
+                var themes = new DiagramCommandThemesBarGalleryItem { Control = diagram };
+                themes.CurrentItem = (DiagramGalleryItem<DiagramTheme>)themes.Gallery.GetAllItems().Single();
+                themes.CurrentItem = null;
+                Assert.Null(themes.CurrentItem);
+            }
+        }
     }
 }
