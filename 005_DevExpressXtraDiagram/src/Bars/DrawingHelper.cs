@@ -67,6 +67,7 @@ namespace DevExpress.XtraDiagram.Bars {
             // The fill goes first so the border is drawn over it and stays fully visible.
             graphics.FillPath(rectangleBrush, diagramShapePath);
             graphics.DrawPath(strokePen, diagramShapePath);
+            diagramShapePath.Dispose();
             // The previous smoothing mode is put back so later drawing on this Graphics is not
             // antialiased by this call.
             graphics.SmoothingMode = previousSmoothingMode;
@@ -126,6 +127,7 @@ namespace DevExpress.XtraDiagram.Bars {
             arrowPath.AddLine(bounds.Left + padding.Left, bounds.Top + padding.Top, bounds.Left + padding.Left, bounds.Bottom - padding.Bottom);
             arrowPath.AddLine(bounds.Left + padding.Left, bounds.Bottom - padding.Bottom, bounds.Right - padding.Right, bounds.Bottom - padding.Bottom);
             graphics.DrawPath(pen, arrowPath);
+            arrowPath.Dispose();
             graphics.SmoothingMode = previousSmoothingMode;
         }
 
@@ -174,6 +176,8 @@ namespace DevExpress.XtraDiagram.Bars {
         }
         public void Destroy() {
             diagramCore.SelectionChanged -= DiagramCore_SelectionChanged;
+            UnsubscribeOldSelection();
+            oldSelection = null;
         }
         void DiagramCore_SelectionChanged(object sender, DiagramSelectionChangedEventArgs e) {
             // The handler is detached from the previous model before the new one is stored, so a
