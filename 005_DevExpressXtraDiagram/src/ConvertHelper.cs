@@ -34,7 +34,7 @@ namespace DevExpress.XtraDiagram {
 				res |= System.Windows.Input.ModifierKeys.Shift;
 			// Either Windows key alone sets the single Windows flag; the engine type does not tell
 			// left from right.
-			if((keys & System.Windows.Forms.Keys.LWin) != 0 || (keys & System.Windows.Forms.Keys.RWin) != 0)
+			if((keys & System.Windows.Forms.Keys.KeyCode) == System.Windows.Forms.Keys.LWin || (keys & System.Windows.Forms.Keys.KeyCode) == System.Windows.Forms.Keys.RWin)
 				res |= System.Windows.Input.ModifierKeys.Windows;
 			return res;
 		}
