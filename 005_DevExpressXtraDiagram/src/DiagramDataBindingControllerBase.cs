@@ -60,7 +60,7 @@ namespace DevExpress.XtraDiagram {
 			set {
 				if(this.diagram == value)
 					return;
-				if(value == null) {
+				if(diagram != null) {
 					// A diagram already disposed gets no detach callback from the controller, yet
 					// it is still told the controller left so its own reference is cleared.
 					if(diagram != null && !diagram.IsDisposed) {
@@ -69,8 +69,8 @@ namespace DevExpress.XtraDiagram {
 					if(diagram != null) 
 						diagram.DataBindingControllerDetached(this);
 				}
-				// Setting a new diagram while one is attached skips the detach steps; only
-				// assigning null runs them.
+				// Any diagram already attached runs the detach steps before the new one is set,
+				// whether the new value is another diagram or null.
 				this.diagram = value;
 				if(this.diagram != null) {
 					diagram.DataBindingControllerAttached(this);
