@@ -62,12 +62,17 @@ namespace DevExpress.XtraDiagram {
             }
         }
         Region GetImageClip(GraphicsCache cache, RectangleF clipRect) {
-            return cache.Graphics.Clip.Clone().Do(x => x.Intersect(clipRect));
+            return cache.Graphics.Clip.Do(x => x.Intersect(clipRect));
         }
         void DrawImage(GraphicsCache cache, DiagramItemDrawArgs args, Matrix imageTransform) {
             if(image == null) return;
             // Skips drawing when the image rectangle falls outside the visible clip.
-            if(!cache.Graphics.ClipBounds.IntersectsWith(imageBounds)) return;
+            RectangleF transformedImageBounds;
+            using(var imagePath = new GraphicsPath()) {
+                imagePath.AddRectangle(imageBounds);
+                transformedImageBounds = imagePath.GetBounds(this.imageTransform);
+            }
+            if(!cache.Graphics.ClipBounds.IntersectsWith(transformedImageBounds)) return;
             cache.DrawTransformedContent(imageTransform, () => {
                 var oldInterpolationModel = cache.Graphics.InterpolationMode;
                 try {
