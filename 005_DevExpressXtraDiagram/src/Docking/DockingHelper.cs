@@ -43,6 +43,7 @@ namespace DevExpress.XtraDiagram.Docking {
 			// InitializeDocumentManager then returns early.
 			if(dockManager.Container != null) {
 				DiagramDocumentManager manager = new DiagramDocumentManager();
+				dockManager.Container.Add(manager);
 				manager.ContainerControl = dockManager.Form;
 			}
 		}
