@@ -18,7 +18,7 @@ namespace DevExpress.XtraDiagram.Extensions {
 			graphics.FillRectangle(brush, rect.X + rect.Width, rect.Y + rect.Height, 1, 1);
 		}
 		internal static void DrawImage(Graphics graphics, Image image, Rectangle bounds, float opacity) {
-			System.Drawing.Imaging.ImageAttributes imageAttributes = new System.Drawing.Imaging.ImageAttributes();
+			using(System.Drawing.Imaging.ImageAttributes imageAttributes = new System.Drawing.Imaging.ImageAttributes()) {
 			System.Drawing.Imaging.ColorMatrix colorMatrix = new System.Drawing.Imaging.ColorMatrix();
 			// Matrix33 scales the alpha channel, so opacity 0.5 halves each pixel's alpha and 1
 			// leaves it unchanged.
@@ -27,6 +27,7 @@ namespace DevExpress.XtraDiagram.Extensions {
 			// The source area is bounds.Width by bounds.Height from the image's top-left, so the
 			// image is drawn 1:1 and cropped, not stretched.
 			graphics.DrawImage(image, bounds, 0, 0, bounds.Width, bounds.Height, GraphicsUnit.Pixel, imageAttributes);
+			}
 		}
 	}
 }
