@@ -11,15 +11,17 @@ namespace DevExpress.XtraDiagram.Extensions {
             TranslateTransform(path, pt.X, pt.Y);
         }
         public static void TranslateTransform(this GraphicsPath path, float x, float y) {
-            Matrix matrix = new Matrix();
-            matrix.Translate(x, y);
-            path.Transform(matrix);
+            using(Matrix matrix = new Matrix()) {
+                matrix.Translate(x, y);
+                path.Transform(matrix);
+            }
         }
         public static void RotateTransform(this GraphicsPath path, float angle, PointF point) {
-            Matrix matrix = new Matrix();
-            // The angle is in degrees and the rotation pivots on point, not on the origin.
-            matrix.RotateAt(angle, point);
-            path.Transform(matrix);
+            using(Matrix matrix = new Matrix()) {
+                // The angle is in degrees and the rotation pivots on point, not on the origin.
+                matrix.RotateAt(angle, point);
+                path.Transform(matrix);
+            }
         }
         public static float PointsToPixels(float fontSize) {
             return GraphicsUnitConverter.Convert(fontSize, GraphicsUnit.Point, GraphicsUnit.Pixel);
@@ -49,7 +51,9 @@ namespace DevExpress.XtraDiagram.Extensions {
             path.AddBezier(point1.ToPlatformPointF(), point2.ToPlatformPointF(), point3.ToPlatformPointF(), point4.ToPlatformPointF());
         }
         public static void AddQuadraticBezier(this GraphicsPath path, System.Windows.Point point1, System.Windows.Point point2, System.Windows.Point point3) {
-            path.AddBezier(point1.ToPlatformPointF(), point2.ToPlatformPointF(), point3.ToPlatformPointF(), point3.ToPlatformPointF());
+            var control1 = new System.Windows.Point(point1.X + 2.0 / 3.0 * (point2.X - point1.X), point1.Y + 2.0 / 3.0 * (point2.Y - point1.Y));
+            var control2 = new System.Windows.Point(point3.X + 2.0 / 3.0 * (point2.X - point3.X), point3.Y + 2.0 / 3.0 * (point2.Y - point3.Y));
+            path.AddBezier(point1.ToPlatformPointF(), control1.ToPlatformPointF(), control2.ToPlatformPointF(), point3.ToPlatformPointF());
         }
     }
 }
