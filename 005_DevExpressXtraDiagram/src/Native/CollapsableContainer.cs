@@ -42,7 +42,7 @@ namespace DevExpress.XtraDiagram.Native {
 		protected override Base.IDiagramItemView CreateView(DiagramControlViewInfo viewInfo, DiagramAppearanceObject appearance) {
 			// Header rectangle spans the top padding band, inset by the left and right padding;
 			// for width 200 and default padding it is 0,0,200,20.
-			return new CollapsableContainerView(appearance, Content, new RectangleF(Padding.Left, 0, Size.Width - Padding.Right, Padding.Top));
+			return new CollapsableContainerView(appearance, Content, new RectangleF(Padding.Left, 0, Size.Width - Padding.Left - Padding.Right, Padding.Top));
 		}
 		protected override Base.IDiagramItemDecorator CreateDecorator() {
 			return new CollapsableContainerDecorator();
