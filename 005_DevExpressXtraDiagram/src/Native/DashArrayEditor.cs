@@ -89,10 +89,14 @@ namespace DevExpress.XtraDiagram.Native {
             var pattern = dashArray == null ? new float[0] : dashArray.With(x => x.Select(y => (float)y)).ToArray();
             // An empty array is never assigned to DashPattern. A pen with no pattern set is used
             // instead.
-            var args = new DiagramItemDrawArgs(foregroundBrush, pattern.Any() ? new Pen(foregroundBrush) { DashPattern = pattern } : new Pen(foregroundBrush), CustomDrawItemMode.All, null, false, null, 0, null);
+            Pen pen = pattern.Any() ? new Pen(foregroundBrush) { DashPattern = pattern } : new Pen(foregroundBrush);
+            var args = new DiagramItemDrawArgs(foregroundBrush, pen, CustomDrawItemMode.All, null, false, null, 0, null);
             // Only the left and right margins are used. The sample is a single horizontal line
             // across the item.
             ShapeParser.Parse(CreateGeometry(e.Bounds, new ThicknessInfo(5, 2, 5, 2)), DiagramAppearanceObject.Default).First().Draw(e.Cache, args);
+            pen.Dispose();
+            foregroundBrush.Dispose();
+            backgroundBrush.Dispose();
             // Marks the item as drawn, so the list does not draw its default text as well.
             e.Handled = true;
         }
@@ -109,7 +113,7 @@ namespace DevExpress.XtraDiagram.Native {
                             new System.Windows.Point(location.X + margin.Left, size.Height / 2d + location.Y),
                             new ShapeSegmentCollection(
                                 new ShapeSegment[] {
-                                    new LineSegment(new System.Windows.Point(size.Width - margin.Right, size.Height / 2d + location.Y)),
+                                    new LineSegment(new System.Windows.Point(location.X + size.Width - margin.Right, size.Height / 2d + location.Y)),
                                 } ),
                             default(GeometryKind), false, null, null)
                     }, null
