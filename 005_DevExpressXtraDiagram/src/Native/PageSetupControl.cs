@@ -269,6 +269,8 @@ namespace DevExpress.XtraDiagram.Native {
             set {
                 // Reference equality is used, so assigning the same instance again does not reload
                 // the form.
+                if(!Object.ReferenceEquals(viewModelCore, value))
+                    UnSubscribeViewModelEvents();
                 SetProperty(ref viewModelCore, value, UpdateContent);
             }
         }
@@ -376,15 +378,13 @@ namespace DevExpress.XtraDiagram.Native {
                 store = new Dictionary<object, List<BindingCell<T>>>();
             }
             /// <summary>
-            /// Caches the first non-null view model returned by the getter. A different instance
-            /// assigned to the control later is not seen here.
+            /// Reads the current view model from the getter on each access, so a different
+            /// instance assigned to the control later is seen here.
             /// </summary>
             T viewModelCore;
             T ViewModel {
                 get {
-                    if(viewModelCore == null) {
-                        viewModelCore = viewModelGetterCore != null ? viewModelGetterCore() : default(T);
-                    }
+                    viewModelCore = viewModelGetterCore != null ? viewModelGetterCore() : default(T);
                     return viewModelCore;
                 }
             }
