@@ -534,6 +534,17 @@ namespace DevExpress.XtraDiagram.Options {
 				_ActiveTool = option.ActiveTool;
 				useTabNavigation = option.UseTabNavigation;
 				skinGallery = option.SkinGallery;
+				_EnableProportionalResizing = option.EnableProportionalResizing;
+				_FileDialogFilter = option.FileDialogFilter;
+				_AllowPropertiesPanel = option.AllowPropertiesPanel;
+				_ShowQuickShapes = option.ShowQuickShapes;
+				_ConnectorTool = option.ConnectorTool;
+				_RectangleTool = option.RectangleTool;
+				_EllipseTool = option.EllipseTool;
+				_RightTriangleTool = option.RightTriangleTool;
+				_HexagonTool = option.HexagonTool;
+				_ShowSelectionRectangle = option.ShowSelectionRectangle;
+				_SelectPartiallyCoveredItems = option.SelectPartiallyCoveredItems;
 			} finally {
 				EndUpdate();
 			}
