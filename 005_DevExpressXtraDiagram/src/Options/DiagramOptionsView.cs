@@ -477,6 +477,15 @@ namespace DevExpress.XtraDiagram.Options {
                 _MeasureUnit = source.MeasureUnit;
                 transparentRulerBackground = source.TransparentRulerBackground;
                 _BringIntoViewMargin = source.BringIntoViewMargin;
+                _Landscape = source.Landscape;
+                _PaperKind = source.PaperKind;
+                _PageMargin = source.PageMargin;
+                _FitToDrawingMargin = source.FitToDrawingMargin;
+                _CanvasSizeMode = source.CanvasSizeMode;
+                _PropertiesPanelVisibility = source.PropertiesPanelVisibility;
+                _ToolboxVisibility = source.ToolboxVisibility;
+                allowShapeShadows = source.AllowShapeShadows;
+                _ShowPageBreaks = source.ShowPageBreaks;
             } finally {
                 // In finally so an exception during copying still ends the update batch.
                 EndUpdate();

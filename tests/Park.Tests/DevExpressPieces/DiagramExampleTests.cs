@@ -42,5 +42,19 @@ namespace Park.Tests.DevExpressPieces
                 Assert.Null(themes.CurrentItem);
             }
         }
+
+        [Fact]
+        public void AssignedViewOptionsKeepThePageSettings()
+        {
+            using (DiagramControl source = DiagramExample.Program.CreateDiagram())
+            using (DiagramControl target = DiagramExample.Program.CreateDiagram())
+            {
+                source.OptionsView.Landscape = false;
+                source.OptionsView.PaperKind = System.Drawing.Printing.PaperKind.A4;
+                target.OptionsView.Assign(source.OptionsView);
+                Assert.False(target.OptionsView.Landscape);
+                Assert.Equal(System.Drawing.Printing.PaperKind.A4, target.OptionsView.PaperKind);
+            }
+        }
     }
 }
