@@ -28,6 +28,7 @@ namespace DevExpress.XtraDiagram.Paint {
                     // This sets ImageIndex on the caller's element info, so later uses of it draw
                     // frame 0 as well.
                     elementInfo.ImageIndex = 0;
+                    elementInfo.Bounds = bounds;
                     DevExpress.Utils.Drawing.ObjectPainter.DrawObject(cache, SkinElementPainter.Default, elementInfo);
                 });
             }
