@@ -197,7 +197,7 @@ namespace DevExpress.DataAccess.UI.Native.ExpressionEditor {
 
         void SetFunctionsDataSource(IEnumerable<FunctionIntelliInfo> functionIntelliInfos) {
             // The list is sorted by Name, the list box's DisplayMember.
-            intelliElementsListBox.DataSource = functionIntelliInfos.OrderBy(f => f.Name);
+            intelliElementsListBox.DataSource = functionIntelliInfos.OrderBy(f => f.Name).ToArray();
         }
 
         /// <summary>
