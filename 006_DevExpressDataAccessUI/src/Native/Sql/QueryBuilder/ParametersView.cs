@@ -51,8 +51,8 @@ namespace DevExpress.DataAccess.UI.Native.Sql.QueryBuilder {
                 catch(Exception e) {
                     caught = e;
                 }
-                if(caught != null && loaderExceptionHandler != null)
-                    loaderExceptionHandler.HandleException(caught);
+                if(caught != null && this.loaderExceptionHandler != null)
+                    this.loaderExceptionHandler.HandleException(caught);
             };
             // Every close raises Cancel, including a close that follows Ok, so listeners must cope
             // with Cancel arriving after Ok.
