@@ -362,13 +362,13 @@ namespace Park_bill
                         break;
                     case 3:
                         DateTime todWeekDay = DateTime.Now;
-                        // On Sunday, DayOfWeek is 0, so Monday is taken 7 days back. On other days
+                        // On Sunday, DayOfWeek is 0, so Monday is taken 6 days back. On other days
                         // it is today minus DayOfWeek plus 1.
                         var fiDay = -1 * (int)todWeekDay.Date.DayOfWeek;
                         DateTime monday = todWeekDay.AddDays(fiDay + 1);
                         if (fiDay == 0)
                         {
-                            monday = todWeekDay.AddDays(-7);
+                            monday = todWeekDay.AddDays(-6);
                         }
                         condition = " and OutParkTime>='" + monday.ToString("yyyy-MM-dd") + " 00:00:00'";
                         break;
@@ -966,13 +966,13 @@ namespace Park_bill
                                 {
                                     ttmp1 = ttmp1 + info.basic_a3_time1;
                                     m_minutes = m_minutes - info.basic_a3_time1;
-                                    basic_Significant_GT255 = basic_Significant_GT255 + info.basic_a3_money1;
+                                    result.receiveMoney = result.receiveMoney + info.basic_a3_money1;
                                 }
                                 else
                                 {
                                     ttmp1 = ttmp1 + m_minutes;
                                     m_minutes = 0;
-                                    basic_Significant_GT255 = basic_Significant_GT255 + info.basic_a3_money1;
+                                    result.receiveMoney = result.receiveMoney + info.basic_a3_money1;
                                 }
                             }
                             while (m_minutes > 0 && info.basic_a3_time2 > 0)
@@ -980,12 +980,12 @@ namespace Park_bill
                                 if (m_minutes >= info.basic_a3_time2)
                                 {
                                     m_minutes = m_minutes - info.basic_a3_time2;
-                                    basic_Significant_GT255 = basic_Significant_GT255 + info.basic_a3_money2;
+                                    result.receiveMoney = result.receiveMoney + info.basic_a3_money2;
                                 }
                                 else
                                 {
                                     m_minutes = 0;
-                                    basic_Significant_GT255 = basic_Significant_GT255 + info.basic_a3_money2;
+                                    result.receiveMoney = result.receiveMoney + info.basic_a3_money2;
                                 }
                             }
                         }
@@ -2496,13 +2496,25 @@ namespace Park_bill
                 }
                 else
                 {
-                    // The night end is taken on beginTime's date here, not the next day, so this
-                    // check only matches when now lies between the night start and that time on
-                    // the same date.
+                    // The night end is taken on beginTime's date here. When it falls before the
+                    // night start, the window is moved so that it spans midnight around
+                    // beginTime.
                     DateTime.TryParse(beginTime.ToString("yyyy-MM-dd") + " " + info.night_4_endTime, out DateTime nn_endTime);
-                    if (nowtime >= n_beginTime1 && nowtime <= nn_endTime)
+                    DateTime nn_beginTime = n_beginTime1;
+                    if (nn_endTime <= nn_beginTime)
                     {
-                        DateTime.TryParse(System.DateTime.Now.ToString("yyyy-MM-dd") + " " + n_beginTime1.ToString("HH:mm:ss"), out InParkTime0);
+                        if (beginTime < nn_endTime)
+                        {
+                            nn_beginTime = nn_beginTime.AddDays(-1);
+                        }
+                        else
+                        {
+                            nn_endTime = nn_endTime.AddDays(1);
+                        }
+                    }
+                    if (nowtime >= nn_beginTime && nowtime <= nn_endTime)
+                    {
+                        InParkTime0 = nn_beginTime;
                         maxMoney = info.night_4_money3;
                     }
                 }
@@ -3172,7 +3184,7 @@ namespace Park_bill
                                 }
                                 else
                                 {
-                                    while (TotalMinutes > 0 && (beginTime_0_TotalMinutes < day_4_endTime_0_TotalMinutes || info.day_4_DayInParkAlways == 1)
+                                    while (TotalMinutes > 0 && m_time2 > 0 && (beginTime_0_TotalMinutes < day_4_endTime_0_TotalMinutes || info.day_4_DayInParkAlways == 1)
                                     && info.day_4_a3_time1 > 0 && info.day_4_a3_time2 > 0)
                                     {
                                         ttmp1 = 0;

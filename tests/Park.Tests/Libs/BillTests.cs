@@ -66,6 +66,15 @@ namespace Park.Tests.Libs
         }
 
         [Fact]
+        public void Type1HalfHourModePricedFromMidnightChargesItsBlocks()
+        {
+            // 30-minute blocks: 2 each in the first hour, then 1 each; 2 h = 2 * 2 + 2 * 1
+            int id = Standard(1, 0, "", "basicMode", 1, "basic_a3_hour", 60, "basic_a3_time1", 30, "basic_a3_money1", 2,
+                "basic_a3_time2", 30, "basic_a3_money2", 1, "over0ToFirstCharge", 1);
+            Assert.Equal(6m, Charge(id, "2025-03-01 10:00:00", "2025-03-01 12:00:00").receiveMoney);
+        }
+
+        [Fact]
         public void Type2TakesTheHighestLadderStepReached()
         {
             int id = Standard(2, 0, "", "basic_2_time", 15, "basic_2_money", 5, "basic_2_JieTi2", 1, "basic_2_JieTi2_Time", 120, "basic_2_JieTi2_Money", 10,
