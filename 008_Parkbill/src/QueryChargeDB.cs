@@ -1,4 +1,5 @@
 using Park_bill.entity;
+using Park_common.logs;
 using Park_common.unit;
 using System;
 using System.Data;
@@ -29,12 +30,13 @@ namespace Park_bill
                 // The id is an int, so only its number text is appended to the SQL. The 1=1 term
                 // lets the remaining conditions all start with "and".
                 string strSql = "select * from Sys_Park_ChargeStandard_Detail where 1=1 and chargeType=1 and chargeStandardId=" + id;
-                // If this call throws, dt stays null and the method returns null below, the same
-                // as for an empty result.
+                // If this call throws, the error is logged, dt stays null and the method returns
+                // null below, which the caller reports as a failed charge.
                 dt = DBHelper.ExecuteDataTable(strSql);
             }
             catch (Exception error)
             {
+                Log.Error("收费标准查询异常：" + error.Message);
             }
 
             // Both null and empty mean "no scheme 1 for this id". The caller must handle a null
@@ -268,6 +270,7 @@ namespace Park_bill
             }
             catch (Exception error)
             {
+                Log.Error("收费标准查询异常：" + error.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
@@ -477,6 +480,7 @@ namespace Park_bill
             }
             catch (Exception error)
             {
+                Log.Error("收费标准查询异常：" + error.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
@@ -566,6 +570,7 @@ namespace Park_bill
             }
             catch (Exception error)
             {
+                Log.Error("收费标准查询异常：" + error.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
@@ -971,6 +976,7 @@ namespace Park_bill
             }
             catch (Exception error)
             {
+                Log.Error("收费标准查询异常：" + error.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
@@ -1191,8 +1197,8 @@ namespace Park_bill
         public static ChargeDayMoney GetChargeDayMoneyInfo(int chargeId)
         {
             // The object is created before the query runs, so this method never returns null. When
-            // the query throws or finds no rows, every numeric field keeps its default, and only
-            // DiscountHasFreeTime is set.
+            // the query throws (the error is logged) or finds no rows, every numeric field keeps its
+            // default, and only DiscountHasFreeTime is set.
             ChargeDayMoney info = new ChargeDayMoney();
 
             DataTable dt = null;
@@ -1207,10 +1213,10 @@ namespace Park_bill
             }
             catch (Exception error)
             {
+                Log.Error("收费标准查询异常：" + error.Message);
             }
 
-            // With no rows, the loop is skipped and the defaults stand. A caller cannot tell "no
-            // multi-day rules configured" apart from "query failed".
+            // With no rows, the loop is skipped and the defaults stand.
             if (dt != null && dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
