@@ -41,9 +41,8 @@ namespace Park_bill.myClass
                 parameters.TreatWarningsAsErrors = false;
                 //从 C# 源文件编译程序集
                 CompilerResults results = provider.CompileAssemblyFromFile(parameters, new string[] { info.FullName });
-                // The Errors collection also holds warnings, so a script that only raises warnings
-                // still fails here.
-                if (results.Errors.Count < 1)
+                // The Errors collection also holds warnings; only real errors stop the script here.
+                if (!results.Errors.HasErrors)
                 {
                     //获取编译后的程序集
                     Assembly assembly = results.CompiledAssembly;
@@ -72,9 +71,15 @@ namespace Park_bill.myClass
                             if ("成功".Equals(result.message))
                             {
                                 decimal d;
-                                decimal.TryParse(arrs[0], out d);
-                                result.receiveMoney = d;
-                                result.code = 1;
+                                if (decimal.TryParse(arrs[0], out d))
+                                {
+                                    result.receiveMoney = d;
+                                    result.code = 1;
+                                }
+                                else
+                                {
+                                    result.message = "计费失败,请检查计费脚本";
+                                }
                             }
                         }
                         catch (Exception)

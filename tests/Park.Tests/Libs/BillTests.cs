@@ -120,5 +120,17 @@ namespace Park.Tests.Libs
             Assert.Equal(1, result.code);
             Assert.Equal(10m, result.receiveMoney);
         }
+
+        [Fact]
+        public void Type7RunsAScriptThatCompilesWithAWarning()
+        {
+            // the unused local gives compiler warning CS0168, no error
+            string name = "Fee" + Guid.NewGuid().ToString("N");
+            string file = Path.Combine(Path.GetTempPath(), name + ".cs");
+            File.WriteAllText(file, "namespace DynamicReflection { public class " + name + " { public static string GetMoney(string b, string e) { int unused; return \"8,成功\"; } } }");
+            ChargeResult result = Charge(Standard(7, 0, file), "2025-03-01 10:00:00", "2025-03-01 12:30:00");
+            Assert.Equal(1, result.code);
+            Assert.Equal(8m, result.receiveMoney);
+        }
     }
 }
