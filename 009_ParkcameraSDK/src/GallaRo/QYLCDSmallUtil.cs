@@ -169,8 +169,8 @@ namespace Park_cameraSDK.GallaRo
         {
             QYLCDSDK_Small.T_AudioVol obj = new QYLCDSDK_Small.T_AudioVol();
             QYLCDSDK_Small.Net_QueryAudioVol(cameraInfo.QYHandle, ref obj);
-            // Returns the raw device value, not divided back by ten.
-            return obj.outVol;
+            // Returns the device value divided back by ten, matching the setter's scale.
+            return obj.outVol / 10;
         }
     }
 }
