@@ -17,11 +17,11 @@ namespace Park_cameraSDK.GallaRo
             if (cameraInfo.QYHandle >= 0)
             {
                 // In default mode the board's stored ad/audio mode is requested, and the text
-                // arguments are ignored. retQY stays -1 even though a call was made.
+                // arguments are ignored. retQY holds the result of that call.
                 if (isDefault)
                 {
                     QYLCDSDK.T_LcdAdAudioMode obj = new QYLCDSDK.T_LcdAdAudioMode();
-                    QYLCDSDK.Net_LcdAdAudioMode(cameraInfo.QYHandle, ref obj);
+                    retQY = QYLCDSDK.Net_LcdAdAudioMode(cameraInfo.QYHandle, ref obj);
                 }
                 else
                 {
@@ -133,8 +133,8 @@ namespace Park_cameraSDK.GallaRo
         {
             QYLCDSDK.T_AvAudioVol obj = new QYLCDSDK.T_AvAudioVol();
             QYLCDSDK.Net_QueryMediaVol(cameraInfo.QYHandle, ref obj);
-            // Returns the stored value unscaled.
-            return obj.avAudioVol;
+            // Returns the stored value divided back by ten, matching the setter's scale.
+            return obj.avAudioVol / 10;
         }
 
 
