@@ -28,6 +28,8 @@ namespace Park_cameraSDK.GalvoZa
 		private bool _is_push_result = false;
 		//数据队列
 		private ConcurrentQueue<ResultData> _queue = new ConcurrentQueue<ResultData>();
+		//当前推送线程
+		private volatile Thread _push_thread = null;
 
 		//识别结果回调
         private HVAPI_CALLBACK_RESULT _result = null;
@@ -50,6 +52,7 @@ namespace Park_cameraSDK.GalvoZa
             // _handle keep their previous values.
             if (ip == null || ip == string.Empty || false == Util.IsIP(ip)) { return false; }
             _ip = ip;
+            CloseDevice();
             // A zero handle means the open failed.
             _handle = HvDeviceSDK.HVAPI_OpenEx(ip, null);
 			return _handle != IntPtr.Zero;
@@ -114,6 +117,7 @@ namespace Park_cameraSDK.GalvoZa
                 // while it is false.
                 _is_push_result = true;
                 Thread push_result_thread = new Thread(doWork_PushResult);
+                _push_thread = push_result_thread;
 				// As a background thread, the worker does not keep the process alive on exit.
 				push_result_thread.IsBackground = true;
 				push_result_thread.Start();
@@ -350,9 +354,9 @@ namespace Park_cameraSDK.GalvoZa
         /// </summary>
         private void doWork_PushResult()
         {
-            // The loop runs until StopResult or CloseDevice clears the flag. Results still queued
-            // at that moment are left in the queue.
-            while (_is_push_result)
+            // The loop runs until StopResult or CloseDevice clears the flag, or a newer worker
+            // takes over. Results still queued at that moment are left in the queue.
+            while (_is_push_result && _push_thread == Thread.CurrentThread)
             {
 				ResultData data = null;
 				if (_queue.TryDequeue(out data)) {
