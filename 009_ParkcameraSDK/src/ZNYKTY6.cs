@@ -829,10 +829,10 @@ namespace Park_cameraSDK
             public DEVICE_NET_LPRC_TRIG_MODE nTrigMode;		// V-Loop, EXTIO,       
             public uint uNumVertex;
             //LPRC_MAX_VLOOP_ARRAY
-            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = System.Runtime.InteropServices.UnmanagedType.I1)]
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = System.Runtime.InteropServices.UnmanagedType.Struct)]
             public TDEVICE_NET_LPRC_VERTEX[] struRoiVertex;
             //LPRC_MAX_VLOOP_ARRAY
-            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = System.Runtime.InteropServices.UnmanagedType.I1)]
+            [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = System.Runtime.InteropServices.UnmanagedType.Struct)]
             public TDEVICE_NET_LPRC_VERTEX[] struVloopVertex;
             public DEVICE_NET_LPRC_DIR eCrossDir;
             public uint uTriggerTimeGap;
