@@ -126,6 +126,8 @@ namespace Park_cameraSDK.bxSDK
                 Marshal.Copy(newTitle, 0, txt, newTitle.Length);
 
                 int status = bxdualsdk.bxDual_dynamicArea_AddAreaTxtDetails_6G(ip, led.port, bxdualsdk.E_ScreenColor_G56.eSCREEN_COLOR_THREE, dealType, ref stArea, ref stPage, font, txt);
+                Marshal.FreeHGlobal(font);
+                Marshal.FreeHGlobal(txt);
 
                 return status;
             }
@@ -246,6 +248,8 @@ namespace Park_cameraSDK.bxSDK
                     Marshal.Copy(newTitle, 0, txt, newTitle.Length);
 
                     status = bxdualsdk.bxDual_dynamicArea_AddAreaTxtDetails_6G(ip, led.port, bxdualsdk.E_ScreenColor_G56.eSCREEN_COLOR_THREE, areaCnt, ref stArea, ref stPage, font, txt);
+                    Marshal.FreeHGlobal(font);
+                    Marshal.FreeHGlobal(txt);
 
                     Console.WriteLine("发送文本:"+status);
                 }
@@ -350,6 +354,8 @@ namespace Park_cameraSDK.bxSDK
                     Marshal.Copy(newTitle, 0, txt, newTitle.Length);
 
                     status = bxdualsdk.bxDual_dynamicArea_AddAreaTxtDetails_6G(ip, led.port, bxdualsdk.E_ScreenColor_G56.eSCREEN_COLOR_THREE, areaCnt, ref stArea, ref stPage, font, txt);
+                    Marshal.FreeHGlobal(font);
+                    Marshal.FreeHGlobal(txt);
 
                     Console.WriteLine("发送文本:" + status);
                 }
