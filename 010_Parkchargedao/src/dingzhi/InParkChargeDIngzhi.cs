@@ -128,6 +128,7 @@ namespace Park_charge_dao.dingzhi
             }
             catch (Exception ex)
             {
+                Log.Debug(plateNumber + "|时间段收费判断异常|" + ex.ToString());
 
             }
             return true;
