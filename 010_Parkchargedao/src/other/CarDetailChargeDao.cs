@@ -137,6 +137,7 @@ namespace Park_charge_dao.other
                 }
                 catch (Exception ex)
                 {
+                    Log.Info("CheckPlate异常，key=" + key + "|" + ex.ToString());
                 }
             }
             return chargeStandardId;
@@ -290,6 +291,7 @@ namespace Park_charge_dao.other
                 }
                 catch (Exception ex)
                 {
+                    Log.Info("CheckCarDetail异常，key=" + key + "|" + ex.ToString());
                 }
             }
             else
