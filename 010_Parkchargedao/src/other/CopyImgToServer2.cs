@@ -100,7 +100,7 @@ namespace Park_charge_dao.other
                 // LastIndexOf -1, so the whole string is used.
                 fileName = "\\" + DateTime.Now.ToString("yyyyMMdd") + "\\" + agentImgUrl.Substring(agentImgUrl.LastIndexOf("\\") + 1);
                 FileInfo fileInfo = new FileInfo(agentImgUrl);
-                string dateTimeStr = DateTime.Now.ToString("yyyyMMdd");
+                string dateTimeStr = fileName.Substring(1, 8);
                 DirectoryInfo dinfo = new DirectoryInfo(ParkConfig.ServerParkImgUrl + "\\" + dateTimeStr);
                 if (!dinfo.Exists)
                 {
