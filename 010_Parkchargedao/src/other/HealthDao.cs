@@ -55,9 +55,9 @@ namespace Park_charge_dao.other
             strSql.Append("insert into Sys_Park_InOutRecords_Health(plateNumber,passTime,ioType,passControlName,passControlNum,");
             strSql.Append("sourceType,personName,temperature,idCardNumber,codeType,codeColor,rnaRet,rnaTime,deviceSN,state)");
             strSql.Append(" values('" + EscapeSql(plateNumber) + "',GetDate()," + ioType + ",'" + EscapeSql(passControlName) + "'," + passControlNum + ",");
-            // Decimal temperature is concatenated with the current culture's separator; a culture
-            // using a comma would break the SQL.
-            strSql.Append(sourceType + ",'" + EscapeSql(personName) + "'," + temperature + ",'" + EscapeSql(idCardNumber) + "'," + codeType + "," + codeColor + "," + rnaRet + ",");
+            // Decimal temperature is written with the invariant culture's separator, so the SQL
+            // holds under any culture.
+            strSql.Append(sourceType + ",'" + EscapeSql(personName) + "'," + temperature.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + EscapeSql(idCardNumber) + "'," + codeType + "," + codeColor + "," + rnaRet + ",");
             strSql.Append(rnaTime + ",'" + EscapeSql(deviceSN) + "'," + state);
             strSql.Append(");select SCOPE_IDENTITY()");
             // The statement ends in SCOPE_IDENTITY, but the value returned is whatever
