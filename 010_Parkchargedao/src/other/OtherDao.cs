@@ -103,13 +103,12 @@ namespace Park_charge_dao.other
         }
 
         /// <summary>
-        /// Code is 1 before the insert runs, so callers see Code 1 even when no row is written;
-        /// only Message shows the outcome.
+        /// Code stays 0 unless the insert writes a row; Code and Message both show the outcome.
         /// </summary>
         public static ResultVO SaveInParkRecordOpLog(EnumUtil.TPARK_InRecord_OPTYPE opType, string  opName, string plateNumber, string old_plateNumber, string ChargeStandardStr, string old_ChargeStandardStr, string remark)
         {
             ResultVO res = new ResultVO();
-            res.Code = 1;
+            res.Code = 0;
             res.Message = "操作失败";
 
         
