@@ -21,7 +21,7 @@ namespace Park_charge_dao.plate
 			}
 			catch (System.Exception)
 			{
-				return result;
+				throw;
 			}
 			if (dataTable != null && dataTable.Rows.Count > 0)
 			{
