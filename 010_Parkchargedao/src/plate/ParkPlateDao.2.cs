@@ -53,7 +53,7 @@ namespace Park_charge_dao.plate
                 string sql = "";
 
                 //无牌车不处理
-                plateInfo.VNumber = plateInfo.VNumber.ToUpper();
+                plateInfo.VNumber = plateInfo.VNumber == null ? null : plateInfo.VNumber.ToUpper();
                 // Unread, placeholder or too-short plates (3 characters or fewer) end here as
                 // 未识别到车牌. inWay 19 and the JieKou25 setting bypass this early exit.
                 if ((string.IsNullOrEmpty(plateInfo.VNumber) || "无牌车".Equals(plateInfo.VNumber) || plateInfo.VNumber.Contains("_无_") || "_无_".Equals(plateInfo.VNumber) || "加密".Equals(plateInfo.VNumber) || plateInfo.VNumber.Length <= 3) && plateInfo.inWay != 19 && ParkConfig.ParkServer_DingZhi_JieKou25_Open != 1 )

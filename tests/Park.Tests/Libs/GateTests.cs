@@ -118,5 +118,12 @@ namespace Park.Tests.Libs
                 ParkConfig.prepayFreeTime = 0;
             }
         }
+
+        [Fact]
+        public void APassWithNoPlateReadIsAnUnreadPlate()
+        {
+            Assert.Equal(EnumUtil.TPARK_PLATE_STATE.未识别到车牌, Read(null).plateState);
+        }
+
     }
 }
