@@ -223,9 +223,9 @@ namespace Park_charge_dao.plate
                                 }
                             }
                         }
-                        else if (dateTime3 >= result2)
+                        else if (result2 >= dateTime3)
                         {
-                            int num3 = (int)(dateTime3 - result2).TotalMinutes;
+                            int num3 = (int)(result2 - dateTime3).TotalMinutes;
                             if (num3 >= num)
                             {
                                 if (isCurr)
@@ -273,11 +273,11 @@ namespace Park_charge_dao.plate
                 // With no small-section rows, the day count depends only on payBeginTime. If at
                 // least 120 minutes have passed, every date from payBeginTime's day through today
                 // counts. For example, 22:00 yesterday to 01:00 today gives 180 minutes and 2
-                // days. isCurr is not applied here.
+                // days when isCurr is false. When isCurr holds, only today counts.
                 int num5 = (int)(DateTime.Now - payBeginTime).TotalMinutes;
                 if (num5 >= num)
                 {
-                    DateTime.TryParse(payBeginTime.ToString("yyyy-MM-dd") + " 00:00:00", out DateTime result4);
+                    DateTime.TryParse((isCurr ? DateTime.Now : payBeginTime).ToString("yyyy-MM-dd") + " 00:00:00", out DateTime result4);
                     DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime result5);
                     for (DateTime dateTime4 = result4; dateTime4 < result5; dateTime4 = dateTime4.AddDays(1.0))
                     {
