@@ -297,10 +297,13 @@ namespace Park_charge_dao.plate
 
                                         for (int k = 0; k < timeArr.Length; k++)
                                         {
-                                            // A range without "-" leaves tArr with one element,
-                                            // and tArr[1] throws. The outer catch then stops the
-                                            // whole load, leaving only the rows added so far.
+                                            // A range without "-" leaves tArr with one element
+                                            // and is skipped.
                                             string[] tArr = timeArr[k].Split('-');
+                                            if (tArr.Length < 2)
+                                            {
+                                                continue;
+                                            }
                                             // A range whose begin equals its end is dropped as
                                             // empty. Its group is still added, so a day can exist
                                             // with no allowed times.
@@ -388,13 +391,13 @@ namespace Park_charge_dao.plate
                                 {
                                     try
                                     {
-                                        // If the first segment matched but this Substring throws,
-                                        // big keeps its earlier true value. An out-of-range second
-                                        // segment therefore does not stop the rule from matching.
+                                        // If this Substring throws, big is set to false, so an
+                                        // out-of-range second segment stops the rule from matching.
                                         big = park.plateNumber.Substring(plateCharList[i].startIndex2, plateCharList[i].charLen2).Equals(plateCharList[i].charStr2);
                                     }
                                     catch (Exception ex)
                                     {
+                                        big = false;
                                     }
 
                                     if (big && !string.IsNullOrEmpty(plateCharList[i].charStr3))
@@ -405,6 +408,7 @@ namespace Park_charge_dao.plate
                                         }
                                         catch (Exception ex)
                                         {
+                                            big = false;
                                         }
                                     }
 
@@ -481,6 +485,7 @@ namespace Park_charge_dao.plate
                                     }
                                     catch (Exception ex)
                                     {
+                                        big = false;
                                     }
 
                                     if (big && !string.IsNullOrEmpty(plateCharList[i].charStr3))
@@ -491,6 +496,7 @@ namespace Park_charge_dao.plate
                                         }
                                         catch (Exception ex)
                                         {
+                                            big = false;
                                         }
                                     }
 
@@ -567,6 +573,7 @@ namespace Park_charge_dao.plate
                                     }
                                     catch (Exception ex)
                                     {
+                                        big = false;
                                     }
 
                                     if (big && !string.IsNullOrEmpty(plateCharList[i].charStr3))
@@ -577,6 +584,7 @@ namespace Park_charge_dao.plate
                                         }
                                         catch (Exception ex)
                                         {
+                                            big = false;
                                         }
                                     }
 
@@ -647,6 +655,7 @@ namespace Park_charge_dao.plate
                                     }
                                     catch (Exception ex)
                                     {
+                                        xin = false;
                                     }
 
 
@@ -659,6 +668,7 @@ namespace Park_charge_dao.plate
                                         }
                                         catch (Exception ex)
                                         {
+                                            xin = false;
                                         }
                                     }
 
@@ -1010,6 +1020,10 @@ namespace Park_charge_dao.plate
             if (!decimal.TryParse(freeValue, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal numericValue))
             {
                 freeValue = "NULL";
+            }
+            else
+            {
+                freeValue = numericValue.ToString(CultureInfo.InvariantCulture);
             }
 
             //根据优惠类型添加优惠内容
