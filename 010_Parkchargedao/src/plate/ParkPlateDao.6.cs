@@ -110,8 +110,8 @@ namespace Park_charge_dao.plate
             if (ParkConfig.ParkPlate_SpecialPlate_State5 == 1)
             {
                 // The mapping is loaded once and cached for the process lifetime, so table edits
-                // need a restart. If the query fails, an empty cached map is kept and never
-                // retried.
+                // need a restart. If the query fails, the error is logged and the load is retried
+                // on the next call.
                 if (SpecialPlateList == null)
                 {
                     SpecialPlateList = new Dictionary<string, string>();
@@ -122,6 +122,8 @@ namespace Park_charge_dao.plate
                     }
                     catch (Exception ex)
                     {
+                        Log.Error("加载特殊车牌异常: " + ex.Message);
+                        SpecialPlateList = null;
                     }
                     if (dt != null && dt.Rows.Count > 0)
                     {
@@ -444,6 +446,8 @@ namespace Park_charge_dao.plate
                 }
                 catch (Exception ex)
                 {
+                    Log.Error("加载按星期授权异常: " + ex.Message);
+                    InAuthByWeekList = null;
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -483,10 +487,8 @@ namespace Park_charge_dao.plate
                         for (int i = 0; i < arr.Length; i++)
                         {
                             int plateTem2 = -1;
-                            // Blank or non-numeric entries parse to 0, so a plate ending in 0 can
-                            // match an empty slot.
-                            int.TryParse(arr[i], out plateTem2);
-                            if (plateTem == plateTem2)
+                            // Blank or non-numeric entries are skipped and never match.
+                            if (int.TryParse(arr[i], out plateTem2) && plateTem == plateTem2)
                             {
                                 result = true;
                                 break;

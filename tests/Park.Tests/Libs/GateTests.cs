@@ -125,5 +125,25 @@ namespace Park.Tests.Libs
             Assert.Equal(EnumUtil.TPARK_PLATE_STATE.未识别到车牌, Read(null).plateState);
         }
 
+        /// <summary>
+        /// Today's row lists only the final digit 1; its blank slots match no plate.
+        /// </summary>
+        [Fact]
+        public void OnlyTheFinalDigitsListedForTodayAreLetInByWeek()
+        {
+            int week = (int)DateTime.Now.DayOfWeek;
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_InAuthByWeek(week,char1,char2,char3,char4,char5,char6,char7,char8,char9,char10) values("
+                + (week == 0 ? 7 : week) + ",'1','','','','','','','','','')");
+            ParkPlateDao.InAuthByWeekList = null;
+            try
+            {
+                Assert.True(ParkPlateDao.CheckPlateByWeek("粤B12341"));
+                Assert.False(ParkPlateDao.CheckPlateByWeek("粤B12340"));
+            }
+            finally
+            {
+                ParkPlateDao.InAuthByWeekList = null;
+            }
+        }
     }
 }
