@@ -56,6 +56,7 @@ namespace Park_charge_dao.plate.定制.查询其他数据库判断车牌有效�
             sb.Clear();
             sb.Append("select Top 1 NotesA as '车牌号',checkindate,checkoutdate   from  ");
             sb.Append(" itemLots  where NotesA ='" + EscapeSql(plate) + "'  order by checkindate desc");
+            dt = null;
             try
             {
                 dt = SqlServerDBHelper.ExecuteDataTable_Connection(sb.ToString(), ParkConfig.ParkServer_DingZhi_Hotels_Server2);
