@@ -30,14 +30,14 @@ namespace Park_charge_dao.plate.holiday
                 holidayList = new Dictionary<int, HoliDayInfo>();
             }
             DataTable dt = null;
-            // A failed query is swallowed and leaves the cache as it was, empty on first load, so
-            // every lookup then returns null or 0.
+            // A failed query is logged and leaves the cache as it was, empty on first load.
             try
             {
                 dt = DBHelper.ExecuteDataTable("select * from Sys_Park_ChargeStandard_holiday");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Park_common.logs.Log.Error("加载节假日异常: " + ex.Message);
             }
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -98,8 +98,9 @@ namespace Park_charge_dao.plate.holiday
                             // standard id.
                             htimes = DBHelper.ExecuteDataTable("select * from Sys_Park_ChargeStandard_holidayTimes where holidayId=" + id);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            Park_common.logs.Log.Error("加载节假日时间段异常，holidayId=" + id + ": " + ex.Message);
                         }
                         if (htimes != null && htimes.Rows.Count > 0)
                         {
