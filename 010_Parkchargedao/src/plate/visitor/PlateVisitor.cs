@@ -32,6 +32,7 @@ namespace Park_charge_dao.plate.visitor
             }
             catch (Exception e)
             {
+                Log.Debug("查询免费时长失败--车牌号码：" + park.plateNumber + "|" + e.ToString());
             }
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -66,6 +67,7 @@ namespace Park_charge_dao.plate.visitor
             }
             catch (Exception e)
             {
+                Log.Debug("查询预约车失败--车牌号码：" + park.plateNumber + "|" + e.ToString());
             }
             if (dt != null && dt.Rows.Count > 0)
             {
