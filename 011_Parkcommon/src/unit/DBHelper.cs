@@ -39,7 +39,7 @@ namespace Park_common.unit
         {
             if (SQLType == 1)
             {
-                return SqlServerDBHelper.ExecuteNonQuery(safeSql);
+                return SqlServerDBHelper.ExecuteNonQuery(safeSql, connection, trans);
             }
             else if (SQLType == 2)
             {
