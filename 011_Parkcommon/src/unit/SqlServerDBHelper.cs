@@ -206,6 +206,7 @@ namespace Park_common.unit
             catch (Exception e)
             {               
                 Log.Error("ExecuteNonQuery异常，sql：" + safeSql + "  详情：" + e.Message);
+                throw;
             }
             return result;
         }
@@ -555,7 +556,8 @@ namespace Park_common.unit
             {
                 SqlConnection connection = getSqlConnection();
 
-                connection.ChangeDatabase(DBName);
+                try { connection.ChangeDatabase(DBName); }
+                catch { CloseSqlConnection(connection); throw; }
                 DataTable dt = null;
                 using (SqlCommand command = new SqlCommand(safeSql, connection))
                 {
@@ -636,6 +638,7 @@ namespace Park_common.unit
             catch (Exception e)
             {
                 Log.Error("ExecuteReader异常：" + e.Message + "|sql=" + sql);
+                CloseSqlConnection(connection);
                 return null;
             }
          
