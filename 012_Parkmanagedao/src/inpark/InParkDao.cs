@@ -148,6 +148,7 @@ namespace Park_manage_dao.inpark
 
             //车道信息
             int InParkControlNumber = DBHelper.ExecuteScalar("select cNumber from Sys_Park_Control where cName='" + SafeSql(plate.InParkControlName) + "'");
+            int OutParkControlNumber = DBHelper.ExecuteScalar("select cNumber from Sys_Park_Control where cName='" + SafeSql(plate.OutParkControlName) + "'");
 
             //计费标准
             int ChargeStandardId = plate.ChargeStandardID;
@@ -194,7 +195,7 @@ namespace Park_manage_dao.inpark
             strSql.Append("ChargeStandardId,personName,OutParkTime,OutParkControlName,OutParkControlImageName,OutParkControlNumber,OutParkUserName,receiveMoney,nowPayMoney,chargeTime,chargeType) values(" + inWay + ",'" + SafeSql(plate.plateNumber) + "'," + authType + "," + plateType + ",'" + plateColor + "',");
             strSql.Append("'" + SafeSql(plate.InParkTime) + "','" + SafeSql(plate.InParkControlName) + "','" + SafeSql(plate.InParkImage) + "'," + InParkControlNumber + ",'" + SafeSql(plate.InParkUserName) + "'," + ChargeStandardId
                 + ",'" + SafeSql(personName) + "'," 
-                + "'" + SafeSql(plate.outParkTime) + "','" + SafeSql(plate.OutParkControlName) + "','" + SafeSql(plate.OutParkImage) + "',0,'" + SafeSql(plate.OutParkUserName) + "',"+ moneyStr+","+moneyStr+",'"+SafeSql(plate.chargeTime)+"',1)");
+                + "'" + SafeSql(plate.outParkTime) + "','" + SafeSql(plate.OutParkControlName) + "','" + SafeSql(plate.OutParkImage) + "'," + OutParkControlNumber + ",'" + SafeSql(plate.OutParkUserName) + "',"+ moneyStr+","+moneyStr+",'"+SafeSql(plate.chargeTime)+"',1)");
             int code = DBHelper.ExecuteNonQuery(strSql.ToString());
             if (code > 0)
             {
