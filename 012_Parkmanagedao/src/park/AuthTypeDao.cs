@@ -14,6 +14,8 @@ namespace Park_manage_dao.park
     /// </summary>
     public class AuthTypeDao
     {
+        private static readonly object SaveLock = new object();
+
         /// <summary>
         /// 保存数据
         /// </summary>
@@ -29,11 +31,13 @@ namespace Park_manage_dao.park
                 result.Message = "参数为空";
                 return result;
             }
+            lock (SaveLock)
+            {
             //组织Id
             int cOrderNumber = DBHelper.ExecuteScalar("select max(cOrder) from V_Park_AuthType") + 1;
             // Each new row gets max+1 for its order, code and row id. With an empty table,
-            // ExecuteScalar's result decides the start value. These reads are not atomic with the
-            // insert, so concurrent saves can pick the same numbers.
+            // ExecuteScalar's result decides the start value. These reads and the insert run under
+            // one lock, so saves in this process do not pick the same numbers.
             int cCodeNumber = DBHelper.ExecuteScalar("select max(id) from V_Park_AuthType") + 1;
             int id = DBHelper.ExecuteScalar("select max(id) from Sys_Park_Common") + 1;
             StringBuilder strSql = new StringBuilder();
@@ -52,6 +56,7 @@ namespace Park_manage_dao.park
             {
                 result.Code = 0;
                 result.Message = "数据库操作失败";
+            }
             }
             return result;
         }
