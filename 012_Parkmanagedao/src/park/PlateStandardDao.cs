@@ -30,9 +30,9 @@ namespace Park_manage_dao.park
             }
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into Sys_Park_PlateStandard(pName,pMoney,pRemark,unit,upload_yun,upload_yun2) values(");
-            // pMoney is written with the current culture's decimal format. A comma separator would
+            // pMoney is written with the invariant culture's decimal format. A comma separator would
             // split the value into two SQL values.
-            strSql.Append("'" + SafeSql(plate.pName) + "'," + plate.pMoney + ",'" + SafeSql(plate.pRemark) + "','" + SafeSql(plate.unit) + "',0,0)");
+            strSql.Append("'" + SafeSql(plate.pName) + "'," + plate.pMoney.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + SafeSql(plate.pRemark) + "','" + SafeSql(plate.unit) + "',0,0)");
             int code = DBHelper.ExecuteNonQuery(strSql.ToString());
             if (code > 0)
             {
@@ -65,7 +65,7 @@ namespace Park_manage_dao.park
             StringBuilder strSql = new StringBuilder();
             // Both upload flags are reset on every edit so the change is uploaded again.
             strSql.Append("update Sys_Park_PlateStandard set upload_yun=0,upload_yun2=0");
-            strSql.Append(",pName='" + SafeSql(plate.pName) + "',pMoney=" + plate.pMoney +",pRemark='" + SafeSql(plate.pRemark)+ "',unit='" + SafeSql(plate.unit) + "' where id=" + plate.id);
+            strSql.Append(",pName='" + SafeSql(plate.pName) + "',pMoney=" + plate.pMoney.ToString(System.Globalization.CultureInfo.InvariantCulture) +",pRemark='" + SafeSql(plate.pRemark)+ "',unit='" + SafeSql(plate.unit) + "' where id=" + plate.id);
             int code = DBHelper.ExecuteNonQuery(strSql.ToString());
           
             if (code > 0)
