@@ -25,14 +25,15 @@ namespace Park_manage_dao.plate
             // row is missing. A missing plate row still yields a person with an empty Plate.
             Person model = null;
             DataTable dt = null;
-            // Query failures are swallowed, so a database error looks the same as "not found" and
-            // returns null.
+            // Query failures are logged and then return null, the same as "not found", which the
+            // callers handle.
             try
             {
                 dt = DBHelper.ExecuteDataTable("select p.*,d.dName as 'departName'  from Sys_Park_Person p  INNER JOIN Sys_Park_Depart d on p.departId=d.id where p.id=" + personId);
             }
             catch (Exception ex)
             {
+                Park_common.logs.Log.Error("查询人员信息异常：" + ex.Message);
             }
             // Only the first row is read. If the join returns several rows, the extra rows are
             // ignored.
@@ -74,6 +75,7 @@ namespace Park_manage_dao.plate
                 }
                 catch (Exception ex)
                 {
+                    Park_common.logs.Log.Error("查询人员信息异常：" + ex.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -140,6 +142,7 @@ namespace Park_manage_dao.plate
             }
             catch (Exception ex)
             {
+                Park_common.logs.Log.Error("查询人员信息异常：" + ex.Message);
             }
             if (dt != null && dt.Rows.Count > 0)
             {
