@@ -104,9 +104,9 @@ namespace Park_charge
                     string imgStr = ImageUtil.GetThumImageToBase64_LimitSize(imgUrl,200);
                     imgStr = imgStr.Replace("\r\n", "").Replace("data:image/jpg;base64,", "");
                     byte[] bytes = Convert.FromBase64String(imgStr);
-                    MemoryStream ms = new MemoryStream(bytes);
-                    Bitmap img = new Bitmap(ms);
-                    img.Save(System.Windows.Forms.Application.StartupPath + "\\car_in_pic.jpg");
+                    using (MemoryStream ms = new MemoryStream(bytes))
+                    using (Bitmap img = new Bitmap(ms))
+                        img.Save(System.Windows.Forms.Application.StartupPath + "\\car_in_pic.jpg");
                     ImageCompressor.CompressImage(System.Windows.Forms.Application.StartupPath + "\\car_in_pic.jpg", System.Windows.Forms.Application.StartupPath + "\\car_in_pictmp.jpg",90);
                     bytes = ImageCompressor.LoadFileToBytes(System.Windows.Forms.Application.StartupPath + "\\car_in_pictmp.jpg");
                     forcePassImage = bytes;
@@ -208,9 +208,9 @@ namespace Park_charge
                     string imgStr = ImageUtil.GetThumImageToBase64_LimitSize(imgUrl, 200);
                     imgStr = imgStr.Replace("\r\n", "").Replace("data:image/jpg;base64,", "");
                     byte[] bytes = Convert.FromBase64String(imgStr);
-                    MemoryStream ms = new MemoryStream(bytes);
-                    Bitmap img = new Bitmap(ms);
-                    img.Save(System.Windows.Forms.Application.StartupPath + "\\car_in_pic2.jpg");
+                    using (MemoryStream ms = new MemoryStream(bytes))
+                    using (Bitmap img = new Bitmap(ms))
+                        img.Save(System.Windows.Forms.Application.StartupPath + "\\car_in_pic2.jpg");
                     ImageCompressor.CompressImage(System.Windows.Forms.Application.StartupPath + "\\car_in_pic2.jpg", System.Windows.Forms.Application.StartupPath + "\\car_in_pictmp2.jpg",90);
                     bytes = ImageCompressor.LoadFileToBytes(System.Windows.Forms.Application.StartupPath + "\\car_in_pictmp2.jpg");
                     forcePassImage = bytes;
@@ -420,7 +420,7 @@ namespace Park_charge
                         {
                             SocketClient_105.SysUpload105_AuthFlag = true;
                         }
-                        if (cmd.authenticationResponse.Code == 0)
+                        if (cmd.authenticationResponse != null && cmd.authenticationResponse.Code == 0)
                             Info = cmd.authenticationResponse.Info;
                         KeepAliveRequest();
                         break;
