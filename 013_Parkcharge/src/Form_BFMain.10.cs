@@ -559,10 +559,9 @@ namespace Park_charge
                     // Any key that is not a digit goes to the shared key delegate, which is
                     // skipped when nothing is subscribed.
                     otherPay.common.MyDelegate.onKeyDown?.Invoke(e.KeyCode);
+                    payCode = "";
                     break;
             }
-
-            payCode = "";
         }
 
         public void StartListen()
