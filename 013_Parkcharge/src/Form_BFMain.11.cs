@@ -258,6 +258,7 @@ namespace Park_charge
                             if (ParkConfig.ParkTemp_charge_OutWay == 2)
                             {
                                 //云端停车用来显示临时车辆支付结果信息提示
+                                MyDelegate.onPayMsg -= PayMsg;
                                 MyDelegate.onPayMsg += PayMsg;
                                 //云端停车返回打折码的信息处理
                                 MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
@@ -276,6 +277,7 @@ namespace Park_charge
                             if (ParkConfig.ParkTemp_charge_OutWay == 2)
                             {
                                 //云端停车用来显示临时车辆支付结果信息提示
+                                MyDelegate.onPayMsg -= PayMsg;
                                 MyDelegate.onPayMsg += PayMsg;
                                 //云端停车返回打折码的信息处理
                                 MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
@@ -294,6 +296,7 @@ namespace Park_charge
                             if (ParkConfig.ParkTemp_charge_OutWay == 2)
                             {
                                 //云端停车用来显示临时车辆支付结果信息提示
+                                MyDelegate.onPayMsg -= PayMsg;
                                 MyDelegate.onPayMsg += PayMsg;
                                 //云端停车返回打折码的信息处理
                                 MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
@@ -312,6 +315,7 @@ namespace Park_charge
                             if (ParkConfig.ParkTemp_charge_OutWay == 2)
                             {
                                 //云端停车用来显示临时车辆支付结果信息提示
+                                MyDelegate.onPayMsg -= PayMsg;
                                 MyDelegate.onPayMsg += PayMsg;
                                 //云端停车返回打折码的信息处理
                                 MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
@@ -333,6 +337,7 @@ namespace Park_charge
                             if (ParkConfig.ParkTemp_charge_OutWay == 2)
                             {
                                 //云端停车用来显示临时车辆支付结果信息提示
+                                MyDelegate.onPayMsg -= PayMsg;
                                 MyDelegate.onPayMsg += PayMsg;
                                 //云端停车返回打折码的信息处理
                                 MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
@@ -504,6 +509,12 @@ namespace Park_charge
             {
                 SocketClient.UnConnection();
             }
+
+            MyDelegate.onPayMsg -= PayMsg;
+            MyDelegate.onReceiveDiscountTicket -= ReceiveDiscountTicket;
+            MyDelegate.onReceiveInOrOutPark -= ReceiveInOrOutPark;
+            MyDelegate.onReceiveRemoteOpen -= ReceiveRemoteOpen;
+            MyDelegate.onReceiveCapture -= ReceiveCapture;
 
             // Unsubscribing here means a later StartPayServer adds the handler back exactly once.
             if (ParkConfig.ParkPlate_ControlReadCode_Open == 1)
