@@ -159,7 +159,7 @@ namespace Park_charge
                     RunLog.Save("停车时间：" + plate.parkHourStr);
                     RunLog.Save("授权类型：" + plate.authTypeStr);
                     RunLog.Save("通行类型：" + plate.plateState.ToString());
-                    if (string.IsNullOrEmpty(plate.resultContent))
+                    if (!string.IsNullOrEmpty(plate.resultContent))
                     {
                         RunLog.Save("备注信息：" + plate.resultContent);
                     }
@@ -628,7 +628,7 @@ namespace Park_charge
                                 else
                                 {
                                     plate.codeColor = healthCodeOrPlate.codeColor;
-                                    plateInfo.ImgUrl = plate.InParkControlImageName;
+                                    plateInfo.ImgUrl = plate.OutParkControlImageName;
                                 }
                                 plateInfo.VNumber = plate.plateNumber;
                                 plateInfo.PlateColor = "蓝色";
