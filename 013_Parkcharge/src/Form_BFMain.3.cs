@@ -135,7 +135,7 @@ namespace Park_charge
                     {
                         newBalance = 0;
                     }
-                    plate.prePayMoney = balance;
+                    plate.prePayMoney += balance;
                     RunLog.Save(plate.plateNumber + "|储值车余额抵扣，余额：" + plate.personInfo.plate.balance + "|抵扣金额：" + balance + "|剩余现付金额：" + plate.nowPayMoney);
 
                     string remark_balance = "储值车余额抵扣";
@@ -144,23 +144,21 @@ namespace Park_charge
                     plate.chargeType = 3;
                     plate.balanceMoney = balance;
 
-                    // With ParkFix_BalanceByPerson set to 1, the new balance goes to every plate
-                    // of the same person. Otherwise only this plate number is updated.
-                    if (ParkConfig.ParkFix_BalanceByPerson == 1)
-                    {
-                        // The balance is updated before the prepay record is saved. If
-                        // SavePrePayByPlate then fails, only a log line records the deduction.
-                        DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + newBalance + " where personId=" + plate.personInfo.id);
-                    }
-                    else
-                    {
-                        DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + newBalance + " where plateNumber='" + EscapeSql(plate.plateNumber) + "'");
-                    }
-
-
                     ResultVO PrePayRes = ParkPlateDao.SavePrePayByPlate(plate, "", balance, 8, user.userName, "", date_balance, remark_balance);
                     if (PrePayRes.Code == 1)
                     {
+                        // The balance is updated only after the prepay record is saved. With
+                        // ParkFix_BalanceByPerson set to 1, the new balance goes to every plate
+                        // of the same person. Otherwise only this plate number is updated.
+                        if (ParkConfig.ParkFix_BalanceByPerson == 1)
+                        {
+                            DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + newBalance + " where personId=" + plate.personInfo.id);
+                        }
+                        else
+                        {
+                            DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + newBalance + " where plateNumber='" + EscapeSql(plate.plateNumber) + "'");
+                        }
+
                         ParkPlateDao.SaveBalanceRecords(plate, plate.controlInfo, plate.personInfo.plate.balance, balance, newBalance);
 
                         //如果余额抵扣后不够，需要抵扣后显示，因此重新获取车辆信息
@@ -172,6 +170,10 @@ namespace Park_charge
                     else
                     {
                         RunLog.Save(plate.plateNumber + "|储值车余额抵扣失败，余额：" + plate.personInfo.plate.balance + "|抵扣金额：" + balance + "|剩余现付金额：" + plate.nowPayMoney + "|失败原因：" + PrePayRes.Message);
+                        // Nothing was deducted, so the amounts go back to what they were.
+                        plate.nowPayMoney += balance;
+                        plate.prePayMoney -= balance;
+                        plate.balanceMoney = 0;
                     }
 
                 }
