@@ -158,6 +158,7 @@ namespace Park_charge
                                                   , MessageBoxButtons.OK
                                                   , MessageBoxIcon.Error
                                                   );
+                                                form.Dispose();
                                                 return -1;
                                             }
                                             pp2.inWay = 3;
@@ -384,7 +385,11 @@ namespace Park_charge
         public void ReceiveInPayCharge(ParkPlateInfo plate, int index, ThreadHardUtil.MsgInfo msgInfo)
         {
             //先处理 使用最新的优惠规则
-            plate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, user.userName, true);
+            ParkPlateInfo freshPlate = ParkPlateDao.GetPlateInfo(plate.controlInfo, plate.info, user.userName, true);
+            if (freshPlate != null)
+            {
+                plate = freshPlate;
+            }
             //计算费用
             plate = PayCharge(plate, index);
             //出场信息以入场信息填充
