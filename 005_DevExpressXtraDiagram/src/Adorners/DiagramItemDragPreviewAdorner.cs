@@ -22,10 +22,10 @@ namespace DevExpress.XtraDiagram.Adorners {
         public DiagramItemDragPreviewAdorner(IDiagramItem item, IAdornerController controller) : base(item, controller) { }
         public override void Draw(GraphicsCache cache, DiagramControlViewInfo viewInfo) {
             RectangleF displayBounds = DisplayBounds;
-            // A Bitmap cannot have zero width or height, so an empty size ends drawing before any
+            // A Bitmap cannot have zero width or height, so either one ends drawing before any
             // bitmap is built.
             Rectangle imageBounds = displayBounds.EnlargeToRectangle();
-            if (imageBounds.Size.IsEmpty)
+            if (imageBounds.Width <= 0 || imageBounds.Height <= 0)
                 return;
             DrawShapePreview(cache, viewInfo, imageBounds);
             // Sized from the rotated item's bounding box in diagram-area coordinates. It is
