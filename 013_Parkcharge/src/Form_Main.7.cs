@@ -284,25 +284,25 @@ namespace Park_charge
                         {
                             newBalance = 0;
                         }
-                        plate.prePayMoney = freeBalance;
+                        plate.prePayMoney += freeBalance;
                         RunLog.Save(plate.plateNumber + "|储值车余额抵扣，当前余额：" + plate.personInfo.plate.balance + "|扣款后余额：" + newBalance + "|抵扣金额：" + freeBalance + "|剩余现付金额：" + plate.nowPayMoney);
                         string resume = "储值车余额抵扣";
                         string createTime = plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss");
                         plate.chargeType = 3;
                         plate.balanceMoney = freeBalance;
                         plate.resultContent = "抵扣成功";
-                        // The balance is written to the table before the prepay record is saved.
-                        if (ParkConfig.ParkFix_BalanceByPerson == 1)
-                        {
-                            DBHelper.ExecuteNonQuery("update Sys_Park_Plate set upload_third='',upload_yun=0,upload_yun2=0,createTime=GetDate(),balance=" + newBalance + " where personId=" + plate.personInfo.id);
-                        }
-                        else
-                        {
-                            DBHelper.ExecuteNonQuery("update Sys_Park_Plate set upload_third='',upload_yun=0,upload_yun2=0,createTime=GetDate(),balance=" + newBalance + " where plateNumber='" + EscapeSqlText(plate.plateNumber) + "'");
-                        }
                         ResultVO vo = ParkPlateDao.SavePrePayByPlate(plate, "", freeBalance, 8, user.userName, "", createTime, resume);
                         if (vo.Code == 1)
                         {
+                            // The balance is written to the table only after the prepay record is saved.
+                            if (ParkConfig.ParkFix_BalanceByPerson == 1)
+                            {
+                                DBHelper.ExecuteNonQuery("update Sys_Park_Plate set upload_third='',upload_yun=0,upload_yun2=0,createTime=GetDate(),balance=" + newBalance + " where personId=" + plate.personInfo.id);
+                            }
+                            else
+                            {
+                                DBHelper.ExecuteNonQuery("update Sys_Park_Plate set upload_third='',upload_yun=0,upload_yun2=0,createTime=GetDate(),balance=" + newBalance + " where plateNumber='" + EscapeSqlText(plate.plateNumber) + "'");
+                            }
                             // The balance record is given the old balance as its before-value,
                             // because personInfo is only updated after this call.
                             ParkPlateDao.SaveBalanceRecords(plate, plate.controlInfo, plate.personInfo.plate.balance, freeBalance, newBalance);
@@ -316,6 +316,10 @@ namespace Park_charge
                         else
                         {
                             RunLog.Save(plate.plateNumber + "|储值车余额抵扣失败，余额：" + plate.personInfo.plate.balance + "|抵扣金额：" + freeBalance + "|剩余现付金额：" + plate.nowPayMoney + "|失败原因：" + vo.Message);
+                            // Nothing was deducted, so the amount stays payable.
+                            plate.nowPayMoney += freeBalance;
+                            plate.prePayMoney -= freeBalance;
+                            plate.balanceMoney = 0;
                         }
                     }
                 }
