@@ -195,7 +195,7 @@ namespace Park_charge
                         {
                             balanceS = 0;
                         }
-                        plate.prePayMoney = backMoneyZhiKouBalance;
+                        plate.prePayMoney += backMoneyZhiKouBalance;
 
                         Park_charge.logs.RunLog.Save(plate.plateNumber + "|储值车余额抵扣，当前余额：" + plate.personInfo.plate.balance + "|扣款后余额：" + balanceS + "|抵扣金额：" + backMoneyZhiKouBalance + "|剩余现付金额：" + plate.nowPayMoney);
 
@@ -204,23 +204,23 @@ namespace Park_charge
                         plate.chargeType = 3;
                         plate.balanceMoney = backMoneyZhiKouBalance;
 
-                        // The balance is either shared by everything under one personId or kept
-                        // per plate number. This must match how the balance was read into
-                        // personInfo.
-                        if (ParkConfig.ParkFix_BalanceByPerson == 1)
-                        {
-                            //变更余额
-                            DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + balanceS + " where personId=" + plate.personInfo.id);
-                        }
-                        else
-                        {
-                            //变更余额
-                            DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + balanceS + " where plateNumber='" + (plate.plateNumber ?? "").Replace("'", "''") + "'");
-                        }
                         //保存预付记录
                         ResultVO resultVO2 = ParkPlateDao.SavePrePayByPlate(plate, "", backMoneyZhiKouBalance, 8, user.userName, "", enterTime, useType);
                         if (resultVO2.Code == 1)
                         {
+                            // The balance is either shared by everything under one personId or kept
+                            // per plate number. This must match how the balance was read into
+                            // personInfo. It is changed only after the prepay record is saved.
+                            if (ParkConfig.ParkFix_BalanceByPerson == 1)
+                            {
+                                //变更余额
+                                DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + balanceS + " where personId=" + plate.personInfo.id);
+                            }
+                            else
+                            {
+                                //变更余额
+                                DBHelper.ExecuteNonQuery("update Sys_Park_Plate set balance=" + balanceS + " where plateNumber='" + (plate.plateNumber ?? "").Replace("'", "''") + "'");
+                            }
                             // Receives the balance from before the deduction, because personInfo
                             // still holds the old value here. It is updated only after the reload
                             // below.
@@ -235,6 +235,10 @@ namespace Park_charge
                         else
                         {
                             Park_charge.logs.RunLog.Save(plate.plateNumber + "|储值车余额抵扣失败，余额：" + plate.personInfo.plate.balance + "|抵扣金额：" + backMoneyZhiKouBalance + "|剩余现付金额：" + plate.nowPayMoney + "|失败原因：" + resultVO2.Message);
+                            // Nothing was deducted, so the amount stays payable.
+                            plate.nowPayMoney += backMoneyZhiKouBalance;
+                            plate.prePayMoney -= backMoneyZhiKouBalance;
+                            plate.balanceMoney = 0;
                         }
                     }
                 }
