@@ -1316,7 +1316,7 @@ namespace Park_charge
                                 {
                                     //车牌号入口
                                     plate.codeColor = cp.codeColor;
-                                    pInfo.ImgUrl = plate.InParkControlImageName;
+                                    pInfo.ImgUrl = plate.OutParkControlImageName;
                                 }
                                 pInfo.VNumber = plate.plateNumber;
                                 pInfo.PlateColor = "蓝色";
