@@ -902,7 +902,7 @@ namespace Park_charge
                                 else
                                 {
                                     plate.codeColor = plateObj.codeColor;
-                                    plate1.ImgUrl = plate.InParkControlImageName;
+                                    plate1.ImgUrl = plate.OutParkControlImageName;
                                 }
                                 plate1.VNumber = plate.plateNumber;
                                 plate1.PlateColor = "蓝色";
