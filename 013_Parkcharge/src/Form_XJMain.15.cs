@@ -811,10 +811,10 @@ namespace Park_charge
                     {
                         Park_charge.otherPay.common.MyDelegate.onKeyDown.Invoke(e.KeyCode);
                     }
+                    // payCode is cleared after every key that is not a digit.
+                    Form_XJMain.payCode = "";
                     break;
             }
-            // payCode is cleared after every key.
-            Form_XJMain.payCode = "";
         }
 
         public void StartListen()
