@@ -383,6 +383,7 @@ namespace Park_manage
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // 该事件在完成后台异步执行操作是发生         
+            ((Control)this.btn_import).Enabled = true;
             if (e.Cancelled)//已取消异步操作           
             {
                 ((Control)this).BeginInvoke(msgDelegate, new object[] { "导入Excel成功" });
@@ -406,7 +407,7 @@ namespace Park_manage
         private void btn_import_Click(object sender, EventArgs e)
         {
             // An empty path shows a prompt instead of starting a run. The button stays disabled
-            // once a run starts.
+            // while a run goes.
             if (!string.IsNullOrEmpty(this.txt_fileName2.Text))
             {
                 this.txt_remark.Text = "";
