@@ -1057,9 +1057,9 @@ namespace Park_manage
                             upload.Add("useCharacter", "B"); break;
                         case "货运":
                             upload.Add("useCharacter", "C"); break;
-                        // This case matches only the value with a trailing tab. A plain "租赁" is
-                        // not matched and falls to "F", as does a plain "危险品运输" below.
-                        case "租赁\t":
+                        // A plain "危险品运输" is not matched below: only the value with a trailing
+                        // tab is, so it falls to "F".
+                        case "租赁":
                         case "租赁货运":
                             upload.Add("useCharacter", "D"); break;
                         case "危险品运输\t":
@@ -2658,8 +2658,8 @@ namespace Park_manage
                             upload.Add("useCharacter", "B"); break;
                         case "货运":
                             upload.Add("useCharacter", "C"); break;
-                        // As for 104, only the tab-suffixed forms match these two cases.
-                        case "租赁\t":
+                        // As for 104, only the tab-suffixed form of "危险品运输" matches its case.
+                        case "租赁":
                         case "租赁货运":
                             upload.Add("useCharacter", "D"); break;
                         case "危险品运输\t":
