@@ -674,7 +674,7 @@ namespace Park_manage.plates
                     case "货运":
                         vehicledData.Add("useCharacter", "C");
                         break;
-                    case "租赁\t":
+                    case "租赁":
                         vehicledData.Add("useCharacter", "D");
                         break;
                     case "租赁货运":
@@ -2068,7 +2068,7 @@ namespace Park_manage.plates
                     case "货运":
                         vehicledData.Add("useCharacter", "C");
                         break;
-                    case "租赁\t":
+                    case "租赁":
                         vehicledData.Add("useCharacter", "D");
                         break;
                     case "租赁货运":
