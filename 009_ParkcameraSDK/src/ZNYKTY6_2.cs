@@ -1106,12 +1106,12 @@ namespace Park_cameraSDK
             public DEVICE_NET_LPRC_TRIG_MODE nTrigMode;
             public uint uNumVertex;
             /// <summary>
-            /// These arrays contain structs but are declared with an I1 subtype. Their element
-            /// count still has to be 4 when marshalled.
+            /// These arrays contain structs and are declared with a Struct subtype. Their element
+            /// count has to be 4 when marshalled.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.I1)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.Struct)]
             public TDEVICE_NET_LPRC_VERTEX[] struRoiVertex;
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.I1)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 4, ArraySubType = UnmanagedType.Struct)]
             public TDEVICE_NET_LPRC_VERTEX[] struVloopVertex;
             public DEVICE_NET_LPRC_DIR eCrossDir;
             public uint uTriggerTimeGap;
