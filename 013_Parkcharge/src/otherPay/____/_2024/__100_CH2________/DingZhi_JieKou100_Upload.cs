@@ -167,8 +167,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系�
             }
             if (CInfoList == null)
             {
-                // initCInfo always assigns a dictionary, even when the query fails. A failed load
-                // is therefore never retried and leaves every CHNL_NO empty.
+                // A failed load leaves CInfoList null, so the next record tries again.
                 initCInfo();
             }
             string IE = "";
@@ -298,7 +297,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系�
             }
             catch (Exception ex)
             {
-
+                Park_common.logs.Log.Warn("加载车道信息异常：" + ex.Message);
+                CInfoList = null;
+                return;
             }
             if (dt != null && dt.Rows.Count > 0)
             {
