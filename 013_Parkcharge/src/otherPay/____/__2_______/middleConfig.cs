@@ -29,7 +29,7 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
             }
             ThirdByPlateList = new Dictionary<string, string>();
             DataTable dataTable = null;
-            // Any exception, including a missing table or column, is swallowed with no log entry,
+            // Any exception, including a missing table or column, is logged below,
             // and the list stays at whatever it held at that point.
             try
             {
@@ -76,7 +76,9 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                Log.Error("ThirdByPlateList初始化异常：" + ex.Message);
+            }
         }
 
         /// <summary>
