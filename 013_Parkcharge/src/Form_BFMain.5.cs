@@ -23,6 +23,11 @@ namespace Park_charge
 {
     public partial class Form_BFMain : Form
     {
+        // ICE callbacks are held here so the native SDK always calls a live delegate.
+        private ICE_IPCSDK_OnPlate iceOnPlateCb;
+        private ICE_IPCSDK_OnPastPlate iceOnPastPlateCb;
+        private ICE_IPCSDK_OnSerialPort iceOnSerialPortCb;
+        private ICE_IPCSDK_OnSWEvent iceOnIOEventCb;
 
         #region 相机连接
         /// <summary>
@@ -263,10 +268,10 @@ namespace Park_charge
                                     t_Subtitle2.uiForeColor = Convert.ToInt32(yanse, 16);
                                     // The lane name is sent as UTF-16. At 2 bytes per character,
                                     // at most 16 characters fit in the 33-byte buffer; a longer
-                                    // name makes CopyTo throw.
+                                    // name is cut to 16 characters.
                                     byte[] bufLine1 = Encoding.Unicode.GetBytes(controlList[cc.index].cName);
                                     t_Subtitle2.ausContent = new byte[33];
-                                    bufLine1.CopyTo(t_Subtitle2.ausContent, 0);
+                                    Array.Copy(bufLine1, t_Subtitle2.ausContent, Math.Min(bufLine1.Length, t_Subtitle2.ausContent.Length - 1));
                                     Park_cameraSDK.GallaRo.QYNetSDK2.Net_VideoSubtitleSetup(QYHandle, ref t_Subtitle2);//叠加文本内容 
                                     // Set even though the subtitle call's result is not checked.
                                     // The flag marks the overlay as sent, not confirmed.
@@ -600,7 +605,7 @@ namespace Park_charge
                             // The lane index is passed as the user pointer, so onPlate can find
                             // the lane from the IntPtr value. Both opening paths register the same
                             // onPlate.
-                            ICEHandle = ICE_IPCSDK_OpenPreview(cc.IP, 1, 1, (uint)cc.Handle, new ICE_IPCSDK_OnPlate(onPlate), new IntPtr(cc.index));
+                            ICEHandle = ICE_IPCSDK_OpenPreview(cc.IP, 1, 1, (uint)cc.Handle, iceOnPlateCb ?? (iceOnPlateCb = new ICE_IPCSDK_OnPlate(onPlate)), new IntPtr(cc.index));
                         }
                         else
                         {
@@ -610,7 +615,7 @@ namespace Park_charge
                             ICEHandle = ICE_IPCSDK_OpenDevice(cc.IP);
                             if (ICEHandle != IntPtr.Zero)
                             {
-                                ICE_IPCSDK_SetPlateCallback(ICEHandle, new ICE_IPCSDK_OnPlate(onPlate), new IntPtr(cc.index));
+                                ICE_IPCSDK_SetPlateCallback(ICEHandle, iceOnPlateCb ?? (iceOnPlateCb = new ICE_IPCSDK_OnPlate(onPlate)), new IntPtr(cc.index));
                             }
                         }
                         if (ICEHandle != IntPtr.Zero)
@@ -689,12 +694,12 @@ namespace Park_charge
                             // not 1.
                             if (ParkConfig.ParkCamera_StopUp != 1)
                             {
-                                ICE_IPCSDK_SetPastPlateCallBack(ICEHandle, new ICE_IPCSDK_OnPastPlate(onPastPlate), new IntPtr(cc.index));
+                                ICE_IPCSDK_SetPastPlateCallBack(ICEHandle, iceOnPastPlateCb ?? (iceOnPastPlateCb = new ICE_IPCSDK_OnPastPlate(onPastPlate)), new IntPtr(cc.index));
                             }
                             // Serial and IO callbacks carry the lane index, just like the plate
                             // callback.
-                            ICE_IPCSDK_SetSerialPortCallBack(ICEHandle, new ICE_IPCSDK_OnSerialPort(onSerialPort), new IntPtr(cc.index));
-                            ICE_IPCSDK_SetIOEventCallBack(ICEHandle, new ICE_IPCSDK_OnSWEvent(onIOEvent), new IntPtr(cc.index));
+                            ICE_IPCSDK_SetSerialPortCallBack(ICEHandle, iceOnSerialPortCb ?? (iceOnSerialPortCb = new ICE_IPCSDK_OnSerialPort(onSerialPort)), new IntPtr(cc.index));
+                            ICE_IPCSDK_SetIOEventCallBack(ICEHandle, iceOnIOEventCb ?? (iceOnIOEventCb = new ICE_IPCSDK_OnSWEvent(onIOEvent)), new IntPtr(cc.index));
 
                             ////设置叠加字符
                             osdInfo.u32OSDLocationVideo = 0;
@@ -970,6 +975,8 @@ namespace Park_charge
                                     IntPtr ptrKey = Marshal.StringToHGlobalAnsi("123456789");
                                     IntPtr ptrNewKey = Marshal.StringToHGlobalAnsi(MyConst.cameraPwd);
                                     retCode = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ChangeEncryptKey(VcHandle, ptrNewKey, ptrKey);
+                                    Marshal.FreeHGlobal(ptrKey);
+                                    Marshal.FreeHGlobal(ptrNewKey);
                                     if (retCode == 0)
                                     {
                                         ymFlag = true;
@@ -1035,6 +1042,7 @@ namespace Park_charge
                                             // with the default, not with cameraPwd.
                                             if (ymFlag)
                                             {
+                                                Marshal.FreeHGlobal(ptrKey);
                                                 ptrKey = Marshal.StringToHGlobalAnsi("123456789");
                                             }
                                             retCode = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetEncrypt(VcHandle, ptrKey, (uint)0);
@@ -1288,6 +1296,8 @@ namespace Park_charge
                                     IntPtr ptrKey = Marshal.StringToHGlobalAnsi("123456789");
                                     IntPtr ptrNewKey = Marshal.StringToHGlobalAnsi(MyConst.cameraPwd);
                                     retCode = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ChangeEncryptKey(VcHandle, ptrNewKey, ptrKey);
+                                    Marshal.FreeHGlobal(ptrKey);
+                                    Marshal.FreeHGlobal(ptrNewKey);
                                     if (retCode == 0)
                                     {
                                         ymFlag = true;
