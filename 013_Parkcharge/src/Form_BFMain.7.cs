@@ -154,7 +154,7 @@ namespace Park_charge
                             }
                             catch (Exception ex)
                             {
-                                ex.ToString();
+                                Log.Error("图片保存错误|车牌特征图片：" + fileUrl2 + "|异常：" + ex.Message);
                             }
                         }
                     }
@@ -308,9 +308,10 @@ namespace Park_charge
                 Marshal.Copy(bytes, 0, intPtr, num);
                 result = intPtr;
             }
-            finally
+            catch
             {
                 Marshal.FreeHGlobal(intPtr);
+                throw;
             }
             return result;
         }
@@ -503,14 +504,19 @@ namespace Park_charge
                         Park_ViewPanel.ViewPanel viewPanel2 = this.tableLayoutPanel.Controls[i + 2] as Park_ViewPanel.ViewPanel;
                         viewPanel2.panel_View.BackgroundImageLayout = ImageLayout.Stretch;
                         viewPanel2.panel_View.Tag = ImgUrl;
-                        FileStream fileStream = new FileStream(ImgUrl, FileMode.Open, FileAccess.Read);
-                        if (viewPanel2.panel_View.BackgroundImage != null)
+                        using (FileStream fileStream = new FileStream(ImgUrl, FileMode.Open, FileAccess.Read))
                         {
-                            viewPanel2.panel_View.BackgroundImage.Dispose();
+                            if (viewPanel2.panel_View.BackgroundImage != null)
+                            {
+                                viewPanel2.panel_View.BackgroundImage.Dispose();
+                            }
+                            using (Image image = Image.FromStream(fileStream))
+                            {
+                                viewPanel2.panel_View.BackgroundImage = new Bitmap(image);
+                            }
+                            fileStream.Close();
+                            fileStream.Dispose();
                         }
-                        viewPanel2.panel_View.BackgroundImage = Image.FromStream(fileStream);
-                        fileStream.Close();
-                        fileStream.Dispose();
                     }
                 }
                 catch (Exception ex)
@@ -636,8 +642,9 @@ namespace Park_charge
                 string text4 = "select Top 10000 * from Sys_Park_CheckBfLog where checkTime>='" + text + "' and checkTime<='" + text2 + "' " + text3 + " ORDER BY checkTime desc";
                 dataTable = DBHelper.ExecuteDataTable(text4);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("审核记录查询异常：" + ex.Message);
             }
             this.gridControl1.DataSource = dataTable;
         }
