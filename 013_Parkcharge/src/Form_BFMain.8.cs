@@ -477,6 +477,12 @@ namespace Park_charge
                         item1.Text = "音量调节";
                         item1.Click += ContextMenuStripClick;
                         this.dSkinContextMenuStrip1.Items.Add(item1);
+                        //重连相机
+                        item1 = new ToolStripMenuItem();
+                        item1.Name = "重连相机";
+                        item1.Text = "重连相机";
+                        item1.Click += ContextMenuStripClick;
+                        this.dSkinContextMenuStrip1.Items.Add(item1);
                     }
                     //替换其他控制器的右键菜单
                     vp.panelMax.Tag = kv.Key;
