@@ -65,7 +65,9 @@ namespace Park_charge
 				{
 					this.form_Image = new Form_Image();
 					FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
-					this.form_Image.PictureBox1.Image = Image.FromStream(fileStream);
+					Image image = Image.FromStream(fileStream);
+					this.form_Image.PictureBox1.Image = new Bitmap(image);
+					image.Dispose();
 					fileStream.Close();
 					fileStream.Dispose();
 					this.form_Image.Text = text;
@@ -73,7 +75,14 @@ namespace Park_charge
 					return;
 				}
 				FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read);
-				this.form_Image.PictureBox1.Image = Image.FromStream(fileStream2);
+				Image oldImage = this.form_Image.PictureBox1.Image;
+				Image image2 = Image.FromStream(fileStream2);
+				this.form_Image.PictureBox1.Image = new Bitmap(image2);
+				image2.Dispose();
+				if (oldImage != null)
+				{
+					oldImage.Dispose();
+				}
 				fileStream2.Close();
 				fileStream2.Dispose();
 				this.form_Image.Text = text;
@@ -560,10 +569,12 @@ namespace Park_charge
 					{
 						byte[] destination = new byte[num2];
 						Marshal.Copy(zero, destination, 0, (int)num2);
-						FileStream fileStream = new FileStream(result, FileMode.Create, FileAccess.Write, FileShare.None);
-						fileStream.Write(destination, 0, (int)num2);
-						fileStream.Close();
-						fileStream.Dispose();
+						using (FileStream fileStream = new FileStream(result, FileMode.Create, FileAccess.Write, FileShare.None))
+						{
+							fileStream.Write(destination, 0, (int)num2);
+							fileStream.Close();
+							fileStream.Dispose();
+						}
 						RunLog.Save(string.Concat(new string[]
 						{
 							"操作者：",
