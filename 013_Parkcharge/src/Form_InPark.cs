@@ -74,17 +74,22 @@ namespace Park_charge
                     // The image is loaded from a stream that is closed right after, so the file is
                     // not kept locked. First the name is tried as a full path, then relative to
                     // ParkImgUrl, then a placeholder is shown.
-                    FileStream fs = new FileStream(plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read);
+                    using (FileStream fs = new FileStream(plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read))
+                    {
                     if (pictureBox1.Image != null)//删除图片资源
                     {
                         pictureBox1.Image.Dispose();
                     }
-                    pictureBox1.Image = Image.FromStream(fs);
+                    using (Image img = Image.FromStream(fs))
+                    {
+                        pictureBox1.Image = new Bitmap(img);
+                    }
                     // Tag holds the resolved path, or an empty string when the placeholder is
                     // shown.
                     pictureBox1.Tag = plateInfo.InParkControlImageName;
                     fs.Close();
                     fs.Dispose();
+                    }
                 }
                 else if(!string.IsNullOrEmpty(plateInfo.InParkControlImageName) && File.Exists(ParkConfig.ParkImgUrl + "\\" + plateInfo.InParkControlImageName))
                 {
