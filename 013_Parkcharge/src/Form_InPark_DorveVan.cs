@@ -159,7 +159,7 @@ namespace Park_charge
             }
             
             //入场时间
-            this.label_InParkTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            this.label_InParkTime.Text = this.plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss");
             this.label_InParkControlName.Text = this.plateInfo.controlInfo.cName;
             //车牌号
             this.textBox_plateNumber.Text = this.plateInfo.plateNumber;
@@ -217,7 +217,10 @@ namespace Park_charge
                 // The timer is switched off for the whole poll and back on in finally, so a slow
                 // query or camera lookup never lets a second poll start on top of this one.
                 t.Enabled = false;
-                labelState.Text = this.controlName2 + "暂未审核";
+                if (this.checkStateAll == 0)
+                {
+                    labelState.Text = this.controlName2 + "暂未审核";
+                }
                 try
                 {
                     // Retries fetching the scene photo from the camera each tick, because it may
@@ -229,27 +232,29 @@ namespace Park_charge
                         //监控场景图
                         if (!string.IsNullOrEmpty(this.plateInfo.monitoringInPic) && File.Exists(this.plateInfo.monitoringInPic))
                         {
-                            FileStream fs = new FileStream(this.plateInfo.monitoringInPic, FileMode.Open, FileAccess.Read);
-                            if (this.pictureBox2.Image != null)
+                            using (FileStream fs = new FileStream(this.plateInfo.monitoringInPic, FileMode.Open, FileAccess.Read))
                             {
-                                this.pictureBox2.Image.Dispose();
+                                if (this.pictureBox2.Image != null)
+                                {
+                                    this.pictureBox2.Image.Dispose();
+                                }
+                                this.pictureBox2.Image = Image.FromStream(fs);
+                                this.pictureBox2.Tag = this.plateInfo.monitoringInPic;
+                                fs.Close();
                             }
-                            this.pictureBox2.Image = Image.FromStream(fs);
-                            this.pictureBox2.Tag = this.plateInfo.monitoringInPic;
-                            fs.Close();
-                            fs.Dispose();
                         }
                         else
                         {
-                            FileStream fs = new FileStream(Application.StartupPath + "\\icon\\noImg.png", FileMode.Open, FileAccess.Read);
-                            if (this.pictureBox2.Image != null)
+                            using (FileStream fs = new FileStream(Application.StartupPath + "\\icon\\noImg.png", FileMode.Open, FileAccess.Read))
                             {
-                                this.pictureBox2.Image.Dispose();
+                                if (this.pictureBox2.Image != null)
+                                {
+                                    this.pictureBox2.Image.Dispose();
+                                }
+                                this.pictureBox2.Image = Image.FromStream(fs);
+                                this.pictureBox2.Tag = "";
+                                fs.Close();
                             }
-                            this.pictureBox2.Image = Image.FromStream(fs);
-                            this.pictureBox2.Tag = "";
-                            fs.Close();
-                            fs.Dispose();
                         }
                     }
                     // Polls the opposite lane's newest decision for this plate at exactly this
