@@ -324,11 +324,11 @@ namespace Park_charge
                                 // quote or a backslash would produce malformed JSON.
                                 string json = "{\"func\":\"ModifyEncPwd\", \"data\":{\"sOldPwd\": \"" + modifyEncPwdReq.sOldPwd + "\",\"sNewPwd\": \"" + modifyEncPwdReq.sNewPwd + "\"}}";
                                 string msgRet = QYNetSDK2.Net_TransMsg(QYHandles[i], json);
-                                // If msgRet is null or empty, DeserializeObject returns null, and
-                                // reading @return throws. That exception is not caught inside this
-                                // method.
-                                modifyEncPwdReq = JsonConvert.DeserializeObject<ModifyEncPwdReq>(msgRet);
-                                if (modifyEncPwdReq.@return.nResult == 0)
+                                // A reply that is empty or cannot be parsed leaves modifyEncPwdReq
+                                // null, and that is logged as a failed key change.
+                                try { modifyEncPwdReq = JsonConvert.DeserializeObject<ModifyEncPwdReq>(msgRet); }
+                                catch (Exception) { modifyEncPwdReq = null; }
+                                if (modifyEncPwdReq != null && modifyEncPwdReq.@return.nResult == 0)
                                     RunLog.Save("车牌相机 " + controlList[i].cCameraIP + " 修改密码成功");
                                 else
                                     RunLog.Save("车牌相机 " + controlList[i].cCameraIP + " 修改密码失败,可能已经修改过");
@@ -669,8 +669,8 @@ namespace Park_charge
             cameraIp = cameraIp.TrimEnd('\0');
 
             string license = "";
-            // _pResult is a new, empty struct, so the confidence passed to the UI is its default
-            // value, not the camera's.
+            // _pResult is a new, empty struct; the confidence passed to the UI is taken from the
+            // camera's result instead.
             VzClientSDK.TH_PlateResult _pResult = new VzClientSDK.TH_PlateResult();
 
             int index = -1;
@@ -730,7 +730,7 @@ namespace Park_charge
                         Console.WriteLine($"An error occurred: {ex.Message}");
                     }
                     msg.img_path = imgPath;
-                    this.BeginInvoke(onVzClientSDKPlateInfo_SJ, msg, _pResult.nConfidence);
+                    this.BeginInvoke(onVzClientSDKPlateInfo_SJ, msg, pResult.nConfidence);
                     // The image is shown only if the file exists. A failed write was only printed
                     // to the console above, so it is logged here instead.
                     if (File.Exists(msg.img_path))
