@@ -366,7 +366,7 @@ namespace Park_charge
                 {
                     Park_charge.otherEquipment.camera.OfflineOutParkInfo offInfo = new Park_charge.otherEquipment.camera.OfflineOutParkInfo();
 
-                    offInfo.plateNumber = Encoding.Default.GetString(ptVehPayInfo.acPlate);
+                    offInfo.plateNumber = Encoding.Default.GetString(ptVehPayInfo.acPlate).Replace("\0", "");
                     // ucUserType is used directly as an index into the label table, so a value
                     // outside the table throws. Any label not listed maps to whiteType 9.
                     switch (QYNetSDK.strMemberType[ptVehPayInfo.ucUserType])
@@ -542,7 +542,7 @@ namespace Park_charge
                 {
                     Park_charge.otherEquipment.camera.OfflineOutParkInfo offInfo = new Park_charge.otherEquipment.camera.OfflineOutParkInfo();
 
-                    offInfo.plateNumber = Encoding.Default.GetString(ptVehPayInfo.acPlate);
+                    offInfo.plateNumber = Encoding.Default.GetString(ptVehPayInfo.acPlate).Replace("\0", "");
 
                     // An out-of-range ucUserType throws here as well. Unknown labels map to 9.
                     switch (QYNetSDK2.strMemberType[ptVehPayInfo.ucUserType])
@@ -866,10 +866,21 @@ namespace Park_charge
                 // the image is shown.
                 if (dwBufSize > 0)
                 {
-                    FileStream fstream = new FileStream(path, FileMode.Create, FileAccess.Write);
-                    fstream.Write(DH.Buffer, 0, DH.Buffer.Length);
-                    fstream.Close();
-                    fstream.Dispose();
+                    FileStream fstream = null;
+                    try
+                    {
+                        fstream = new FileStream(path, FileMode.Create, FileAccess.Write);
+                        fstream.Write(DH.Buffer, 0, DH.Buffer.Length);
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error($"图片保存错误|车牌抓拍图片：{path}|{ex.Message}");
+                    }
+                    finally
+                    {
+                        fstream?.Close();
+                        fstream?.Dispose();
+                    }
                     if (File.Exists(path))
                     {
                         // The image is shown only once the file exists on disk. Otherwise the save
