@@ -224,10 +224,9 @@ namespace Park_charge
 			// count.
 			if (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 1) { Is2 = true; }
 
-			if (Is2)
+			if (Is2 && types > 0 && types < 4)
 			{
-				// Snapshot mode always uses 2×2. This happens after the grid was sized, so the
-				// cell count and the layout can disagree.
+				// Snapshot mode fills the spare cells of the 2×2 grid used for two panels.
 				types = 4;
 			}
 
@@ -471,6 +470,12 @@ namespace Park_charge
 						menuItem = new ToolStripMenuItem();
 						menuItem.Name = "音量调节";
 						menuItem.Text = "音量调节";
+						menuItem.Click += this.ContextMenuStripClick;
+						dSkinContextMenuStrip1.Items.Add(menuItem);
+
+						menuItem = new ToolStripMenuItem();
+						menuItem.Name = "重连相机";
+						menuItem.Text = "重连相机";
 						menuItem.Click += this.ContextMenuStripClick;
 						dSkinContextMenuStrip1.Items.Add(menuItem);
 					}
