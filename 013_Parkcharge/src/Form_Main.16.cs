@@ -79,7 +79,9 @@ namespace Park_charge
 						this.form_Image = new unit.Form_Image();
 						// The image is decoded from a read-only stream that is then closed.
 						FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
-						this.form_Image.PictureBox1.Image = Image.FromStream(fileStream);
+						Image image = Image.FromStream(fileStream);
+						this.form_Image.PictureBox1.Image = new Bitmap(image);
+						image.Dispose();
 						fileStream.Close();
 						fileStream.Dispose();
 						this.form_Image.Text = text;
@@ -88,7 +90,14 @@ namespace Park_charge
 					else
 					{
 						FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read);
-						this.form_Image.PictureBox1.Image = Image.FromStream(fileStream2);
+						Image image2 = Image.FromStream(fileStream2);
+						Image oldImage = this.form_Image.PictureBox1.Image;
+						this.form_Image.PictureBox1.Image = new Bitmap(image2);
+						image2.Dispose();
+						if (oldImage != null)
+						{
+							oldImage.Dispose();
+						}
 						fileStream2.Close();
 						fileStream2.Dispose();
 						this.form_Image.Text = text;
