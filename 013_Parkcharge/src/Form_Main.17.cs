@@ -830,6 +830,7 @@ namespace Park_charge
                 // password would throw here.
                 if (frm.textBox1.Text.ToUpper() == pwd.ToUpper())
                 {
+                    frm.Dispose();
                     return true;
                 }
                 else
@@ -838,8 +839,9 @@ namespace Park_charge
                 }
             }
             // Close is reached only on a failed or cancelled check; a correct password returns
-            // before it, so the dialog is not closed on that path.
+            // before it, so the dialog is disposed on that path before returning.
             frm.Close();
+            frm.Dispose();
             return false;
         }
         #endregion
