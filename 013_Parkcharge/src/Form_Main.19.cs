@@ -240,29 +240,29 @@ namespace Park_charge
                     try
                     {
                         System.Net.HttpWebRequest request = (HttpWebRequest)System.Net.WebRequest.Create(Park_common.entity.otherPay.rryb.rrybYunInfo.serverOnlineUrl + Park_common.entity.otherPay.rryb.rrybYunInfo.parkId);
-                        System.Net.HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                        System.IO.StreamReader sr = new System.IO.StreamReader(response.GetResponseStream());
-                        //返回数据
-                        string text = sr.ReadToEnd();
-                        // A reply of exactly "1" means this lot number is already online
-                        // elsewhere, so the service is refused. Any other reply, including an
-                        // empty one, lets it start.
-                        if ("1".Equals(text))
+                        using (System.Net.HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                        using (System.IO.StreamReader sr = new System.IO.StreamReader(response.GetResponseStream()))
                         {
-                            isOnlyCode = false;//该编码在线，不允许开启服务
-                        }
-                        else
-                        {
-                            isOnlyCode = true;//该编码不存在或者不在线，允许开启服务
+                            //返回数据
+                            string text = sr.ReadToEnd();
+                            // A reply of exactly "1" means this lot number is already online
+                            // elsewhere, so the service is refused. Any other reply, including an
+                            // empty one, lets it start.
+                            if ("1".Equals(text))
+                            {
+                                isOnlyCode = false;//该编码在线，不允许开启服务
+                            }
+                            else
+                            {
+                                isOnlyCode = true;//该编码不存在或者不在线，允许开启服务
+                            }
                         }
                     }
                     catch (Exception ex)
                     {
                         NetWorkLog.Save("人人优泊校验车场编号是否唯一在线异常：" + ex.Message);
-                        // Any failure of the uniqueness check ends StartPayServer here. ETC
-                        // readers, the socket service, the upload job, plate reading and even the
-                        // remote-barrier fallback below are then never started.
-                        return;
+                        // Any failure of the uniqueness check leaves this cloud service unstarted,
+                        // while the rest of StartPayServer below still runs.
                     }
                     if (isOnlyCode)
                     {
