@@ -641,7 +641,7 @@ namespace Park_charge
                     {
                         // This stores OldCode as it stood before the send, not Code2; the new code
                         // is written to OldCode only inside the branches that actually send, and
-                        // reaches the per-lane list on the next accepted scan.
+                        // is copied to the per-lane list after those branches.
                         OldCodeList[plate.controlInfo.index] = OldCode;
                     }
                     else
@@ -761,6 +761,7 @@ namespace Park_charge
                             mess = "断网无法支付";
                         }
                     }
+                    OldCodeList[plate.controlInfo.index] = OldCode;
                 }
                 else
                 {
@@ -812,7 +813,7 @@ namespace Park_charge
                         BtnServerStatus.BtnTitle = "正在连接";
                         // Each state change loads the icon from the icon folder under the start-up
                         // path; a missing file makes Image.FromFile throw on the UI thread.
-                        BtnServerStatus.BtnImage = System.Drawing.Image.FromFile(Application.StartupPath + @"\icon\yun1.png");
+                        SetServerStatusImage(Application.StartupPath + @"\icon\yun1.png");
                         break;
                     case AppState.Started:
                         // Any state reached after Started clears the flag, so the
@@ -820,7 +821,7 @@ namespace Park_charge
                         // flag again.
                         SetAppStateF = false;
                         BtnServerStatus.BtnTitle = "已连接";
-                        BtnServerStatus.BtnImage = System.Drawing.Image.FromFile(Application.StartupPath + @"\icon\yun2.png");
+                        SetServerStatusImage(Application.StartupPath + @"\icon\yun2.png");
                         break;
                     case AppState.Stoping:
                         if (SetAppStateF)
@@ -829,7 +830,7 @@ namespace Park_charge
                             MessageBox.Show("云服务端连接失败，请检查网络连接！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         BtnServerStatus.BtnTitle = "正在断开";
-                        BtnServerStatus.BtnImage = System.Drawing.Image.FromFile(Application.StartupPath + @"\icon\yun1.png");
+                        SetServerStatusImage(Application.StartupPath + @"\icon\yun1.png");
                         break;
                     case AppState.Stoped:
                         if (SetAppStateF)
@@ -838,7 +839,7 @@ namespace Park_charge
                             MessageBox.Show("云服务端连接失败，请检查网络连接！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         BtnServerStatus.BtnTitle = "未连接";
-                        BtnServerStatus.BtnImage = System.Drawing.Image.FromFile(Application.StartupPath + @"\icon\yun1.png");
+                        SetServerStatusImage(Application.StartupPath + @"\icon\yun1.png");
                         break;
                     case AppState.Error:
                         if (SetAppStateF)
@@ -847,7 +848,7 @@ namespace Park_charge
                             MessageBox.Show("云服务端连接失败，请检查网络连接！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         BtnServerStatus.BtnTitle = "连接异常";
-                        BtnServerStatus.BtnImage = System.Drawing.Image.FromFile(Application.StartupPath + @"\icon\yun1.png");
+                        SetServerStatusImage(Application.StartupPath + @"\icon\yun1.png");
                         break;
                     default:
                         if (SetAppStateF)
@@ -856,9 +857,19 @@ namespace Park_charge
                             MessageBox.Show("云服务端连接失败，请检查网络连接！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                         BtnServerStatus.BtnTitle = "连接未知";
-                        BtnServerStatus.BtnImage = System.Drawing.Image.FromFile(Application.StartupPath + @"\icon\yun1.png");
+                        SetServerStatusImage(Application.StartupPath + @"\icon\yun1.png");
                         break;
                 }
+            }
+        }
+
+        private void SetServerStatusImage(string fileName)
+        {
+            System.Drawing.Image oldImage = BtnServerStatus.BtnImage;
+            BtnServerStatus.BtnImage = System.Drawing.Image.FromFile(fileName);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
             }
         }
 
