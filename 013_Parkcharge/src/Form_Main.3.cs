@@ -160,8 +160,9 @@ namespace Park_charge
                         Form_Main.cardOrPlateList = new Dictionary<int, Form_Main.CardOrPlate>();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    RunLog.Save("异常：" + ex.Message);
                 }
             }
             if (ParkConfig.ParkCameraListeningAutoInOut == 1)
