@@ -107,8 +107,9 @@ namespace Park_charge
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                RunLog.Save("监听到遥控信号,处理异常：" + index + "|" + ex.ToString());
             }
         }
 
