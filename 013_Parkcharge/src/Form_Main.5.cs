@@ -378,7 +378,7 @@ namespace Park_charge
                                 unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.拒绝进出显示和语音, plate.controlInfo, msg);
                                 plate.resultContent = msg.content;
                                 RunLog.Save(plate.plateNumber + "|" + msg.content);
-                                this.BeginInvoke(this.onInOutParkUI, plate, index);
+                                this.BeginInvoke(this.onInOutParkUI, plate, index); return;
                             }
 
                         }
@@ -2058,14 +2058,13 @@ namespace Park_charge
                                                 {
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                                    this.BeginInvoke(this.onInOutParkUI, plate, index);
                                                 }
                                                 else
                                                 {
                                                     plate.resultContent = sucessResult.Message;
                                                 }
                                             }
-
+                                            this.BeginInvoke(this.onInOutParkUI, plate, index);
                                             break;
                                         case 2://车位已满
                                             msg.content = "错峰车禁止入场";
@@ -2149,13 +2148,13 @@ namespace Park_charge
                                                 {
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                                    this.BeginInvoke(this.onInOutParkUI, plate, index);
                                                 }
                                                 else
                                                 {
                                                     plate.resultContent = sucessResult.Message;
                                                 }
                                             }
+                                            this.BeginInvoke(this.onInOutParkUI, plate, index);
                                             break;
                                         case 2://车位已满
                                             msg.content = "储值车禁止入场";
@@ -2215,13 +2214,13 @@ namespace Park_charge
                                         {
                                             unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                             unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                            this.BeginInvoke(this.onInOutParkUI, plate, index);
                                         }
                                         else
                                         {
                                             plate.resultContent = sucessResult.Message;
                                         }
                                     }
+                                    this.BeginInvoke(this.onInOutParkUI, plate, index);
                                 }
                                 #region 其他车
                                 else
@@ -2395,13 +2394,13 @@ namespace Park_charge
                                                     {
                                                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                                        this.BeginInvoke(this.onInOutParkUI, plate, index);
                                                     }
                                                     else
                                                     {
                                                         plate.resultContent = sucessResult.Message;
                                                     }
                                                 }
+                                                this.BeginInvoke(this.onInOutParkUI, plate, index);
                                                 break;
                                             case 2://空杆放行
                                                 unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.入场前显示和语音, plate.controlInfo, msg);
@@ -2472,7 +2471,6 @@ namespace Park_charge
                                                 {
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                                    this.BeginInvoke(this.onInOutParkUI, plate, index);
                                                 }
                                                 else
                                                 {
@@ -2480,7 +2478,7 @@ namespace Park_charge
                                                 }
                                             }
 
-
+                                            this.BeginInvoke(this.onInOutParkUI, plate, index);
                                             break;
                                         case 2://车位已满
                                             msg.content = "错峰车禁止入场";
@@ -2544,13 +2542,13 @@ namespace Park_charge
                                                 {
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                                    this.BeginInvoke(this.onInOutParkUI, plate, index);
                                                 }
                                                 else
                                                 {
                                                     plate.resultContent = sucessResult.Message;
                                                 }
                                             }
+                                            this.BeginInvoke(this.onInOutParkUI, plate, index);
                                             break;
                                         case 2://车位已满
                                             msg.content = "储值车禁止入场";
@@ -2611,13 +2609,13 @@ namespace Park_charge
                                         {
                                             unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                             unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                            this.BeginInvoke(this.onInOutParkUI, plate, index);
                                         }
                                         else
                                         {
                                             plate.resultContent = sucessResult.Message;
                                         }
                                     }
+                                    this.BeginInvoke(this.onInOutParkUI, plate, index);
                                 }
                                 #region 其他车
                                 else
@@ -2647,13 +2645,13 @@ namespace Park_charge
                                                 {
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, plate.controlInfo, msg);
                                                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.请入场停车语音, plate.controlInfo, msg);
-                                                    this.BeginInvoke(this.onInOutParkUI, plate, index);
                                                 }
                                                 else
                                                 {
                                                     plate.resultContent = sucessResult.Message;
                                                 }
                                             }
+                                            this.BeginInvoke(this.onInOutParkUI, plate, index);
                                             break;
                                         case 2://车位已满
                                             int dingZhiChargeStand = 0;
@@ -3134,6 +3132,12 @@ namespace Park_charge
                                         unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.入场前显示和语音, plate.controlInfo, msg);
 
                                         sucessResult = SysParkPlateDao.SaveInPark(plate, controlList[index]);
+                                        if (sucessResult.Code != 1)
+                                        {
+                                            plate.resultContent = sucessResult.Message;
+                                        }
+                                        controlList[index].BrakeID = 1;
+                                        unit.ThreadInOutUtil.SaveDB_InOutRecord(plate, plate.controlInfo, EnumUtil.TPARK_INOUT_EVENT.空杆放行, "");
                                     }
                                     this.BeginInvoke(this.onInOutParkUI, plate, index);
                                     break;
