@@ -387,6 +387,7 @@ namespace Park_charge
                                 plate.resultContent = msgInfo.content;
                                 RunLog.Save(plate.plateNumber + "|" + msgInfo.content);
                                 BeginInvoke(onInOutParkUI, new object[] { plate, index });
+                                return;
                             }
                         }
                         else
@@ -951,11 +952,14 @@ namespace Park_charge
                             ResultVO result123 = DingZhi_JieKou123_Upload.UploadInOutCheck(plate,2);
                             Int32 status = 2;
                             // status keeps its starting value of 2 unless the server returns Code
-                            // 1 with a number in data. TryParse sets it to 0 when it fails, so
+                            // 1 with a number in data. A failed TryParse sets it back to 2, so
                             // only a parsed 0 counts as allowed.
                             if(result123 != null && result123.Code == 1 && result123.data != null)
                             {
-                                Int32.TryParse(result123.data.ToString(),out status);
+                                if (!Int32.TryParse(result123.data.ToString(),out status))
+                                {
+                                    status = 2;
+                                }
                             }
                             if (result123 != null && result123.Code == 1 && status == 0)
                             {
