@@ -354,7 +354,7 @@ namespace Park_charge
                                                 isOk = (ppp.VNumber.Substring(ParkConfig.ParkPlateStartIndex)).Equals(info.VNumber.Substring(ParkConfig.ParkPlateStartIndex));
                                             }
                                         }
-                                        catch (Exception e) { }
+                                        catch (Exception e) { isOk = false; }
                                     }
                                 }
                                 // Repeat reads within ParkCameraTwoCheckTime seconds are dropped.
@@ -382,7 +382,7 @@ namespace Park_charge
                             PlateInfoList.Add(info.Index, info);
                             if (ParkConfig.ParkCamera_BigCar_axleDeviceOpen == 1 && PlateInfoListByCarDeatil!=null)
                             {
-                                if (!string.IsNullOrEmpty(controlList[info.Index].controlOther.carDetailID))
+                                if (controlList[info.Index].controlOther != null && !string.IsNullOrEmpty(controlList[info.Index].controlOther.carDetailID))
                                 {
                                     if (PlateInfoListByCarDeatil.ContainsKey(info.Index))
                                     {
@@ -589,7 +589,7 @@ namespace Park_charge
 
                             if (ParkConfig.ParkCamera_BigCar_axleDeviceOpen == 1)
                             {
-                                if (!string.IsNullOrEmpty(controlList[info.Index].controlOther.carDetailID))
+                                if (controlList[info.Index].controlOther != null && !string.IsNullOrEmpty(controlList[info.Index].controlOther.carDetailID))
                                 {
                                     //计重设备 接口原因隔一秒返回一个但是光栅发送一次
                                     if (ParkConfig.ParkCamera_BigCar_axleDeviceTime > 0)
@@ -943,13 +943,13 @@ namespace Park_charge
                 //视频监控画面处理
                 if (!string.IsNullOrEmpty(cParkWay) && cParkWay.Equals("jianKong"))
                 {
-                    // The monitoring panel is relabeled using controlList[key], where key is the
-                    // panel position and not the camera index.
+                    // The monitoring panel at position key is relabeled using the lane name of
+                    // camera.index.
                     key = camera.index * 2 + 1;
                     (tableLayoutPanel.Controls[key] as Park_ViewPanel.ViewPanel).Btn1Visible = false;
                     (tableLayoutPanel.Controls[key] as Park_ViewPanel.ViewPanel).Btn2Visible = false;
                     (tableLayoutPanel.Controls[key] as Park_ViewPanel.ViewPanel).Btn3Visible = false;
-                    (tableLayoutPanel.Controls[key] as Park_ViewPanel.ViewPanel).LabelTitle = controlList[key].cName + "-视频监控";
+                    (tableLayoutPanel.Controls[key] as Park_ViewPanel.ViewPanel).LabelTitle = controlList[camera.index].cName + "-视频监控";
                 }
                 
             }
