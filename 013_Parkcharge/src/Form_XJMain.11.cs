@@ -331,7 +331,7 @@ namespace Park_charge
                 if (handlei >= 0 && controlList[handlei].controlType == 0)
                 {
                     OfflineOutParkInfo info = new OfflineOutParkInfo();
-                    info.plateNumber = System.Text.Encoding.Default.GetString(ptVehPayInfo.acPlate);// 上传的车牌号
+                    info.plateNumber = System.Text.Encoding.Default.GetString(ptVehPayInfo.acPlate).Replace("\0", "");// 上传的车牌号
                     // ucUserType is used directly as an index; a value outside strMemberType
                     // throws here and nothing is saved. Any label other than the three below maps
                     // to whiteType 9.
@@ -352,9 +352,9 @@ namespace Park_charge
                     }
                     info.inParkTime = System.Text.Encoding.Default.GetString(ptVehPayInfo.acEntryTime);// 入场时间
                     info.outParkTime = System.Text.Encoding.Default.GetString(ptVehPayInfo.acExitTime);//出场时间
-                    // Integer division drops the remainder before formatting, e.g. uiRequired 125
-                    // gives "12元" and 9 gives "0元".
-                    info.money = string.Format("{0}元", ptVehPayInfo.uiRequired / 10);// 应收金额
+                    // Division by 10.0 keeps the fraction before formatting, e.g. uiRequired 125
+                    // gives "12.5元" and 9 gives "0.9元".
+                    info.money = string.Format("{0}元", ptVehPayInfo.uiRequired / 10.0);// 应收金额
                     info.chargeTime = System.Text.Encoding.Default.GetString(ptVehPayInfo.acExitTime);//发生时间
                     // The entry camera is stored as the literal "未知"; only the exit camera is
                     // filled from controlList.
@@ -379,10 +379,12 @@ namespace Park_charge
                             // Marshal.Copy throws and the catch below swallows it.
                             byte[] bytes = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                            fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fs.Close();
-                            fs.Dispose();
+                            using (System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                            {
+                                fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
+                                fs.Close();
+                                fs.Dispose();
+                            }
                         }
                         catch (Exception)
                         {
@@ -428,10 +430,12 @@ namespace Park_charge
                         {
                             byte[] bytes = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                            fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fs.Close();
-                            fs.Dispose();
+                            using (System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                            {
+                                fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
+                                fs.Close();
+                                fs.Dispose();
+                            }
                         }
                         catch (Exception)
                         {
@@ -475,7 +479,7 @@ namespace Park_charge
                 if (handlei >= 0 && controlList[handlei].controlType == 0)
                 {
                     OfflineOutParkInfo info = new OfflineOutParkInfo();
-                    info.plateNumber = System.Text.Encoding.Default.GetString(ptVehPayInfo.acPlate);// 上传的车牌号
+                    info.plateNumber = System.Text.Encoding.Default.GetString(ptVehPayInfo.acPlate).Replace("\0", "");// 上传的车牌号
                     switch (QYNetSDK2.strMemberType[ptVehPayInfo.ucUserType])//显示会员类型
                     {
                         case "临时车":
@@ -493,7 +497,7 @@ namespace Park_charge
                     }
                     info.inParkTime = System.Text.Encoding.Default.GetString(ptVehPayInfo.acEntryTime);// 入场时间
                     info.outParkTime = System.Text.Encoding.Default.GetString(ptVehPayInfo.acExitTime);//出场时间
-                    info.money = string.Format("{0}元", ptVehPayInfo.uiRequired / 10);// 应收金额
+                    info.money = string.Format("{0}元", ptVehPayInfo.uiRequired / 10.0);// 应收金额
                     info.chargeTime = System.Text.Encoding.Default.GetString(ptVehPayInfo.acExitTime);//发生时间
                     info.cameraIP = "未知";
                     info.cameraName = "未知";
@@ -511,10 +515,12 @@ namespace Park_charge
                         {
                             byte[] bytes = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                            fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fs.Close();
-                            fs.Dispose();
+                            using (System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                            {
+                                fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
+                                fs.Close();
+                                fs.Dispose();
+                            }
                         }
                         catch (Exception)
                         {
@@ -557,10 +563,12 @@ namespace Park_charge
                         {
                             byte[] bytes = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                            fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fs.Close();
-                            fs.Dispose();
+                            using (System.IO.FileStream fs = new System.IO.FileStream(strKouTuFile, System.IO.FileMode.Create, System.IO.FileAccess.Write))
+                            {
+                                fs.Write(bytes, 0, (int)tPicInfo.uiPanoramaPicLen);
+                                fs.Close();
+                                fs.Dispose();
+                            }
                         }
                         catch (Exception)
                         {
