@@ -668,7 +668,7 @@ namespace Park_charge
 
 		/// <summary>
 		/// Copies a managed array into unmanaged memory obtained with AllocHGlobal and returns its
-		/// address; the finally block releases that memory before the caller receives the pointer.
+		/// address; the memory is released here only when the copy fails, otherwise it belongs to the caller.
 		/// </summary>
 		public static IntPtr BytesToIntptr(byte[] bytes)
 		{
@@ -680,9 +680,10 @@ namespace Park_charge
 				Marshal.Copy(bytes, 0, intPtr, num);
 				result = intPtr;
 			}
-			finally
+			catch
 			{
 				Marshal.FreeHGlobal(intPtr);
+				throw;
 			}
 			return result;
 		}
@@ -887,8 +888,10 @@ namespace Park_charge
 				string text = "";
 				string text2 = "";
 				string carDeviceip = "";
-				// Every picture entry triggers a separate interface update and fresh file names,
-				// so one event can show several updates.
+				string fileUrl = null;
+				string fileUrl2 = null;
+				// All picture entries share one pair of file names, and the interface is updated
+				// once, after the last entry.
 				for (int i = 0; i < (int)structure.dwPicNum; i++)
 				{
 					try
@@ -935,7 +938,10 @@ namespace Park_charge
 						}
 						carDeviceip = Encoding.Default.GetString(pAlarmer.sDeviceIP);
 						carDeviceip = carDeviceip.Replace("\0", "");
-						string fileUrl = GetFileUrl(false, text, carDeviceip);
+						if (fileUrl == null)
+						{
+							fileUrl = GetFileUrl(false, text, carDeviceip);
+						}
 						// Type 1 with data, or type 2 with any length, is saved as the full
 						// snapshot.
 						if ((structure.struPicInfo[i].dwDataLen != 0U && structure.struPicInfo[i].byType == 1) || structure.struPicInfo[i].byType == 2)
@@ -953,7 +959,10 @@ namespace Park_charge
 							{
 							}
 						}
-						string fileUrl2 = GetFileUrl(true, text, carDeviceip);
+						if (fileUrl2 == null)
+						{
+							fileUrl2 = GetFileUrl(true, text, carDeviceip);
+						}
 						// Type 0 with data is saved as the plate close-up.
 						if (structure.struPicInfo[i].dwDataLen != 0U && structure.struPicInfo[i].byType == 0)
 						{
@@ -969,6 +978,10 @@ namespace Park_charge
 							catch (Exception)
 							{
 							}
+						}
+						if (i != (int)structure.dwPicNum - 1)
+						{
+							continue;
 						}
 						// byEntireBelieve is passed on unchanged as the confidence value.
 						int confidence = structure.struPlateInfo.byEntireBelieve;
