@@ -430,7 +430,7 @@ namespace Park_charge
                     #region
                     // Once a camera lane has been seen, the shared menu is rebuilt with the full
                     // permission set again. This undoes the reduced menu a type 1 lane put in
-                    // place, except that reconnect is left out.
+                    // place, including reconnect.
                     if (hasCamera)
                     {
                         this.dSkinContextMenuStrip1.Items.Clear();
@@ -501,6 +501,12 @@ namespace Park_charge
                         menu = new ToolStripMenuItem();
                         menu.Name = "音量调节";
                         menu.Text = "音量调节";
+                        menu.Click += ContextMenuStripClick;
+                        this.dSkinContextMenuStrip1.Items.Add(menu);
+
+                        menu = new ToolStripMenuItem();
+                        menu.Name = "重连相机";
+                        menu.Text = "重连相机";
                         menu.Click += ContextMenuStripClick;
                         this.dSkinContextMenuStrip1.Items.Add(menu);
                     }
