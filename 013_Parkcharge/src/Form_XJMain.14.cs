@@ -89,18 +89,25 @@ namespace Park_charge
                 if (this.form_Image == null || this.form_Image.IsDisposed)
                 {
                     this.form_Image = new Park_charge.unit.Form_Image();
-                    FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
-                    this.form_Image.PictureBox1.Image = Image.FromStream(fileStream);
-                    fileStream.Close();
-                    fileStream.Dispose();
+                    using (FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read))
+                    {
+                        this.form_Image.PictureBox1.Image = Image.FromStream(fileStream);
+                        fileStream.Close();
+                    }
                     this.form_Image.Text = text;
                     this.form_Image.ShowDialog();
                     return;
                 }
-                FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read);
-                this.form_Image.PictureBox1.Image = Image.FromStream(fileStream2);
-                fileStream2.Close();
-                fileStream2.Dispose();
+                Image oldImage = this.form_Image.PictureBox1.Image;
+                using (FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read))
+                {
+                    this.form_Image.PictureBox1.Image = Image.FromStream(fileStream2);
+                    fileStream2.Close();
+                }
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
                 this.form_Image.Text = text;
                 this.form_Image.ShowDialog();
             }
