@@ -228,6 +228,7 @@ namespace Park_charge
                     if (isOpen) {
                         isOpen = false;
                         if (ParkConfig.ParkTemp_charge_OutWay == 2) {
+                            MyDelegate.onPayMsg -= PayMsg;
                             MyDelegate.onPayMsg += PayMsg;
                             MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
                         }
@@ -242,6 +243,7 @@ namespace Park_charge
                     if (isOpen) {
                         isOpen = false;
                         if (ParkConfig.ParkTemp_charge_OutWay == 2) {
+                            MyDelegate.onPayMsg -= PayMsg;
                             MyDelegate.onPayMsg += PayMsg;
                             MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
                         }
@@ -262,6 +264,7 @@ namespace Park_charge
                     if (isOpen) {
                         isOpen = false;
                         if (ParkConfig.ParkTemp_charge_OutWay == 2) {
+                            MyDelegate.onPayMsg -= PayMsg;
                             MyDelegate.onPayMsg += PayMsg;
                             MyDelegate.onReceiveDiscountTicket += ReceiveDiscountTicket;
                         }
