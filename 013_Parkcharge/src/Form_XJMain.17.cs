@@ -193,6 +193,7 @@ namespace Park_charge
                             result = "断网无法支付";
                         }
                     }
+                    OldCodeList[plate.controlInfo.index] = OldCode;
                 }
                 else
                 {
@@ -574,6 +575,7 @@ namespace Park_charge
             // A negative type skips every status update.
             if (type >= 0)
             {
+                var oldImage = BtnServerStatus.BtnImage;
                 switch (state)
                 {
                     case AppState.Starting:
@@ -627,6 +629,7 @@ namespace Park_charge
                         break;
 
                 }
+                oldImage?.Dispose();
             }
         }
         private void BtnServerStatus_BtnClick(object sender, EventArgs e)
