@@ -679,7 +679,7 @@ namespace Park_charge
 
 
                 // Scheduled jobs and third-party platforms are all started in one try. An
-                // exception from one start skips every start after it, with nothing logged.
+                // exception from one start skips every start after it, and it is logged.
                 try
                 {
                     StartQuartz();
@@ -892,6 +892,7 @@ namespace Park_charge
                 }
                 catch (Exception ex)
                 {
+                    RunLog.Save("异常：" + ex.Message);
                 }
 
                 // Area, department, authorisation and holiday caches are loaded before the pay
@@ -917,7 +918,7 @@ namespace Park_charge
                     {
                         int port;
                         // An invalid port leaves 0. Any failure while starting the card server is
-                        // swallowed, so a card-reader fault never blocks startup.
+                        // logged, so a card-reader fault never blocks startup.
                         int.TryParse(ParkConfig.ParkPlate_ControlCard_ReceiveServerPort, out port);
                         ReadCardServer.bStopWatchServer = false;
                         ReadCardServer.WatchingServerRuning(ParkConfig.ParkPlate_ControlCard_ReceiveServerIP, port);
@@ -932,6 +933,7 @@ namespace Park_charge
                     }
                     catch (Exception ex)
                     {
+                        RunLog.Save("异常：" + ex.Message);
                     }
                 }
                 #endregion
