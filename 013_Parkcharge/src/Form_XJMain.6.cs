@@ -564,6 +564,7 @@ namespace Park_charge
                                             else
                                             {
                                                 MessageBox.Show("获取车牌：[" + info.VNumber + "]的车辆信息失败，请重新出入场", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                form_HandIn.Dispose();
                                                 return -1;
                                             }
                                         }
@@ -601,7 +602,7 @@ namespace Park_charge
                                 // when they are equal from ParkPlateStartIndex onward, so a
                                 // misread leading character is ignored. If OnlyTime is set, only
                                 // the time window counts. A Substring failure leaves the plates
-                                // treated as matching.
+                                // treated as different.
                                 if (ParkConfig.ParkCameraTwoCheckOnlyTime == 0 && ParkConfig.ParkPlateStartIndex < info.VNumber.Length)
                                 {
                                     try
@@ -610,6 +611,7 @@ namespace Park_charge
                                     }
                                     catch (Exception)
                                     {
+                                        isFitPlate = false;
                                     }
                                 }
 
