@@ -58,6 +58,7 @@ namespace Park_charge
                 int hand_hk_real_handle = -1;
                 int hand_hk_cmd_handle=-1;
                 int hand_hk_serial_handle=-1;
+                bool progressCounted = false;
                 // BeginInvoke posts to the UI thread without waiting, so progress messages may
                 // appear after this method has already returned.
                 BeginInvoke(loading.onAddMsg, "车牌相机 " + cameraCInfo.IP + " 开始连接...");
@@ -1385,10 +1386,12 @@ namespace Park_charge
 									// than "000000". flag5 records whether the reset succeeded.
 									if (ParkConfig.ParkImgTy == 2 && ParkConfig.ParkImgTy3 == 0)
 									{
-										// These two unmanaged strings are not freed in this block.
+										// These two unmanaged strings are freed right after the call.
 										IntPtr intPtr3 = Marshal.StringToHGlobalAnsi("123456789");
 										IntPtr intPtr4 = Marshal.StringToHGlobalAnsi(MyConst.cameraPwd);
 										num15 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ChangeEncryptKey(hand_r, intPtr4, intPtr3);
+										Marshal.FreeHGlobal(intPtr3);
+										Marshal.FreeHGlobal(intPtr4);
 										if (num15 == 0)
 										{
 											flag5 = true;
@@ -1466,9 +1469,10 @@ namespace Park_charge
 												// After a successful reset the camera holds
 												// "123456789", so that password is used for the
 												// disable call. The first string allocated above is
-												// then never freed.
+												// freed before it is replaced.
 												if (flag5)
 												{
+													Marshal.FreeHGlobal(intPtr12);
 													intPtr12 = Marshal.StringToHGlobalAnsi("123456789");
 												}
 												num15 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetEncrypt(hand_r, intPtr12, 0u);
@@ -2005,11 +2009,12 @@ namespace Park_charge
 								IntPtr intPtr15 = Marshal.AllocHGlobal(iInBufferLen);
 								Marshal.StructureToPtr(lpSoureData, intPtr15, fDeleteOld: false);
 								// Command 6180 writes the picture config with this OSD to the
-								// start channel. The unmanaged buffer is not freed here.
+								// start channel. The unmanaged buffer is freed after the call.
 								if (!Park_cameraSDK.CHCNetSDK.NET_DVR_SetDVRConfig(hand_hk_user_id, 6180u, struDeviceInfoV.struDeviceV30.byStartChan, intPtr15, (uint)iInBufferLen))
 								{
 									RunLog.Save("车牌相机 " + cameraCInfo.IP + " |OSD设置失败: " + Park_cameraSDK.CHCNetSDK.NET_DVR_GetLastError());
 								}
+								Marshal.FreeHGlobal(intPtr15);
 							}
 						}
 					}
@@ -2043,6 +2048,7 @@ namespace Park_charge
 					if (isFirst)
 					{
 						progressCount++;
+						progressCounted = true;
 						BeginInvoke(loading.onProgress, progressCount);
 					}
 					if (cameraCInfo.cameraModel == 1)
@@ -2165,8 +2171,9 @@ namespace Park_charge
 						{
 							// A model-4 lane succeeds with only a login when controlType is 2.
 							// Other types need the real-play, snapshot and serial handles to all
-							// be set, including noVideoPlate lanes, which never open real-play.
-							if (cameraCInfo.controlType == 2 || (hand_drealplay != IntPtr.Zero && hand_dhanalyzer != IntPtr.Zero && lTransComChannel != IntPtr.Zero))
+							// be set, except that noVideoPlate lanes, which never open real-play,
+							// need no real-play handle.
+							if (cameraCInfo.controlType == 2 || ((cameraCInfo.noVideoPlate || hand_drealplay != IntPtr.Zero) && hand_dhanalyzer != IntPtr.Zero && lTransComChannel != IntPtr.Zero))
 							{
 								SendTuoJiTempCar(cameraCInfo.index);
 								BeginInvoke(loading.onAddMsg, "车牌相机 " + cameraCInfo.IP + " 连接成功");
@@ -2211,6 +2218,11 @@ namespace Park_charge
 				catch (Exception ex)
 				{
 					BeginInvoke(loading.onAddMsg, "车牌相机 " + cameraCInfo.IP + " 连接异常，" + ex.Message);
+					if (isFirst && !progressCounted)
+					{
+						progressCount++;
+						BeginInvoke(loading.onProgress, progressCount);
+					}
 					cameraCInfo.ResultState = 0;
 					return cameraCInfo;
 				}
