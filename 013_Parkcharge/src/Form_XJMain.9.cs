@@ -762,6 +762,8 @@ namespace Park_charge
                     {
                         licStr = Encoding.GetEncoding("GB2312").GetString(out_pszSensetiveBuffer);
                     }
+                    hObject.Free();
+                    Marshal.FreeHGlobal(pKey);
                 }
                 else
                 {
