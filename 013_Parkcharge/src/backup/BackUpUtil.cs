@@ -49,7 +49,10 @@ namespace Park_charge.backup
                     {
                         var name = dfs[i].Name;
                         DateTime dt = DateTime.Now;
-                        DateTime.TryParse(name, out dt);
+                        if (!DateTime.TryParse(name, out dt))
+                        {
+                            continue;
+                        }
                         FileInfo[] dlog = dfs[i].GetFiles();
                         if (dlog != null && dlog.Length > 0)
                         {
