@@ -72,6 +72,7 @@ namespace Park_charge.handInOut
             }
             catch (Exception ex)
             {
+                MessageBox.Show("通道查询失败：" + ex.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             comboBox_ControlNames.Items.Clear();
             if (dt != null && dt.Rows.Count > 0)
@@ -99,6 +100,11 @@ namespace Park_charge.handInOut
             if (string.IsNullOrEmpty(textBox_plateNumber.Text))
             {
                 MessageBox.Show("请输入车牌号码！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (comboBox_ControlNames.SelectedValue == null)
+            {
+                MessageBox.Show("请选择入场通道！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             // After an OK result, the caller reads plateNumber, controlId, plateColor and inWay.
@@ -170,6 +176,11 @@ namespace Park_charge.handInOut
         private void skinButton71_Click(object sender, EventArgs e)
         {
             //未能识别车牌的入场方式
+            if (comboBox_ControlNames.SelectedValue == null)
+            {
+                MessageBox.Show("请选择入场通道！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             plateNumber = "无牌车";
             inWay = 2;//直接入场
             controlId = int.Parse(comboBox_ControlNames.SelectedValue.ToString());
@@ -187,6 +198,11 @@ namespace Park_charge.handInOut
                 return;
             }
             plateNumber = textBox_plateNumber.Text.Trim();
+            if (comboBox_ControlNames.SelectedValue == null)
+            {
+                MessageBox.Show("请选择入场通道！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             controlId = int.Parse(comboBox_ControlNames.SelectedValue.ToString());
             plateColor = comboBox_plateColor.Text.Trim();
             // inWay 1 marks the entry as a simulated camera reading.
