@@ -62,6 +62,7 @@ namespace Park_charge.handTake
         private decimal freeMoney = 0;
         private decimal prePayMoney = 0;
         private int c = 0;
+        private bool queryFailed = false;
         private IContainer components = null;
 
         /// <summary>
@@ -124,13 +125,16 @@ namespace Park_charge.handTake
             DataTable dt = null;
             try
             {
-                // Any failure is swallowed. The labels and fields then keep their previous values,
-                // which are "00.00" and 0 on first load.
+                // On failure (an exception, or no table from DBHelper, which logs its own errors) the
+                // labels and fields keep their previous values, which are "00.00" and 0 on first
+                // load, and queryFailed is set so a save is refused.
                 dt = DBHelper.ExecuteDataTable("select SUM(receiveMoney) as receiveMoney,SUM(nowPayMoney) as nowPayMoney,SUM(freeMoney) as freeMoney,SUM(prePayMoney) as prePayMoney,count(1) as c  from V_Park_OutParkRecords where OutParkUserName='" + EscapeSql(Form_Main.user.userName) + "' and OutParkTime>='" + EscapeSql(beginTime) + "' ");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("交班统计查询异常：" + ex.Message);
             }
+            queryFailed = dt == null;
 
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -191,6 +195,11 @@ namespace Park_charge.handTake
             // Recomputed at save time so the stored totals and end time cover exits made while the
             // dialog was open.
             queryMoneyInfo();
+            if (queryFailed)
+            {
+                MessageBox.Show("统计交班金额失败，请重试！", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             StringBuilder strSql = new StringBuilder();
             strSql.Append("insert into Sys_Park_Succession(userName,beginTime,endTime,createTime,");
@@ -241,6 +250,11 @@ namespace Park_charge.handTake
                 MessageBox.Show("交接班失败！", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+        }
+
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            queryMoneyInfo();
         }
 
         private void btn_canel_Click(object sender, EventArgs e)
@@ -540,6 +554,7 @@ namespace Park_charge.handTake
             this.linkLabel1.TabIndex = 12;
             this.linkLabel1.TabStop = true;
             this.linkLabel1.Text = "重新计算";
+            this.linkLabel1.LinkClicked += new LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             // 
             // label11
             // 
