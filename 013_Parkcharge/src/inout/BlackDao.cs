@@ -253,7 +253,7 @@ namespace Park_charge.inout
 				if (ParkConfig.ParkServer_DingZhi_parkHour_MaxCount > 1)
 				{
 					int num6 = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where  parkHoursOver=1 and  plateNumber='" + plateNumberSql + "'");
-					if (num6 + 1 >= ParkConfig.ParkServer_DingZhi_parkHour_MaxCount)
+					if (num6 + (flag2 ? 1 : 0) >= ParkConfig.ParkServer_DingZhi_parkHour_MaxCount)
 					{
 						flag2 = true;
 					}
