@@ -689,7 +689,7 @@ namespace Park_charge.inout
                                 plateInfo.personInfo != null && !plateInfo.isVIP)//月租车
                             {
                                 if (plateInfo.InParkTime > DateTime.MinValue &&
-                                    DateTime.Now.DayOfYear > plateInfo.InParkTime.DayOfYear)
+                                    DateTime.Now.Date > plateInfo.InParkTime.Date)
                                 {
                                     plateInfo.parkHoursOver = 1;
                                 }
@@ -1368,6 +1368,7 @@ namespace Park_charge.inout
             }
             catch (Exception ex)
             {
+                Log.Error("查询车辆类型异常: " + ex.Message);
             }
 
             if (at != null && at.Rows.Count > 0)
@@ -1490,16 +1491,18 @@ namespace Park_charge.inout
         {
             if (File.Exists(path))
             {
-                StreamReader objReader = new StreamReader(path, Encoding.UTF8);
-                string sLine = "";
-                StringBuilder sb = new StringBuilder();
-                while (sLine != null)
+                using (StreamReader objReader = new StreamReader(path, Encoding.UTF8))
                 {
-                    sLine = objReader.ReadLine();
-                    sb.Append(sLine);
-                }
+                    string sLine = "";
+                    StringBuilder sb = new StringBuilder();
+                    while (sLine != null)
+                    {
+                        sLine = objReader.ReadLine();
+                        sb.Append(sLine);
+                    }
 
-                return sb.ToString();
+                    return sb.ToString();
+                }
             }
 
             return "";
