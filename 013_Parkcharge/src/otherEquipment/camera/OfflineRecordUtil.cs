@@ -52,13 +52,13 @@ namespace Park_charge.otherEquipment.camera
             // Only the first type-2 camera with a non-zero handle is read on each run.
             bool isSave = true;
             
-            if (controlNames == null)
+            if (controlNames == null || controlNames.Count == 0)
             {
                 controlNames = new Dictionary<string, string>();
                 ChargeStandardIDs = new Dictionary<string, int>();
                 DataTable controlTable = null;
-                // If the query fails, the maps stay empty but non-null, so they are not queried
-                // again until restart.
+                // If the query fails, the maps stay empty, so they are queried again on the next
+                // run.
                 try
                 {
                     controlTable = DBHelper.ExecuteDataTable("select cCameraIP,ChargeStandardId,cName from V_Park_Control ");
@@ -176,18 +176,21 @@ namespace Park_charge.otherEquipment.camera
 
                     filePath = "INPARK_" + control.cCameraIP + DateTime.Now.ToString("yyyyMMddHHmmss")  + ".csv";
                     filePath = folderPath + "\\" + filePath;
-                    StreamWriter w = new StreamWriter(filePath, false, Encoding.UTF8);
+                    using (StreamWriter w = new StreamWriter(filePath, false, Encoding.UTF8))
+                    {
                     if (w != null)
                     {
                         w.Write(s);
                         w.Close();
                     }                //把这块数据保存到硬盘上的文件中
+                    }
 
                     subBytes = null;
                 }
                 catch (Exception e)
                 {
                     RunLog.Save("相机" + control.cCameraIP.ToString() + " 导出车辆在场信息异常：" + e.Message);
+                    filePath = "";
                 }
 
                 // Whether the file exists decides whether it is parsed.
@@ -330,18 +333,21 @@ namespace Park_charge.otherEquipment.camera
 
                     filePath = "OUTPARK_" + control.cCameraIP + DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
                     filePath = folderPath + "\\" + filePath;
-                    StreamWriter w = new StreamWriter(filePath, false, Encoding.UTF8);
+                    using (StreamWriter w = new StreamWriter(filePath, false, Encoding.UTF8))
+                    {
                     if (w != null)
                     {
                         w.Write(s);
                         w.Close();
                     }                //把这块数据保存到硬盘上的文件中
+                    }
 
                     subBytes = null;
                 }
                 catch (Exception e)
                 {
                     RunLog.Save("相机" + control.cCameraIP.ToString() + " 导出车辆出场信息异常：" + e.Message);
+                    filePath = "";
                 }
 
                 if (File.Exists(filePath))
