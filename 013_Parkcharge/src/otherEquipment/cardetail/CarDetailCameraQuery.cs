@@ -387,8 +387,8 @@ namespace Park_charge.otherEquipment.cardetail
                 }
 
                 // Cache entries are removed whether the record was saved, failed or was a
-                // duplicate. If an exception is thrown earlier, the catch below swallows it and
-                // the entries stay for the next call.
+                // duplicate. If an exception is thrown earlier, the catch below logs it and
+                // removes the entries as well.
                 if (CarDetailDao.wardCountList.ContainsKey(webServiceName))
                 {
                     CarDetailDao.wardCountList.Remove(webServiceName);
@@ -398,8 +398,18 @@ namespace Park_charge.otherEquipment.cardetail
                     CarDetailDao.wardJsonList.Remove(webServiceName);
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                NetWorkLog.Save("处理车轴数据异常：" + webServiceName + " | " + plateNo + " | " + e.Message);
+                Log.Error("处理车轴数据异常: " + e.Message + "|plateNo=" + plateNo);
+                if (CarDetailDao.wardCountList.ContainsKey(webServiceName))
+                {
+                    CarDetailDao.wardCountList.Remove(webServiceName);
+                }
+                if (CarDetailDao.wardJsonList.ContainsKey(webServiceName))
+                {
+                    CarDetailDao.wardJsonList.Remove(webServiceName);
+                }
             }
         }
 
