@@ -42,8 +42,8 @@ namespace Park_charge.otherEquipment.cardetail
         }
 
         /// <summary>
-        /// axleCount here is always 0 as called, since the call fires only once the count has reset
-        /// to zero.
+        /// axleCount here is the last positive count seen, since the call fires only once the count
+        /// has reset to zero.
         /// </summary>
         private static void CidQueryByAxleCount(int axleCount, int index,string cName)
         {
@@ -159,9 +159,9 @@ namespace Park_charge.otherEquipment.cardetail
                                     // because the stored value is already 0.
                                     if (axleCount == 0 && ipCarAxleCount > 0)
                                     {
-                                        NetWorkLog.Save("车辆已过完,正确车轴数===================>" + axleCount);
+                                        NetWorkLog.Save("车辆已过完,正确车轴数===================>" + ipCarAxleCount);
+                                        CidQueryByAxleCount(ipCarAxleCount, index, cName);
                                         ipCarAxleCount = -1;
-                                        CidQueryByAxleCount(axleCount, index, cName);
                                     }
                                 }
                             }
