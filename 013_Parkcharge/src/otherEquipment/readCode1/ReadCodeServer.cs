@@ -37,7 +37,7 @@ namespace Park_charge.otherEquipment.readCode1
         public static event DReadCodeServer onReadCodeServer;
 
         /// <summary>
-        /// Any exception from the query is swallowed and leaves dtList null, which is then reported
+        /// Any exception from the query is logged and leaves dtList null, which is then reported
         /// as "no scan device" and ends Start.
         /// </summary>
         public static void Start()
@@ -49,9 +49,9 @@ namespace Park_charge.otherEquipment.readCode1
                 {
                     dtList = DBHelper.ExecuteDataTable("select r.*,c.id as 'cid',c.cName as 'controlName',c.cCameraIP from Sys_Park_Control_ReadCode r INNER JOIN V_Park_Control c on r.controlId=c.id ");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    HLog.Save("扫码设备查询异常 " + ex.Message);
                 }
 
                 if (dtList != null && dtList.Rows.Count > 0)
@@ -214,7 +214,7 @@ namespace Park_charge.otherEquipment.readCode1
                         // bytes 30 30 are dropped.
                         if (!string.IsNullOrEmpty(relMsg) && relMsg.Length > 10)
                         {
-                            if (!"3030".Equals(relMsg.Substring(0, 4)))
+                            if (!"30 30".Equals(relMsg.Substring(0, 5)))
                             {
                                 string IP = "";
                                 int deviceType = 0;
@@ -276,7 +276,7 @@ namespace Park_charge.otherEquipment.readCode1
             HLog.Save("解析扫码设备 " + ipAddress + " ：" + data);
             if (!string.IsNullOrEmpty(data) && data.Length > 10)
             {
-                if (!"3030".Equals(data.Substring(0, 4)))
+                if (!"30 30".Equals(data.Substring(0, 5)))
                 {
                     string deviceIP = "";
                     int deviceType = 0;
