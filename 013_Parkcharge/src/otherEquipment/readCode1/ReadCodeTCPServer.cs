@@ -186,19 +186,22 @@ namespace Park_charge.otherEquipment.readCode1
 
                 // Enumerating the dictionary throws if clientList is null, so Init must have run
                 // first.
-                foreach (KeyValuePair<string, ClientInfo> kvp in clientList)
+                lock (syncSendClient3)
                 {
-                    if (kvp.Value.IpAddress.Equals(ip))
+                    foreach (KeyValuePair<string, ClientInfo> kvp in clientList)
                     {
-                        hasIP = true;
-                        extra.Remove(kvp.Value.ConnId);
-                        break;
+                        if (kvp.Value.IpAddress.Equals(ip))
+                        {
+                            hasIP = true;
+                            extra.Remove(kvp.Value.ConnId);
+                            break;
+                        }
                     }
-                }
-                if (hasIP)
-                {
-                    HLog.Save("扫码读头IP重复--> IP：" + ip.ToString() + " 端口：" + port);
-                    clientList.Remove(ip);
+                    if (hasIP)
+                    {
+                        HLog.Save("扫码读头IP重复--> IP：" + ip.ToString() + " 端口：" + port);
+                        clientList.Remove(ip);
+                    }
                 }
             }
             else
