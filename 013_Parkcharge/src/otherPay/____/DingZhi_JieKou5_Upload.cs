@@ -164,6 +164,7 @@ namespace Park_charge.otherPay.定制项目
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("读取入场记录异常：" + ex.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -300,6 +301,7 @@ namespace Park_charge.otherPay.定制项目
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("读取出场记录异常：" + ex.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -584,6 +586,7 @@ namespace Park_charge.otherPay.定制项目
                 }
                 catch (Exception ex)
                 {
+                    Log.Warn("读取设备记录异常：" + ex.Message);
                 }
                 if (dt != null && dt.Rows.Count > 0)
                 {
@@ -778,8 +781,9 @@ namespace Park_charge.otherPay.定制项目
         public static String GetTokenStr()
         {
             // With no token yet, a full login is done. After that, the token is refreshed once it
-            // is more than 1500 s (25 minutes) old. If either call fails, the previous token, or
-            // null before any success, is returned and used as is.
+            // is more than 1500 s (25 minutes) old; a failed refresh falls back to a full login. If
+            // the login fails, the previous token, or null before any success, is returned and
+            // used as is.
             if (String.IsNullOrEmpty(SysUpload5_AccessToken))
             {
                 GetToken();
@@ -788,7 +792,10 @@ namespace Park_charge.otherPay.定制项目
             {
                 if ((DateTime.Now - SysUpload5_AccessToken_DateTime).TotalSeconds > 1500)
                 {
-                    RefreshToken();
+                    if (!RefreshToken())
+                    {
+                        GetToken();
+                    }
                 }
             }
             return SysUpload5_AccessToken;
