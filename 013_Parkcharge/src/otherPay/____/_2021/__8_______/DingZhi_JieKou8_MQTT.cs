@@ -17,6 +17,7 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
         private string third_str1;
         private bool IsLogin;
         private bool IsStop = false;
+        private bool IsStopRequested = false;
         public IMqttClient mqttClient = null;
 
         public DingZhi_JieKou8_MQTT(string third_str1)
@@ -53,6 +54,7 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
         {
             IsLogin = false;
             IsStop = false;
+            IsStopRequested = false;
             OtherConnectMqtt1 += async () => await ConnectMqttServerAsync();
 
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, 108);
@@ -67,6 +69,7 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
             try
             {
                 IsStop = true;
+                IsStopRequested = true;
                 Form_Main.onFormSetAppState(Form_Main.AppState.Stoping, 108);
                 if (mqttClient != null && mqttClient.IsConnected)
                 {
@@ -110,6 +113,11 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
             else
             {
                 await DisConnectMqttServerAsync();
+                mqttClient.ApplicationMessageReceived -= MqttClient_ApplicationMessageReceived;
+                mqttClient.Connected -= MqttClient_ConnectedAsync;
+                mqttClient.Disconnected -= MqttClient_Disconnected;
+                (mqttClient as IDisposable)?.Dispose();
+                MqttNetGlobalLogger.LogMessagePublished -= MqttNetTrace_TraceMessagePublished;
                 DateUtil.Delay(1000);
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
@@ -132,7 +140,11 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
                              .WithKeepAliveSendInterval(TimeSpan.FromMilliseconds(30000))
                              .Build();
                     await mqttClient.ConnectAsync(options);
-                    IsStop = false;
+                    IsStop = IsStopRequested;
+                    if (IsStopRequested)
+                    {
+                        await DisConnectMqttServerAsync();
+                    }
                     logs.NetWorkLog.Save("兰科卡口系统服务端" + this.third_str1 + "连接成功");
                 }
                 catch (Exception ex)
@@ -167,7 +179,11 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
 
             //订阅
             logs.NetWorkLog.Save($"订阅主题：{this.third_str1}");
-            mqttClient.SubscribeAsync(new TopicFilter(this.third_str1, MqttQualityOfServiceLevel.AtLeastOnce));
+            mqttClient.SubscribeAsync(new TopicFilter(this.third_str1, MqttQualityOfServiceLevel.AtLeastOnce)).ContinueWith(t =>
+            {
+                logs.NetWorkLog.Save("兰科卡口系统服务端" + this.third_str1 + "订阅异常：" + t.Exception.InnerException.Message);
+                Form_Main.onFormSetAppState(Form_Main.AppState.Error, 108);
+            }, TaskContinuationOptions.OnlyOnFaulted);
 
         }
 
