@@ -43,8 +43,8 @@ namespace Park_charge.otherPay.定制项目._2022
                 {
                     string success = recv1.GetValue("success").ToString();
                     // JToken.ToString renders a JSON boolean true as "True", so this comparison
-                    // matches only the string value "true".
-                    if ("true".Equals(success))
+                    // ignores case and matches both the boolean and the string value "true".
+                    if ("true".Equals(success, StringComparison.OrdinalIgnoreCase))
                     {
                         return true;
                     }
@@ -99,6 +99,11 @@ namespace Park_charge.otherPay.定制项目._2022
             }
             catch (Exception e)
             {
+                WebException we = e as WebException;
+                if (we != null && we.Response != null)
+                {
+                    we.Response.Close();
+                }
                 Park_charge.logs.NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
             }
             return result;
