@@ -117,7 +117,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
                 mapJson.Add("car_no", parkInfo.plateNumber);//车牌号
                 mapJson.Add("park_code", "");//停车场数字编码
                 mapJson.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou11_parkID);//停车场自编码
-                mapJson.Add("out_trade_no", Guid.NewGuid().ToString("N"));//订单号
+                mapJson.Add("out_trade_no", parkInfo.parkInOutOrder);//订单号
                 mapJson.Add("service_stime", parkInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));//停车服务开始时间 格式：yyyy-MM-dd HH:mm:ss
                 mapJson.Add("service_etime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));//停车服务结束时间 格式：yyyy-MM-dd HH:mm:ss
                 mapJson.Add("service_fee_time", parkInfo.parkHourMinutes);//总停车时长(单位：分)
@@ -316,6 +316,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
             // 设置主动开启标识
             JaldeViaInfo.IsLogin = false;
             IsStop = false;
+            OtherConnectMqtt1 -= ConnectMqttServerAsync;
             OtherConnectMqtt1 += ConnectMqttServerAsync;
             Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Starting, 9);
             Task.Run(async () =>
@@ -377,6 +378,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
             else
             {
                 await DisConnectMqttServerAsync();
+                mqttClient.ApplicationMessageReceived -= MqttClient_ApplicationMessageReceived;
+                mqttClient.Connected -= MqttClient_ConnectedAsync;
+                mqttClient.Disconnected -= MqttClient_Disconnected;
+                MqttNetGlobalLogger.LogMessagePublished -= MqttNetTrace_TraceMessagePublished;
+                mqttClient.Dispose();
                 DateUtil.Delay(1000);
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
