@@ -115,6 +115,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口18_全友家居接口
                     catch (System.Exception ex)
                     {
                         Console.WriteLine("网络蹦了：" + ex.ToString());
+                        response.Abort();
                     }
                 }
                 #endregion
@@ -625,12 +626,14 @@ namespace Park_charge.otherPay.定制项目._2022.接口18_全友家居接口
                 if (postStream != null)
                 {
                     postStream.Position = 0;
-                    Stream requestStream = request.GetRequestStream();
-                    buffer = new byte[1024];
-                    bytesRead = 0;
-                    while ((bytesRead = postStream.Read(buffer, 0, buffer.Length)) != 0)
+                    using (Stream requestStream = request.GetRequestStream())
                     {
-                        requestStream.Write(buffer, 0, bytesRead);
+                        buffer = new byte[1024];
+                        bytesRead = 0;
+                        while ((bytesRead = postStream.Read(buffer, 0, buffer.Length)) != 0)
+                        {
+                            requestStream.Write(buffer, 0, bytesRead);
+                        }
                     }
                     postStream.Close();
                 }
