@@ -385,7 +385,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监
             }
             else
             {
-                DBHelper.ExecuteNonQuery("insert into [Sys_Park_User](userName,passWord,createTime,roleId,computerName) values('" + SqlSafe(userCode) + "','" + SqlSafe(passWd) + "',GetDate(),1,'" + "全部" + "')");
+                DBHelper.ExecuteNonQuery("insert into [Sys_Park_User](userName,passWord,createTime,roleId,computerName,isDelete) values('" + SqlSafe(userCode) + "','" + SqlSafe(passWd) + "',GetDate(),1,'" + "全部" + "'," + isDel + ")");
             }
             list["msg"] = "请求服务正常返回";
             list["code"] = "000000";
@@ -417,7 +417,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监
             }
             else
             {
-                DBHelper.ExecuteNonQuery("insert into [Sys_Park_User](userName,passWord,createTime,roleId,computerName) values('" + SqlSafe(userCode) + "','" + SqlSafe(passWd) + "',GetDate(),1,'" + "全部" + "')");
+                DBHelper.ExecuteNonQuery("insert into [Sys_Park_User](userName,passWord,createTime,roleId,computerName,isDelete) values('" + SqlSafe(userCode) + "','" + SqlSafe(passWd) + "',GetDate(),1,'" + "全部" + "'," + isDel + ")");
             }
             list["msg"] = "请求服务正常返回";
             list["code"] = "000000";
@@ -663,7 +663,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监
             }
             if (rv == null || rv.Code != 1)
             {
-                NetWorkLog.Save("人员添加失败：" + rv.Message);
+                NetWorkLog.Save("人员添加失败：" + rv?.Message);
             }
             else
             {
