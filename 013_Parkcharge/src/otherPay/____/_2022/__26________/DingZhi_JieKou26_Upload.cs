@@ -35,7 +35,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口26_石家庄大车门禁
 
         /// <summary>
         /// Loads the channel-number to token map from the database. Keys already loaded are never
-        /// overwritten, so calling this again only adds new channels. A failed query is ignored and
+        /// overwritten, so calling this again only adds new channels. A failed query is logged and
         /// leaves the map as it was.
         /// </summary>
         public static void init()
@@ -55,6 +55,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口26_石家庄大车门禁
             }
             catch(Exception e)
             {
+                NetWorkLog.Save("查询通道tocken异常：" + e.Message);
 
             }
 
@@ -314,14 +315,15 @@ namespace Park_charge.otherPay.定制项目._2022.接口26_石家庄大车门禁
                 if (memoryStream != null)
                 {
                     memoryStream.Position = 0;
-                    // The request stream is never closed here; GetResponse then sends the body.
-                    Stream requestStream = request.GetRequestStream();
-
-                    buffer = new byte[1024];
-                    count = 0;
-                    while ((count = memoryStream.Read(buffer, 0, buffer.Length)) != 0)
+                    // The request stream is closed once the body is written; GetResponse then sends the body.
+                    using (Stream requestStream = request.GetRequestStream())
                     {
-                        requestStream.Write(buffer, 0, count);
+                        buffer = new byte[1024];
+                        count = 0;
+                        while ((count = memoryStream.Read(buffer, 0, buffer.Length)) != 0)
+                        {
+                            requestStream.Write(buffer, 0, count);
+                        }
                     }
                     memoryStream.Close();
                 }
@@ -364,6 +366,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口26_石家庄大车门禁
             }
             catch(Exception e)
             {
+                NetWorkLog.Save("查询车辆参数异常：" + e.Message);
                 
             }
             // Only the first matching row is used when a plate has several parameter rows.
@@ -378,6 +381,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口26_石家庄大车门禁
                 parameterInfo.yunShuLiang = yunShuLiang;
 
                 parameterInfo.paiFangDuan = dataTable.Rows[0]["paiFangDuan"].ToString();
+                parameterInfo.plateColor = dataTable.Rows[0]["plateColor"].ToString();
                 parameterInfo.engineNum = dataTable.Rows[0]["engineNum"].ToString();
                 parameterInfo.driverNum = dataTable.Rows[0]["driverNum"].ToString();
                 parameterInfo.carVinNum = dataTable.Rows[0]["carVinNum"].ToString();
