@@ -41,6 +41,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
         private static DataTable dataTable = null;
 
         /// <summary>
+        /// 数据同步查询是否失败
+        /// </summary>
+        private static bool syncQueryFailed = false;
+
+        /// <summary>
         /// 处理收到的参数
         /// </summary>
         /// <param name="msg"></param>
@@ -281,6 +286,10 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
             {
                 whereSql += " and plateNumber like '%" + plateNumber.Replace("'", "''") + "%'";
             }
+            if (passDirection == 0)
+            {
+                passDirection = 2;
+            }
             if (passDirection == 2 || dataType == 2)
             {
                 if (startTime > 0)
@@ -295,7 +304,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                 {
                     dataTable = DBHelper.ExecuteDataTable("select Top " + totalCount + " * from V_Park_OutParkRecords where datediff(ss, OutParkTime,GETDATE())>5 " + whereSql + " ORDER BY OutParkTime desc");
                 }
-                catch (Exception) { }
+                catch (Exception) { syncQueryFailed = true; }
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
                     for (int l = 0; l < dataTable.Rows.Count; l++)
@@ -395,7 +404,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                 {
                     dataTable = DBHelper.ExecuteDataTable("select Top " + totalCount + " * from V_Park_InParkRecords where datediff(ss, InParkTime,GETDATE())>5 " + whereSql + " ORDER BY InParkTime desc");
                 }
-                catch (Exception) { }
+                catch (Exception) { syncQueryFailed = true; }
                 if (dataTable != null && dataTable.Rows.Count > 0)
                 {
                     for (int l = 0; l < dataTable.Rows.Count; l++)
@@ -535,11 +544,13 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                         }
                         int.TryParse(passDirection, out int passD);
 
+                        syncQueryFailed = false;
                         SelectDataTable(dataT, plateNo, totalC, startT, endT, passD);
                     }
                 }
 
-                result = ("成功");
+                result = syncQueryFailed ? "操作失败" : ("成功");
+                syncQueryFailed = false;
 
                 //返回报文
                 Dictionary<String, Object> map = new Dictionary<String, Object>();
@@ -1553,7 +1564,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                         }
                         if (rs == null || rs.Code != 1)
                         {
-                            Park_charge.logs.NetWorkLog.Save("人员添加失败：" + rs.Message);
+                            Park_charge.logs.NetWorkLog.Save("人员添加失败：" + (rs == null ? "" : rs.Message));
                             result = "人员添加失败";
                         }
                         else
@@ -1571,7 +1582,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                             {
                                 rs = PlateDao.Save(p.plate);
                             }
-                            long newPlateId = (rs.data as Plate).id;
+                            long newPlateId = (rs.data as Plate)?.id ?? 0;
                             if (rs.Code != 1)
                             {
                                 Park_charge.logs.NetWorkLog.Save("车牌添加失败：" + rs.Message);
