@@ -110,8 +110,9 @@ namespace Park_charge.otherPay.定制项目._2022.接口30_山西阳泉台账上
                 var resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
                 return Encoding.UTF8.GetString(resultArray);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Console.WriteLine(ex.Message);
             }
 
             return "";
