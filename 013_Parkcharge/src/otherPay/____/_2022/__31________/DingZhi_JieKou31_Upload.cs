@@ -209,6 +209,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口31_南阳市台账上传
             }
             catch (Exception ex)
             {
+                NetWorkLog.Save("查询车辆台账数据异常：" + ex.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
@@ -429,6 +430,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口31_南阳市台账上传
             }
             catch (Exception ex)
             {
+                NetWorkLog.Save("查询非道路移动机械台账数据异常：" + ex.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
