@@ -68,9 +68,9 @@ namespace Park_charge.otherPay.定制项目._2022.接口33_进出记录上传
                     header = (JObject)jObjResult.GetValue("header");
                 }
                 catch (Exception ex) { }
-                // "0000" is the only success code; a header with no resultCode throws here, and
-                // nothing in this method catches it.
-                if (header != null && "0000".Equals(header.GetValue("resultCode").ToString()))
+                // "0000" is the only success code; a header with no resultCode leaves the record
+                // unmarked.
+                if (header != null && "0000".Equals(Convert.ToString(header.GetValue("resultCode"))))
                 {
                     // 上报剩余车位
                     if (ioType == 1)
