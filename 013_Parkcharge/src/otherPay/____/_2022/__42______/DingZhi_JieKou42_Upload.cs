@@ -351,6 +351,9 @@ namespace Park_charge.otherPay.定制项目._2022.接口42_百购一体化
                             else
                             {
                                 guid = parkPlateTemp == null ? "计费失败" : parkPlateTemp.billMsg;
+                                NetWorkLog.Save("收到服务端数据：" + operDsc + "|积分已抵扣，本地保存失败：" + guid + "|车牌：" + plateNumber + "|金额：" + nowPayMoney + "|流水：" + returnBillNo);
+                                //返回中间件流水
+                                return returnBillNo;
                             }
                         }//业务执行
                     }
