@@ -23,6 +23,7 @@ namespace Park_charge.otherPay.定制项目._2023
     class DingZhi_JieKou74_Upload
     {
         private static Dictionary<long, CInfo> CInfoList = null;
+        private static readonly object CInfoLock = new object();
         private class CInfo
         {
             public int cIOType { get; set; }
@@ -79,9 +80,12 @@ namespace Park_charge.otherPay.定制项目._2023
             //执行这个异步任务队列
             var result = await taskQueue.Run(() =>
             {
-                if (CInfoList == null)
+                lock (CInfoLock)
                 {
-                    initCInfo();
+                    if (CInfoList == null)
+                    {
+                        initCInfo();
+                    }
                 }
 
                 string sbbh = "";
@@ -168,7 +172,7 @@ namespace Park_charge.otherPay.定制项目._2023
 
                 // Takes the file name after the last backslash. A path without one is used whole,
                 // e.g. "a\\b\\x.jpg" gives "x.jpg".
-                string tpmc = imagePath.Substring(imagePath.LastIndexOf("\\") + 1);
+                string tpmc = string.IsNullOrEmpty(imagePath) ? "" : imagePath.Substring(imagePath.LastIndexOf("\\") + 1);
                 plateList.Add("tpmc", tpmc);//图片名称  路径不带斜杠\  580-3129315964-20220311-113421.jpg
                 plateList.Add("tplx", "jpg");//图片类型 jpg
                 plateList.Add("tpdx", "0");//图片大小  暂时传0   没有空值，使用0
