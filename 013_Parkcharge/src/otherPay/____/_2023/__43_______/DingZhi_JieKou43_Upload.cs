@@ -50,13 +50,13 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
             DataTable dt = null;
             try
             {
-                // A query failure is swallowed, so the list stays empty and every channel falls
-                // back to the defaults in UploadInOutData.
+                // A query failure is swallowed and the list is set to null, so the load is tried
+                // again on the next upload and channels use the defaults meanwhile.
                 dt = Park_common.unit.DBHelper.ExecuteDataTable("select c.id,c.cName,c.cNumber,t.device1State,t.device2State,t.device2StateAfter,t.waitTime from V_Park_Control c INNER JOIN Sys_Park_Control_Other t on c.id=t.controlId  where c.cCameraState<3");
             }
             catch (Exception)
             {
-                
+                DeviceSettingList = null;
             }
             if(dt!=null && dt.Rows.Count > 0)
             {
@@ -115,7 +115,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
 
         /// <summary>
         /// Builds the channel table and reloads the device settings along with it. This runs only
-        /// while CInfoList is null, so database edits need a restart to take effect.
+        /// while CInfoList or DeviceSettingList is null, so database edits need a restart to take effect.
         /// </summary>
         private static void initCInfo()
         {
@@ -128,7 +128,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
             }
             catch (Exception)
             {
-                
+                CInfoList = null;
             }
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -168,10 +168,10 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
         {
             await taskQueue.Run(() =>
              {
-                 if (DingZhi_JieKou43_Upload.CInfoList == null)
+                 if (DingZhi_JieKou43_Upload.CInfoList == null || DeviceSettingList == null)
                  {
-                     // A failed query leaves an empty, non-null dictionary, so this load is not
-                     // retried.
+                     // A failed query leaves the dictionary null, so this load is retried on the
+                     // next upload.
                      DingZhi_JieKou43_Upload.initCInfo();
                  }
                  if (uploadDataInfo == null)
@@ -249,7 +249,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
                  list.Add("qcph", plate.plateNumber);
                  list.Add("sbmc", ioType == 1 ? plate.InParkControlName : plate.OutParkControlName);
                  string imgFile = ioType == 1 ? plate.InParkControlImageName : plate.OutParkControlImageName;
-                 if (!string.IsNullOrEmpty(imgFile) && !File.Exists(imgFile))
+                 if (imgFile == null || (imgFile.Length > 0 && !File.Exists(imgFile)))
                  {
                      //使用原始图片
                      imgFile = ioType == 1 ? plate.InParkControlImageNameCopy : plate.OutParkControlImageNameCopy;
