@@ -171,6 +171,9 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
             if (tcpServer.GetRemoteAddress(connId, ref ipAddress, ref port))
             {
                 NetWorkLog.Save(DateTime.Now.ToString("HH:mm:ss") + "客户端连接本机服务器--> IP：" + ipAddress.ToString() + " 端口：" + port);
+                myServer.ClientInfo clientInfo = new myServer.ClientInfo { ConnId = connId, IpAddress = ipAddress };
+                extra.Set(connId, clientInfo);
+                clientList[ipAddress] = clientInfo;
             }
 
             return HandleResult.Ok;
