@@ -32,7 +32,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
             {
                 table = DBHelper.ExecuteDataTable("select third_str1,third_str2,third_str3,cNumber,cName from V_Park_Control where cCameraState<3");
             }
-            catch (Exception e) { }
+            catch (Exception e) { NetWorkLog.Save("查询车道配置异常：" + e.Message); }
             if (table != null && table.Rows.Count > 0)
             {
                 int count = table.Rows.Count;
@@ -62,6 +62,10 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
         {
             plateInfo = plate;
             cindex = index;
+            if (CInfoList == null || CInfoList.Count == 0)
+            {
+                initCInfo();
+            }
 
             long number = 0;
             if (ioType == 1)
@@ -161,7 +165,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
                         Form_Main.onInOutParkUI_Public(plateInfo, cindex);
                     }                    
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { NetWorkLog.Save("处理服务器回复异常：" + ex.Message); }
                 plateInfo = null;
                 cindex = -1;
             }
