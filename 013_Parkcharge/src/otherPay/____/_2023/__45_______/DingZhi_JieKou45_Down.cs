@@ -221,6 +221,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                 }
                 if (datas != null && datas.Count > 0)
                 {  //扫描所有的车辆数据
+                    bool hasError = false;
                     for (int i = 0; i < datas.Count; i++)
                     {
                         try
@@ -296,7 +297,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                                     }
                                     if (resultVO == null || resultVO.Code != 1)
                                     {
-                                        NetWorkLog.Save("人员添加失败：" + resultVO.Message);
+                                        NetWorkLog.Save("人员添加失败：" + (resultVO == null ? "" : resultVO.Message));
                                         continue;
                                     }
                                     else
@@ -445,11 +446,15 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                         }
                         catch (Exception ex)
                         {
-
+                            hasError = true;
+                            NetWorkLog.Save("车辆数据处理异常：" + ex.ToString());
                         }
                     }
-                    resultInfo.returnCode = "1";
-                    resultInfo.msg = "成功";
+                    if (!hasError)
+                    {
+                        resultInfo.returnCode = "1";
+                        resultInfo.msg = "成功";
+                    }
                 }
             }
             return resultInfo;
