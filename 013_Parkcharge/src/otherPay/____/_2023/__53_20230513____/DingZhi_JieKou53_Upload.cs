@@ -127,6 +127,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口53_20230513进出推送
             catch (Exception ex)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + ex.Message);
+                WebException webEx = ex as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
 
             return returnContent;
