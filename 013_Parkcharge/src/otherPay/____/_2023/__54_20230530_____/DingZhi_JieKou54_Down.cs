@@ -103,6 +103,10 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
                     {
                         Console.WriteLine("网络蹦了：" + exx.ToString() + "");
                     }
+                    finally
+                    {
+                        response.Close();
+                    }
                 }
             }
             catch (Exception ex)
@@ -194,8 +198,9 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Error("请求处理异常:\r\n" + ex.ToString());
             }
             return resultvo;
         }
@@ -273,6 +278,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
                     //先初始化参数
                     string msg = "操作失败";
                     int plateId = 0;
+                    try
+                    {
                     switch (opType)
                     {
                         case 1:
@@ -483,6 +490,12 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
                             break;
                         default:
                             break;
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        NetWorkLog.Save("车牌操作异常：" + ex.Message);
+                        msg = "操作失败：" + ex.Message;
                     }
 
                     //说明： 1 操作成功  0  操作失败 
