@@ -344,13 +344,13 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
             try
             {
                 // Takes at most the 10 newest unsent barrier logs, where upload_yun is 0 or null;
-                // older rows wait for later calls. A query failure is swallowed and nothing is
+                // older rows wait for later calls. A query failure is logged and nothing is
                 // sent.
                 dataTable = DBHelper.ExecuteDataTable("select Top 10 * from Sys_Park_BrakeOpLog where  (upload_yun=0 or upload_yun is null) order by createTime desc");
             }
-            catch (Exception)
+            catch (Exception ee)
             {
-
+                NetWorkLog.Save("查询开闸记录异常：" + ee.Message);
             }
 
             if (dataTable != null && dataTable.Rows.Count > 0)
