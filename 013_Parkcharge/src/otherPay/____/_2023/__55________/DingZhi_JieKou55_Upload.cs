@@ -1408,13 +1408,24 @@ namespace Park_charge.otherPay.定制项目._2023.接口55_无锡市智慧停车
                     }
                 }
 
-                HttpWebResponse response = (HttpWebResponse)req.GetResponse();
+                using (HttpWebResponse response = (HttpWebResponse)req.GetResponse())
+                {
                 if (response.StatusCode == HttpStatusCode.OK)
                 {
                     Stream s = response.GetResponseStream();
                     int ActualReadCount = (int)response.ContentLength;
                     int receiveCount = 0;
-                    byte[] bit = new byte[ActualReadCount];
+                    byte[] bit;
+                    if (ActualReadCount < 0)
+                    {
+                        using (MemoryStream ms = new MemoryStream())
+                        {
+                            s.CopyTo(ms);
+                            bit = ms.ToArray();
+                        }
+                        ActualReadCount = 0;
+                    }
+                    else bit = new byte[ActualReadCount];
                     while (ActualReadCount > 0)
                     {
                         int received = s.Read(bit, receiveCount, ActualReadCount);
@@ -1434,6 +1445,13 @@ namespace Park_charge.otherPay.定制项目._2023.接口55_无锡市智慧停车
                     logs.NetWorkLog.Save("url:" + url + " |访问异常：开始重新登录");
                     DingZhi_JieKou55_Upload.login();
                 }
+                }
+            }
+            catch (WebException wex) when ((wex.Response as HttpWebResponse)?.StatusCode == HttpStatusCode.Unauthorized)
+            {
+                wex.Response.Close();
+                logs.NetWorkLog.Save("url:" + url + " |访问异常：开始重新登录");
+                DingZhi_JieKou55_Upload.login();
             }
             catch (Exception ex)
             {
