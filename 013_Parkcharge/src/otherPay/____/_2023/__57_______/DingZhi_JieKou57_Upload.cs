@@ -31,7 +31,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口57_车辆门禁上传
             //项目ID
             json.Add("PRJ", ParkConfig.ParkServer_DingZhi_JieKou57_parkId);
             //设备ID
-            json.Add("EQTID", CInfoList.ContainsKey(plate.InParkControlNumber) ? CInfoList[plate.InParkControlNumber].third_str1 : "");
+            json.Add("EQTID", CInfoList != null && CInfoList.ContainsKey(plate.InParkControlNumber) ? CInfoList[plate.InParkControlNumber].third_str1 : "");
             //设备名称
             json.Add("DEP", plate.InParkControlName);
             //入口门岗 常数
@@ -66,7 +66,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口57_车辆门禁上传
             //项目ID
             json.Add("PRJ", ParkConfig.ParkServer_DingZhi_JieKou57_parkId);
             //设备ID
-            json.Add("EQTID", CInfoList.ContainsKey(plate.OutParkControlNumber) ? CInfoList[plate.OutParkControlNumber].third_str1 : "");
+            json.Add("EQTID", CInfoList != null && CInfoList.ContainsKey(plate.OutParkControlNumber) ? CInfoList[plate.OutParkControlNumber].third_str1 : "");
             //设备名称
             json.Add("DEP", plate.OutParkControlName);
             //出口门岗 常数
@@ -99,8 +99,9 @@ namespace Park_charge.otherPay.定制项目._2023.接口57_车辆门禁上传
         }
         private static void initCInfo()
         {
-            // The dictionary is assigned before the query runs, so a failed or empty query leaves
-            // an empty cache that is kept, and every later lookup yields "".
+            // The dictionary is assigned before the query runs, so an empty query leaves
+            // an empty cache that is kept, and every later lookup yields "". A failed query
+            // clears the cache so the next call queries again.
             CInfoList = new Dictionary<Int64, CInfo>();
             DataTable dt = null;
             try
@@ -110,7 +111,12 @@ namespace Park_charge.otherPay.定制项目._2023.接口57_车辆门禁上传
             }
             catch (Exception e)
             {
-
+                NetWorkLog.Save("查询设备第三方编号失败：" + e.Message);
+            }
+            if (dt == null)
+            {
+                CInfoList = null;
+                return;
             }
             if (dt != null && dt.Rows.Count > 0)
             {
