@@ -102,6 +102,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口58_20230725局域网接�
                     catch (Exception ex)
                     {
                         Console.WriteLine("网络蹦了：" + ex.ToString());
+                        response.Abort();
                     }
                 }
             }
@@ -280,6 +281,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口58_20230725局域网接�
                     }
                     string jg = "操作失败";
                     int ret = 0;
+                    try
+                    {
                     switch (opTypeInt)
                     {
                         //删除车辆
@@ -503,6 +506,12 @@ namespace Park_charge.otherPay.定制项目._2023.接口58_20230725局域网接�
                                 jg = "人员添加失败：" + vo.Message;
                             }
                             break;
+                    }
+                    }
+                    catch (Exception ex)
+                    {
+                        NetWorkLog.Save("车牌操作异常：" + ex.Message);
+                        jg = "操作失败：" + ex.Message;
                     }
                     resJson.Add("code", "成功".Equals(jg) ? 1 : 0);
                     resJson.Add("msg", jg);
