@@ -375,12 +375,13 @@ namespace Park_charge.otherPay.定制项目._2023.接口59_黄石停车综合管
             DataTable dt = null;
             try
             {
-                // When the query throws, the exception is ignored and dt stays null, which leads
+                // When the query throws, the exception is logged and dt stays null, which leads
                 // to the early return below the same way as having no rows.
                 dt = DBHelper.ExecuteDataTable("select * from Sys_Park_OutParkRecords_FreeDetails where InParkID=" + plate.inParkId + " ORDER BY ChargeTime desc");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                RunLog.Save(plate.plateNumber + "|[优惠券核销记录上报] 查询减免记录异常：" + ex.Message);
             }
 
             //如果没有减免记录就不需要上传优惠券核销记录
@@ -458,23 +459,24 @@ namespace Park_charge.otherPay.定制项目._2023.接口59_黄石停车综合管
                 payList = new Dictionary<long, string>();
             }
 
-            //出口通道是否存在，不存在就新增，存在就判断是否是同一辆车
+            //出口通道是否存在，不存在就新增，存在就判断是否是同一辆车的同一次停车
+            string payKey = plate.plateNumber + "|" + plate.parkInOutOrder;
             if (!payList.ContainsKey(plate.OutParkControlNumber))
             {
-                payList.Add(plate.OutParkControlNumber, plate.plateNumber);
+                payList.Add(plate.OutParkControlNumber, payKey);
             }
             else
             {
-                //如果出口通道存在，判断是否是同一辆车
-                if (plate.plateNumber.Equals(payList[plate.OutParkControlNumber]))
+                //如果出口通道存在，判断是否是同一辆车的同一次停车
+                if (payKey.Equals(payList[plate.OutParkControlNumber]))
                 {
                     //如果是同一辆车就不需要重复上传了，出口通道的正在支付的时候不允许重复支付
                     RunLog.Save(plate.plateNumber + "|[自动扣费接口] 正在支付,不允许重复支付");
                     return;
                 }
 
-                //如果不是同一辆车就重新赋值
-                payList[plate.OutParkControlNumber] = plate.plateNumber;
+                //如果不是同一辆车的同一次停车就重新赋值
+                payList[plate.OutParkControlNumber] = payKey;
             }
 
 
@@ -631,8 +633,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口59_黄石停车综合管
                             JObject data = null;
                             if (rspJson.ContainsKey("data"))
                             {
-                                // The cast assumes that data is a JSON object.
-                                data = (JObject)rspJson.GetValue("data");
+                                // data stays null when the value is not a JSON object.
+                                data = rspJson.GetValue("data") as JObject;
                             }
 
                             if (data != null)
