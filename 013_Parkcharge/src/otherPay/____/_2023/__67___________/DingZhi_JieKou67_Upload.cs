@@ -171,7 +171,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口67_张家口机动车企
                 }
                 catch (Exception ex)
                 {
-
+                    Log.Warn("解析门岗配置数据异常：" + ex.Message + "||数据：" + json);
+                    return;
                 }
                 if (jsonData != null)
                 {
@@ -202,7 +203,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口67_张家口机动车企
             }
             catch (Exception ex)
             {
-
+                Log.Warn("查询出入口数据异常：" + ex.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
@@ -615,7 +616,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口67_张家口机动车企
                     }
                     if (jo2 != null)
                     {
-                        if (jo2.ContainsKey("result"))
+                        if (jo2.ContainsKey("result") && ("1".Equals(jo2.GetValue("result").ToString()) || "8".Equals(jo2.GetValue("result").ToString())))
                         {
                             //上传成功
                             DBHelper.ExecuteNonQuery("update Sys_Park_Plate_Parameter set upload_yun=1 where id="+ dt.Rows[i]["id"].ToString());
