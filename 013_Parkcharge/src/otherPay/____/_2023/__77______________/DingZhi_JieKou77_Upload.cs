@@ -1368,6 +1368,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口77_北京市区级停车
                     {
                         requestStream.Write(buffer, 0, bytesRead);
                     }
+                    requestStream.Close();
                     stream.Close();
                 }
                 //获取服务器端返回  
