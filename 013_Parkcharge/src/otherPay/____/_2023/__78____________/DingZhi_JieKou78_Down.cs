@@ -1634,14 +1634,20 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             }
             else
             {
-                // An existing client is disconnected and then replaced by a new instance after a
-                // 1-second delay.
+                // An existing client is unhooked, disconnected and then replaced by a new instance
+                // after a 1-second delay.
+                var oldClient = mqttClient;
+                oldClient.ApplicationMessageReceived -= MqttClient_ApplicationMessageReceived;
+                oldClient.Connected -= MqttClient_ConnectedAsync;
+                oldClient.Disconnected -= MqttClient_Disconnected;
                 await DisConnectMqttServerAsync();
+                (oldClient as IDisposable)?.Dispose();
                 Park_common.unit.DateUtil.Delay(1000);
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
                 mqttClient.Connected += MqttClient_ConnectedAsync;
                 mqttClient.Disconnected += MqttClient_Disconnected;
+                MQTTnet.Diagnostics.MqttNetGlobalLogger.LogMessagePublished -= MqttNetTrace_TraceMessagePublished;
                 MQTTnet.Diagnostics.MqttNetGlobalLogger.LogMessagePublished += MqttNetTrace_TraceMessagePublished;
             }
             if (!mqttClient.IsConnected)
