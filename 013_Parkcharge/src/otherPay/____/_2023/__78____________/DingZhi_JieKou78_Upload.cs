@@ -1566,12 +1566,14 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                 {
                     postStream.Position = 0;
                     //获取请求流
-                    Stream requestStream = request.GetRequestStream();
-                    buffer = new Byte[1024];
-                    bytesRead = 0;
-                    while ((bytesRead = postStream.Read(buffer, 0, buffer.Length)) != 0)
+                    using (Stream requestStream = request.GetRequestStream())
                     {
-                        requestStream.Write(buffer, 0, bytesRead);
+                        buffer = new Byte[1024];
+                        bytesRead = 0;
+                        while ((bytesRead = postStream.Read(buffer, 0, buffer.Length)) != 0)
+                        {
+                            requestStream.Write(buffer, 0, bytesRead);
+                        }
                     }
                     postStream.Close();
                 }
