@@ -181,9 +181,21 @@ namespace Park_charge.otherPay.定制项目._2023.接口79_branerel超低排放�
                 if (File.Exists(pfqdImg))
                 {
                     string pfqdImg2 = TempDir + "\\" + "xsz" + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".jpg";
-                    if (!File.Exists(pfqdImg2))
+                    try
                     {
-                        ImageUtil.CompressImage(pfqdImg, pfqdImg2, 70, 200, true);
+                        if (!File.Exists(pfqdImg2))
+                        {
+                            ImageUtil.CompressImage(pfqdImg, pfqdImg2, 70, 200, true);
+                        }
+                    }
+                    catch
+                    {
+                        foreach (var m in formItemModels)
+                        {
+                            m.FileContent?.Dispose();
+                        }
+                        clearTempImg(uploadFile);
+                        throw;
                     }
                     NetWorkLog.Save($"{plate.plateNumber}|行驶证图片：{pfqdImg2}");
 
@@ -294,7 +306,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口79_branerel超低排放�
             // Expect100Continue is turned off so the body goes out with the headers, with no wait
             // for a 100 Continue reply.
             request.ServicePoint.Expect100Continue = false;
-            request.Headers.Add("Accept-Encoding", "gzip, deflate, br");
+            request.Headers.Add("Accept-Encoding", "gzip, deflate");
+            request.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             request.Headers.Add("Cache-Control","no-cache");
             // The boundary comes from the current tick count in hex, e.g. "----8db1f2c3a4e5f60",
             // so two requests built in the same tick share a boundary.
