@@ -192,10 +192,12 @@ namespace Park_charge.otherPay.定制项目._2024.接口111_caltavel智慧工地
             {
                 dt = Park_common.unit.DBHelper.ExecuteDataTable("select cIOType,cNumber,cName from V_Park_Control where cCameraState<3");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Debug("查询闸口数据异常：" + ex.Message);
+                return;
             }
-            // If the query fails or returns no rows, an empty gate list is still posted.
+            // If the query returns no rows, an empty gate list is still posted.
             if (dt != null && dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -372,8 +374,11 @@ namespace Park_charge.otherPay.定制项目._2024.接口111_caltavel智慧工地
                 {
                     webResponse = (HttpWebResponse)ex.Response;
                     Stream respStream = webResponse.GetResponseStream();
-                    StreamReader reader = new StreamReader(respStream, Encoding.UTF8);
-                    result = reader.ReadToEnd();
+                    using (StreamReader reader = new StreamReader(respStream, Encoding.UTF8))
+                    {
+                        result = reader.ReadToEnd();
+                    }
+                    webResponse.Close();
                 }
                 else
                 {
