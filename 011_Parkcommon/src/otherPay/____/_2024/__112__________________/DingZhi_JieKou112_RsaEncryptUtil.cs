@@ -53,7 +53,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口112_天津市重点用�
             string m_strEncrypt = "";
             try
             {
-                RSACryptoServiceProvider provider = new RSACryptoServiceProvider();
+                using (RSACryptoServiceProvider provider = new RSACryptoServiceProvider())
+                {
                 provider.FromXmlString(RSAPublicKeyJava2DotNet(publickey));
 
                 byte[] bytes = Encoding.UTF8.GetBytes(content);
@@ -102,6 +103,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口112_天津市重点用�
                 }
 
                 m_strEncrypt = Convert.ToBase64String(rmeByte, 0, rmeByte.Length);
+                }
             }
             catch (Exception)
             {
@@ -197,9 +199,11 @@ namespace Park_charge.otherPay.定制项目._2024.接口112_天津市重点用�
         public static void RSAKey(out string xmlKeys, out string xmlPublicKey)
         {
             // Each call makes a new random key pair of the provider's default size.
-            var rsa = new RSACryptoServiceProvider();
-            xmlKeys = rsa.ToXmlString(true);
-            xmlPublicKey = rsa.ToXmlString(false);
+            using (var rsa = new RSACryptoServiceProvider())
+            {
+                xmlKeys = rsa.ToXmlString(true);
+                xmlPublicKey = rsa.ToXmlString(false);
+            }
         }
         #endregion
 
@@ -338,9 +342,11 @@ namespace Park_charge.otherPay.定制项目._2024.接口112_天津市重点用�
         public static string Sign(string content, string input_charset, string privateKey)
         {
             var Data = Encoding.GetEncoding(input_charset).GetBytes(content);
-            var rsa = DecodePemPrivateKey(privateKey);
+            using (var rsa = DecodePemPrivateKey(privateKey))
             using (var sha1 = SHA1.Create())
             {
+                if (rsa == null)
+                    throw new CryptographicException("Invalid Private Key");
                 byte[] signData = rsa.SignData(Data, sha1);
                 return Convert.ToBase64String(signData);
             }
