@@ -37,8 +37,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                NetWorkLog.Save(method_name + "|处理异常：" + ex.ToString());
             }
             return dic;
         }
@@ -130,7 +131,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付
 
             string str = "失败";
             Dictionary<string, object> dic;
-            if (iPayStatus == 1)
+            if (iPayStatus == 1 || iPayStatus == 3 || iPayStatus == 4)
             {
                 //完成扣款
                 int cnt = 0;//查询重复订单号
