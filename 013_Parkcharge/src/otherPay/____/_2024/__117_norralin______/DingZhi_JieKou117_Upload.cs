@@ -622,9 +622,10 @@ namespace Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付
                     if ("1".Equals(payStatus))
                     {
                         string orderCode = GetValue(json, "orderCode");
-                        // On immediate success the platform's orderCode is stored instead, with
-                        // status 0, so the poller never picks this row up.
-                        ParkPlateDao.SavePrePayByPlate(plate, "", plate.nowPayMoney, 3, "无感支付", orderCode, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "无感支付扣款成功", 0);
+                        // On immediate success the row keeps the local order number in yunOrderNumber and
+                        // the platform order code in orderNumber, with status 0, so the poller never
+                        // picks this row up.
+                        ParkPlateDao.SavePrePayByPlate(plate, orderCode, plate.nowPayMoney, 3, "无感支付", plate.parkInOutOrder, DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), "无感支付扣款成功", 0);
                         notice(plate);
                         return true;
                     }
@@ -839,10 +840,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付
                     if ("1".Equals(payStatus))
                     {
                         string safeOrderCode = orderCode.Replace("'", "''");
-                        // On success the row is settled (status 0) and both order number columns
-                        // are replaced with the platform order code; the local order number is no
-                        // longer on this row afterwards.
-                        DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords_PayDetails set status=0,orderNumber='" + safeOrderCode + "',yunOrderNumber='" + safeOrderCode + "',yunPayTime='" + dealTime.Replace("'", "''") + "',yunPayChannel='无感支付成功' where id=" + id);
+                        // On success the row is settled (status 0) and orderNumber takes the
+                        // platform order code; yunOrderNumber keeps the local order number.
+                        DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords_PayDetails set status=0,orderNumber='" + safeOrderCode + "',yunPayTime='" + dealTime.Replace("'", "''") + "',yunPayChannel='无感支付成功' where id=" + id);
                     }
                 }
             }
