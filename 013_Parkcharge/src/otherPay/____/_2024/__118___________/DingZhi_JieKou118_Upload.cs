@@ -89,8 +89,12 @@ namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车�
                 if (jObject.ContainsKey("code"))
                 {
                     // The reply's code field is expected to be an object holding its own code. A
-                    // plain value here makes the cast throw, and this cast has no try/catch.
-                    code = (JObject)jObject.GetValue("code");
+                    // plain value here makes the cast throw, which is caught and ends the login.
+                    try
+                    {
+                        code = (JObject)jObject.GetValue("code");
+                    }
+                    catch (Exception) { }
                     if (code != null)
                     {
                         if (code.ContainsKey("code"))
@@ -101,10 +105,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车�
                                 if (result != null)
                                 {
                                     token = result.GetValue("access_token").ToString();
-                                    // Token and expiry are stored before the tenant lookup, so if
-                                    // that lookup fails a token is kept while tenantid stays as it
-                                    // was.
-                                    tokenTime = DateTime.Now.AddDays(7);
+                                    // The token is stored before the tenant lookup. Its expiry is
+                                    // set only once that lookup succeeds, so a failed lookup leads
+                                    // to a new login on the next call.
 
                                     //获取命名空间信息
                                     Dictionary<string, object> userInfo = new Dictionary<string, object>();
@@ -160,6 +163,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车�
                                                         if (result2 != null)
                                                         {
                                                             tenantid = result2.GetValue("tenant_id").ToString();
+                                                            tokenTime = DateTime.Now.AddDays(7);
                                                             NetWorkLog.Save("收到平台数据：" + logName2 + " | tenantid：" + tenantid);
                                                         }
                                                     }
@@ -207,7 +211,10 @@ namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车�
             {
                 dataTable = DBHelper.ExecuteDataTable("select * from V_Park_Control where cCameraState<3 order by cNumber");
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                NetWorkLog.Save("查询道闸设备信息异常：" + ex.Message);
+            }
 
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
@@ -380,7 +387,11 @@ namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车�
                 //优先检查 code 字段
                 if (jObject2.ContainsKey("code"))
                 {
-                    code2 = (JObject)jObject2.GetValue("code");
+                    try
+                    {
+                        code2 = (JObject)jObject2.GetValue("code");
+                    }
+                    catch (Exception) { }
                     if (code2 != null)
                     {
                         if (code2.ContainsKey("code"))
