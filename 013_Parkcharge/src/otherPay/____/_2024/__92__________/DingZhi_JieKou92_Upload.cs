@@ -546,9 +546,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                     {
                         payTotal.Add(todayTime, v);
                     }
-                    // Sys_Park_Common is written with the value v passed in, not with the running
-                    // total held in the dictionary.
-                    saveCommon(50024, v);
+                    // Sys_Park_Common is written with the running total held in the dictionary.
+                    saveCommon(50024, payTotal[todayTime]);
                     break;
 
                 case DataType.账单笔数:
@@ -580,7 +579,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                         payNum.Add(todayTime, v);
                     }
 
-                    saveCommon(50023, v);
+                    saveCommon(50023, payNum[todayTime]);
                     break;
 
                 case DataType.图片记录数:
@@ -611,7 +610,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                     {
                         photoNum.Add(todayTime, v);
                     }
-                    saveCommon(50022, v);
+                    saveCommon(50022, photoNum[todayTime]);
                     break;
 
                 case DataType.到达记录数:
@@ -642,7 +641,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                     {
                         arriveNum.Add(todayTime, v);
                     }
-                    saveCommon(50020, v);
+                    saveCommon(50020, arriveNum[todayTime]);
                     break;
 
                 case DataType.离开记录数:
@@ -673,7 +672,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                     {
                         leaveNum.Add(todayTime, v);
                     }
-                    saveCommon(50021, v);
+                    saveCommon(50021, leaveNum[todayTime]);
                     break;
             }
         }
