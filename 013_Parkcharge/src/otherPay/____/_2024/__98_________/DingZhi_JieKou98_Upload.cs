@@ -27,8 +27,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
         }
 
         /// <summary>
-        /// Loaded once on first use and never refreshed, so gate codes edited later are not seen
-        /// until the process restarts. Nothing guards this first load against concurrent calls.
+        /// Loaded on first use, and again while it is empty; a filled map is never refreshed, so
+        /// gate codes edited later are not seen until the process restarts. Nothing guards this first load against concurrent calls.
         /// </summary>
         private static Dictionary<long, CInfo> CInfoList = null;
 
@@ -36,7 +36,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
-            if (CInfoList == null)
+            if (CInfoList == null || CInfoList.Count == 0)
             {
                 initCInfo();
             }
@@ -115,9 +115,12 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
                     //图片传入的同时，把参数传入进去，以便 保存到平台的oss中  
                     string capture_order = parkId + "_" + plate.plateNumber + "_" + plate.InParkTime.ToString("yyyyMMddHHmmss") + "_" + plate.InParkControlNumber + "_In" + fileName.Substring(fileName.LastIndexOf(".")).ToLower();
                     // On success fileName holds the returned http URL. If the upload returns
-                    // nothing, it becomes "". If no local file exists, the unresolved local path
-                    // is sent as is.
+                    // nothing, it becomes "". If no local file exists, "" is sent as well.
                     fileName = GetImgHttpUrl("jiekou98", fileName, capture_order, plate.plateNumber, plate.InParkTime.ToString("yyyyMMddHHmmss"), plate.InParkControlNumber, 1, "");
+                }
+                else
+                {
+                    fileName = "";
                 }
             }
             else
@@ -132,6 +135,10 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
                     //图片传入的同时，把参数传入进去，以便 保存到平台的oss中  
                     string capture_order = parkId + "_" + plate.plateNumber + "_" + plate.OutParkTime.ToString("yyyyMMddHHmmss") + "_" + plate.OutParkControlNumber + "_Out" + fileName.Substring(fileName.LastIndexOf(".")).ToLower();
                     fileName = GetImgHttpUrl("jiekou98", fileName, capture_order, plate.plateNumber, plate.OutParkTime.ToString("yyyyMMddHHmmss"), plate.OutParkControlNumber, 1, "");
+                }
+                else
+                {
+                    fileName = "";
                 }
             }
 
@@ -174,8 +181,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
 
 
         /// <summary>
-        /// Reads gates with cCameraState below 3, keyed by cNumber. A query failure is swallowed
-        /// and leaves an empty map, which is then never reloaded. For duplicate numbers the first
+        /// Reads gates with cCameraState below 3, keyed by cNumber. A query failure leaves the map
+        /// empty, so the next upload loads it again. For duplicate numbers the first
         /// row wins, and an unparsable number becomes key 0.
         /// </summary>
         private static void initCInfo()
@@ -186,9 +193,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
             {
                 ControlList = Park_common.unit.DBHelper.ExecuteDataTable("select cIOType,third_str1,third_str2,third_str3,cNumber,cName from V_Park_Control where cCameraState<3");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                logs.NetWorkLog.Save("读取通道信息异常：" + ex.Message);
             }
             if (ControlList != null && ControlList.Rows.Count > 0)
             {
