@@ -133,9 +133,9 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                 headDataArr.Add("lane_id", string.Concat(plate.InParkControlNumber));
                 headDataArr.Add("lane_name", plate.InParkControlName);
                 headDataArr.Add("car_owner", plate.personName);
-                // Only a yellow plate is sent as car_type 2. Every other colour, including green,
-                // is sent as 1.
-                headDataArr.Add("car_type", "黄色".Equals(plate.plateColor) ? 2 : 1);            //车牌类型  1：普通车牌   2：新能源车牌 3:摩托车牌
+                // Only a green or yellow-green plate is sent as car_type 2. Every other colour is
+                // sent as 1.
+                headDataArr.Add("car_type", "绿色".Equals(plate.plateColor) || "黄绿色".Equals(plate.plateColor) ? 2 : 1);            //车牌类型  1：普通车牌   2：新能源车牌 3:摩托车牌
                 headDataArr.Add("upload_time", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
                 string headDataJson = JsonConvert.SerializeObject(headDataArr);
@@ -167,10 +167,10 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                     NetWorkLog.Save("解析返回数据异常：" + e.Message + "||数据：" + returnStr);
                 }
 
-                if (jo != null && jo.ContainsKey("code"))
+                if (jo != null && jo.ContainsKey("code") && jo.GetValue("code").ToString() == "0")
                 {
-                    // Any parsed reply that has a "code" key marks the record, whatever the code's
-                    // value. The marker is appended to upload_third each time, so a record
+                    // Only a parsed reply whose code is "0" marks the record. The marker is
+                    // appended to upload_third each time, so a record
                     // uploaded twice carries indexStr twice.
                     Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + indexStr + "' where id=" + plate.inParkId); //上传标记
 
@@ -216,7 +216,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                 headDataArr.Add("lane_id", string.Concat(plate.OutParkControlNumber));
                 headDataArr.Add("lane_name", plate.OutParkControlName);
                 headDataArr.Add("car_owner", plate.personName);
-                headDataArr.Add("car_type", "黄色".Equals(plate.plateColor) ? 2 : 1);            //车牌类型  1：普通车牌   2：新能源车牌 3:摩托车牌
+                headDataArr.Add("car_type", "绿色".Equals(plate.plateColor) || "黄绿色".Equals(plate.plateColor) ? 2 : 1);            //车牌类型  1：普通车牌   2：新能源车牌 3:摩托车牌
                 headDataArr.Add("upload_time", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
                 string headDataJson = JsonConvert.SerializeObject(headDataArr);
@@ -245,9 +245,9 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                     NetWorkLog.Save("解析返回数据异常：" + e.Message + "||数据：" + returnStr);
                 }
 
-                if (jo != null && jo.ContainsKey("code"))
+                if (jo != null && jo.ContainsKey("code") && jo.GetValue("code").ToString() == "0")
                 {
-                    // This uses the same rule as entry: any reply with a "code" key appends the
+                    // This uses the same rule as entry: only a reply whose code is "0" appends the
                     // marker and goes on to the photo and payment uploads.
                     Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + indexStr + "' where id=" + plate.outParkId); //上传标记
 
@@ -282,8 +282,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                 { "park_id" , Park_common.config.ParkConfig.ParkServer_DingZhi_JieKou126_parkId },
                 { "order_no", plate.parkInOutOrder }
             };
-            // This mapping has no "黄绿色" case, so that colour is sent as 0 for photos while in/out
-            // and payment records send it as 5.
+            // As in the in/out and payment records, "黄绿色" is sent as 5.
             switch (plate.plateColor)
             {
                 case "蓝色": headDataArr.Add("plate_color", 1); break;
@@ -294,7 +293,8 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
 
                 case "黑色": headDataArr.Add("plate_color", 4); break;
 
-                case "绿色": headDataArr.Add("plate_color", 5); break;
+                case "绿色":
+                case "黄绿色": headDataArr.Add("plate_color", 5); break;
 
                 default: headDataArr.Add("plate_color", 0); break;
             }
@@ -490,9 +490,8 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                         // authType is read as text here, so only the exact string "0" maps to 0.
                         headDataArr.Add("type", query_dr["authType"].ToString() == "0" ? 0 : 1);
                         headDataArr.Add("car_type", "黄色".Equals(query_dr["plateColor"].ToString()) ? 2 : 1);            //车牌类型  1：普通车牌   2：新能源车牌 3:摩托车牌
-                        // in_time here is the DataRow value's ToString, so its format follows the
-                        // current culture rather than "yyyy-MM-dd HH:mm:ss".
-                        headDataArr.Add("in_time", query_dr["InParkTime"].ToString());
+                        // in_time is converted to a date and formatted as "yyyy-MM-dd HH:mm:ss".
+                        headDataArr.Add("in_time", System.Convert.ToDateTime(query_dr["InParkTime"]).ToString("yyyy-MM-dd HH:mm:ss"));
                         headDataArr.Add("upload_time", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
                         string headDataJson = JsonConvert.SerializeObject(headDataArr);
