@@ -38,13 +38,13 @@ namespace Park_charge.otherPay.定制项目._2025.接口134_石家庄鼎星水�
 
             try
             {
-                // A query failure is swallowed, leaving an empty map. UploadInOutData then skips
-                // every upload with the "set device IP" log until init runs again.
+                // A query failure is logged and leaves an empty map. UploadInOutData then skips
+                // the upload with the "set device IP" log and runs init again on the next one.
                 dt = DBHelper.ExecuteDataTable("select * from V_Park_Control where cCameraState<3 order by cNumber");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                NetWorkLog.Save("查询车道信息异常：" + ex.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
@@ -84,10 +84,10 @@ namespace Park_charge.otherPay.定制项目._2025.接口134_石家庄鼎星水�
         public static void UploadInOutData(ParkPlateInfo plateInfo, int ioType)
         {
             //判断ID地址缓存是否为空
-            if (dzbhList == null)
+            if (dzbhList == null || dzbhList.Count == 0)
             {
-                // The cache loads lazily on first use. Once dzbhList is non-null, this call never
-                // runs again, even if the map is empty.
+                // The cache loads lazily on first use and loads again while the map is still
+                // empty.
                 init();
 
             }
