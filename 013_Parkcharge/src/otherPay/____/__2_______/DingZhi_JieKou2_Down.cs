@@ -543,8 +543,8 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
                     pc.endTime = personInfo.plate.endTime;
                     pc.chargeType = 2;
                     pc.authType = personInfo.plate.authType;
-                    pc.receiveMoney = 0.0M;
-                    pc.factMoney = 0.0M;
+                    pc.receiveMoney = Math.Round(price / 100, 2);
+                    pc.factMoney = Math.Round(price / 100, 2);
                     pc.remark = "网络修改车辆信息";
                     pc.orderNumber = "M" + DateTime.Now.ToString("yyyyMMddHHmmss");
                     DateTime dtb;
@@ -553,7 +553,7 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
                     DateTime.TryParse(ExpiredTime, out dte);
                     if (dte > dtb)
                     {
-                        int years = DateUtil.toResult(dtb, dte, DateUtil.diffResultFormat.天)[0];
+                        int years = DateUtil.toResult(dtb, dte, DateUtil.diffResultFormat.month)[0];
                         pc.payCount = years;
                     }
                     else
@@ -1291,13 +1291,17 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
 
                                     }
                                 }
-                                msg = "成功";
+                                if (rv.Code == 1)
+                                {
+                                    msg = "成功";
+                                }
                             }
                         }
                     }
                     catch (Exception E)
                     {
                         NetWorkLog.Save("支付结果处理异常：" + E.Message);
+                        msg = "支付结果处理失败";
                     }
                 }
                 if (DiscountType > 0 && "成功".Equals(msg))
@@ -1488,6 +1492,10 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
             if (IOType <= 0)
             {
                 msg =  "此通道编号"+channelId+"未找到";
+            }
+            else if (userId.Length < 5)
+            {
+                msg = "用户编号无效";
             }
             else
             {
@@ -1736,11 +1744,17 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
             {
                 dt = DBHelper.ExecuteDataTable("select * from Sys_Park_Control where  (isDel =0 or isDel is null) and cCameraState<3");
             }
-            catch (Exception)
+            catch (Exception E)
             {
+                NetWorkLog.Save("查询车道异常：" + E.Message);
                 
             }
-            if (dt != null && dt.Rows.Count > 0)
+            // DBHelper answers a failed query with null, a query without rows with an empty table.
+            if (dt == null)
+            {
+                msg = "车道查询失败";
+            }
+            else if (dt.Rows.Count > 0)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
