@@ -86,6 +86,7 @@ namespace Park_charge.otherPay.定制项目.接口3_江西鹰潭海康接口
                     }
                     catch (Exception ex1)
                     {
+                        response.Abort();
                         Console.WriteLine("网络蹦了：" + ex1.ToString());
                     }
 
@@ -431,7 +432,13 @@ namespace Park_charge.otherPay.定制项目.接口3_江西鹰潭海康接口
             {
 
             }
-            if (dt != null && dt.Rows.Count > 0)
+            // DBHelper answers a failed query with null, a query without rows with an empty table.
+            if (dt == null)
+            {
+                resultVO.code = 0;
+                resultVO.msg = "操作失败";
+            }
+            else if (dt.Rows.Count > 0)
             {
                 for (int m = 0; m < dt.Rows.Count; m++)
                 {
