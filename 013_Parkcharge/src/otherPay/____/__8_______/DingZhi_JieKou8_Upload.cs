@@ -206,6 +206,8 @@ namespace Park_charge.otherPay.定制项目.接口8_兰科卡口系统
                 }
                 catch (Exception ex)
                 {
+                    Park_charge.logs.NetWorkLog.Save("查询兰科卡口系统通道编码异常：" + ex.Message);
+                    return;
                 }
 
                 List<TopicFilter> topics = new List<TopicFilter>();
@@ -230,6 +232,11 @@ namespace Park_charge.otherPay.定制项目.接口8_兰科卡口系统
                     Park_charge.logs.NetWorkLog.Save("开启心跳定时器");
                     Park_charge.Quartz.DingZhi_JieKou8_Quartz.Start();
                 }
+                else if (dataTable == null)
+                {
+                    // DBHelper answers a failed query with null; the next Start queries again.
+                    Park_charge.logs.NetWorkLog.Save("查询兰科卡口系统通道编码失败");
+                }
                 else
                 {
                     Park_charge.logs.NetWorkLog.Save("通道编码找不到,请先设置通道编码,才能连接-兰科卡口系统服务");
@@ -249,6 +256,7 @@ namespace Park_charge.otherPay.定制项目.接口8_兰科卡口系统
                     }
                 }
             }
+            dataTable = null;
         }
         private static bool PublishAsync(string result, string topic, string third_str1)
         {
@@ -317,7 +325,7 @@ namespace Park_charge.otherPay.定制项目.接口8_兰科卡口系统
             string sqlDeviceCode = deviceCode.Replace("'", "''");
             int controlId = Park_common.unit.DBHelper.ExecuteScalar($@"select id from  V_Park_Control  where third_str1='{sqlDeviceCode}'");
 
-            if (Park_common.unit.DBHelper.ExecuteScalar($"select count(1) from Sys_Park_Plate_auth where plateNumber='{sqlPlateNumber}' and controlId={controlId}") <= 0)
+            if (!string.IsNullOrEmpty(plateNumber) && controlId > 0 && "0".Equals(GetValue(json, "plateType")) && Park_common.unit.DBHelper.ExecuteScalar($"select count(1) from Sys_Park_Plate_auth where plateNumber='{sqlPlateNumber}' and controlId={controlId}") <= 0)
             {
                 Park_common.unit.DBHelper.ExecuteNonQuery($@"insert into Sys_Park_Plate_auth(plateNumber,controlId) values('{sqlPlateNumber}',{controlId})");
             }
