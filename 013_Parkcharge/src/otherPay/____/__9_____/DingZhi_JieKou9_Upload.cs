@@ -96,6 +96,8 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
         /// <param name="plate"></param>
         public static void cloudPayThread(Park_common.entity.chargeSys.ParkPlateInfo plate)
         {
+            lock (obj)
+            {
             if (payList == null)
             {
                 payList = new Dictionary<long, string>();
@@ -131,6 +133,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
             else
             {
                 autoPayList[plate.OutParkControlNumber] = 0;
+            }
             }
             if (Park_common.config.ParkConfig.ParkServer_DingZhi_JieKou9_YunOpen == 0)
             {
@@ -1962,6 +1965,7 @@ namespace Park_charge.otherPay.定制项目.接口9_吉林平台
                     catch (Exception e)
                     {
                         Console.WriteLine("网络蹦了：" + e.ToString());
+                        response.Abort();
                     }
                 }
             }
