@@ -2287,10 +2287,9 @@ namespace Park_charge.otherPay.bolian
             {
                 DBHelper.ExecuteNonQuery("update Sys_Park_PlateStandard set upload_yun=1 where id='" + SqlEscape(package_id) + "'");
             }
-            // The deletion check runs whatever the state, so a deleted package row is removed even
-            // when the platform reports failure.
+            // A deleted package row is removed only once the platform reports success.
             int isDel = DBHelper.ExecuteScalar("select isDel from Sys_Park_PlateStandard where id='" + SqlEscape(package_id) + "'");
-            if (isDel == 1)
+            if ("1".Equals(state) && isDel == 1)
             {
                 DBHelper.ExecuteNonQuery("delete from Sys_Park_PlateStandard  where id='" + SqlEscape(package_id) + "'");
             }
