@@ -226,9 +226,11 @@ namespace Park_charge.register
                     foreach (var JPG in di.GetDirectories())
                     {
                         DateTime dtOld;
-                        // Folder names that do not parse as dates get DateTime.MinValue and are
-                        // deleted.
-                        DateTime.TryParse(JPG.Name, out dtOld);
+                        // Folder names that do not parse as dates are left alone.
+                        if (!DateTime.TryParse(JPG.Name, out dtOld))
+                        {
+                            continue;
+                        }
                         var dbDay = (DateTime.Now - dtOld).TotalDays;
                         if (dbDay > ParkConfig.ParkCameraVideoDay)
                         {
