@@ -514,10 +514,10 @@ namespace Park_charge
                                     string yanse = "5CBB44";
                                     t_Subtitle.uiForeColor = Convert.ToInt32(yanse, 16);
                                     // UTF-16 lane name. The 33-byte buffer holds at most 16
-                                    // characters, and a longer name makes CopyTo throw.
+                                    // characters, and a longer name is cut to 16 characters.
                                     byte[] bufLine1 = Encoding.Unicode.GetBytes(controlList[cc.index].cName);
                                     t_Subtitle.ausContent = new byte[33];
-                                    bufLine1.CopyTo(t_Subtitle.ausContent, 0);
+                                    Array.Copy(bufLine1, t_Subtitle.ausContent, Math.Min(bufLine1.Length, t_Subtitle.ausContent.Length - 1));
                                     Park_cameraSDK.GallaRo.QYNetSDK.Net_VideoSubtitleSetup(QYHandle, ref t_Subtitle);//叠加文本内容 
                                     controlList[cc.index].DiGanFlag = true;
 
@@ -1352,6 +1352,7 @@ namespace Park_charge
                                             controlList[cc.index].cameraByCencryption = 1;
                                             if (ymFlag)
                                             {
+                                                Marshal.FreeHGlobal(ptrKey);
                                                 ptrKey = Marshal.StringToHGlobalAnsi("123456789");
                                             }
                                             retCode = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetEncrypt(VcHandle, ptrKey, (uint)0);
