@@ -290,7 +290,7 @@ namespace Park_charge
                         }
                         catch (Exception ex2)
                         {
-                            ex2.ToString();
+                            Log.Error("图片保存错误|车牌特征图片：" + fileUrl4 + "|异常：" + ex2.Message);
                         }
                     }
                 }
