@@ -38,7 +38,7 @@ namespace Park_charge
         {
             Btn1.Enabled = true;
             RunLog.Save(plateInfo.plateNumber + "|弹出确认入场框");
-            label_InParkTime.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            label_InParkTime.Text = plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss");
             label_InParkControlName.Text = plateInfo.controlInfo.cName;
             textBox_plateNumber.Text = plateInfo.plateNumber;
             oldPlateNumber = plateInfo.plateNumber;
@@ -93,15 +93,20 @@ namespace Park_charge
                 }
                 else if(!string.IsNullOrEmpty(plateInfo.InParkControlImageName) && File.Exists(ParkConfig.ParkImgUrl + "\\" + plateInfo.InParkControlImageName))
                 {
-                    FileStream fs = new FileStream(ParkConfig.ParkImgUrl + "\\"+plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read);
+                    using (FileStream fs = new FileStream(ParkConfig.ParkImgUrl + "\\"+plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read))
+                    {
                     if (pictureBox1.Image != null)//删除图片资源
                     {
                         pictureBox1.Image.Dispose();
                     }
-                    pictureBox1.Image = Image.FromStream(fs);
+                    using (Image img = Image.FromStream(fs))
+                    {
+                        pictureBox1.Image = new Bitmap(img);
+                    }
                     pictureBox1.Tag = ParkConfig.ParkImgUrl + "\\" + plateInfo.InParkControlImageName;
                     fs.Close();
                     fs.Dispose();
+                    }
                 }
                 else
                 {
