@@ -25,7 +25,7 @@ namespace Park_charge
             this.plateInfo = plateInfo;
             Row("车牌号码", plateInfo.plateNumber + "  " + plateInfo.authTypeStr);
             Row("入场通道", plateInfo.controlInfo.cName);
-            Row("入场时间", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            Row("入场时间", plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             textBox_personName = Row("车主姓名", new TextBox());
             textBox_personPhone = Row("联系电话", new TextBox());
             textBox_remark = Row("来访事由", new TextBox());
