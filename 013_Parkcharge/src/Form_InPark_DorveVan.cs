@@ -94,7 +94,8 @@ namespace Park_charge
             {
                 // The image is read from a stream that is closed afterwards, so the photo file is
                 // not held open and the camera software can overwrite or delete it.
-                FileStream fs = new FileStream(this.plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read);
+                using (FileStream fs = new FileStream(this.plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read))
+                {
                 if (this.pictureBox1.Image != null)
                 {
                     this.pictureBox1.Image.Dispose();
@@ -102,12 +103,13 @@ namespace Park_charge
                 this.pictureBox1.Image = Image.FromStream(fs);
                 this.pictureBox1.Tag = this.plateInfo.InParkControlImageName;
                 fs.Close();
-                fs.Dispose();
+                }
             }
             //另一个路径
             else if (!string.IsNullOrEmpty(this.plateInfo.InParkControlImageName) && File.Exists(Park_common.config.ParkConfig.ParkImgUrl + "\\" + this.plateInfo.InParkControlImageName))
             {
-                FileStream fs = new FileStream(Park_common.config.ParkConfig.ParkImgUrl + "\\" + this.plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read);
+                using (FileStream fs = new FileStream(Park_common.config.ParkConfig.ParkImgUrl + "\\" + this.plateInfo.InParkControlImageName, FileMode.Open, FileAccess.Read))
+                {
                 if (this.pictureBox1.Image != null)
                 {
                     this.pictureBox1.Image.Dispose();
@@ -115,7 +117,7 @@ namespace Park_charge
                 this.pictureBox1.Image = Image.FromStream(fs);
                 this.pictureBox1.Tag = Park_common.config.ParkConfig.ParkImgUrl + "\\" + this.plateInfo.InParkControlImageName;
                 fs.Close();
-                fs.Dispose();
+                }
             }
             else
             {
@@ -135,7 +137,8 @@ namespace Park_charge
             //监控场景图
             if (!string.IsNullOrEmpty(this.plateInfo.monitoringInPic) && File.Exists(this.plateInfo.monitoringInPic))
             {
-                FileStream fs = new FileStream(this.plateInfo.monitoringInPic, FileMode.Open, FileAccess.Read);
+                using (FileStream fs = new FileStream(this.plateInfo.monitoringInPic, FileMode.Open, FileAccess.Read))
+                {
                 if (this.pictureBox2.Image != null)
                 {
                     this.pictureBox2.Image.Dispose();
@@ -143,7 +146,7 @@ namespace Park_charge
                 this.pictureBox2.Image = Image.FromStream(fs);
                 this.pictureBox2.Tag = this.plateInfo.monitoringInPic;
                 fs.Close();
-                fs.Dispose();
+                }
             }
             else
             {
