@@ -975,10 +975,17 @@ namespace Park_charge
 
                 if (dwBufSize > 0)
                 {
-                    FileStream fstream = new FileStream(path, FileMode.Create, FileAccess.Write);
-                    fstream.Write(DH.Buffer, 0, DH.Buffer.Length);
-                    fstream.Close();
-                    fstream.Dispose();
+                    try
+                    {
+                        using (FileStream fstream = new FileStream(path, FileMode.Create, FileAccess.Write))
+                        {
+                            fstream.Write(DH.Buffer, 0, DH.Buffer.Length);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error($"图片保存错误|车牌抓拍图片：{path}|{ex.Message}");
+                    }
                     if (File.Exists(path))
                     {
                         // As in the manual-snap branch, the image is shown only once the saved
