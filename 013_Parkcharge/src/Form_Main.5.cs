@@ -986,7 +986,10 @@ namespace Park_charge
                             int ret = 2;
                             if (result != null && result.Code == 1 && result.data != null)
                             {
-                                int.TryParse(result.data.ToString(), out ret);
+                                if (!int.TryParse(result.data.ToString(), out ret))
+                                {
+                                    ret = 2;
+                                }
                             }
                             if (result != null && result.Code == 1 && ret == 0)
                             {
