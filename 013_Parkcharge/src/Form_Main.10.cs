@@ -346,9 +346,10 @@ namespace Park_charge
                             enableEncReq.sModifyPwd = MyConst.cameraPwd.Substring(0, 6);
                             string json2 = "{\"func\":\"EnableEnc\", \"data\":{\"nEnable\": " + isEncode + ",\"sModifyPwd\": \"" + enableEncReq.sModifyPwd + "\"}}";
                             string msgRet2 = QYNetSDK2.Net_TransMsg(QYHandles[i], json2);
-                            enableEncReq = JsonConvert.DeserializeObject<EnableEncReq>(msgRet2);
+                            try { enableEncReq = JsonConvert.DeserializeObject<EnableEncReq>(msgRet2); }
+                            catch (Exception) { enableEncReq = null; }
 
-                            if (enableEncReq.@return.nResult == 0)
+                            if (enableEncReq != null && enableEncReq.@return.nResult == 0)
                             {
                                 if (ParkConfig.ParkImgTy == 1)
                                 {
@@ -361,9 +362,10 @@ namespace Park_charge
                                     decPwdReq.sDecPwd = MyConst.cameraPwd.Substring(0, 6);
                                     string json3 = "{\"func\":\"SetDecPwd\", \"data\":{\"sDecPwd\": \"" + decPwdReq.sDecPwd + "\"}}";
                                     string msgRet3 = QYNetSDK2.Net_TransMsg(QYHandles[i], json3);
-                                    decPwdReq = JsonConvert.DeserializeObject<DecPwdReq>(msgRet3);
+                                    try { decPwdReq = JsonConvert.DeserializeObject<DecPwdReq>(msgRet3); }
+                                    catch (Exception) { decPwdReq = null; }
 
-                                    if (decPwdReq.@return.nResult == 0)
+                                    if (decPwdReq != null && decPwdReq.@return.nResult == 0)
                                         RunLog.Save("车牌相机 " + controlList[i].cCameraIP + " 设置车牌解密成功");
                                     else
                                         RunLog.Save("车牌相机 " + controlList[i].cCameraIP + " 设置车牌解密失败");
