@@ -111,10 +111,17 @@ namespace Park_charge
                 this.BeginInvoke(dhUpdatePlateInfo, new object[] { strIP, strPlateNumber, eventInfo.PlateColor, eventInfo.VehicleColor, eventInfo.VehicleType, strPicUrl });
                 if (dwBufSize != 0)
                 {
-                    FileStream filestream = new FileStream(strPicUrl, FileMode.Create, FileAccess.Write);
-                    filestream.Write(eventInfo.Buffer, 0, eventInfo.Buffer.Length);
-                    filestream.Close();
-                    filestream.Dispose();
+                    try
+                    {
+                        using (FileStream filestream = new FileStream(strPicUrl, FileMode.Create, FileAccess.Write))
+                        {
+                            filestream.Write(eventInfo.Buffer, 0, eventInfo.Buffer.Length);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Park_common.logs.Log.Error("图片保存错误|车牌抓拍图片：" + strPicUrl + "|" + ex.Message);
+                    }
 
                     if (File.Exists(strPicUrl))
                     {
@@ -207,10 +214,17 @@ namespace Park_charge
                 this.BeginInvoke(dhUpdatePlateInfo, new object[] { strIP, strPlateNumber, eventInfo.PlateColor, eventInfo.VehicleColor, eventInfo.VehicleType, strPicUrl });
                 if (dwBufSize != 0)
                 {
-                    FileStream filestream = new FileStream(strPicUrl, FileMode.Create, FileAccess.Write);
-                    filestream.Write(eventInfo.Buffer, 0, eventInfo.Buffer.Length);
-                    filestream.Close();
-                    filestream.Dispose();
+                    try
+                    {
+                        using (FileStream filestream = new FileStream(strPicUrl, FileMode.Create, FileAccess.Write))
+                        {
+                            filestream.Write(eventInfo.Buffer, 0, eventInfo.Buffer.Length);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Park_common.logs.Log.Error("图片保存错误|车牌抓拍图片：" + strPicUrl + "|" + ex.Message);
+                    }
 
                     if (File.Exists(strPicUrl))
                     {
