@@ -168,11 +168,14 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
         {
             await taskQueue.Run(() =>
              {
-                 if (DingZhi_JieKou43_Upload.CInfoList == null || DeviceSettingList == null)
+                 lock (CInfoLock)
                  {
-                     // A failed query leaves the dictionary null, so this load is retried on the
-                     // next upload.
-                     DingZhi_JieKou43_Upload.initCInfo();
+                     if (DingZhi_JieKou43_Upload.CInfoList == null || DeviceSettingList == null)
+                     {
+                         // A failed query leaves the dictionary null, so this load is retried on the
+                         // next upload.
+                         DingZhi_JieKou43_Upload.initCInfo();
+                     }
                  }
                  if (uploadDataInfo == null)
                  {
@@ -896,6 +899,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
         /// 通道信息
         /// </summary>
         public static Dictionary<long, CInfo> CInfoList = null;
+        private static readonly object CInfoLock = new object();
 
         public static void UploadInOutData(ParkPlateInfo plate, int ioType)
         {
