@@ -31,6 +31,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
         /// 是否主动停止服务
         /// </summary>
         static bool IsStop = false;
+        static bool IsStopRequested = false;
 
         /// <summary>
         /// MQTT实例
@@ -316,6 +317,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
             // 设置主动开启标识
             JaldeViaInfo.IsLogin = false;
             IsStop = false;
+            IsStopRequested = false;
             OtherConnectMqtt1 -= ConnectMqttServerAsync;
             OtherConnectMqtt1 += ConnectMqttServerAsync;
             Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Starting, 9);
@@ -333,6 +335,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
             try
             {
                 IsStop = true;
+                IsStopRequested = true;
                 Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Stoping, 9);
 
                 if (mqttClient.IsConnected)
@@ -403,7 +406,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
                                    .WithKeepAliveSendInterval(TimeSpan.FromMilliseconds(30000))
                                     .Build();
                     await mqttClient.ConnectAsync(options);
-                    IsStop = false;
+                    IsStop = IsStopRequested;
+                    if (IsStopRequested)
+                    {
+                        await DisConnectMqttServerAsync();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -449,7 +456,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
             mqttClient.SubscribeAsync(new List<TopicFilter>
             {
                new TopicFilter("thirdpark/server_send/" + ParkConfig.ParkServer_DingZhi_JieKou11_parkID, MqttQualityOfServiceLevel.AtLeastOnce)
-            });
+            }).ContinueWith(t =>
+            {
+                NetWorkLog.Save("好地方服务端订阅异常：" + t.Exception.InnerException.Message);
+                Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Error, 9);
+            }, TaskContinuationOptions.OnlyOnFaulted);
 
             //开始定时心跳
             
