@@ -31,7 +31,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                 {
                     NetWorkLog.Save("涂鸦智慧社区MQTT已连接");
                     Form_Main.onFormSetAppState?.Invoke(Form_Main.AppState.Started, 28);
-                    mqttClient.SubscribeAsync(new TopicFilter("gateway/vehicle/in/" + ParkConfig.ParkServer_DingZhi_JieKou28_clientId, MqttQualityOfServiceLevel.AtLeastOnce));
+                    mqttClient.SubscribeAsync(new TopicFilter("gateway/vehicle/in/" + ParkConfig.ParkServer_DingZhi_JieKou28_clientId, MqttQualityOfServiceLevel.AtLeastOnce)).ContinueWith(t =>
+                    {
+                        NetWorkLog.Save("涂鸦智慧社区MQTT订阅异常：" + t.Exception.InnerException.Message);
+                        Form_Main.onFormSetAppState?.Invoke(Form_Main.AppState.Error, 28);
+                    }, TaskContinuationOptions.OnlyOnFaulted);
                 };
                 mqttClient.Disconnected += (sender, e) =>
                 {
