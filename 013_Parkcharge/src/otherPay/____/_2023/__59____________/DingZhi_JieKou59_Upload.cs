@@ -730,6 +730,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口59_黄石停车综合管
             catch (Exception e)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return result;
         }
