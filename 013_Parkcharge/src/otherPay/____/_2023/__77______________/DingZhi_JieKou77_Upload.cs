@@ -1383,6 +1383,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口77_北京市区级停车
             catch (WebException webSub)
             {
                 NetWorkLog.Save("接收服务端数据异常：" + webSub.Message);
+                if (webSub.Response != null) webSub.Response.Close();
             }
             return "";
         }
@@ -1429,6 +1430,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口77_北京市区级停车
                 // Any failure is logged and returns "", so callers never see an exception from the
                 // network.
                 NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
 
             return strResult;
