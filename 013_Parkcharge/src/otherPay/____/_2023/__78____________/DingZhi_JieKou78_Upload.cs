@@ -1592,6 +1592,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             catch (WebException e)
             {
                 NetWorkLog.Save("接收服务端数据异常：" + e.Message);
+                if (e.Response != null) e.Response.Close();
             }
 
             return "";
