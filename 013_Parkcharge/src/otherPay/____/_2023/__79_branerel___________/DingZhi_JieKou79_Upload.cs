@@ -414,6 +414,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口79_branerel超低排放�
             catch (Exception e)
             {
                 NetWorkLog.Save($"接收服务端数据：{urlTitle} 异常：{e.Message}");
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return null;
         }
