@@ -490,7 +490,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口67_张家口机动车企
             }
             catch (Exception ex)
             {
-
+                Log.Warn("查询车辆数据异常：" + ex.Message);
             }
 
             if (dt != null && dt.Rows.Count > 0)
