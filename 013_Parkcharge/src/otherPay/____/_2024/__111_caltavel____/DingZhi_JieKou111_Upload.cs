@@ -243,8 +243,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口111_caltavel智慧工地
                 // work through the backlog ten at a time.
                 dt = Park_common.unit.DBHelper.ExecuteDataTable("select TOP 10 * from V_Park_PlateList_Query where (plate_upload_yun is null or plate_upload_yun=0)  and authType>0  ORDER BY createTime DESC");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Log.Debug("查询授权车辆数据异常：" + ex.Message);
             }
             string plateIds = "";
             // When nothing is pending no request is made at all, unlike the gate upload which
