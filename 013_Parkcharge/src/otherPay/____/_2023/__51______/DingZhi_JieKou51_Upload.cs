@@ -303,6 +303,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口51_链泊云上传
             catch (Exception ex)
             {
                 NetWorkLog2.Save("url:" + url + " |访问异常：" + ex.Message);//超时
+                WebException webEx = ex as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return result;
         }
