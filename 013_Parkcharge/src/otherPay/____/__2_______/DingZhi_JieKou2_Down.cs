@@ -783,7 +783,7 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
                             DateTime.TryParse(ExpiredTime, out dte);
                             if (dte > dtb)
                             {
-                                int years = DateUtil.toResult(dtb, dte, DateUtil.diffResultFormat.天)[0];
+                                int years = DateUtil.toResult(dtb, dte, DateUtil.diffResultFormat.month)[0];
                                 pc.payCount = years;
                             }
                             else
