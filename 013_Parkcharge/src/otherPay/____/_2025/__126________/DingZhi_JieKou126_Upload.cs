@@ -482,14 +482,15 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
 
                             case "黑色": headDataArr.Add("plate_color", 4); headDataArr.Add("old_plate_color", 4); break;
 
-                            case "绿色": headDataArr.Add("plate_color", 5); headDataArr.Add("old_plate_color", 5); break;
+                            case "绿色":
+                            case "黄绿色": headDataArr.Add("plate_color", 5); headDataArr.Add("old_plate_color", 5); break;
 
                             default: headDataArr.Add("plate_color", 0); headDataArr.Add("old_plate_color", 0); break;
                         }
 
                         // authType is read as text here, so only the exact string "0" maps to 0.
                         headDataArr.Add("type", query_dr["authType"].ToString() == "0" ? 0 : 1);
-                        headDataArr.Add("car_type", "黄色".Equals(query_dr["plateColor"].ToString()) ? 2 : 1);            //车牌类型  1：普通车牌   2：新能源车牌 3:摩托车牌
+                        headDataArr.Add("car_type", "绿色".Equals(query_dr["plateColor"].ToString()) || "黄绿色".Equals(query_dr["plateColor"].ToString()) ? 2 : 1);            //车牌类型  1：普通车牌   2：新能源车牌 3:摩托车牌
                         // in_time is converted to a date and formatted as "yyyy-MM-dd HH:mm:ss".
                         headDataArr.Add("in_time", System.Convert.ToDateTime(query_dr["InParkTime"]).ToString("yyyy-MM-dd HH:mm:ss"));
                         headDataArr.Add("upload_time", System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
