@@ -286,7 +286,7 @@ namespace Park_charge.otherPay.bolian
             }
             //计算价格
             price = months * price;
-            string _Info = "成功";
+            string _Info = price > 0 ? "成功" : "未查询到价格";
             Dictionary<string, object> paramPost = new Dictionary<string, object>();
             paramPost.Add("service_name", "query_prodprice");
             paramPost.Add("data_target", "cloud");
