@@ -39,11 +39,14 @@ namespace Park_charge.otherPay.定制项目._2024.接口119_机器人端_道闸_
             DataTable dataTable = null;
             try
             {
-                // Any database error is swallowed here and the map simply stays empty or
-                // unchanged.
+                // A database error is logged and the map stays empty or unchanged; an empty map
+                // is loaded again on the next upload.
                 dataTable = DBHelper.ExecuteDataTable("select * from V_Park_Control where cCameraState<3 order by cNumber");
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                NetWorkLog.Save("查询车道信息异常：" + ex.Message);
+            }
 
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
@@ -73,7 +76,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口119_机器人端_道闸_
         /// </summary>
         public static void UploadInOutData(Park_common.entity.chargeSys.ParkPlateInfo plateInfo, int ioType)
         {
-            if (dzbhList == null)
+            if (dzbhList == null || dzbhList.Count == 0)
             {
                 init();
             }
@@ -239,7 +242,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口119_机器人端_道闸_
         /// </summary>
         public static void UploadInOutData2(Park_common.entity.chargeSys.ParkPlateInfo plateInfo, int ioType)
         {
-            if (dzbhList == null)
+            if (dzbhList == null || dzbhList.Count == 0)
             {
                 init();
             }
