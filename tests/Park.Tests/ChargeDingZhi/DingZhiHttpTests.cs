@@ -23,7 +23,7 @@ namespace Park.Tests.ChargeDingZhi
     {
         private const string InTime = "2024-05-06 07:08:09";
 
-        private static HttpListener Platform()
+        internal static HttpListener Platform()
         {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
