@@ -351,7 +351,8 @@ namespace Park_charge
                 // The comparison ignores case. pwd must not be null, or ToUpper throws.
                 if (formPwd.textBox1.Text.ToUpper() == pwd.ToUpper())
                 {
-                    // On success, this returns without closing the password form.
+                    // On success, the password form is released before returning.
+                    formPwd.Dispose();
                     return true;
                 }
                 else
@@ -359,8 +360,9 @@ namespace Park_charge
                     MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
-            // The form is closed here only on the failure paths.
+            // The form is closed and released here on the failure paths.
             formPwd.Close();
+            formPwd.Dispose();
             return false;
         }
 
