@@ -643,7 +643,7 @@ namespace Park_charge
             Form_OutPark form_OutPark = new Form_OutPark(plate);
             Park_charge.logs.RunLog.Save(plate.plateNumber + "|此车正在出场，弹出出场确认框");
             form_OutPark.Owner = this;
-            form_OutPark.Dispose();
+            form_OutPark.Show();
         }
         /// <summary>
         /// Opens or reuses the payment window for an exit lane. PayFormList maps a lane index to
