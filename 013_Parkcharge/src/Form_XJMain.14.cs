@@ -90,8 +90,9 @@ namespace Park_charge
                 {
                     this.form_Image = new Park_charge.unit.Form_Image();
                     using (FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read))
+                    using (Image image = Image.FromStream(fileStream))
                     {
-                        this.form_Image.PictureBox1.Image = Image.FromStream(fileStream);
+                        this.form_Image.PictureBox1.Image = new Bitmap(image);
                         fileStream.Close();
                     }
                     this.form_Image.Text = text;
@@ -100,8 +101,9 @@ namespace Park_charge
                 }
                 Image oldImage = this.form_Image.PictureBox1.Image;
                 using (FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read))
+                using (Image image = Image.FromStream(fileStream2))
                 {
-                    this.form_Image.PictureBox1.Image = Image.FromStream(fileStream2);
+                    this.form_Image.PictureBox1.Image = new Bitmap(image);
                     fileStream2.Close();
                 }
                 if (oldImage != null)
