@@ -91,8 +91,9 @@ namespace Park_charge
                     {
                         Image old = show.BackgroundImage;
                         using (FileStream file = new FileStream(ImgUrl, FileMode.Open, FileAccess.Read))
+                        using (Image image = Image.FromStream(file))
                         {
-                            show.BackgroundImage = Image.FromStream(file);
+                            show.BackgroundImage = new Bitmap(image);
                         }
                         show.Tag = ImgUrl;
                         old?.Dispose();
