@@ -292,11 +292,9 @@ namespace Park_charge
                                         // character. The 33-byte buffer therefore holds at most 16
                                         // characters.
                                         byte[] bytes = Encoding.Unicode.GetBytes(controlList[cameraCInfo.index].cName);
-                                        // A name longer than 16 characters makes CopyTo throw
-                                        // ArgumentException, and the exception handler then
-                                        // reports the whole connection as failed.
+                                        // A name longer than 16 characters is cut to 16.
                                         t_Subtitle2.ausContent = new byte[33];
-                                        bytes.CopyTo(t_Subtitle2.ausContent, 0);
+                                        Array.Copy(bytes, t_Subtitle2.ausContent, Math.Min(bytes.Length, t_Subtitle2.ausContent.Length - 1));
                                         Park_cameraSDK.GallaRo.QYNetSDK2.Net_VideoSubtitleSetup(hand_qy, ref t_Subtitle2);
 
                                         // DiGanFlag is cleared on every successful reconnect,
@@ -552,7 +550,7 @@ namespace Park_charge
 
                                         // t_Subtitle is a shared form field, like t_Subtitle2. Its
                                         // 33-byte buffer allows at most 16 UTF-16 characters of
-                                        // the lane name before CopyTo throws.
+                                        // the lane name; a longer name is cut to 16.
                                         t_Subtitle.ucIndex = 1;
 										t_Subtitle.ucEnabled = 1;
 										t_Subtitle.ucFontSize = 15;
@@ -563,7 +561,7 @@ namespace Park_charge
 										t_Subtitle.uiForeColor = Convert.ToInt32(text, 16);
 										byte[] bytes = Encoding.Unicode.GetBytes(controlList[cameraCInfo.index].cName);
 										t_Subtitle.ausContent = new byte[33];
-										bytes.CopyTo(t_Subtitle.ausContent, 0);
+										Array.Copy(bytes, t_Subtitle.ausContent, Math.Min(bytes.Length, t_Subtitle.ausContent.Length - 1));
 										Park_cameraSDK.GallaRo.QYNetSDK.Net_VideoSubtitleSetup(hand_qy, ref t_Subtitle);
 										controlList[cameraCInfo.index].DiGanFlag = false;
 										if (ParkConfig.ParkCameraAutoSet == 1)
@@ -1994,7 +1992,7 @@ namespace Park_charge
 								lpSoureData.dwShowChanName = 1u;
 								byte[] bytes6 = Encoding.Default.GetBytes(controlList[cameraCInfo.index].cName);
 								lpSoureData.sChanName = new byte[32];
-								bytes6.CopyTo(lpSoureData.sChanName, 0);
+								Array.Copy(bytes6, lpSoureData.sChanName, Math.Min(bytes6.Length, lpSoureData.sChanName.Length));
 								lpSoureData.wShowNameTopLeftX = ushort.Parse("40");
 								lpSoureData.wShowNameTopLeftY = ushort.Parse("90");
 								lpSoureData.dwShowOsd = 1u;
