@@ -344,6 +344,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口26_石家庄大车门禁
             catch (WebException ex)
             {
                 NetWorkLog.Save("接收服务端数据异常：" + ex.Message);
+                if (ex.Response != null) ex.Response.Close();
             }
 
             return "";
