@@ -1548,6 +1548,8 @@ namespace Park_charge.otherPay.定制项目._2022.接口30_山西阳泉台账上
             catch (Exception ex)
             {
                 NetWorkLog.Save($"url:{url} |访问异常：{ex.Message}");
+                WebException webEx = ex as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             NetWorkLog.Save($"url:{url} |result：{result}");
             return result;
@@ -1670,6 +1672,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口30_山西阳泉台账上
             catch (WebException ex)
             {
                 NetWorkLog.Save("接收服务端数据异常：" + ex.Message);
+                if (ex.Response != null) ex.Response.Close();
             }
 
             // Only WebException is caught here. Any other exception, for example from opening the
