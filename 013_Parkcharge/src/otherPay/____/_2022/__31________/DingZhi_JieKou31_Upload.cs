@@ -958,6 +958,8 @@ namespace Park_charge.otherPay.定制项目._2022.接口31_南阳市台账上传
             catch (Exception ee)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + ee.Message);
+                System.Net.WebException webEx = ee as System.Net.WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return returnvalue;
         }
