@@ -450,6 +450,8 @@ namespace Park_charge.otherPay.定制项目._2022.接口42_百购一体化
             catch (System.Exception ex)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + ex.Message);
+                WebException webEx = ex as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return result;
         }
