@@ -818,6 +818,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
             catch (Exception e)
             {
                 Park_charge.logs.NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return result;
         }
