@@ -965,6 +965,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
             catch (Exception e)
             {
                 Park_charge.logs.NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             // Any network, timeout or HTTP error is logged and returned as an empty string.
             // Callers then fail to find a resultCode, so they bump no counters and mark no
