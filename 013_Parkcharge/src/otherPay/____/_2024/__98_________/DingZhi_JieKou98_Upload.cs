@@ -266,6 +266,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
             catch (Exception ex)
             {
                 logs.NetWorkLog.Save("url:" + url + " |访问异常：" + ex.Message);
+                WebException webEx = ex as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
 
 
