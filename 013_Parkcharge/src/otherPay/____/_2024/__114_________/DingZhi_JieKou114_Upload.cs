@@ -173,6 +173,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口114_云到调用系统�
             catch (Exception hEx)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + hEx.Message);
+                WebException webEx = hEx as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
 
             return responseStr;
