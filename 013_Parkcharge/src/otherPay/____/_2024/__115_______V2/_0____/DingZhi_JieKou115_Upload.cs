@@ -156,6 +156,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口115_人脸本地软件V2
             catch (Exception hEx)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + hEx.Message);
+                WebException webEx = hEx as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
 
             return responseStr;
