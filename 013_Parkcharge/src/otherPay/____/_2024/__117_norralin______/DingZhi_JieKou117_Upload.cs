@@ -977,6 +977,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付
             catch (Exception e)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return result;
         }
