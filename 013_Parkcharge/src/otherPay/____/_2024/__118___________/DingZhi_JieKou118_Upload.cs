@@ -453,6 +453,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车�
             catch (Exception e)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return content;
         }
