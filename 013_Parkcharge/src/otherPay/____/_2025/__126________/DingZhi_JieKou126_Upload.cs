@@ -724,6 +724,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
             catch (WebException ex)
             {
                 Park_charge.logs.NetWorkLog.Save("接收服务端数据异常：" + ex.Message);
+                if (ex.Response != null) ex.Response.Close();
             }
             // Only WebException is caught here and turns into an empty string. Other exceptions,
             // such as file read errors, reach the caller.
@@ -765,6 +766,8 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
             catch (System.Exception e)
             {
                 Park_charge.logs.NetWorkLog.Save("url:" + url + " |访问异常：" + e.Message);
+                WebException webEx = e as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return loginStr;
         }
