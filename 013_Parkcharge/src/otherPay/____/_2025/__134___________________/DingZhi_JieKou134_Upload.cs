@@ -290,6 +290,8 @@ namespace Park_charge.otherPay.定制项目._2025.接口134_石家庄鼎星水�
             catch (Exception ex)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + ex.Message);
+                WebException webEx = ex as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return data;
         }
