@@ -284,7 +284,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系�
 
         /// <summary>
         /// Builds the control-number to third-party-code map from controls with cCameraState below
-        /// 3. A query failure is swallowed and leaves the map empty.
+        /// 3. A query failure leaves the map null, so the next record loads it again.
         /// </summary>
         private static void initCInfo()
         {
@@ -298,6 +298,9 @@ namespace Park_charge.otherPay.定制项目._2024.接口100_CH2地块道闸系�
             catch (Exception ex)
             {
                 Park_common.logs.Log.Warn("加载车道信息异常：" + ex.Message);
+            }
+            if (dt == null)
+            {
                 CInfoList = null;
                 return;
             }
