@@ -32,8 +32,8 @@ namespace Park_charge.otherPay.定制项目._2023
             public string third_str3 { get; set; }
         }
         /// <summary>
-        /// Same loading rules as the other initCInfo: one load only, query errors swallowed, first
-        /// row per cNumber kept, and an unparsable cNumber stored under 0.
+        /// Same loading rules as the other initCInfo: loaded again while empty (a failed query
+        /// leaves it empty), first row per cNumber kept, and an unparsable cNumber stored under 0.
         /// </summary>
         private static void initCInfo()
         {
@@ -82,7 +82,7 @@ namespace Park_charge.otherPay.定制项目._2023
             {
                 lock (CInfoLock)
                 {
-                    if (CInfoList == null)
+                    if (CInfoList == null || CInfoList.Count == 0)
                     {
                         initCInfo();
                     }
@@ -382,6 +382,8 @@ namespace Park_charge.otherPay.定制项目._2023
             catch (Exception Err)
             {
                 NetWorkLog.Save("url:" + url + " |访问异常：" + Err.Message);
+                WebException webEx = Err as WebException;
+                if (webEx != null && webEx.Response != null) webEx.Response.Close();
             }
             return result;
         }
