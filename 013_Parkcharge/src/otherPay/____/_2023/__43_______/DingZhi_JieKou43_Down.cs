@@ -124,6 +124,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
                     catch (System.Exception ex)
                     {
                         Console.WriteLine("网络蹦了：" + ex.ToString());
+                        response.Abort();
                     }
                     #endregion
 
