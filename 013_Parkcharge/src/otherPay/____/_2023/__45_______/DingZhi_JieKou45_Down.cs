@@ -124,6 +124,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                     catch (Exception ex)
                     {
                         Console.WriteLine("网络蹦了：" + ex.ToString());
+                        response.Abort();
                     }
                 }
             }
