@@ -984,9 +984,9 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                 {
                     NetWorkLog.Save("解析返回数据异常：" + e.Message + "||数据：" + backStr);
                 }
-                // Any reply that parses and carries "code" marks the record as uploaded, even when
-                // the code signals an error. The image upload runs only in that case.
-                if (json != null && json.ContainsKey("code"))
+                // Only a reply whose code is "0" marks the record as uploaded. The image upload
+                // runs only in that case.
+                if (json != null && json.ContainsKey("code") && "0".Equals(json.GetValue("code").ToString()))
                 {
                     //记录已上传标识
                     DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + indexStr + "' where id=" + plate.inParkId);
@@ -1081,7 +1081,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                 {
                     NetWorkLog.Save("解析返回数据异常：" + e.Message + "||数据：" + backStr);
                 }
-                if (json != null && json.ContainsKey("code"))
+                if (json != null && json.ContainsKey("code") && "0".Equals(json.GetValue("code").ToString()))
                 {
                     //记录已上传标识
                     DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + indexStr + "' where id=" + plate.outParkId);
