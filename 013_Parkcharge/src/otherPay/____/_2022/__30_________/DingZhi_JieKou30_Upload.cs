@@ -1657,6 +1657,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口30_山西阳泉台账上
                     {
                         requestStream.Write(bufferbyte, 0, byteRead);
                     }
+                    requestStream.Close();
                     postStream.Close();
                 }
 
