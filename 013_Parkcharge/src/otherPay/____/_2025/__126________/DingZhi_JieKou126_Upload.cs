@@ -707,6 +707,7 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                     {
                         requestStream.Write(buffer, 0, bytes);
                     }
+                    requestStream.Close();
                     fileStream.Close();
                 }
 
