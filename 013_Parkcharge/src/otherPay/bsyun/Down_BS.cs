@@ -33,6 +33,7 @@ namespace Park_charge.otherPay.bsyun
     {
         private static Dictionary<string, string> gateList = null;
         private static bool IsStop = false;
+        private static bool IsStopRequested = false;
         public static IMqttClient mqttClient = null;
         private static event ConnectMqttServerAsyncEventHandler OtherConnectMqtt1;
 
@@ -1758,6 +1759,7 @@ namespace Park_charge.otherPay.bsyun
         {
             BSYunInfo.IsLogin = false;
             IsStop = false;
+            IsStopRequested = false;
             OtherConnectMqtt1 += new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, 8);
             Task.Run(async () => { await ConnectMqttServerAsync(); });
@@ -1768,6 +1770,7 @@ namespace Park_charge.otherPay.bsyun
             try
             {
                 IsStop = true;
+                IsStopRequested = true;
                 Form_Main.onFormSetAppState(Form_Main.AppState.Stoping, 8);
                 if (mqttClient != null && mqttClient.IsConnected)
                 {
@@ -1805,6 +1808,11 @@ namespace Park_charge.otherPay.bsyun
             {
                 //已连接 先关
                 await DisConnectMqttServerAsync();
+                mqttClient.ApplicationMessageReceived -= new EventHandler<MqttApplicationMessageReceivedEventArgs>(MqttClient_ApplicationMessageReceived);
+                mqttClient.Connected -= new EventHandler<MqttClientConnectedEventArgs>(MqttClient_ConnectedAsync);
+                mqttClient.Disconnected -= new EventHandler<MqttClientDisconnectedEventArgs>(MqttClient_Disconnected);
+                MqttNetGlobalLogger.LogMessagePublished -= new EventHandler<MqttNetLogMessagePublishedEventArgs>(MqttNetTrace_TraceMessagePublished);
+                mqttClient.Dispose();
                 DateUtil.Delay(1000);
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += new EventHandler<MqttApplicationMessageReceivedEventArgs>(MqttClient_ApplicationMessageReceived);
@@ -1818,7 +1826,11 @@ namespace Park_charge.otherPay.bsyun
                 {
                     IMqttClientOptions options = new MqttClientOptionsBuilder().WithTcpServer(BSYunInfo.IPAddress, BSYunInfo.Port).WithCredentials(BSYunInfo.userName, BSYunInfo.password).WithCleanSession(true).WithClientId(BSYunInfo.parkId).WithKeepAlivePeriod(TimeSpan.FromMilliseconds(30000.0)).WithKeepAliveSendInterval(TimeSpan.FromMilliseconds(30000.0)).Build();
                     await mqttClient.ConnectAsync(options);
-                    IsStop = false;
+                    IsStop = IsStopRequested;
+                    if (IsStopRequested)
+                    {
+                        await DisConnectMqttServerAsync();
+                    }
                 }
                 catch (Exception exception)
                 {
@@ -1852,7 +1864,11 @@ namespace Park_charge.otherPay.bsyun
             mqttClient.SubscribeAsync(new List<TopicFilter>
             {
                 new TopicFilter(BSYunInfo.Topic, MQTTnet.Protocol.MqttQualityOfServiceLevel.ExactlyOnce)
-            });
+            }).ContinueWith(t =>
+            {
+                NetWorkLog.Save("百顺服务端订阅异常：" + t.Exception.InnerException.Message);
+                Form_Main.onFormSetAppState(Form_Main.AppState.Error, 8);
+            }, TaskContinuationOptions.OnlyOnFaulted);
             Upload_BS.checkUpload();
             //下载所有商户
             Upload_BS.downAllMerchant(1);
