@@ -42,6 +42,7 @@ namespace Park_charge.otherPay.pay.rrybyun
     class Down_rrybYun
     {
         static bool IsStop = false;
+        static bool IsStopRequested = false;
         /// <summary>
         /// Passed to every Form_Main.onFormSetAppState call so that the status display updates this
         /// connection's entry.
@@ -2044,6 +2045,7 @@ namespace Park_charge.otherPay.pay.rrybyun
             // silent until then.
             rrybYunInfo.IsLogin = false;
             IsStop = false;
+            IsStopRequested = false;
             OtherConnectMqtt1 += new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             // The state is shown as Starting before the connection is made on a pool thread, so
             // the caller is not blocked.
@@ -2063,6 +2065,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                 // Set first so that the Disconnected event caused by this stop does not start a
                 // reconnect.
                 IsStop = true;
+                IsStopRequested = true;
                 Form_Main.onFormSetAppState(Form_Main.AppState.Stoping, RrybConnectType);
                 if (mqttClient != null && mqttClient.IsConnected)
                 {
@@ -2104,6 +2107,11 @@ namespace Park_charge.otherPay.pay.rrybyun
             else {
 
                 await DisConnectMqttServerAsync();
+                mqttClient.ApplicationMessageReceived -= MqttClient_ApplicationMessageReceived;
+                mqttClient.Connected -= MqttClient_ConnectedAsync;
+                mqttClient.Disconnected -= MqttClient_Disconnected;
+                MqttNetGlobalLogger.LogMessagePublished -= MqttNetTrace_TraceMessagePublished;
+                mqttClient.Dispose();
                 // Waits one second between dropping the old client and creating the new one.
                 DateUtil.Delay(1000);
                 mqttClient = new MqttFactory().CreateMqttClient();
@@ -2133,10 +2141,14 @@ namespace Park_charge.otherPay.pay.rrybyun
                         .WithKeepAliveSendInterval(TimeSpan.FromMilliseconds(30000))
                         .Build();
                     await mqttClient.ConnectAsync(clientOptions);
-                    // Only a successful connect clears IsStop. After a failed connect it stays
-                    // true, so later disconnects do not reconnect on their own until Start is
-                    // called again.
-                    IsStop = false;
+                    // Only a successful connect clears IsStop, unless Stop was called meanwhile.
+                    // After a failed connect it stays true, so later disconnects do not reconnect
+                    // on their own until Start is called again.
+                    IsStop = IsStopRequested;
+                    if (IsStopRequested)
+                    {
+                        await DisConnectMqttServerAsync();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -2170,14 +2182,18 @@ namespace Park_charge.otherPay.pay.rrybyun
             // from this point.
             rrybYunInfo.IsLogin = true;
             Form_Main.onFormSetAppState(Form_Main.AppState.Started, RrybConnectType);
-            // Subscribes to everything under platform/park/<park id>/ with QoS 2. The subscription
-            // is not awaited.
+            // Subscribes to everything under platform/park/<park id>/ with QoS 2. A failed
+            // subscription is logged and shown as an error.
             mqttClient.SubscribeAsync(
                 new List<TopicFilter>
                 {
             new TopicFilter("platform/park/"+ rrybYunInfo.parkId + "/#",MqttQualityOfServiceLevel.ExactlyOnce),
                 }
-            );
+            ).ContinueWith(t =>
+            {
+                NetWorkLog.Save("人人优泊服务端订阅异常：" + t.Exception.InnerException.Message);
+                Form_Main.onFormSetAppState(Form_Main.AppState.Error, RrybConnectType);
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private static void MqttClient_Disconnected(object sender, EventArgs e)
