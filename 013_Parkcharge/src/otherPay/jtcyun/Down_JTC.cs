@@ -40,6 +40,7 @@ namespace Park_charge.otherPay.jtcyun
         private static Dictionary<string, JArray> favourArrayList = null;
 
         private static bool IsStop = false;
+        private static bool IsStopRequested = false;
 
         public static IMqttClient mqttClient = null;
 
@@ -2925,6 +2926,7 @@ namespace Park_charge.otherPay.jtcyun
         {
             JTCYunInfo.IsLogin = false;
             IsStop = false;
+            IsStopRequested = false;
             OtherConnectMqtt1 += ConnectMqttServerAsync;
 
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, (int)EnumUtil.Enum_ControlTYPEINFO.JTCYun);
@@ -2939,6 +2941,7 @@ namespace Park_charge.otherPay.jtcyun
             try
             {
                 IsStop = true;
+                IsStopRequested = true;
 
                 Form_Main.onFormSetAppState(Form_Main.AppState.Stoping, (int)EnumUtil.Enum_ControlTYPEINFO.JTCYun);
                 if (mqttClient.IsConnected)
@@ -2981,6 +2984,10 @@ namespace Park_charge.otherPay.jtcyun
                 try
                 {
                     await DisConnectMqttServerAsync();
+                    mqttClient.ApplicationMessageReceived -= MqttClient_ApplicationMessageReceived;
+                    mqttClient.Connected -= MqttClient_ConnectedAsync;
+                    mqttClient.Disconnected -= MqttClient_Disconnected;
+                    MqttNetGlobalLogger.LogMessagePublished -= MqttNetTrace_TraceMessagePublished;
                     mqttClient.Dispose();
                 }
                 catch (Exception ex)
@@ -3009,7 +3016,11 @@ namespace Park_charge.otherPay.jtcyun
 
                     await mqttClient.ConnectAsync(options);
 
-                    IsStop = false;
+                    IsStop = IsStopRequested;
+                    if (IsStopRequested)
+                    {
+                        await DisConnectMqttServerAsync();
+                    }
                 }
                 catch (Exception ex)
                 {
