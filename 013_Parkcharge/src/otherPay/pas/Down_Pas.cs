@@ -4295,6 +4295,7 @@ namespace Park_charge.otherPay.pas
         };
      
         private static bool IsStop = false;
+        private static bool IsStopRequested = false;
         public static IMqttClient mqttClient = null;
 
         private delegate Task ConnectMqttServerAsyncEventHandler();
@@ -4305,6 +4306,7 @@ namespace Park_charge.otherPay.pas
         {
             JaldeViaInfo.IsLogin = false;
             IsStop = false;
+            IsStopRequested = false;
             OtherConnectMqtt1 += ConnectMqttServerAsync;
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, 9);
             _ = Task.Run(async () =>
@@ -4318,6 +4320,7 @@ namespace Park_charge.otherPay.pas
             try
             {
                 IsStop = true;
+                IsStopRequested = true;
                 Form_Main.onFormSetAppState(Form_Main.AppState.Stoping, 9);
 
                 if (mqttClient.IsConnected)
@@ -4360,6 +4363,10 @@ namespace Park_charge.otherPay.pas
                 try
                 {
                     await DisConnectMqttServerAsync();
+                    mqttClient.ApplicationMessageReceived -= MqttClient_ApplicationMessageReceived;
+                    mqttClient.Connected -= MqttClient_ConnectedAsync;
+                    mqttClient.Disconnected -= MqttClient_Disconnected;
+                    MqttNetGlobalLogger.LogMessagePublished -= MqttNetTrace_TraceMessagePublished;
                     mqttClient.Dispose();
                 }
                 catch (Exception)
@@ -4387,7 +4394,11 @@ namespace Park_charge.otherPay.pas
                         .WithKeepAliveSendInterval(TimeSpan.FromMilliseconds(30000))
                         .Build();
                     await mqttClient.ConnectAsync(options);
-                    IsStop = false;
+                    IsStop = IsStopRequested;
+                    if (IsStopRequested)
+                    {
+                        await DisConnectMqttServerAsync();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -4427,7 +4438,11 @@ namespace Park_charge.otherPay.pas
 
             mqttClient.SubscribeAsync(new List<TopicFilter>{
                 new TopicFilter("ServerDown/" + JaldeViaInfo.parkId + "/CallBack/#", MQTTnet.Protocol.MqttQualityOfServiceLevel.AtLeastOnce),
-                new TopicFilter("ServerDown/" + JaldeViaInfo.parkId + "/Common", MQTTnet.Protocol.MqttQualityOfServiceLevel.AtLeastOnce) });
+                new TopicFilter("ServerDown/" + JaldeViaInfo.parkId + "/Common", MQTTnet.Protocol.MqttQualityOfServiceLevel.AtLeastOnce) }).ContinueWith(t =>
+            {
+                NetWorkLog.Save("AI智慧云停车服务端订阅异常：" + t.Exception.InnerException.Message);
+                Form_Main.onFormSetAppState(Form_Main.AppState.Error, 9);
+            }, TaskContinuationOptions.OnlyOnFaulted);
 
             UploadBaseInfo_Pas.UploadHeartBeat();
             Pas_HeartBeat.Start();
