@@ -31,6 +31,7 @@ namespace Park_charge.otherPay.tzhyun
     class Down_TZH
     {
         static bool IsStop = false;
+        static bool IsStopRequested = false;
         private delegate Task ConnectMqttServerAsyncEventHandler();
         public static IMqttClient mqttClient = null;
 
@@ -1043,6 +1044,7 @@ namespace Park_charge.otherPay.tzhyun
         public static void Start()
         {
             IsStop = false;
+            IsStopRequested = false;
             OtherConnectMqtt1 += new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Starting, 6);
             _ = Task.Run(async () =>
@@ -1055,6 +1057,7 @@ namespace Park_charge.otherPay.tzhyun
             try
             {
                 IsStop = true;
+                IsStopRequested = true;
                 Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Stoping, 6);
                 if (mqttClient.IsConnected)
                 {
@@ -1093,6 +1096,11 @@ namespace Park_charge.otherPay.tzhyun
             else
             {
                 await DisConnectMqttServerAsync();//先断开
+                mqttClient.ApplicationMessageReceived -= MqttClient_ApplicationMessageReceived;
+                mqttClient.Connected -= MqttClient_ConnectedAsync;
+                mqttClient.Disconnected -= MqttClient_Disconnected;
+                MqttNetGlobalLogger.LogMessagePublished -= MqttNetTrace_TraceMessagePublished;
+                mqttClient.Dispose();
                 DateUtil.Delay(1000);
                 var mqttFactory = new MqttFactory();
                 mqttClient = mqttFactory.CreateMqttClient();
@@ -1113,7 +1121,11 @@ namespace Park_charge.otherPay.tzhyun
                         .WithKeepAliveSendInterval(TimeSpan.FromMilliseconds(30000))
                         .Build();
                     await mqttClient.ConnectAsync(options);
-                    IsStop = false;
+                    IsStop = IsStopRequested;
+                    if (IsStopRequested)
+                    {
+                        await DisConnectMqttServerAsync();
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -1146,7 +1158,11 @@ namespace Park_charge.otherPay.tzhyun
             mqttClient.SubscribeAsync(new List<TopicFilter>(){
                 new TopicFilter("tingzhihuiServer/" + TZHYunInfo.parkNumber, MqttQualityOfServiceLevel.ExactlyOnce),
                 new TopicFilter("cloud/internet/time", MqttQualityOfServiceLevel.ExactlyOnce)
-            });
+            }).ContinueWith(t =>
+            {
+                NetWorkLog.Save("停智慧服务端订阅异常：" + t.Exception.InnerException.Message);
+                Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Error, 6);
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
         private static void MqttClient_Disconnected(object sender, EventArgs e)
         {
