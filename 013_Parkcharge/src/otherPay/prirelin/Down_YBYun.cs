@@ -62,7 +62,11 @@ namespace Park_charge.otherPay.prirelin
         {
             NetWorkLog.Save("优泊云服务启动已连接");
             Form_Main.onFormSetAppState(Form_Main.AppState.Started, 5);
-            mqttClient.SubscribeAsync(new List<TopicFilter> { new TopicFilter("park/" + prireLinInfo.parkNumber + "/#", MqttQualityOfServiceLevel.AtLeastOnce) });
+            mqttClient.SubscribeAsync(new List<TopicFilter> { new TopicFilter("park/" + prireLinInfo.parkNumber + "/#", MqttQualityOfServiceLevel.AtLeastOnce) }).ContinueWith(t =>
+            {
+                Form_Main.onFormSetAppState(Form_Main.AppState.Error, 5);
+                NetWorkLog.Save("优泊云服务端订阅异常：" + t.Exception.InnerException.Message);
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void MqttClient_Disconnected(object sender, EventArgs e)
