@@ -183,20 +183,23 @@ namespace Park_charge.otherPay.myServer
 
 
                 bool hasSaveIp = false;
-                foreach (var clientInfo in clientList)
+                lock (syncSendClient3)
                 {
-                    if (clientInfo.Value.IpAddress.Equals(ip))
+                    foreach (var clientInfo in clientList)
                     {
-                        hasSaveIp = true;
-                        extra.Remove(clientInfo.Value.ConnId);
-                        break;
+                        if (clientInfo.Value.IpAddress.Equals(ip))
+                        {
+                            hasSaveIp = true;
+                            extra.Remove(clientInfo.Value.ConnId);
+                            break;
+                        }
                     }
-                }
 
-                if (hasSaveIp)
-                {
-                    NetWorkLog.Save("分机IP重复--> IP：" + ip.ToString() + " 端口：" + port);
-                    clientList.Remove(ip);
+                    if (hasSaveIp)
+                    {
+                        NetWorkLog.Save("分机IP重复--> IP：" + ip.ToString() + " 端口：" + port);
+                        clientList.Remove(ip);
+                    }
                 }
 
                 ClientInfo client = new ClientInfo();
