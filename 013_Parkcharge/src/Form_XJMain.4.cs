@@ -349,6 +349,7 @@ namespace Park_charge
                                     plate.resultContent = msgInfo.content;
                                     RunLog.Save(plate.plateNumber + "|" + msgInfo.content);
                                     BeginInvoke(onInOutParkUI, plate, index);
+                                    return;
                                 }
                             }
                             else
