@@ -226,6 +226,7 @@ namespace Park_charge
                 // cancelled, CheckPwd returns false and the close is cancelled.
                 if (form_Pwd.textBox1.Text.ToUpper() == pwd.ToUpper())
                 {
+                    form_Pwd.Dispose();
                     return true;
                 }
                 else
@@ -234,6 +235,7 @@ namespace Park_charge
                 }
             }
             form_Pwd.Close();
+            form_Pwd.Dispose();
             return false;
         }
 
