@@ -106,10 +106,17 @@ namespace Park_charge
 					});
                     if (dwBufSize != 0u)
                     {
-                        FileStream fileStream = new FileStream(fileUrl, FileMode.Create, FileAccess.Write);
-                        fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
-                        fileStream.Close();
-                        fileStream.Dispose();
+                        try
+                        {
+                            using (FileStream fileStream = new FileStream(fileUrl, FileMode.Create, FileAccess.Write))
+                            {
+                                fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|" + ex.Message);
+                        }
                         if (File.Exists(fileUrl))
                         {
                             base.BeginInvoke(Form_BFMain.onShowImg, new object[]
@@ -242,10 +249,17 @@ namespace Park_charge
 				});
                 if (dwBufSize != 0u)
                 {
-                    FileStream fileStream3 = new FileStream(fileUrl3, FileMode.Create, FileAccess.Write);
-                    fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
-                    fileStream3.Close();
-                    fileStream3.Dispose();
+                    try
+                    {
+                        using (FileStream fileStream3 = new FileStream(fileUrl3, FileMode.Create, FileAccess.Write))
+                        {
+                            fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl3 + "|" + ex.Message);
+                    }
                     if (File.Exists(fileUrl3))
                     {
                         base.BeginInvoke(Form_BFMain.onShowImg, new object[]
