@@ -142,10 +142,17 @@ namespace Park_charge
 					// the interface.
 					if (dwBufSize != 0U)
 					{
-						FileStream fileStream = new FileStream(text, FileMode.Create, FileAccess.Write);
-						fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
-						fileStream.Close();
-						fileStream.Dispose();
+						try
+						{
+							using (FileStream fileStream = new FileStream(text, FileMode.Create, FileAccess.Write))
+							{
+								fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
+							}
+						}
+						catch (Exception ex)
+						{
+							Log.Error("图片保存错误|车牌抓拍图片：" + text + "|" + ex.Message);
+						}
 						if (File.Exists(text))
 						{
 							// Image slot 1 is the full snapshot; slot 2 is the plate close-up.
@@ -301,10 +308,17 @@ namespace Park_charge
 				});
 				if (dwBufSize != 0U)
 				{
-					FileStream fileStream3 = new FileStream(text3, FileMode.Create, FileAccess.Write);
-					fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
-					fileStream3.Close();
-					fileStream3.Dispose();
+					try
+					{
+						using (FileStream fileStream3 = new FileStream(text3, FileMode.Create, FileAccess.Write))
+						{
+							fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
+						}
+					}
+					catch (Exception ex)
+					{
+						Log.Error("图片保存错误|车牌抓拍图片：" + text3 + "|" + ex.Message);
+					}
 					if (File.Exists(text3))
 					{
 						this.BeginInvoke(onShowImg, new object[]
@@ -461,10 +475,17 @@ namespace Park_charge
 					});
 					if (dwBufSize != 0U)
 					{
-						FileStream fileStream = new FileStream(text, FileMode.Create, FileAccess.Write);
-						fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
-						fileStream.Close();
-						fileStream.Dispose();
+						try
+						{
+							using (FileStream fileStream = new FileStream(text, FileMode.Create, FileAccess.Write))
+							{
+								fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
+							}
+						}
+						catch (Exception ex)
+						{
+							Log.Error("图片保存错误|车牌抓拍图片：" + text + "|" + ex.Message);
+						}
 						if (File.Exists(text))
 						{
 							base.BeginInvoke(Form_XJMain.onShowImg, new object[]
@@ -608,10 +629,17 @@ namespace Park_charge
 				});
 				if (dwBufSize != 0U)
 				{
-					FileStream fileStream3 = new FileStream(text3, FileMode.Create, FileAccess.Write);
-					fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
-					fileStream3.Close();
-					fileStream3.Dispose();
+					try
+					{
+						using (FileStream fileStream3 = new FileStream(text3, FileMode.Create, FileAccess.Write))
+						{
+							fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
+						}
+					}
+					catch (Exception ex)
+					{
+						Log.Error("图片保存错误|车牌抓拍图片：" + text3 + "|" + ex.Message);
+					}
 					if (File.Exists(text3))
 					{
 						base.BeginInvoke(Form_XJMain.onShowImg, new object[]
