@@ -86,9 +86,10 @@ namespace Park_charge
         private static void SetImage(Control show, string ImgUrl)
         {
             using (FileStream fileStream = new FileStream(ImgUrl, FileMode.Open, FileAccess.Read))
+            using (Image image = Image.FromStream(fileStream))
             {
                 Image old = show.BackgroundImage;
-                show.BackgroundImage = Image.FromStream(fileStream);
+                show.BackgroundImage = new Bitmap(image);
                 if (old != null)
                 {
                     old.Dispose();
