@@ -250,9 +250,10 @@ namespace Park_charge
                 Marshal.Copy(bytes, 0, ptr, count);
                 return ptr;
             }
-            finally
+            catch
             {
                 Marshal.FreeHGlobal(ptr);
+                throw;
             }
         }
 
@@ -486,6 +487,7 @@ namespace Park_charge
                 Int32 i = -1;
 
                 uint newPlateLen = 0;
+                string strFile = null;
 
                 //新抓拍包
                 for (int j = 0; j < struPlateResultInfo.dwPicNum; j++)
@@ -494,8 +496,8 @@ namespace Park_charge
                     {
                         sPlate = System.Text.Encoding.Default.GetString(struPlateResultInfo.struPlateInfo.sLicense).Trim();
                         // The same leading-character cut as the old-format handler applies here.
-                        // The plate is parsed again on every pass of the picture loop, so each
-                        // picture gets its own file name built from the same plate.
+                        // All pictures share one file name, and the plate is reported once, after
+                        // the last picture.
                         sPlate = sPlate.Substring(1, sPlate.Length - 1);
                         sPlate = sPlate.Replace("\0", "");
                         if (string.IsNullOrEmpty(sPlate) || sPlate.Equals("车牌"))
@@ -526,11 +528,12 @@ namespace Park_charge
                         }
                         strIP = System.Text.Encoding.Default.GetString(pAlarmer.sDeviceIP); ;
                         strIP = strIP.Replace("\0", "");
-                        string strFile = GetFileUrl(false, sPlate, strIP);
+                        if (strFile == null)
+                        {
+                            strFile = GetFileUrl(false, sPlate, strIP);
+                        }
                         // A picture is written when type 1 carries data, or for any type 2 entry
-                        // even when its length is zero. Each pass saves to its own path and then
-                        // sends the plate on again. A result with N pictures therefore reports the
-                        // same plate N times.
+                        // even when its length is zero.
                         if ((struPlateResultInfo.struPicInfo[j].dwDataLen != 0 && struPlateResultInfo.struPicInfo[j].byType == 1) || struPlateResultInfo.struPicInfo[j].byType == 2)
                         {
                             try
@@ -546,6 +549,10 @@ namespace Park_charge
                             {
 
                             }
+                        }
+                        if (j != (int)struPlateResultInfo.dwPicNum - 1)
+                        {
+                            continue;
                         }
 
                         int nConfidence = struPlateResultInfo.struPlateInfo.byEntireBelieve;
