@@ -383,6 +383,8 @@ namespace Park_charge
                     {
                         plate = System.Text.Encoding.GetEncoding("GB2312").GetString(outBuf);
                     }
+                    handleOut.Free();
+                    Marshal.FreeHGlobal(decKey);
                 }
                 else
                 {
@@ -714,6 +716,8 @@ namespace Park_charge
                     plate_license = System.Text.Encoding.GetEncoding("GB2312").GetString(outBuf);
                     plate_license = plate_license.Replace("\0", "").Replace("?", "").Replace("？", "");
                 }
+                handleOut.Free();
+                Marshal.FreeHGlobal(decKey);
             }
             plateInfo1 = new VzClientSDK_C3.VZ_LPR_MSG_PLATE_INFO();
             plateInfo1.plate = plate_license;
