@@ -387,9 +387,9 @@ namespace Park_charge
 
                     offInfo.inParkTime = Encoding.Default.GetString(ptVehPayInfo.acEntryTime);
                     offInfo.outParkTime = $"{Encoding.Default.GetString(ptVehPayInfo.acExitTime)}";
-                    // Integer division by 10 drops the remainder. For example, uiRequired 155
-                    // gives "15元".
-                    offInfo.money = $"{ptVehPayInfo.uiRequired / 10}元";
+                    // Division by 10.0 keeps the fraction. For example, uiRequired 155
+                    // gives "15.5元".
+                    offInfo.money = $"{ptVehPayInfo.uiRequired / 10.0}元";
                     offInfo.chargeTime = $"{Encoding.Default.GetString(ptVehPayInfo.acExitTime)}";
 
                     //离线模式时，无法获取到入口的数据
@@ -419,10 +419,10 @@ namespace Park_charge
                         {
                             byte[] arrPanoramaPic = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            FileStream fStream = new FileStream(imgUrl, FileMode.Create, FileAccess.Write);
-                            fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fStream.Close();
-                            fStream.Dispose();
+                            using (FileStream fStream = new FileStream(imgUrl, FileMode.Create, FileAccess.Write))
+                            {
+                                fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -472,10 +472,10 @@ namespace Park_charge
                         {
                             byte[] arrPanoramaPic = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            FileStream fStream = new FileStream(imgUrlLocal, FileMode.Create, FileAccess.Write);
-                            fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fStream.Close();
-                            fStream.Dispose();
+                            using (FileStream fStream = new FileStream(imgUrlLocal, FileMode.Create, FileAccess.Write))
+                            {
+                                fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -564,7 +564,7 @@ namespace Park_charge
                     offInfo.inParkTime = Encoding.Default.GetString(ptVehPayInfo.acEntryTime);
                     offInfo.outParkTime = $"{Encoding.Default.GetString(ptVehPayInfo.acExitTime)}";
                     // The same integer division applies: 155 becomes "15元".
-                    offInfo.money = $"{ptVehPayInfo.uiRequired / 10}元";
+                    offInfo.money = $"{ptVehPayInfo.uiRequired / 10.0}元";
                     offInfo.chargeTime = $"{Encoding.Default.GetString(ptVehPayInfo.acExitTime)}";
 
                     //离线模式时，无法获取到入口的数据
@@ -589,10 +589,10 @@ namespace Park_charge
                         {
                             byte[] arrPanoramaPic = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            FileStream fStream = new FileStream(imgUrlLocal, FileMode.Create, FileAccess.Write);
-                            fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fStream.Close();
-                            fStream.Dispose();
+                            using (FileStream fStream = new FileStream(imgUrlLocal, FileMode.Create, FileAccess.Write))
+                            {
+                                fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
+                            }
                         }
                         catch (Exception ex)
                         {
@@ -643,10 +643,10 @@ namespace Park_charge
                         {
                             byte[] arrPanoramaPic = new byte[tPicInfo.uiPanoramaPicLen];
                             Marshal.Copy(tPicInfo.ptPanoramaPicBuff, arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            FileStream fStream = new FileStream(imgUrlLocal, FileMode.Create, FileAccess.Write);
-                            fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
-                            fStream.Close();
-                            fStream.Dispose();
+                            using (FileStream fStream = new FileStream(imgUrlLocal, FileMode.Create, FileAccess.Write))
+                            {
+                                fStream.Write(arrPanoramaPic, 0, (int)tPicInfo.uiPanoramaPicLen);
+                            }
                         }
                         catch (Exception ex)
                         {
