@@ -78,28 +78,26 @@ namespace Park_charge
 					{
 						this.form_Image = new unit.Form_Image();
 						// The image is decoded from a read-only stream that is then closed.
-						FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
-						Image image = Image.FromStream(fileStream);
-						this.form_Image.PictureBox1.Image = new Bitmap(image);
-						image.Dispose();
-						fileStream.Close();
-						fileStream.Dispose();
+						using (FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read))
+						using (Image image = Image.FromStream(fileStream))
+						{
+							this.form_Image.PictureBox1.Image = new Bitmap(image);
+						}
 						this.form_Image.Text = text;
 						this.form_Image.ShowDialog();
 					}
 					else
 					{
-						FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read);
-						Image image2 = Image.FromStream(fileStream2);
 						Image oldImage = this.form_Image.PictureBox1.Image;
-						this.form_Image.PictureBox1.Image = new Bitmap(image2);
-						image2.Dispose();
+						using (FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read))
+						using (Image image2 = Image.FromStream(fileStream2))
+						{
+							this.form_Image.PictureBox1.Image = new Bitmap(image2);
+						}
 						if (oldImage != null)
 						{
 							oldImage.Dispose();
 						}
-						fileStream2.Close();
-						fileStream2.Dispose();
 						this.form_Image.Text = text;
 						this.form_Image.ShowDialog();
 					}
