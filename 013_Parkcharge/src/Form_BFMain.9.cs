@@ -64,27 +64,25 @@ namespace Park_charge
 				if (this.form_Image == null || this.form_Image.IsDisposed)
 				{
 					this.form_Image = new Form_Image();
-					FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read);
-					Image image = Image.FromStream(fileStream);
-					this.form_Image.PictureBox1.Image = new Bitmap(image);
-					image.Dispose();
-					fileStream.Close();
-					fileStream.Dispose();
+					using (FileStream fileStream = new FileStream(text, FileMode.Open, FileAccess.Read))
+					using (Image image = Image.FromStream(fileStream))
+					{
+						this.form_Image.PictureBox1.Image = new Bitmap(image);
+					}
 					this.form_Image.Text = text;
 					this.form_Image.ShowDialog();
 					return;
 				}
-				FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read);
 				Image oldImage = this.form_Image.PictureBox1.Image;
-				Image image2 = Image.FromStream(fileStream2);
-				this.form_Image.PictureBox1.Image = new Bitmap(image2);
-				image2.Dispose();
+				using (FileStream fileStream2 = new FileStream(text, FileMode.Open, FileAccess.Read))
+				using (Image image2 = Image.FromStream(fileStream2))
+				{
+					this.form_Image.PictureBox1.Image = new Bitmap(image2);
+				}
 				if (oldImage != null)
 				{
 					oldImage.Dispose();
 				}
-				fileStream2.Close();
-				fileStream2.Dispose();
 				this.form_Image.Text = text;
 				this.form_Image.ShowDialog();
 			}
