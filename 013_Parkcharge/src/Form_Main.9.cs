@@ -268,6 +268,7 @@ namespace Park_charge
                                                 if (plateInfo1 == null)
                                                 {
                                                     MessageBox.Show("获取车牌：[" + info.VNumber + "]的车辆信息失败，请重新出入场", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                    form.Dispose();
                                                     return -1;
                                                 }
                                                 // The manual exit record is forced to no-plate type
