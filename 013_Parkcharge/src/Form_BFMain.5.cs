@@ -2051,10 +2051,9 @@ namespace Park_charge
                     if (DHHandle != IntPtr.Zero)
                     {
                         // Lanes with controlType 2 succeed on login alone. All other control types
-                        // need video, the picture subscription and the serial channel. A
-                        // noVideoPlate lane outside controlType 2 therefore never passes this
-                        // check.
-                        if (cc.controlType == 2 || (DHRealHandle != IntPtr.Zero && DHanalyzerHandle != IntPtr.Zero && DHlTransComChannel != IntPtr.Zero))
+                        // need video, the picture subscription and the serial channel, except that
+                        // noVideoPlate lanes, which never open real-play, need no video.
+                        if (cc.controlType == 2 || ((cc.noVideoPlate || DHRealHandle != IntPtr.Zero) && DHanalyzerHandle != IntPtr.Zero && DHlTransComChannel != IntPtr.Zero))
                         {
                             SendTuoJiTempCar(cc.index);
                             this.BeginInvoke(loading.onAddMsg, "车牌相机 " + cc.IP + " 连接成功");
