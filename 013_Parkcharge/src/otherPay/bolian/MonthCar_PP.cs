@@ -122,12 +122,17 @@ namespace Park_charge.otherPay.bolian
 
 
                         DateTime beginTime = DateTime.Now;
-                        // A failed parse sets the out value to DateTime.MinValue, not to the
-                        // DateTime.Now it started with. So a blank beginTime or endTime is sent as
-                        // the milliseconds of MinValue.
-                        DateTime.TryParse(dt.Rows[i]["beginTime"].ToString(), out beginTime);
+                        // A failed parse sets the out value to DateTime.MinValue, so a blank
+                        // beginTime or endTime is reset to DateTime.Now.
+                        if (!DateTime.TryParse(dt.Rows[i]["beginTime"].ToString(), out beginTime))
+                        {
+                            beginTime = DateTime.Now;
+                        }
                         DateTime endTime = DateTime.Now;
-                        DateTime.TryParse(dt.Rows[i]["endTime"].ToString(), out endTime);
+                        if (!DateTime.TryParse(dt.Rows[i]["endTime"].ToString(), out endTime))
+                        {
+                            endTime = DateTime.Now;
+                        }
                         dict.Add("charge_desc", dt.Rows[i]["authTypeStr"].ToString());
                         dict.Add("create_time", DateUtil.GetMilliseconds(beginTime));
                         dict.Add("expire_time", DateUtil.GetMilliseconds(endTime));
@@ -529,9 +534,15 @@ namespace Park_charge.otherPay.bolian
 
 
                         DateTime beginTime = DateTime.Now;
-                        DateTime.TryParse(dt.Rows[i]["beginTime"].ToString(), out beginTime);
+                        if (!DateTime.TryParse(dt.Rows[i]["beginTime"].ToString(), out beginTime))
+                        {
+                            beginTime = DateTime.Now;
+                        }
                         DateTime endTime = DateTime.Now;
-                        DateTime.TryParse(dt.Rows[i]["endTime"].ToString(), out endTime);
+                        if (!DateTime.TryParse(dt.Rows[i]["endTime"].ToString(), out endTime))
+                        {
+                            endTime = DateTime.Now;
+                        }
                         // charge_desc and id_card are not filled for removals, and complete stays
                         // 0, so fields that are not sent are left as they are on the platform.
                         dict.Add("charge_desc", "");
