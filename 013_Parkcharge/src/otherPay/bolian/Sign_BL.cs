@@ -22,7 +22,8 @@ namespace Park_charge.otherPay.bolian
             byte[] textEncoded;
             try
             {
-                RSACryptoServiceProvider rsa = new RSACryptoServiceProvider();//实例化加密类RSACryptoServiceProvider
+                using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())//实例化加密类RSACryptoServiceProvider
+                {
                 byte[] sPublicKeyPEM = Convert.FromBase64String(publickey);//将java 生成的base64 公钥转换字节组
                 // The Base64 key is a DER SubjectPublicKeyInfo, which RSACryptoServiceProvider
                 // cannot read directly, so BouncyCastle parses it. If the key is not RSA, the cast
@@ -73,6 +74,7 @@ namespace Park_charge.otherPay.bolian
                 }
                 string resul = Convert.ToBase64String(textEncoded, 0, textEncoded.Length);//把字节组转换成 BASE64 并返回
                 return resul;
+                }
             }
             catch (Exception)
             {
