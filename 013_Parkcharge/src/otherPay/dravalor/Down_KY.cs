@@ -586,7 +586,7 @@ namespace Park_charge.otherPay.dravalor
       {
         userId = json.GetValue("userId").ToString();
       }
-      string carNumber = json.GetValue("carNumber").ToString();
+      string carNumber = "";
       if (json.ContainsKey("carNumber"))
       {
         carNumber = json.GetValue("carNumber").ToString();
