@@ -275,10 +275,11 @@ namespace Park_charge.otherPay.etc
         public static void removeKey(long OutParkControlNumber)
         {
             // Only the first enabled provider in this order has its lane entry removed. Under
-            // ETC1, both the ETC1 and the ETC_NX lists are cleared. All errors are swallowed.
+            // ETC1 or NX, both the ETC1 and the ETC_NX lists are cleared. All errors are swallowed.
             try
             {
-                if (Park_common.config.ParkConfig.ParkNetPay_ETC1_Open == 1)
+                if (Park_common.config.ParkConfig.ParkNetPay_ETC1_Open == 1
+                    || Park_common.config.ParkConfig.ParkNetPay_ETC1_NXOpen == 1)
                 {
                     if (Park_charge.otherPay.etc.etc1.ETC1.payList != null)
                     {
