@@ -560,8 +560,7 @@ namespace Park_charge.otherPay.etc.etc3
             // The entry time uses the compact 14-digit format, not the dashed one used in
             // psamauth_sign.
             apply_data_params.Add("entrance_time",plate.InParkTime.ToString("yyyyMMddHHmmss"));
-            // This key contains a trailing tab character and is sent with it.
-            apply_data_params.Add("collector_name	",plate.InParkUserName);
+            apply_data_params.Add("collector_name",plate.InParkUserName);
             apply_data_params.Add("collector_order", "01");
             apply_data_params.Add("plate_no", plate.plateNumber);
             apply_data_params.Add("plate_color_code", "0");
@@ -614,7 +613,7 @@ namespace Park_charge.otherPay.etc.etc3
             apply_data_params.Add("card_sn", "");
             apply_data_params.Add("entrance_no", plate.InParkControlNumber + "_" + plate.InParkControlName);
             apply_data_params.Add("entrance_time", plate.InParkTime.ToString("yyyyMMddHHmmss"));
-            apply_data_params.Add("collector_name	", plate.InParkUserName);
+            apply_data_params.Add("collector_name", plate.InParkUserName);
             apply_data_params.Add("collector_order", "01");
             apply_data_params.Add("plate_no", plate.plateNumber);
             apply_data_params.Add("plate_color_code", "0");
@@ -670,9 +669,8 @@ namespace Park_charge.otherPay.etc.etc3
             byte[] bytes2 = Encoding.UTF8.GetBytes(msg);
             msg = Convert.ToBase64String(bytes2);
             msg = otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统.DingZhi_JieKou112_RsaEncryptUtil.Sign(msg, priKey);
-            // PostForm does not URL-encode values, so '+' is escaped here to stop the form decoder
-            // turning it into a space.
-            return msg.Replace("+", "%2B");
+            // PostForm URL-encodes values, so the signature is returned unescaped.
+            return msg;
         }
 
         public static String PostForm(string url,  Dictionary<String, Object> dic)
@@ -697,11 +695,10 @@ namespace Park_charge.otherPay.etc.etc3
                 int i = 0;
                 foreach (var item in dic)
                 {
-                    // Builds key=value pairs joined by '&' without encoding. A value that contains
-                    // '&' or '=' would split the form.
+                    // Builds URL-encoded key=value pairs joined by '&'.
                     if (i > 0)
                         builder.Append("&");
-                    builder.AppendFormat("{0}={1}", item.Key, item.Value.ToString());
+                    builder.AppendFormat("{0}={1}", WebUtility.UrlEncode(item.Key), WebUtility.UrlEncode(item.Value.ToString()));
                     i++;
                 }
                 NetWorkLog.Save("Post请求：接口：" + url + "|内容：" + builder.ToString());
