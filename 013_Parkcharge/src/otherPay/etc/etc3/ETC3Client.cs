@@ -3,6 +3,8 @@ using Park_cameraSDK.HandWare;
 using Park_charge.logs;
 using Park_common.unit;
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 
 namespace Park_charge.otherPay.etc.etc3
 {
@@ -19,6 +21,7 @@ namespace Park_charge.otherPay.etc.etc3
         private long Key;
         private String ip;
         private ushort port;
+        private volatile bool manualStop;
 
         public ETC3Client(long key)
         {
@@ -57,10 +60,12 @@ namespace Park_charge.otherPay.etc.etc3
             {
                 // A started client is stopped first so Connect is never called on a client that is
                 // already running.
+                manualStop = true;
                 if (client.IsStarted)
                 {
                     client.Stop();
                 }
+                manualStop = false;
                 // ServerName is only set here, so log lines written before the first connect
                 // attempt show it empty.
                 ServerName = "[" + ip + "]";
@@ -90,6 +95,7 @@ namespace Park_charge.otherPay.etc.etc3
         {
             if (client != null)
             {
+                manualStop = true;
                 if (client.IsStarted)
                 {
                     try
@@ -225,24 +231,32 @@ namespace Park_charge.otherPay.etc.etc3
         private HandleResult OnClose(TcpClient sender, SocketOperation enOperation, int errorCode)
         {
             // Fires for both normal and abnormal closes, including the Stop called by UnConnection
-            // and by Connection, so the failure text and the reconnect below also follow an
-            // intended disconnect.
+            // and by Connection, so the failure text also follows an intended disconnect; the
+            // reconnect below is skipped for those.
             NetWorkLog.Save("连接ETC天线 " + ServerName + " 失败");
-            try
+            if (manualStop)
             {
-                if (client.IsStarted)
-                {
-                    client.Stop();
-                }
+                return HandleResult.Ok;
             }
-            catch (Exception ex)
-            {
-            }
-            NetWorkLog.Save("ETC天线已断开,停止发送信息,开始重连。。。");
-            // Reconnects synchronously from inside the close event; each failed attempt that
+            // Reconnects after a 500 ms wait off the event thread; each failed attempt that
             // closes again raises this event again, so retries repeat for as long as the antenna
             // is unreachable.
-            Connection();///重新启动连接
+            Task.Run(() =>
+            {
+                Thread.Sleep(500);
+                try
+                {
+                    if (manualStop || client.IsStarted)
+                    {
+                        return;
+                    }
+                }
+                catch (Exception ex)
+                {
+                }
+                NetWorkLog.Save("ETC天线已断开,停止发送信息,开始重连。。。");
+                Connection();///重新启动连接
+            });
             return HandleResult.Ok;
         }
     }
