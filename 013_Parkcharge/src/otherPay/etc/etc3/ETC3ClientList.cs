@@ -254,7 +254,7 @@ namespace Park_charge.otherPay.etc.etc3
 
                                     byte[] bytes1= new byte[4];
 
-                                    Array.Copy(bytes, 163, bytesPlateNoSrc, 0, bytesPlateNoSrc.Length);
+                                    Array.Copy(bytes, 163, bytes1, 0, bytes1.Length);
                                     Array.Reverse(bytes1);
                                     
                                     String hex = HandUtil.ByteToHexStr(bytes1).Replace(" ", "");
@@ -502,8 +502,8 @@ namespace Park_charge.otherPay.etc.etc3
         /// </summary>
         public static void InitDeviceInfo()
         {
-            // Loads once. A failed query leaves the list empty but not null, so Connection will
-            // not query again and creates no clients.
+            // Loads once. A failed query (logged by DBHelper) leaves the list null, so a later
+            // Connection queries again.
             if (DeviceInfoList == null)
             {
                 DeviceInfoList = new Dictionary<Int64, DeviceInfo>();
@@ -515,7 +515,11 @@ namespace Park_charge.otherPay.etc.etc3
                 }
                 catch (Exception)
                 { }
-                if ((dt != null) && (dt.Rows.Count > 0))
+                if (dt == null)
+                {
+                    DeviceInfoList = null;
+                }
+                else if (dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
