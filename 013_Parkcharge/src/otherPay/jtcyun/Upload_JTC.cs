@@ -1119,12 +1119,14 @@ namespace Park_charge.otherPay.jtcyun
                 if (memStream != null)
                 {
                     memStream.Position = 0;
-                    Stream requestStream = webRequest.GetRequestStream();
-                    buffer = new byte[1024];
-                    bytesRead = 0;
-                    while ((bytesRead = memStream.Read(buffer, 0, buffer.Length)) != 0)
+                    using (Stream requestStream = webRequest.GetRequestStream())
                     {
-                        requestStream.Write(buffer, 0, bytesRead);
+                        buffer = new byte[1024];
+                        bytesRead = 0;
+                        while ((bytesRead = memStream.Read(buffer, 0, buffer.Length)) != 0)
+                        {
+                            requestStream.Write(buffer, 0, bytesRead);
+                        }
                     }
                     memStream.Close();
                 }
