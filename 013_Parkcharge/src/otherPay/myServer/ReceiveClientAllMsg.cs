@@ -283,10 +283,9 @@ namespace Park_charge.otherPay.myServer
                                         List<long> keys = new List<long>();
                                         foreach (KeyValuePair<long, ParkPlateInfo> kv in CLientPlateList)
                                         {
-                                            // A stored record with a null plateNumber throws here.
-                                            // The catch below swallows the exception, and cleanup
-                                            // stops at that point.
-                                            if (kv.Value.plateNumber.Equals(data.Data.plateNumber) && kv.Value.OutParkTime > DateTime.MinValue)
+                                            // A stored record with a null plateNumber simply does
+                                            // not match, and cleanup continues past it.
+                                            if (kv.Value.plateNumber != null && kv.Value.plateNumber.Equals(data.Data.plateNumber) && kv.Value.OutParkTime > DateTime.MinValue)
                                             {
                                                 keys.Add(kv.Key);
                                             }
@@ -830,12 +829,12 @@ namespace Park_charge.otherPay.myServer
                                         }
                                         else if (data.Data.EnterExitType == 4)
                                         {
-                                            // The amount is zeroed before the exit notice, so this
-                                            // call reports the exit with no charge. Because
-                                            // plateinfo is shared, every later upload in this
-                                            // block also sees 0.
-                                            plateinfo.nowPayMoney = 0;
-                                            DingZhi_JieKou9_Upload.cloudPayThread(plateinfo);
+                                            // The amount is zeroed on a copy before the exit notice,
+                                            // so this call reports the exit with no charge. The
+                                            // shared plateinfo keeps its amount for later uploads.
+                                            ParkPlateInfo jieKou9Info = (ParkPlateInfo)SysUtil.CloneObject(plateinfo);
+                                            jieKou9Info.nowPayMoney = 0;
+                                            DingZhi_JieKou9_Upload.cloudPayThread(jieKou9Info);
                                         }
                                     }
                                     if (ParkConfig.ParkServer_DingZhi_JieKou10_Open == 1)
