@@ -106,7 +106,7 @@ namespace Park_charge.otherPay.myServer
         }
 
 
-        private static readonly object syncSendClient2 = new object();
+        private static readonly object syncSendClient2 = syncSendClient1;
         public static void SendClient(String IP, String json)
         {
             if (clientList == null) return;
@@ -138,7 +138,7 @@ namespace Park_charge.otherPay.myServer
             }
         }
 
-        private static readonly object syncSendClient3 = new object();
+        private static readonly object syncSendClient3 = syncSendClient1;
         public static void SendClientList(String json)
         {
             if (clientList == null) return;
@@ -182,6 +182,8 @@ namespace Park_charge.otherPay.myServer
                 NetWorkLog.Save(DateTime.Now.ToString("HH:mm:ss") + "分机连接本机服务器--> IP：" + ip.ToString() + " 端口：" + port);
 
 
+                lock (syncSendClient1)
+                {
                 bool hasSaveIp = false;
                 lock (syncSendClient3)
                 {
@@ -206,6 +208,7 @@ namespace Park_charge.otherPay.myServer
                 client.ConnId = connId;
                 client.IpAddress = ip;
                 Form_Main.addClient(connId, client);
+                }
 
 
 
@@ -268,7 +271,10 @@ namespace Park_charge.otherPay.myServer
             }
             
 
-            Form_Main.delClient(connId);
+            lock (syncSendClient1)
+            {
+                Form_Main.delClient(connId);
+            }
             return HandleResult.Ok;
         }
 
@@ -278,7 +284,10 @@ namespace Park_charge.otherPay.myServer
             NetWorkLog.Save("关闭本机服务成功！");
             NetWorkLog.Save(DateTime.Now.ToString("HH:mm:ss") + "关闭本机服务成功！");
 
-            clientList.Clear();
+            lock (syncSendClient1)
+            {
+                clientList.Clear();
+            }
 
             return HandleResult.Ok;
         }
