@@ -406,7 +406,7 @@ namespace Park_charge.otherPay.pas
                 person.pAddress = personAddress;
                 person.pPhone = personPhone;
                 person.pParkSpaceCount = pParkSpaceCount;
-                person.pSex = "男";
+                person.pSex = pSex;
                 person.pNumber = ((DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person") + 1)).ToString();
 
                 person.plate = new Park_common.entity.plate.Plate();
@@ -1558,7 +1558,7 @@ namespace Park_charge.otherPay.pas
                 person.pAddress = personAddress;
                 person.pPhone = personPhone;
                 person.pParkSpaceCount = pParkSpaceCount;
-                person.pSex = "男";
+                person.pSex = pSex;
                 person.pNumber = ((DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person") + 1)).ToString();
 
                 person.plate = new Park_common.entity.plate.Plate();
