@@ -75,8 +75,8 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
             {
                 remark = json.GetValue("remark").ToString();
             }
-            // Shared across all plates, so the final result reflects only the last plate
-            // processed; earlier failures are overwritten by a later success.
+            // Shared across all plates; once any plate fails, a later success does not replace
+            // the failure message.
             string msg = "";
 
             string[] carPlates = null;
@@ -239,9 +239,9 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
                         // greater, so payCount becomes 0.
                         if (end > begin)
                         {
-                            // The first element of the year difference is stored as payCount,
-                            // although payUnit below is months.
-                            int[] t = DateUtil.toResult(begin, end, DateUtil.diffResultFormat.year);
+                            // The whole-month difference is stored as payCount, matching the
+                            // month payUnit below.
+                            int[] t = DateUtil.toResult(begin, end, DateUtil.diffResultFormat.month);
                             int payCount = t[0];
                             plateCharge.payCount = payCount;
                         }
@@ -265,7 +265,7 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
                         por.beginTime = Pla.beginTime;
                         por.endTime = Pla.endTime;
                         PlateOperationRecordDao.Save(por);
-                        msg = "成功";
+                        if (msg.Length == 0) msg = "成功";
 
 
                         break;
@@ -317,7 +317,7 @@ namespace Park_charge.otherPay.pay.bolian.透传定制
                                 }
                                 else
                                 {
-                                    msg = "成功";
+                                    if (msg.Length == 0) msg = "成功";
                                     if (personIdList != null && personIdList.Count > 0)
                                     {
                                         for (int p = 0; p < personIdList.Count; p++)
