@@ -167,7 +167,7 @@ namespace Park_charge.otherPay.pay.bsyun
             bizList.Add(bizMap);
 
             map.Add("biz_content", bizList);
-            map.Add("sign", Sign_BS.CreateSign(Newtonsoft.Json.JsonConvert.SerializeObject(bizMap), map["method"].ToString(), map["timestamp"].ToString(), BSYunInfo.Secret));
+            map.Add("sign", Sign_BS.CreateSign(Newtonsoft.Json.JsonConvert.SerializeObject(bizList), map["method"].ToString(), map["timestamp"].ToString(), BSYunInfo.Secret));
             string reqStr = Newtonsoft.Json.JsonConvert.SerializeObject(map);
             string readMsg = "上传收费订单";
             NetWorkLog.Save("发送百顺：[" + readMsg + "]" + reqStr);
@@ -293,7 +293,7 @@ namespace Park_charge.otherPay.pay.bsyun
 
             bizList.Add(bizMap);
             map.Add("biz_content", bizList);
-            map.Add("sign", Sign_BS.CreateSign(Newtonsoft.Json.JsonConvert.SerializeObject(bizMap), map["method"].ToString(), map["timestamp"].ToString(), BSYunInfo.Secret));
+            map.Add("sign", Sign_BS.CreateSign(Newtonsoft.Json.JsonConvert.SerializeObject(bizList), map["method"].ToString(), map["timestamp"].ToString(), BSYunInfo.Secret));
             string reqStr = Newtonsoft.Json.JsonConvert.SerializeObject(map);
             string readMsg = "商户更新余额";
             NetWorkLog.Save("发送百顺：[" + readMsg + "]" + reqStr);
