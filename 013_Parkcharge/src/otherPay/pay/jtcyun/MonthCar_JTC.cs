@@ -801,7 +801,7 @@ namespace Park_charge.otherPay.pay.jtcyun
 
             string LogPlateSate = " [月卡会员同步] ";
             string data = JsonConvert.SerializeObject(Dic_data);
-            NetWorkLog.Save("发送捷停车服务端数据：" + LogPlateSate + json);
+            NetWorkLog.Save("发送捷停车服务端数据：" + LogPlateSate + data);
             Dic_JTCYun.Add("data", Dic_data);
             Dic_JTCYun.Add("sign", Park_charge.otherPay.dravalor.Sign_JTC.CreateSign(data, JTCYunInfo.Secret));
             Down_JTC.PublishAsync(JsonConvert.SerializeObject(Dic_JTCYun), "out/common/response/" + JTCYunInfo.parkId);
@@ -997,7 +997,7 @@ namespace Park_charge.otherPay.pay.jtcyun
                 int.TryParse(dt.Rows[0]["pParkSpaceCount"].ToString(), out pParkSpaceCount);
                 Dic_data.Add("parkPlaceCount", pParkSpaceCount);
 
-                string inParkTime = DBHelper.ExecuteValue("select inParkTime from Sys_Park_InParkRecords where plateNumber='" + SqlValue(car_number) + "'");
+                string inParkTime = DBHelper.ExecuteValue("select inParkTime from Sys_Park_InParkRecords where plateNumber='" + SqlValue(dt.Rows[0]["plateNumber"].ToString()) + "'");
                 if (!String.IsNullOrEmpty(inParkTime))
                 {
                     Dic_data.Add("inParkFlag", 1);
