@@ -557,7 +557,8 @@ namespace Park_charge.otherPay.ppyun
                     long.TryParse(dataTable.Rows[i]["id"].ToString(), out id);
                     plate.inParkId = id;
                     DateTime dateTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out dateTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out dateTime))
+                        dateTime = DateTime.Now;
                     plate.InParkTime = dateTime;
                     plate.parkInOutOrder = dataTable.Rows[i]["parkInOutOrder"].ToString();
                     plate.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
@@ -609,7 +610,8 @@ namespace Park_charge.otherPay.ppyun
                     long.TryParse(dataTable.Rows[i]["inParkID"].ToString(), out inId);
                     plate.inParkId = inId;
                     DateTime InParkTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out InParkTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out InParkTime))
+                        InParkTime = DateTime.Now;
                     plate.InParkTime = InParkTime;
                     plate.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
                     plate.InParkControlName = dataTable.Rows[i]["InParkControlName"].ToString();
@@ -635,7 +637,8 @@ namespace Park_charge.otherPay.ppyun
                     int.TryParse(dataTable.Rows[i]["cCodeType"].ToString(), out codetype);
                     plate.authTypeCode = codetype;
                     DateTime OutParkTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out OutParkTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out OutParkTime))
+                        OutParkTime = DateTime.Now;
                     plate.OutParkTime = OutParkTime;
                     plate.OutParkControlName = dataTable.Rows[i]["OutParkControlName"].ToString();
                     long outParkControlNumber = 0;
