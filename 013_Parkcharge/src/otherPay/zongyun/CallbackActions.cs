@@ -492,8 +492,8 @@ namespace Park_charge.otherPay.zongyun
                                     }
 
 
-                                    chk.remark = "成功";
-                                    chk.state = 1;
+                                    chk.remark = remark;
+                                    chk.state = resultVO.Code == 1 ? 1 : 0;
                                 }
                             }
                         }
@@ -539,13 +539,12 @@ namespace Park_charge.otherPay.zongyun
                 NetWorkLog.Save("收到顺云服务端数据：" + myjson + jsonData);
 
                 string information = "";
+                long count = DBHelper.ExecuteLongValue("select id from Sys_Park_InParkRecords where plateNumber='" + SqlText(directCar.plate_no) + "'");
                 if (string.IsNullOrEmpty(directCar.plate_no))
                 {
                     information = "参数无效";
                 }
-                long count = DBHelper.ExecuteLongValue("select id from Sys_Park_InParkRecords where plateNumber='" + SqlText(directCar.plate_no) + "'");
-
-                if (count > 0)
+                else if (count > 0)
                 {
                     information = "重复入场";
                 }
@@ -585,7 +584,12 @@ namespace Park_charge.otherPay.zongyun
                         long cNumber = DBHelper.ExecuteScalar("select cNumber from V_Park_Control where cName='" + SqlText(directCar.in_lane_name) + "'");
                         if (cNumber > 0 && iotype == 1)
                         {
+                            if (SocketService.clientList == null || SocketService.clientList.Count <= 0)
+                            {
+                                information = "无在线客户端";
+                            }
                             if (SocketService.clientList != null && SocketService.clientList.Count > 0) {
+                                information = "成功";
                                 directCar.state = 1;
                                 AllMsg allMsg = new AllMsg();
                                 allMsg.Code = (int)EnumUtil.TPARK_ResultCode.SUCCESS;
