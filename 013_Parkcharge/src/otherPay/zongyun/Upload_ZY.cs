@@ -70,7 +70,7 @@ namespace Park_charge.otherPay.zongyun
             }
             catch (Exception ex)
             {
-
+                NetWorkLog.Save("解析顺云回调数据异常：" + ex.Message + "|json=" + jsonData);
             }
             // The in_park, out_park_prepay and query_order messages are accepted here but produce
             // no action.
@@ -154,14 +154,15 @@ namespace Park_charge.otherPay.zongyun
             }
             pkg.lane_name = cnames;
 
-            // cnames is overwritten here, so after login it holds the in-lane list (cIOType 1).
-            // SDKLogout sends that value as lane_name.
+            // cnames is reused here for the in-lane list (cIOType 1), then restored to the
+            // out-lane list, which SDKLogout sends as lane_name.
             cnames = DBHelper.ExecuteValue("select '_'+cName from V_Park_Control where cIOType=1 FOR xml path('')");
             if (!string.IsNullOrEmpty(cnames))
             {
                 cnames = cnames.Substring(1, cnames.Length - 1);
             }
             pkg.in_lane_name = cnames;
+            cnames = pkg.lane_name;
 
             string strInData = JsonConvert.SerializeObject(pkg);
             string strDesc = " [登录接口] ";
