@@ -90,9 +90,8 @@ namespace Park_charge.plate {
             if (msgCount > maxC) {
                 msgBuilder.Clear();
                 msgCount = 1;
-            } else {
-                msgBuilder.Append(msg + "\r\n");
             }
+            msgBuilder.Append(msg + "\r\n");
             msgCount++;
             if (txt_remark.Lines.Length > maxC) {
                 txt_remark.Clear();
@@ -460,8 +459,8 @@ namespace Park_charge.plate {
                                                 beginDate.Replace("-", "");
                                                 beginDate.Replace("/", "");
                                                 validDateS = dt.Rows[i]["ValidDate"].ToString();
-                                                validDateS = beginDateS.Replace("-", "");
-                                                validDateS = beginDateS.Replace("/", "");
+                                                validDateS = validDateS.Replace("-", "");
+                                                validDateS = validDateS.Replace("/", "");
                                                 validDate.Replace("-", "");
                                                 validDate.Replace("/", "");
                                                 isRunEndWhile = beginDate.ToString().Equals(beginDateS) && validDate.ToString().Equals(validDateS) && "W".Equals(plateType.ToString());
@@ -502,6 +501,8 @@ namespace Park_charge.plate {
                                                             Park_charge.logs.WLog.Save(camera.cCameraIP + " |" + dt.Rows[i]["plateNumber"].ToString() + " |BeginDate" + dt.Rows[i]["BeginDate"].ToString() + " |ValidDate" + dt.Rows[i]["ValidDate"].ToString() + " |新增失败");
                                                         }
                                                     }
+                                                } else {
+                                                    success = true;
                                                 }
                                             } else {
                                                 iRet = Park_cameraSDK.ValvaRio.white.ipcsdk.ICE_IPCSDK_InsertWhiteItem(Form_Main.ICEHandles[camera.index], dt.Rows[i]["plateNumber"].ToString(), beginDateFmt, validDateFmt, dt.Rows[i]["BeginTime"].ToString(), dt.Rows[i]["ValidTime"].ToString(), "", "", "", "");
@@ -552,6 +553,7 @@ namespace Park_charge.plate {
                                             int ret1 = -1;
                                             uint nNumReults1 = 0;
                                             VzClientSDK_C3.VzLPRClient_WhiteListGetVehicleCount(Form_Main.VcHandles[camera.index], ref nNumReults1, ref m_where);
+                                            Marshal.FreeHGlobal(m_where.pSearchConstraints);
                                             m_constraint.search_string = "";
                                             if (nNumReults1 == 0) {
                                                 VzClientSDK_C3.VZ_LPR_WLIST_VEHICLE vehicle_Row = new VzClientSDK_C3.VZ_LPR_WLIST_VEHICLE();
@@ -561,7 +563,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.uCustomerID = 1;
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
-                                                DateTime.TryParse(dt.Rows[i]["BeginTime"].ToString(), out beginTime1);
+                                                DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
                                                 DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
@@ -619,7 +621,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.uCustomerID = 1;
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
-                                                DateTime.TryParse(dt.Rows[i]["BeginTime"].ToString(), out beginTime1);
+                                                DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
                                                 DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
@@ -664,7 +666,7 @@ namespace Park_charge.plate {
                                             vehicle_Row.uCustomerID = 1;
                                             vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                             DateTime beginTime1, validTime1;
-                                            DateTime.TryParse(dt.Rows[i]["BeginTime"].ToString(), out beginTime1);
+                                            DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
                                             DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
                                             if (validTime1 > dtMaxValidTime) {
                                                 validTime1 = dtMaxValidTime;
@@ -728,6 +730,7 @@ namespace Park_charge.plate {
                                             int ret1 = -1;
                                             uint nNumReults1 = 0;
                                             VzClientSDK.VzLPRClient_WhiteListGetVehicleCount(Form_Main.VcHandles[camera.index], ref nNumReults1, ref m_where);
+                                            Marshal.FreeHGlobal(m_where.pSearchConstraints);
                                             m_constraint.search_string = "";
                                             if (nNumReults1 == 0) {
                                                 VzClientSDK.VZ_LPR_WLIST_VEHICLE vehicle_Row = new VzClientSDK.VZ_LPR_WLIST_VEHICLE();
@@ -737,7 +740,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.uCustomerID = 1;
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
-                                                DateTime.TryParse(dt.Rows[i]["BeginTime"].ToString(), out beginTime1);
+                                                DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
                                                 DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
@@ -794,7 +797,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.uCustomerID = 1;
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
-                                                DateTime.TryParse(dt.Rows[i]["BeginTime"].ToString(), out beginTime1);
+                                                DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
                                                 DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
@@ -884,6 +887,9 @@ namespace Park_charge.plate {
                                             } else {
                                                 Park_charge.logs.WLog.Save(camera.cCameraIP + " |白名单文件生成失败，请换到D盘");
                                             }
+                                            if (File.Exists(path)) {
+                                                File.Delete(path);
+                                            }
 
                                             if (qyRet != 0) {
                                                 this.SaveDownLog(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["beginTime2"].ToString(),
@@ -942,6 +948,9 @@ namespace Park_charge.plate {
                                             } else {
                                                 Park_charge.logs.WLog.Save(camera.cCameraIP + " |白名单文件生成失败，请换到D盘");
                                             }
+                                            if (File.Exists(path)) {
+                                                File.Delete(path);
+                                            }
 
                                             if (qyRet != 0) {
                                                 this.SaveDownLog(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["beginTime2"].ToString(),
@@ -959,7 +968,7 @@ namespace Park_charge.plate {
                                     } else if (camera.cCameraType == 4)//大华
                                      {
                                         DateTime beginTime1, validTime1;
-                                        DateTime.TryParse(dt.Rows[i]["BeginTime"].ToString(), out beginTime1);
+                                        DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
                                         DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
                                         if (validTime1 > dtMaxValidTime) {
                                             validTime1 = dtMaxValidTime;
@@ -1418,6 +1427,9 @@ namespace Park_charge.plate {
 
                                                 qyRet = GallaRo.QYNetSDK2.Net_BlackWhiteListSend(Form_Main.QYHandles[camera.index], ref stBlackWhiteList);
                                             }
+                                            if (File.Exists(path)) {
+                                                File.Delete(path);
+                                            }
 
                                             if (qyRet != 0) {
                                                 this.SaveDownLog(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["beginTime"].ToString(), dt.Rows[i]["endTime"].ToString(), 1, Form_Main.user.userName, 0, "删除失败", camera.cCameraIP, camera.cName);
@@ -1469,6 +1481,9 @@ namespace Park_charge.plate {
                                                 btTemp3.CopyTo(stBlackWhiteList.aucLplPath, 0);
 
                                                 qyRet = GallaRo.QYNetSDK.Net_BlackWhiteListSend(Form_Main.QYHandles[camera.index], ref stBlackWhiteList);
+                                            }
+                                            if (File.Exists(path)) {
+                                                File.Delete(path);
                                             }
 
                                             if (qyRet != 0) {
@@ -1618,9 +1633,17 @@ namespace Park_charge.plate {
             } else {
                 this.BeginInvoke(this.msgDelegate, new object[] { "下发失败" });
             }
+            if (!runFlag) {
+                btn_cancel_Click(sender, EventArgs.Empty);
+            }
         }
 
         private void btn_cancel_Click(object sender, EventArgs e) {
+            if (bw.IsBusy) {
+                runFlag = false;
+                bw.CancelAsync();
+                return;
+            }
             try {
                 runFlag = false;
                 this.msgDelegate -= new ProgressMsg(this.setLogMsg);
@@ -1773,7 +1796,9 @@ namespace Park_charge.plate {
                     sqlBuilder.Append(" WHERE 1=1 and c.cid= " + cid);
                 }
                 if (downInfo.type == 0) {
-                    sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers)) {
+                        sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    }
                 } else {
                     sqlBuilder.Append(" and (pl.createTime between '" + downInfo.beginTime + "' and '" + downInfo.endTime + "')");
                 }
@@ -1875,7 +1900,9 @@ namespace Park_charge.plate {
                 }
 
                 if (downInfo.type == 0) {
-                    sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers)) {
+                        sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    }
                 } else {
                     sqlBuilder.Append(" and (pl.createTime between '" + downInfo.beginTime + "' and '" + downInfo.endTime + "')");
                 }
@@ -1915,7 +1942,9 @@ namespace Park_charge.plate {
                 }
 
                 if (downInfo.type == 0) {
-                    sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers)) {
+                        sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    }
                 } else {
                     sqlBuilder.Append(" and (pl.createTime between '" + downInfo.beginTime + "' and '" + downInfo.endTime + "')");
                 }
@@ -1955,7 +1984,9 @@ namespace Park_charge.plate {
                 }
 
                 if (downInfo.type == 0) {
-                    sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers)) {
+                        sqlBuilder.Append(" and pl.plateNumber in (" + downInfo.plateNumbers + ")");
+                    }
                 } else {
                     sqlBuilder.Append(" and (pl.createTime between '" + downInfo.beginTime + "' and '" + downInfo.endTime + "')");
                 }
@@ -2059,10 +2090,10 @@ namespace Park_charge.plate {
         }
 
         private int dtToWL(System.Data.DataTable dt, ControlInfo camera) {
-            if (m_arrVehicle == null) {
-                m_arrVehicle = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_VEHICLE[maxC];
-                m_arrWlistRow = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_ROW[maxC];
-                m_arrImportResult = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_IMPORT_RESULT[maxC];
+            if (m_arrVehicle == null || m_arrVehicle.Length < dt.Rows.Count) {
+                m_arrVehicle = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_VEHICLE[Math.Max(maxC, dt.Rows.Count)];
+                m_arrWlistRow = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_ROW[Math.Max(maxC, dt.Rows.Count)];
+                m_arrImportResult = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_IMPORT_RESULT[Math.Max(maxC, dt.Rows.Count)];
             }
             // 循环导入csv文件中的名单
             for (int i = 0; i < dt.Rows.Count; i++) {
@@ -2138,10 +2169,10 @@ namespace Park_charge.plate {
         }
 
         private int dtToWL_C3(System.Data.DataTable dt, ControlInfo camera) {
-            if (m_arrVehicle2 == null) {
-                m_arrVehicle2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_VEHICLE[maxC];
-                m_arrWlistRow2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_ROW[maxC];
-                m_arrImportResult2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_IMPORT_RESULT[maxC];
+            if (m_arrVehicle2 == null || m_arrVehicle2.Length < dt.Rows.Count) {
+                m_arrVehicle2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_VEHICLE[Math.Max(maxC, dt.Rows.Count)];
+                m_arrWlistRow2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_ROW[Math.Max(maxC, dt.Rows.Count)];
+                m_arrImportResult2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_IMPORT_RESULT[Math.Max(maxC, dt.Rows.Count)];
             }
 
             for (int i = 0; i < dt.Rows.Count; i++)                     // 遍历名单文件中的行
