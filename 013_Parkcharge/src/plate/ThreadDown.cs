@@ -47,12 +47,12 @@ namespace Park_charge.plate
         /// beginTime, endTime) from this static field, not from an argument. It must therefore hold
         /// the current request before the queued pass reaches the bulk-file step.
         /// </summary>
+        [ThreadStatic]
         static Park_charge.query.offline.ThreadDownInfo downInfo = null;
         public static void DownList(ThreadDownInfo downInfo2,int queryType)
         {
-            // The static field is assigned before the pass is queued, so the CSV builders see the
-            // same request as the per-plate query. Every later call overwrites it, including the
-            // removal pass queued at the end of an add pass.
+            // The static field is kept per thread. The queued pass assigns it again on its own
+            // thread, so the CSV builders see the same request as the per-plate query.
             downInfo = downInfo2;
             DownList(asyncTaskQueue, downInfo2, queryType);
         }
@@ -74,6 +74,8 @@ namespace Park_charge.plate
                 //执行权限下载
                 int reCount = 0;
                 int recCount = 0;
+                // The CSV builders read the per-thread static field, so it is set on this thread.
+                ThreadDown.downInfo = downInfo;
                 try
                 {
                     StringBuilder sql = new StringBuilder();
@@ -519,7 +521,8 @@ namespace Park_charge.plate
                                     {
                                         // isSuccess decides which counter the row adds to. A
                                         // branch that sends nothing leaves it false, and the row
-                                        // then counts as "下发失败".
+                                        // then counts as "下发失败", except a type 2 plate that is
+                                        // already up to date.
                                         bool isSuccess = false;
                                         string flag2 = "";
                                         if (queryType == 1)
@@ -601,9 +604,9 @@ namespace Park_charge.plate
                                                         // plate.
                                                         IsAddCar = !((m_qycBeginTime.ToString().Equals(idc_name) && m_qycEndTime.ToString().Equals(idc_beginTime)
                                                                   && "W".Equals(m_qyWhiteItem_BeginTime.ToString())));
-                                                        // When the dates already match, no call is made, no
-                                                        // SaveDownLog row is written, and isSuccess stays
-                                                        // false.
+                                                        // When the dates already match, no call is made and no
+                                                        // SaveDownLog row is written, but isSuccess is set so
+                                                        // the row counts as sent.
                                                         if (IsAddCar)//表示不同就修改
                                                         {
                                                             // The edit writes the plate with the "/"-separated
@@ -637,6 +640,10 @@ namespace Park_charge.plate
                                                                     WLog.Save(controlInfo.cCameraIP + " |" + childdt.Rows[i]["plateNumber"].ToString() + " |BeginDate" + childdt.Rows[i]["BeginDate"].ToString() + " |ValidDate" + childdt.Rows[i]["ValidDate"].ToString() + " |" + "新增失败");
                                                                 }
                                                             }
+                                                        }
+                                                        else
+                                                        {
+                                                            isSuccess = true;
                                                         }
                                                     }
                                                     else
@@ -716,6 +723,7 @@ namespace Park_charge.plate
                                                     // not read, so a failed count leaves iCount at 0 and
                                                     // leads to an import.
                                                     Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_WhiteListGetVehicleCount(Form_Main.VcHandles[controlInfo.index], ref iCount, ref search_where);
+                                                    Marshal.FreeHGlobal(search_where.pSearchConstraints);
                                                     constraint1.search_string = "";//先清除车牌搜索，不然在识别车牌时这个搜索条件不会释放掉！
                                                     // No match means a new row is imported. Any match
                                                     // means the entry is updated by plate ID.
@@ -729,14 +737,13 @@ namespace Park_charge.plate
                                                         vehicle.uCustomerID = 1;
                                                         vehicle.strPlateID = childdt.Rows[i]["plateNumber"].ToString();
                                                         DateTime h_tmBeginTime = new DateTime();
-                                                        // BeginTime holds only a time of day, so the parsed
-                                                        // value carries the current date with that time.
-                                                        // ValidDate holds only a date, so the expiry time is
-                                                        // midnight. If parsing fails, TryParse leaves
+                                                        // The date and time-of-day columns are joined before
+                                                        // parsing, so the begin and the expiry keep both their
+                                                        // date and their time. If parsing fails, TryParse leaves
                                                         // DateTime.MinValue.
-                                                        DateTime.TryParse(childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
+                                                        DateTime.TryParse(childdt.Rows[i]["BeginDate"].ToString() + " " + childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
                                                         DateTime h_tmValidDate = new DateTime();
-                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString(), out h_tmValidDate);
+                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString() + " " + childdt.Rows[i]["ValidTime"].ToString(), out h_tmValidDate);
                                                         // Expiry dates later than MaxTime are capped at
                                                         // MaxTime. A plate valid "forever" in the database
                                                         // is sent with the MaxTime date instead.
@@ -809,9 +816,9 @@ namespace Park_charge.plate
                                                         vehicle.uCustomerID = 1;
                                                         vehicle.strPlateID = childdt.Rows[i]["plateNumber"].ToString();
                                                         DateTime h_tmBeginTime = new DateTime();
-                                                        DateTime.TryParse(childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
+                                                        DateTime.TryParse(childdt.Rows[i]["BeginDate"].ToString() + " " + childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
                                                         DateTime h_tmValidDate = new DateTime();
-                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString(), out h_tmValidDate);
+                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString() + " " + childdt.Rows[i]["ValidTime"].ToString(), out h_tmValidDate);
                                                         if (h_tmValidDate > MaxTime)
                                                         {
                                                             h_tmValidDate = MaxTime;
@@ -865,6 +872,7 @@ namespace Park_charge.plate
                                                     int ret = -1;
                                                     uint iCount = 0;
                                                     Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_WhiteListGetVehicleCount(Form_Main.VcHandles[controlInfo.index], ref iCount, ref search_where);
+                                                    Marshal.FreeHGlobal(search_where.pSearchConstraints);
                                                     constraint1.search_string = "";//先清除车牌搜索，不然在识别车牌时这个搜索条件不会释放掉！
                                                     if (iCount == 0)
                                                     {
@@ -874,9 +882,9 @@ namespace Park_charge.plate
                                                         vehicle.uCustomerID = 1;
                                                         vehicle.strPlateID = childdt.Rows[i]["plateNumber"].ToString();
                                                         DateTime h_tmBeginTime = new DateTime();
-                                                        DateTime.TryParse(childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
+                                                        DateTime.TryParse(childdt.Rows[i]["BeginDate"].ToString() + " " + childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
                                                         DateTime h_tmValidDate = new DateTime();
-                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString(), out h_tmValidDate);
+                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString() + " " + childdt.Rows[i]["ValidTime"].ToString(), out h_tmValidDate);
                                                         if (h_tmValidDate > MaxTime)
                                                         {
                                                             h_tmValidDate = MaxTime;
@@ -932,9 +940,9 @@ namespace Park_charge.plate
                                                         vehicle2.uCustomerID = 1;
                                                         vehicle2.strPlateID = childdt.Rows[i]["plateNumber"].ToString();
                                                         DateTime h_tmBeginTime = new DateTime();
-                                                        DateTime.TryParse(childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
+                                                        DateTime.TryParse(childdt.Rows[i]["BeginDate"].ToString() + " " + childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
                                                         DateTime h_tmValidDate = new DateTime();
-                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString(), out h_tmValidDate);
+                                                        DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString() + " " + childdt.Rows[i]["ValidTime"].ToString(), out h_tmValidDate);
                                                         if (h_tmValidDate > MaxTime)
                                                         {
                                                             h_tmValidDate = MaxTime;
@@ -1081,15 +1089,14 @@ namespace Park_charge.plate
                                             {
                                                 #region 批量下载方式为：大华  协议 SDK
 
-                                                // Type 4 takes the begin from the time-only
-                                                // BeginTime column and the end from the date-only
-                                                // ValidDate column. The begin date is therefore the
-                                                // current day, and the end time is midnight.
+                                                // Type 4 joins the BeginDate and BeginTime columns
+                                                // for the begin, and the ValidDate and ValidTime
+                                                // columns for the end.
                                                 DateTime h_tmBeginTime = new DateTime();
-                                                DateTime.TryParse(childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
+                                                DateTime.TryParse(childdt.Rows[i]["BeginDate"].ToString() + " " + childdt.Rows[i]["BeginTime"].ToString(), out h_tmBeginTime);
 
                                                 DateTime h_tmValidDate = new DateTime();
-                                                DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString(), out h_tmValidDate);
+                                                DateTime.TryParse(childdt.Rows[i]["ValidDate"].ToString() + " " + childdt.Rows[i]["ValidTime"].ToString(), out h_tmValidDate);
                                                 if (h_tmValidDate > MaxTime)
                                                 {
                                                     h_tmValidDate = MaxTime;
@@ -1664,8 +1671,8 @@ namespace Park_charge.plate
                                                     Marshal.FreeHGlobal(infoRel);
                                                     if (!bret)
                                                     {
-                                                        SaveDownLog(childdt.Rows[i]["plateNumber"].ToString(), childdt.Rows[i]["beginTime"].ToString(), childdt.Rows[i]["endTime"].ToString(), 1, Form_Main.user.userName, 0, "删除失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError(), controlInfo.cCameraIP, controlInfo.cName);
-                                                        WLog.Save(controlInfo.cCameraIP + " |" + childdt.Rows[i]["plateNumber"].ToString() + "在 " + controlInfo.cCameraIP + "  中删除失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError());
+                                                        SaveDownLog(childdt.Rows[i]["plateNumber"].ToString(), childdt.Rows[i]["beginTime"].ToString(), childdt.Rows[i]["endTime"].ToString(), 1, Form_Main.user.userName, 0, "删除失败:" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError(), controlInfo.cCameraIP, controlInfo.cName);
+                                                        WLog.Save(controlInfo.cCameraIP + " |" + childdt.Rows[i]["plateNumber"].ToString() + "在 " + controlInfo.cCameraIP + "  中删除失败:" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError());
                                                     }
                                                     else
                                                     {
@@ -1772,11 +1779,11 @@ namespace Park_charge.plate
                         ThreadDown.DownList(downInfo, 0);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // The exception is rethrown unchanged. Because the outer method is async void,
-                    // it does not reach the caller of the public DownList.
-                    throw;
+                    // The exception is logged here. Because the outer method is async void, it
+                    // could not reach the caller of the public DownList.
+                    WLog.Save("下发白名单异常：" + ex.Message);
                 }
                 return 1;
                 
@@ -1811,11 +1818,14 @@ namespace Park_charge.plate
                     sql.Append(" INNER JOIN V_Park_AuthGroupControls c on c.personId = pl.personId ");
                     sql.Append(" WHERE 1=1 and c.cid= " + cid);
                 }
-                // Unlike the per-plate query, a type 0 request always gets the IN filter, even
-                // when plateNumbers is empty.
+                // As in the per-plate query, a type 0 request gets the IN filter only when
+                // plateNumbers is not empty.
                 if (downInfo.type == 0)
                 {
-                    sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers))
+                    {
+                        sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    }
                 }
                 else
                 {
@@ -1950,7 +1960,10 @@ namespace Park_charge.plate
                 }
                 if (downInfo.type == 0)
                 {
-                    sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers))
+                    {
+                        sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    }
                 }
                 else
                 {
@@ -2016,7 +2029,10 @@ namespace Park_charge.plate
                 }
                 if (downInfo.type == 0)
                 {
-                    sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers))
+                    {
+                        sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    }
                 }
                 else
                 {
@@ -2082,7 +2098,10 @@ namespace Park_charge.plate
                 }
                 if (downInfo.type == 0)
                 {
-                    sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    if (!string.IsNullOrEmpty(downInfo.plateNumbers))
+                    {
+                        sql.Append(" and pl.plateNumber in (" + QuotePlateList(downInfo.plateNumbers) + ")");
+                    }
                 }
                 else
                 {
@@ -2233,15 +2252,15 @@ namespace Park_charge.plate
         #region 把文件中白名单数据 导入到相机中
 
         /// <summary>
-        /// These buffers are allocated once and then kept for the life of the process. Every call
-        /// to dtToWL writes into the same arrays.
+        /// These buffers are allocated on first use, enlarged when a table needs more rows, and
+        /// otherwise kept for the life of the process. Every call to dtToWL writes into the same arrays.
         /// </summary>
         static Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_VEHICLE[] m_arrVehicle = null;
         static Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_ROW[] m_arrWlistRow;
         static Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_IMPORT_RESULT[] m_arrImportResult;
         /// <summary>
-        /// The buffers hold maxC rows, so a table passed to dtToWL or dtToWL_C3 must have at most
-        /// 10000 rows.
+        /// The buffers hold at least maxC rows, and more when a table passed to dtToWL or
+        /// dtToWL_C3 is larger.
         /// </summary>
         const int maxC = 10000;
         static Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_VEHICLE[] m_arrVehicle2 = null;
@@ -2253,11 +2272,11 @@ namespace Park_charge.plate
         /// </summary>
         private static int dtToWL(DataTable dt, ControlInfo camera)
         {
-            if (m_arrVehicle == null)
+            if (m_arrVehicle == null || m_arrVehicle.Length < dt.Rows.Count)
             {
-                m_arrVehicle = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_VEHICLE[maxC];
-                m_arrWlistRow = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_ROW[maxC];
-                m_arrImportResult = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_IMPORT_RESULT[maxC];
+                m_arrVehicle = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_VEHICLE[Math.Max(maxC, dt.Rows.Count)];
+                m_arrWlistRow = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_ROW[Math.Max(maxC, dt.Rows.Count)];
+                m_arrImportResult = new Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPR_WLIST_IMPORT_RESULT[Math.Max(maxC, dt.Rows.Count)];
             }
 
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -2355,11 +2374,11 @@ namespace Park_charge.plate
         /// </summary>
         private static int dtToWL_C3(DataTable dt, ControlInfo camera)
         {
-            if (m_arrVehicle2 == null)
+            if (m_arrVehicle2 == null || m_arrVehicle2.Length < dt.Rows.Count)
             {
-                m_arrVehicle2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_VEHICLE[maxC];
-                m_arrWlistRow2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_ROW[maxC];
-                m_arrImportResult2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_IMPORT_RESULT[maxC];
+                m_arrVehicle2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_VEHICLE[Math.Max(maxC, dt.Rows.Count)];
+                m_arrWlistRow2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_ROW[Math.Max(maxC, dt.Rows.Count)];
+                m_arrImportResult2 = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPR_WLIST_IMPORT_RESULT[Math.Max(maxC, dt.Rows.Count)];
             }
 
             for (int i = 0; i < dt.Rows.Count; i++)
