@@ -40,7 +40,7 @@ namespace Park_charge.Quartz
                 // The flag is cleared before any work starts, so a long camera call cannot let a
                 // second pass start on the same lists.
                 flag = false;
-                // Any exception in the camera loop jumps straight to the empty catch. The cleanup
+                // Any exception in the camera loop jumps straight to the catch, which logs it. The cleanup
                 // steps and the authorization reload are then skipped for this pass and only run
                 // on the next fire.
                 try
@@ -256,6 +256,7 @@ namespace Park_charge.Quartz
                                         IntPtr pTime = Marshal.AllocHGlobal(size);
                                         Marshal.StructureToPtr(time, pTime, true);
                                         int res = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetDateTime(Form_BFMain.VcHandles[i], pTime);
+                                        Marshal.FreeHGlobal(pTime);
                                         // 0 is success for SetDateTime in this SDK.
                                         if (res == 0)
                                         {
@@ -296,6 +297,7 @@ namespace Park_charge.Quartz
                                         // Same pointer-based call as the C3 path, using the
                                         // VzClientSDK struct layout.
                                         int res = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetDateTime(Form_BFMain.VcHandles[i], pTime);
+                                        Marshal.FreeHGlobal(pTime);
                                         if (res == 0)
                                         {
                                             RunLog.Save(Form_BFMain.controlList[i].cCameraIP + " 时间同步成功：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -562,6 +564,7 @@ namespace Park_charge.Quartz
                                         IntPtr pTime = Marshal.AllocHGlobal(size);
                                         Marshal.StructureToPtr(time, pTime, true);
                                         int res = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetDateTime(Form_XJMain.VcHandles[i], pTime);
+                                        Marshal.FreeHGlobal(pTime);
                                         if (res == 0)
                                         {
                                             RunLog.Save(Form_XJMain.controlList[i].cCameraIP + " 时间同步成功：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -595,6 +598,7 @@ namespace Park_charge.Quartz
                                         IntPtr pTime = Marshal.AllocHGlobal(size);
                                         Marshal.StructureToPtr(timeLocal, pTime, true);
                                         int res = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetDateTime(Form_XJMain.VcHandles[i], pTime);
+                                        Marshal.FreeHGlobal(pTime);
                                         if (res == 0)
                                         {
                                             RunLog.Save(Form_XJMain.controlList[i].cCameraIP + " 时间同步成功：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -836,6 +840,7 @@ namespace Park_charge.Quartz
                                         IntPtr pTime = Marshal.AllocHGlobal(size);
                                         Marshal.StructureToPtr(time, pTime, true);
                                         int res = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetDateTime(Form_Main.VcHandles[i], pTime);
+                                        Marshal.FreeHGlobal(pTime);
                                         if (res == 0)
                                         {
                                             RunLog.Save(Form_Main.controlList[i].cCameraIP + " 时间同步成功：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -869,6 +874,7 @@ namespace Park_charge.Quartz
                                         IntPtr pTime = Marshal.AllocHGlobal(size);
                                         Marshal.StructureToPtr(timeLocal, pTime, true);
                                         int res = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetDateTime(Form_Main.VcHandles[i], pTime);
+                                        Marshal.FreeHGlobal(pTime);
                                         if (res == 0)
                                         {
                                             RunLog.Save(Form_Main.controlList[i].cCameraIP + " 时间同步成功：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -984,7 +990,7 @@ namespace Park_charge.Quartz
                     ParkPlateDao.InitAuthGroupList();
 
                 }
-                catch (Exception) { }
+                catch (Exception ex) { RunLog.Save("CameraQuartz 执行异常：" + ex.ToString()); }
                 finally
                 {
                     // Reset in finally so an exception does not block all later fires.
