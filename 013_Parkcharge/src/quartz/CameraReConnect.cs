@@ -37,8 +37,8 @@ namespace Park_charge.quartz
             {
                 s1 = false;
             }
-            // s0 stays true for camera types other than 1, 2 and 3, including type 4, so those
-            // cameras are never probed or reconnected here and are always marked online.
+            // s0 stays true for camera types other than 1 to 4, so those cameras are never probed
+            // or reconnected here and are always marked online; type 4 only checks its handle.
             bool s0 = true;
             if (Form_Main.controlList[i].cCameraType == 1)
             {
@@ -110,6 +110,14 @@ namespace Park_charge.quartz
                     }
                 }
                 else
+                {
+                    s0 = false;
+                }
+                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测：" + (s0 ? "连接正常" : "断开连接"));
+            }
+            else if (Form_Main.controlList[i].cCameraType == 4)
+            {
+                if (!s1)
                 {
                     s0 = false;
                 }
