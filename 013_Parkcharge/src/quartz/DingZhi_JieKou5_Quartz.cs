@@ -29,10 +29,11 @@ namespace Park_charge.Quartz
         private static DateTime UploadDeviceStatusTime = DateTime.MinValue;
         public void Execute(IJobExecutionContext context)
         {
+            int fireSecond = context.ScheduledFireTimeUtc.HasValue ? context.ScheduledFireTimeUtc.Value.Second : DateTime.Now.Second;
             DingZhi_JieKou5_Upload.UploadInOutData();
             // Firings land on seconds divisible by 5, so this matches at 0, 15, 30 and 45: a
             // heartbeat every 15 seconds.
-            if (DateTime.Now.Second % 15 == 0)
+            if (fireSecond % 15 == 0)
             {
                 DingZhi_JieKou5_Upload.UploadHeartBeat();
             }
