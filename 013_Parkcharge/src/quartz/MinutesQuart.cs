@@ -45,7 +45,10 @@ namespace Park_charge.Quartz
                         //是临时车
                         sbSql.Append(" and authType=0 ");
                     }
-                    sbSql.Append(" and datediff(ss, InParkTime,GETDATE())>" + ParkConfig.ParkTemp_InParkHourToBlack * 60);
+                    if (ParkConfig.ParkTemp_InParkHour24 != 1 && !(ParkConfig.ParkTemp_InParkHourDayToBlack > 0))
+                    {
+                        sbSql.Append(" and datediff(ss, InParkTime,GETDATE())>" + ParkConfig.ParkTemp_InParkHourToBlack * 60);
+                    }
                     // This stays null if the query throws. The null check below then skips the
                     // blacklist pass for this minute.
                     DataTable dt = null;
@@ -205,7 +208,7 @@ namespace Park_charge.Quartz
             // query.
             if (DateTime.Now.Minute % 5 == 0 && ParkConfig.Dingzhi07_FixOverHour > 0)//长包月车设置
             {
-                DataTable dt = DBHelper.ExecuteDataTable("select * from Sys_Park_InParkRecords WHERE  authType=1 ");//固定车辆
+                DataTable dt = DBHelper.ExecuteDataTable("select * from Sys_Park_InParkRecords WHERE  authType=1 and (HealthId is null or HealthId<>1) ");//固定车辆
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     for (int i = 0; i < dt.Rows.Count; i++)
