@@ -78,7 +78,8 @@ namespace Park_charge.quartz.netPay
                     // seconds 0 and 50: the full download and discount pulls run at most twice a
                     // minute. Moving the cron offset or period away from multiples of ten can make
                     // this never match.
-                    if (DateTime.Now.Second % 50 == 0)
+                    DateTime fireTime = context.ScheduledFireTimeUtc.HasValue ? context.ScheduledFireTimeUtc.Value.LocalDateTime : DateTime.Now;
+                    if (fireTime.Second % 50 == 0)
                     {
                         Park_charge.otherPay.pay.bsyun.Month_BS.alldown2(); //下载所有
 
