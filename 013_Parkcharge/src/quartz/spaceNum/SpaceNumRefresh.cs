@@ -94,7 +94,7 @@ namespace Park_charge.quartz.spaceNum
                         }
 
                         int allTotalCount = 0; //总车位数量
-                        int remainCount = 0; //剩余车位数量
+                        int remainCount = maxAreaID.Count > 0 ? 0 : -1; //剩余车位数量
                         int useTotalCount = 0; //占用车位数量
 
                         // Each area object is written back through parkAreasList[item3.Key], so
@@ -407,7 +407,7 @@ namespace Park_charge.quartz.spaceNum
                         }
 
                         int allTotalCount = 0; //总车位数量
-                        int remainCount = 0; //剩余车位数量
+                        int remainCount = maxAreaID.Count > 0 ? 0 : -1; //剩余车位数量
                         int useTotalCount = 0; //占用车位数量
 
                         foreach (var item3 in Form_BFMain.parkAreasList)
@@ -610,7 +610,7 @@ namespace Park_charge.quartz.spaceNum
                         }
 
                         int allTotalCount = 0; //总车位数量
-                        int remainCount = 0; //剩余车位数量
+                        int remainCount = maxAreaID.Count > 0 ? 0 : -1; //剩余车位数量
                         int useTotalCount = 0; //占用车位数量
 
                         foreach (var item3 in Form_XJMain.parkAreasList)
