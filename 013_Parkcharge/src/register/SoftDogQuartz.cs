@@ -18,11 +18,12 @@ namespace Park_charge.register
     public class SoftDogQuartz : IJob
     {
         /// <summary>
-        /// Every failure in this method is swallowed, so a throw in one step silently skips all
-        /// later steps for this hour.
+        /// A failure after the licence check is logged, and a throw in one step skips all later
+        /// steps for this hour.
         /// </summary>
         public void Execute(IJobExecutionContext context)
         {
+            bool cleaning = false;
             try
             {
                 //定制版本不用过期测试
@@ -116,6 +117,7 @@ namespace Park_charge.register
                     #endregion
                 }
 
+                cleaning = true;
                 string dir = "";
                 //删除图片文件夹
                 if (ParkConfig.ParkImgDay > 0)
@@ -401,6 +403,10 @@ namespace Park_charge.register
             }
             catch (Exception ex)
             {
+                if (cleaning)
+                {
+                    RunLog.Save(@"SoftDogQuartz执行异常：" + ex.Message);
+                }
             }
         }
 
