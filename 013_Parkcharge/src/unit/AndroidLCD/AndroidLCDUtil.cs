@@ -85,7 +85,7 @@ namespace Park_charge.unit.AndroidLCD
             DateUtil.Delay(1000);
             StringBuilder sb = new StringBuilder();
             sb.Append(ParkConfig.ParkLCD_AndroidUrl + "/api/uploadPayQRCode?deviceId=" + lcdDeviceMac);
-            sb.Append("&codeMessage=" + "controlName|" + qrUrl);
+            sb.Append("&codeMessage=" + "controlName|" + Uri.EscapeDataString(qrUrl));
             Park_charge.logs.NetWorkLog.Save("安卓LCD " + controlName + " 动态二维码 接口路径：" + sb.ToString());
             string result = HttpUtil.PostByUrl(sb.ToString());
             Park_charge.logs.NetWorkLog.Save("安卓LCD " + controlName + " 动态二维码响应 ：" + result);
@@ -171,10 +171,10 @@ namespace Park_charge.unit.AndroidLCD
                 {
                     if (text.Contains("{") && text.Contains("}"))
                     {
-                        // The greedy match spans from the first "{" to the last "}". For
-                        // "金额{3}{4}元" it captures "3}{4", which yields ids [3, 4] and leaves the
-                        // text "金额元".
-                        string str = Regex.Match(text, @"\{(.*)\}", RegexOptions.Singleline).Groups[1].Value;
+                        // Each "{...}" placeholder is captured separately and the captures are joined
+                        // with "}". For "金额{3}{4}元" this gives "3}4", which yields ids [3, 4] and
+                        // leaves the text "金额元".
+                        string str = string.Join("}", Regex.Matches(text, @"\{([^{}]*)\}", RegexOptions.Singleline).Cast<Match>().Select(m => m.Groups[1].Value));
                         ids = new List<int>();
                         string[] ids2 = str.Split('}');
                         for (int j = 0; j < ids2.Length; j++)
