@@ -132,10 +132,12 @@ namespace Park_charge.unit
             string empty;
             try
             {
-                ManagementObjectSearcher mos = new ManagementObjectSearcher("select PercentProcessorTime from Win32_PerfFormattedData_PerfOS_Processor WHERE Name=\"_Total\"");
+                using (ManagementObjectSearcher mos = new ManagementObjectSearcher("select PercentProcessorTime from Win32_PerfFormattedData_PerfOS_Processor WHERE Name=\"_Total\""))
+                using (ManagementObjectCollection moc = mos.Get())
+                {
                 // Only the _Total instance is read. If no row returns, First throws and the result
                 // is "0%".
-                var mo = mos.Get().Cast<ManagementObject>().Select(item => new { PercentProcessorTime = item["PercentProcessorTime"] }).First();
+                var mo = moc.Cast<ManagementObject>().Select(item => new { PercentProcessorTime = item["PercentProcessorTime"] }).First();
                 if (mo == null || mo.PercentProcessorTime == null)
                 {
                     empty = @"0%";
@@ -143,6 +145,7 @@ namespace Park_charge.unit
                 else
                 {
                     empty = mo.PercentProcessorTime + @"%";
+                }
                 }
             }
             catch (Exception exception)
