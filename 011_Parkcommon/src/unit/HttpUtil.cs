@@ -118,12 +118,13 @@ namespace Park_charge.unit
 
                 }
 
-                // Any exception thrown above is swallowed by the empty catch, so the caller gets
+                // Any exception thrown above is logged by the catch, and the caller gets
                 // "" for every kind of failure.
                 return result;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                Log.Info("http请求异常：|" + url + "| " + e.Message);
             }
             return "";
 
@@ -167,7 +168,7 @@ namespace Park_charge.unit
                         buffer.Append("&");
                     // A null value makes ToString() throw. The catch then logs the error with the
                     // url and the caller gets "".
-                    buffer.AppendFormat("{0}={1}", item.Key, item.Value.ToString());
+                    buffer.AppendFormat("{0}={1}", item.Key, WebUtility.UrlEncode(item.Value.ToString()));
                     i++;
                 }
                 byte[] data = Encoding.UTF8.GetBytes(buffer.ToString());
@@ -231,8 +232,8 @@ namespace Park_charge.unit
                     {
                         // JSON serialization wraps a plain string in quotes. The string abc
                         // becomes "abc" with the quote marks, and a dictionary {k:1} becomes
-                        // {"k":1}. The JSON is placed in the body as it is.
-                        buffer.AppendFormat("{0}={1}", item.Key, JsonConvert.SerializeObject(item.Value));
+                        // {"k":1}. The JSON is URL-encoded before it is placed in the body.
+                        buffer.AppendFormat("{0}={1}", item.Key, WebUtility.UrlEncode(JsonConvert.SerializeObject(item.Value)));
 
                     }
                     else
@@ -367,9 +368,9 @@ namespace Park_charge.unit
             }
             catch (Exception e)
             {
-                // The exception message is returned in place of the response, so a caller cannot
-                // tell a failure from a body that happens to hold the same text.
-                responseStr = e.Message;
+                // The exception message is logged and "" is returned in place of the response.
+                Log.Info("PostByXml异常：|" + url + "| " + e.Message);
+                responseStr = "";
             }
             return responseStr;
         }
@@ -417,9 +418,9 @@ namespace Park_charge.unit
             }
             catch (Exception e)
             {
-                // As in PostByXml, a failure returns the exception message as if it were the
-                // server's answer.
-                responseStr = e.Message;
+                // As in PostByXml, a failure is logged and "" is returned.
+                Log.Info("Post异常：|" + url + "| " + e.Message);
+                responseStr = "";
             }
             return responseStr;
         }
@@ -705,11 +706,11 @@ namespace Park_charge.unit
                 if (flag)
                 {
                     flag = false;
-                    url = url + "?" + item.Key + "=" + item.Value;
+                    url = url + "?" + item.Key + "=" + Uri.EscapeDataString(Convert.ToString(item.Value));
                 }
                 else
                 {
-                    url = url + "&" + item.Key + "=" + item.Value;
+                    url = url + "&" + item.Key + "=" + Uri.EscapeDataString(Convert.ToString(item.Value));
                 }
             }
             String text = "";
@@ -732,9 +733,9 @@ namespace Park_charge.unit
                 }
 
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                Log.Info("url:" + url + " |访问异常：" + e.Message);
             }
             // On any failure, text keeps its initial "", so an empty string means either an empty
             // body or an error.
@@ -762,8 +763,9 @@ namespace Park_charge.unit
                 System.Net.WebRequest request = System.Net.WebRequest.Create(DownloadUrl);
                 request.Timeout = 30000;
                 //发送请求并获取相应回应数据
-                WebResponse response = request.GetResponse();
-                Stream sr = response.GetResponseStream();
+                using (WebResponse response = request.GetResponse())
+                using (Stream sr = response.GetResponseStream())
+                {
 
                 //创建本地文件写入流
                 if (!System.IO.Directory.Exists(SaveUrl))
@@ -774,7 +776,8 @@ namespace Park_charge.unit
                 }
 
                 //如果硬盘中没有这张图片创建一个
-                FileStream fs = new FileStream(tmpFile, FileMode.Create, FileAccess.Write);
+                using (FileStream fs = new FileStream(tmpFile, FileMode.Create, FileAccess.Write))
+                {
 
                 // FileMode.Create above overwrites any file with the same name. The body is then
                 // copied in 512-byte blocks.
@@ -787,14 +790,16 @@ namespace Park_charge.unit
                 {
                     fs.Write(buffer, 0, i);
                 }
-                // These closes run only on the success path. An exception during the copy goes
-                // straight to the catch, which logs it and returns false.
+                // On an exception during the copy, the using blocks close the file, the stream and
+                // the response, and the catch logs it and returns false.
                 fs.Close();
                 fs.Dispose();
                 sr.Close();
                 sr.Dispose();
                 response.Close();
                 response.Dispose();
+                }
+                }
                 return true;
 
 
