@@ -380,10 +380,10 @@ namespace Park_charge.unit
                     System.IO.FileInfo dFiletemp = new System.IO.FileInfo(dFile);
                     // Each pass lowers quality by 10 (70, 60, 50 …) and overwrites dFile; it
                     // restarts from sFile so losses are not compounded on an already-encoded file.
-                    if (dFiletemp.Length > 1024 * size)
+                    if (dFiletemp.Length > 1024 * size && flag >= 10)
                     {
                         flag -= 10;
-                        CompressImage(sFile, dFile, flag, size, false);
+                        return CompressImage(sFile, dFile, flag, size, false);
                     }
                 }
                 else
@@ -426,10 +426,12 @@ namespace Park_charge.unit
         /// <returns></returns>
         public static bool GetThumImage2(string sourceFile, long quality, int multiple, string outputFile)
         {
+            Bitmap sourceImage = null;
+            Bitmap scaledImage = null;
             try
             {
                 long imageQuality = quality;
-                Bitmap sourceImage = new Bitmap(sourceFile);
+                sourceImage = new Bitmap(sourceFile);
                 ImageCodecInfo jpegCodec = GetEncoderInfo("image/jpeg");
                 System.Drawing.Imaging.Encoder imageEncoder = System.Drawing.Imaging.Encoder.Quality;
                 EncoderParameters encoderParams = new EncoderParameters(1);
@@ -440,7 +442,7 @@ namespace Park_charge.unit
                 float height = sourceImage.Height;
 
                 // Each side is divided by multiple: 1920x1080 with multiple 2 gives 960x540.
-                Bitmap scaledImage = new Bitmap((int)(width / multiple), (int)(height / multiple));
+                scaledImage = new Bitmap((int)(width / multiple), (int)(height / multiple));
                 Graphics graphics = Graphics.FromImage(scaledImage);
                 graphics.DrawImage(sourceImage, 0, 0, width / multiple, height / multiple);
                 graphics.Dispose();
@@ -451,6 +453,17 @@ namespace Park_charge.unit
             catch
             {
                 return false;
+            }
+            finally
+            {
+                if (sourceImage != null)
+                {
+                    sourceImage.Dispose();
+                }
+                if (scaledImage != null)
+                {
+                    scaledImage.Dispose();
+                }
             }
         }
 
@@ -490,6 +503,7 @@ namespace Park_charge.unit
                 byte[] arr = new byte[ms.Length];
                 ms.Position = 0;
                 ms.Read(arr, 0, (int)ms.Length);
+                bmp.Dispose();
                 return Convert.ToBase64String(arr);
             }
             catch (Exception)
