@@ -152,9 +152,10 @@ namespace Park_charge.unit
                                     // 400 ms of blocking.
                                     for (int i = 0; i < control.controlOther.breakCount; i++)
                                     {
+                                        WGPacketShort wGPacketShort = null;
                                         try
                                         {
-                                            WGPacketShort wGPacketShort = new WGPacketShort();
+                                            wGPacketShort = new WGPacketShort();
                                             // A non-numeric deviceNum parses to serial 0, and the
                                             // packet is still sent.
                                             long.TryParse(control.controlCard.deviceNum, out long num);
@@ -177,13 +178,15 @@ namespace Park_charge.unit
                                             {
                                                 HLog.Save(control.cName + "|卡" + control.controlCard.deviceNum + "远程开门失败");
                                             }
-                                            // Dispose is only reached when no exception occurs. If
-                                            // run() throws, the packet object is left to the empty
-                                            // catch.
+                                            // Dispose runs here when no exception occurs. If run()
+                                            // throws, the catch logs the error and disposes the
+                                            // packet.
                                             wGPacketShort.Dispose();
                                         }
-                                        catch (Exception)
+                                        catch (Exception ex)
                                         {
+                                            HLog.Save(control.cName + "|卡" + control.controlCard.deviceNum + "远程开门异常:" + ex.Message);
+                                            wGPacketShort?.Dispose();
                                         }
                                         DateUtil.Delay(200);
                                     }
@@ -1480,7 +1483,7 @@ namespace Park_charge.unit
                                             break;
                                     }
                                 }
-                                if (flag4 && control.cVoiceType == 1)
+                                if (flag4)
                                 {
                                     int num7 = control.cVoiceType;
                                     if (num7 != 1)
@@ -4095,11 +4098,12 @@ namespace Park_charge.unit
                             break;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    HLog.Save(control?.cName + "[" + MsgType + "]异常:" + ex.ToString());
                 }
                 // The method returns 1 on every path, including an early gate refusal and a
-                // swallowed exception, so callers cannot use the result to tell success from
+                // logged exception, so callers cannot use the result to tell success from
                 // failure.
                 return 1;
             }
