@@ -195,10 +195,13 @@ namespace Park_charge.unit
             }
 
             // 推送87
-            if (ParkConfig.ParkServer_DingZhi_JieKou87_Open == 1)
+            if (ParkConfig.ParkServer_DingZhi_JieKou87_Open == 1
+                && !((ParkConfig.ParkServer_DingZhi_JieKou82_Open == 1 || ParkConfig.ParkServer_DingZhi_JieKou119_Open == 1)
+                    && ParkConfig.ParkServer_DingZhi_DorveVanOpen != 1 && control.cParkType == 1
+                    && (ParkConfig.ParkNetPay_Type == 0 || ParkConfig.ParkNetPay_Type == 2)))
             {
-                // UploadYun also pushes JieKou87 under its own conditions, so one call here can
-                // reach JieKou87 twice.
+                // UploadYun also pushes JieKou87 under its own conditions, so this call runs only
+                // when UploadYun did not reach JieKou87.
                 Park_charge.otherPay.定制项目._2024.接口87_硅钢门禁对接.DingZhi_JieKou87_Upload.UploadInOutData(
                     plateInfo, control.cIOType);
             }
@@ -272,6 +275,7 @@ namespace Park_charge.unit
             }
             catch (Exception e)
             {
+                Log.Error("保存出入场记录异常：" + e.ToString());
             }
             // This gives the lambda a result type; nothing reads the value.
             return 1;//无意义的返回值
