@@ -91,19 +91,19 @@ namespace Park_charge.unit.camera
                     }
                 }
 
-                // The layout is <ParkCameraVideoDir>\yyyy-MM-dd\<cCameraIP>\yyyyMMddHHmmss.avi,
-                // and each SDK method may swap the extension.
-                string dir = ParkConfig.ParkCameraVideoDir + "\\" + DateTime.Now.ToString("yyyy-MM-dd") + "\\" + control.cCameraIP;
-                if (!Directory.Exists(dir))
-                {
-                    Directory.CreateDirectory(dir);
-                }
-                dir += "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".avi";
-
-                // Any exception from recording, transcoding or upload ends in this try without a
-                // log entry. The task returns 1 on every path.
+                // Any exception from directory creation, recording, transcoding or upload ends in
+                // this try and is logged. The task returns 1 on every path.
                 try
                 {
+                    // The layout is <ParkCameraVideoDir>\yyyy-MM-dd\<cCameraIP>\yyyyMMddHHmmss.avi,
+                    // and each SDK method may swap the extension.
+                    string dir = ParkConfig.ParkCameraVideoDir + "\\" + DateTime.Now.ToString("yyyy-MM-dd") + "\\" + control.cCameraIP;
+                    if (!Directory.Exists(dir))
+                    {
+                        Directory.CreateDirectory(dir);
+                    }
+                    dir += "\\" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".avi";
+
                     if (ralribex)
                     {
                         // In regional-platform mode, the caller's videoUrl replaces the dated path
@@ -140,8 +140,9 @@ namespace Park_charge.unit.camera
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    RunLog.Save(control.cCameraIP + "|录像异常：" + ex.Message);
                 }
                 return 1;
             });
@@ -565,7 +566,7 @@ namespace Park_charge.unit.camera
                         // port, then yyMMdd, then a 5-digit counter. For example, barrierCode "3"
                         // with idIndex 42 gives <10 chars>A03<yyMMdd>00042. The enterprise code
                         // must be at least 10 characters long, or Substring throws and
-                        // StartVideo's catch swallows the exception with no upload.
+                        // StartVideo's catch logs the exception, with no upload.
                         string orderId = ParkConfig.ParkServer_DingZhi_JieKou30_enterpriseCode.Substring(0, 10) + port + DateTime.Now.ToString("yyyyMMdd").Substring(2) + appendix;
 
                         RunLog.Save(videoInfo.licensePlate + "|开始上传视频：" + fileUrl);
