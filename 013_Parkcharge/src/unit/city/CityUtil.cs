@@ -45,7 +45,7 @@ namespace Park_charge.unit.city
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception e) { Park_common.logs.Log.Error("CityInfo.json解析异常：" + e.Message); }
             return areaCode;
         }
     }
