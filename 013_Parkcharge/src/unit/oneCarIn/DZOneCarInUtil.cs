@@ -33,6 +33,7 @@ namespace Park_charge.unit.oneCarIn
         /// <param name="plateNumber"></param>
         public static void removePlate(string plateNumber)
         {
+            lock (obj)
             if (list != null && list.ContainsKey(plateNumber))
             {
                 list.Remove(plateNumber);
@@ -80,7 +81,7 @@ namespace Park_charge.unit.oneCarIn
                         {
                             // Another entering car at a different control point means traffic is
                             // coming the other way, so this entry is refused.
-                            if (otherCar.Value.ioType == 1 && otherCar.Value.cNumber != passCNumber)
+                            if (otherCar.Value.ioType == 1 && otherCar.Value.cNumber != passCNumber && otherCar.Key != plate.plateNumber)
                             {
                                 haveOtherDirectionIN = true;
                                 break;
