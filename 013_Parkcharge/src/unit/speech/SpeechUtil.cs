@@ -27,7 +27,8 @@ namespace Park_charge.unit.speech
                     {
                         try
                         {
-                            SpeechSynthesizer spell = new SpeechSynthesizer();
+                            using (SpeechSynthesizer spell = new SpeechSynthesizer())
+                            {
                             //设置音量
                             spell.Volume = 100;
                             //设置语速
@@ -47,6 +48,7 @@ namespace Park_charge.unit.speech
                                 spell.SelectVoice(vi.VoiceInfo.Name);
                             }
                             spell.Speak(say);
+                            }
                         }
                         catch (Exception ex)
                         {
