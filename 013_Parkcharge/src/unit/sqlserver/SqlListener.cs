@@ -129,13 +129,14 @@ namespace Park_charge.unit.sqlserver
                 }
                 else
                 {
-                    // Every exception in the check is swallowed, so a failure simply leaves
+                    // Every exception in the check is logged, and a failure leaves
                     // ListenerFlag as it was.
                     RunLog.Save("经检测,本机电脑没有安装车场数据库,不执行数据库监听任务");
                 }
             }
             catch (Exception ex)
             {
+                RunLog.Save("检查本机数据库监听异常: " + ex.Message);
             }
         }
 
@@ -147,6 +148,7 @@ namespace Park_charge.unit.sqlserver
         {
             bool isRun = false;
             int state = 0;
+            string matchedServiceName = serviceName;
 
             //获取本机上的全部服务  
             System.ServiceProcess.ServiceController[] services = System.ServiceProcess.ServiceController.GetServices();
@@ -164,16 +166,17 @@ namespace Park_charge.unit.sqlserver
                         isRun = true;
                         break;
                     }
+                    matchedServiceName = service.ServiceName;
                     state = 2;
                     break;
                 }
             }
             // Only state 2 triggers a start. If no service matches, state stays 0 and nothing is
-            // started. The start uses the static serverName, not the serviceName argument.
+            // started. The start uses the name of the matched service.
             if (state == 2)
             {
                 //数据库在本机、但服务未运行：启动服务
-                Cmd(serverName);
+                Cmd(matchedServiceName);
             }
 
             // Returns false when the service was just started, because the start runs after the
@@ -200,8 +203,9 @@ namespace Park_charge.unit.sqlserver
                 p.WaitForExit();
                 p.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                RunLog.Save("启动数据库服务异常: " + ex.Message);
             }
         }
 
@@ -215,9 +219,10 @@ namespace Park_charge.unit.sqlserver
             try
             {
                 List<string> list = new List<string>();
-                ManagementClass cimobject1 = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                ManagementObjectCollection moc1 = cimobject1.GetInstances();
+                using (ManagementClass cimobject1 = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+                using (ManagementObjectCollection moc1 = cimobject1.GetInstances())
                 foreach (ManagementObject mo in moc1)
+                using (mo)
                 {
                     String ServiceName = mo["ServiceName"] as string;
                     // Adapters without IP enabled, and virtual, VPN and Bluetooth adapters picked
