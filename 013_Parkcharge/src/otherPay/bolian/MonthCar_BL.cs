@@ -77,9 +77,15 @@ namespace Park_charge.otherPay.bolian
                         int.TryParse(dt_plate.Rows[0]["authType"].ToString(), out cType);
                         paramPost.Add("car_type", cType.ToString());
                         DateTime beginTime = DateTime.Now;
-                        DateTime.TryParse(dt_plate.Rows[0]["beginTime"].ToString(), out beginTime);
+                        if (!DateTime.TryParse(dt_plate.Rows[0]["beginTime"].ToString(), out beginTime))
+                        {
+                            beginTime = DateTime.Now;
+                        }
                         DateTime endTime = DateTime.Now;
-                        DateTime.TryParse(dt_plate.Rows[0]["endTime"].ToString(), out endTime);
+                        if (!DateTime.TryParse(dt_plate.Rows[0]["endTime"].ToString(), out endTime))
+                        {
+                            endTime = DateTime.Now;
+                        }
                         paramPost.Add("begin_time", DateUtil.GetTimeSpan(beginTime));
                         paramPost.Add("end_time", DateUtil.GetTimeSpan(endTime));
                         string carNumber = "";
@@ -145,9 +151,15 @@ namespace Park_charge.otherPay.bolian
                     DateTime createTime = DateTime.Now;
                     DateTime.TryParse(dt_list.Rows[i]["createTime"].ToString(), out createTime);
                     DateTime beginTime = DateTime.Now;
-                    DateTime.TryParse(dt_list.Rows[i]["beginTime"].ToString(), out beginTime);
+                    if (!DateTime.TryParse(dt_list.Rows[i]["beginTime"].ToString(), out beginTime))
+                    {
+                        beginTime = DateTime.Now;
+                    }
                     DateTime endTime = DateTime.Now;
-                    DateTime.TryParse(dt_list.Rows[i]["endTime"].ToString(), out endTime);
+                    if (!DateTime.TryParse(dt_list.Rows[i]["endTime"].ToString(), out endTime))
+                    {
+                        endTime = DateTime.Now;
+                    }
                     //构建传入参数
                     Dictionary<string, Object> paramPost = new Dictionary<string, Object>();
                     paramPost.Add("service_name", "month_pay_record");
