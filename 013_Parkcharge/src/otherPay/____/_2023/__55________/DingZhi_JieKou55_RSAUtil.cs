@@ -60,16 +60,17 @@ namespace Park_charge.otherPay.定制项目._2023.接口55_无锡市智慧停车
                 {
                     return "";
                 }
-                var rm = new RijndaelManaged
+                using (var rm = new RijndaelManaged
                 {
                     Key = Convert.FromBase64String(Keystring),
                     Mode = CipherMode.ECB,
                     Padding = PaddingMode.PKCS7
-                };
-
-                ICryptoTransform cTransform = rm.CreateDecryptor();
+                })
+                using (ICryptoTransform cTransform = rm.CreateDecryptor())
+                {
                 Byte[] resultArray = cTransform.TransformFinalBlock(encryptData, 0, encryptData.Length);
                 decrypt = Encoding.UTF8.GetString(resultArray);
+                }
             }
             catch (Exception)
             {
@@ -119,12 +120,14 @@ namespace Park_charge.otherPay.定制项目._2023.接口55_无锡市智慧停车
         {
             try
             {
-                var cip = new RSACryptoServiceProvider();
+                using (var cip = new RSACryptoServiceProvider())
+                {
                 cip.FromXmlString(RSAPrivateKeyJava2DotNet(privatekey));
 
                 var encryptDataBytes = cip.Decrypt(Convert.FromBase64String(content), false);
                 string decryptStr = Convert.ToBase64String(encryptDataBytes);
                 return decryptStr;
+                }
             }
             catch (Exception)
             {
