@@ -573,10 +573,14 @@ namespace Park_charge.otherPay.jtcyun
             int isDeleted = 0;
             try
             {
-                dtControl = DBHelper.ExecuteDataTable("select * from Sys_Park_Control where cCameraState<3 and (upload_yun=0  or upload_yun is null)");
+                dtControl = DBHelper.ExecuteDataTable("select * from Sys_Park_Control where cCameraState<3");
             }
             catch (Exception ex)
             {
+            }
+            if (dtControl == null)
+            {
+                data["state"] = 0;
             }
 
             if (dtControl != null && dtControl.Rows.Count > 0)
@@ -2408,7 +2412,7 @@ namespace Park_charge.otherPay.jtcyun
 
 
             int result = 0;
-            int count = DBHelper.ExecuteNonQuery("select id from Sys_Park_BlackPlate where black_uuid='" + SqlText(black_uuid) + "'");
+            int count = DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where black_uuid='" + SqlText(black_uuid) + "'");
 
             if ("3".Equals(operate_type))
             {
@@ -2877,6 +2881,10 @@ namespace Park_charge.otherPay.jtcyun
             {
                 id = json.GetValue("channel_id").ToString();
             }
+            if (!"1".Equals(state))
+            {
+                return;
+            }
             string isDel = DBHelper.ExecuteValue("select Top 1 isDel from Sys_Park_Control where cNumber=" + SqlNumber(id));
             if (!"1".Equals(isDel))
             {
@@ -2927,6 +2935,7 @@ namespace Park_charge.otherPay.jtcyun
             JTCYunInfo.IsLogin = false;
             IsStop = false;
             IsStopRequested = false;
+            OtherConnectMqtt1 -= ConnectMqttServerAsync;
             OtherConnectMqtt1 += ConnectMqttServerAsync;
 
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, (int)EnumUtil.Enum_ControlTYPEINFO.JTCYun);
@@ -2972,7 +2981,6 @@ namespace Park_charge.otherPay.jtcyun
         {
             if (mqttClient == null)
             {
-                IsStop = true;
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
                 mqttClient.Connected += MqttClient_ConnectedAsync;
