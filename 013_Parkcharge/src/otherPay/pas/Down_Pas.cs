@@ -381,7 +381,7 @@ namespace Park_charge.otherPay.pas
             retMap.Add("msg", "");
             retMap.Add("reservedStr", reservedStr);
 
-            int count = DBHelper.ExecuteScalar("select count(1) from Sys_Park_Plate_Parameter where orderNo='" + SqlText(orderNo) + "'");
+            int count = string.IsNullOrEmpty(orderNo) ? 0 : DBHelper.ExecuteScalar("select count(1) from Sys_Park_Plate_Parameter where orderNo='" + SqlText(orderNo) + "'");
             if (count > 0)
             {
                 msg = "成功";
@@ -813,7 +813,7 @@ namespace Park_charge.otherPay.pas
             }
 
             long plateId = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate where plateNumber='" + SqlText(plateNumber) + "'");
-            long personId = 0;
+            long personId = plateId > 0 ? DBHelper.ExecuteLongValue("select personId from Sys_Park_Plate where id=" + plateId) : 0;
 
 
             Person person = new Person();
@@ -853,7 +853,6 @@ namespace Park_charge.otherPay.pas
             else
             {
                 person.id = personId;
-                resulvao = PersonDao.Update(person);
             }
             person.plate.personId = person.id;
             person.id = person.plate.personId;
@@ -870,7 +869,10 @@ namespace Park_charge.otherPay.pas
             }
 
             String authId = DBHelper.ExecuteValue("select id from Sys_Park_AuthGroup where aName='全部权限组'");
-            resulvao = PersonDao.SaveAuthGroup(person.id, authId);
+            if (personId <= 0)
+            {
+                resulvao = PersonDao.SaveAuthGroup(person.id, authId);
+            }
 
             PlateOperationRecord por = new PlateOperationRecord();
             por.personName = person.pName;
@@ -892,7 +894,7 @@ namespace Park_charge.otherPay.pas
             updateSql.Append(" values(" + (plateId > 0 ? plateId.ToString() : "NULL") + ",'" + SqlText(personName) + "','','" + SqlText(plateNumber) + "',1,'" + SqlText(emissionStandard) + "','','',");
             updateSql.Append("'','" + SqlText(vin) + "','" + SqlText(registerDate) + "','" + SqlText(cdmc) + "','" + SqlText(drivingLicenseImg) + "',");
             updateSql.Append("'" + SqlText(drivingLicenseImg2) + "','" + SqlText(fuelType) + "','','" + SqlText(plateColor) + "','',GetDate(),");
-            updateSql.Append("'" + SqlText(plateColor) + "','" + SqlText(useCharacter) + "','','','" + SqlText(model) + "','" + SqlText(registerDate) + "','')");
+            updateSql.Append("'" + SqlText(vehicleType) + "','" + SqlText(useCharacter) + "','','','" + SqlText(model) + "','" + SqlText(registerDate) + "','')");
             DBHelper.ExecuteNonQuery(updateSql.ToString());
         }
 
@@ -4307,6 +4309,7 @@ namespace Park_charge.otherPay.pas
             JaldeViaInfo.IsLogin = false;
             IsStop = false;
             IsStopRequested = false;
+            OtherConnectMqtt1 -= ConnectMqttServerAsync;
             OtherConnectMqtt1 += ConnectMqttServerAsync;
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, 9);
             _ = Task.Run(async () =>
@@ -4351,7 +4354,6 @@ namespace Park_charge.otherPay.pas
             //有则关闭
             if (mqttClient == null)
             {
-                IsStop = true;
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
                 mqttClient.Connected += MqttClient_ConnectedAsync;
