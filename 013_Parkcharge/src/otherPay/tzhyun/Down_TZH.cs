@@ -126,8 +126,9 @@ namespace Park_charge.otherPay.tzhyun
                                         if (sub_json != null)
                                             GetPayFee(sub_json, parkNumber, uuid);
                                     }
-                                    catch (Exception)
+                                    catch (Exception ex)
                                     {
+                                        NetWorkLog.Save("查询费用处理异常：" + ex.Message);
                                     }
                                 }
                                 break;
@@ -241,7 +242,7 @@ namespace Park_charge.otherPay.tzhyun
             resCenter.Add("inTime", "");
             resCenter.Add("inChannelSn", "");
             resCenter.Add("payableFee", "0");
-            resCenter.Add("discountFeestring", "0");
+            resCenter.Add("discountFee", "0");
             resCenter.Add("paidFee", "0");
             resCenter.Add("inparkImg", "");
 
@@ -326,7 +327,7 @@ namespace Park_charge.otherPay.tzhyun
                                 {
                                     resCenter["carPlate"] = plateInfo.plateNumber;
                                     resCenter["duration"] = plateInfo.parkHourMinutes;
-                                    resCenter["discountFeestring"] = plateInfo.freeMoney > 0 ? Math.Round(plateInfo.freeMoney, 2).ToString() : "0";
+                                    resCenter["discountFee"] = plateInfo.freeMoney > 0 ? Math.Round(plateInfo.freeMoney, 2).ToString() : "0";
                                     resCenter["orderId"] = plateInfo.inParkId;
                                     resCenter["paidFee"] = plateInfo.nowPayMoney > 0 ? Math.Round(plateInfo.nowPayMoney, 2).ToString() : "0";
                                     resCenter["payableFee"] = plateInfo.receiveMoney > 0 ? Math.Round(plateInfo.receiveMoney, 2).ToString() : "0";
@@ -345,7 +346,7 @@ namespace Park_charge.otherPay.tzhyun
                         {
                             resCenter["carPlate"] = plateInfo.plateNumber;
                             resCenter["duration"] = plateInfo.parkHourMinutes;
-                            resCenter["discountFeestring"] = plateInfo.freeMoney > 0 ? Math.Round(plateInfo.freeMoney, 2).ToString() : "0";
+                            resCenter["discountFee"] = plateInfo.freeMoney > 0 ? Math.Round(plateInfo.freeMoney, 2).ToString() : "0";
                             resCenter["orderId"] = plateInfo.inParkId;
                             resCenter["paidFee"] = plateInfo.nowPayMoney > 0 ? Math.Round(plateInfo.nowPayMoney, 2).ToString() : "0";
                             resCenter["payableFee"] = plateInfo.receiveMoney > 0 ? Math.Round(plateInfo.receiveMoney, 2).ToString() : "0";
@@ -510,6 +511,15 @@ namespace Park_charge.otherPay.tzhyun
                                 if (payScene_int == 2)
                                 {//只有在线支付直接出场
                                     isOpen = true;
+                                    for (int i = 0; i < Form_Main.controlList.Count; i++)
+                                    {
+                                        if (Form_Main.controlList[i].cNumber.ToString().Equals(channelSn)
+                                            && Form_Main.controlList[i].cCameraState != 3)
+                                        {
+                                            outListIndex = i;
+                                            break;
+                                        }
+                                    }
                                 }
                                 string netPayTypeStr = "其他";
                                 switch (payType_int)
@@ -591,7 +601,7 @@ namespace Park_charge.otherPay.tzhyun
                                         }
                                     }
                                 }
-                                strMsg = "成功";
+                                strMsg = resultvo.Code != 1 ? "数据库保存失败" : "成功";
                             }
                         }
                     }
@@ -630,7 +640,7 @@ namespace Park_charge.otherPay.tzhyun
 
             Dictionary<string, object> res = new Dictionary<string, object>();
             res.Add("lotSn", Park_common.entity.otherPay.tingzhihui.TZHYunInfo.parkNumber);
-            res.Add("serviceId", "service.queryfee");
+            res.Add("serviceId", "service.in.nocarnum");
             res.Add("uuid", uuid);
             res.Add("time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             res.Add("code", 1);
@@ -933,7 +943,7 @@ namespace Park_charge.otherPay.tzhyun
 
             Dictionary<string, object> res = new Dictionary<string, object>();
             res.Add("lotSn", Park_common.entity.otherPay.tingzhihui.TZHYunInfo.parkNumber);
-            res.Add("serviceId", "service.payment.notice");
+            res.Add("serviceId", "service.coupon.send");
             res.Add("uuid", uuid);
             res.Add("time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             res.Add("code", 1);
@@ -1045,6 +1055,7 @@ namespace Park_charge.otherPay.tzhyun
         {
             IsStop = false;
             IsStopRequested = false;
+            OtherConnectMqtt1 -= new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             OtherConnectMqtt1 += new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             Form_Main.onFormSetAppState.Invoke(Form_Main.AppState.Starting, 6);
             _ = Task.Run(async () =>
@@ -1085,7 +1096,6 @@ namespace Park_charge.otherPay.tzhyun
         {
             if (mqttClient == null)
             {
-                IsStop = true;
                 var mqttFactory = new MqttFactory();
                 mqttClient = mqttFactory.CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
