@@ -22,7 +22,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
         public static Dictionary<string, myServer.ClientInfo> clientList = null;
         static readonly object syncSendClient1 = new object();
         static readonly object syncSendClient2 = new object();
-        static readonly object syncSendClient3 = new object();
+        static readonly object syncSendClient3 = syncSendClient2;
 
         public static void Init()
         {
@@ -173,7 +173,10 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
                 NetWorkLog.Save(DateTime.Now.ToString("HH:mm:ss") + "客户端连接本机服务器--> IP：" + ipAddress.ToString() + " 端口：" + port);
                 myServer.ClientInfo clientInfo = new myServer.ClientInfo { ConnId = connId, IpAddress = ipAddress };
                 extra.Set(connId, clientInfo);
-                clientList[ipAddress] = clientInfo;
+                lock (syncSendClient3)
+                {
+                    clientList[ipAddress] = clientInfo;
+                }
             }
 
             return HandleResult.Ok;
