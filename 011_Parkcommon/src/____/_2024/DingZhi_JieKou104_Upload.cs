@@ -328,6 +328,7 @@ namespace Park_manage.定制项目._2024
                     while ((bytesRead = postStream.Read(buffer, 0, buffer.Length)) != 0) {
                         requestStream.Write(buffer, 0, bytesRead);
                     }
+                    requestStream.Close();
                     postStream.Close();
                 }
 
