@@ -379,6 +379,7 @@ namespace Park_manage.定制项目._2024
                     {
                         stream.Write(buffer, 0, bytesRead);
                     }
+                    stream.Close();
                     requestStream.Close();
                 }
 
