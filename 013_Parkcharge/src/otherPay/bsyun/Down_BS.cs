@@ -1760,6 +1760,7 @@ namespace Park_charge.otherPay.bsyun
             BSYunInfo.IsLogin = false;
             IsStop = false;
             IsStopRequested = false;
+            OtherConnectMqtt1 -= new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             OtherConnectMqtt1 += new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, 8);
             Task.Run(async () => { await ConnectMqttServerAsync(); });
@@ -1797,7 +1798,6 @@ namespace Park_charge.otherPay.bsyun
         {
             if (mqttClient == null)
             {
-                IsStop = true;
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += new EventHandler<MqttApplicationMessageReceivedEventArgs>(MqttClient_ApplicationMessageReceived);
                 mqttClient.Connected += new EventHandler<MqttClientConnectedEventArgs>(MqttClient_ConnectedAsync);
