@@ -371,7 +371,6 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
         {
             if (mqttClient == null)
             {
-                IsStop = true;
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
                 mqttClient.Connected += MqttClient_ConnectedAsync;
