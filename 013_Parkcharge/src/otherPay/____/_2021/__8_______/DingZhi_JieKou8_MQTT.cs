@@ -55,7 +55,8 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
             IsLogin = false;
             IsStop = false;
             IsStopRequested = false;
-            OtherConnectMqtt1 += async () => await ConnectMqttServerAsync();
+            OtherConnectMqtt1 -= ConnectMqttServerAsync;
+            OtherConnectMqtt1 += ConnectMqttServerAsync;
 
             Form_Main.onFormSetAppState(Form_Main.AppState.Starting, 108);
 
@@ -103,7 +104,6 @@ namespace Park_charge.otherPay.定制项目._2021.接口8_兰科卡口系统
             logs.NetWorkLog.Save("兰科卡口系统服务端" + this.third_str1 + "开始连接...");
             if (mqttClient == null)
             {
-                IsStop = true;
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
                 mqttClient.Connected += MqttClient_ConnectedAsync;
