@@ -1622,10 +1622,6 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
         {
             if (mqttClient == null)
             {
-                // IsStop stays true while the client is built or replaced, so the Disconnected
-                // handler does not start a reconnect loop during setup. It is cleared only after a
-                // successful connect.
-                IsStop = true;
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
                 mqttClient.Connected += MqttClient_ConnectedAsync;
@@ -1667,8 +1663,6 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                 }
                 catch (Exception ex)
                 {
-                    // A failed connect leaves IsStop true, so no automatic retry follows from this
-                    // path.
                     Form_Main.onFormSetAppState(Form_Main.AppState.Stoped, 9);
                     NetWorkLog.Save("漯河平台服务端连接异常：" + ex.Message);
                 }
@@ -1711,7 +1705,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
         {
 
             // An unexpected disconnect reconnects through the same connect routine, which builds a
-            // new client. After Stop, or during setup, IsStop is true and no reconnect happens.
+            // new client. After Stop, IsStop is true and no reconnect happens.
             if (!IsStop)
             {
                 OtherConnectMqtt1();
