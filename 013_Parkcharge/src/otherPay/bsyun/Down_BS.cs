@@ -963,7 +963,7 @@ namespace Park_charge.otherPay.bsyun
                 dic1.Add("DataStatus", 0);
                 bodyJson.Add(dic1);
                 dictionary.Add("biz_content", bodyJson);
-                dictionary.Add("sign", Sign_BS.CreateSign(JsonConvert.SerializeObject(dic1), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
+                dictionary.Add("sign", Sign_BS.CreateSign(JsonConvert.SerializeObject(bodyJson), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
                 string resultJson = JsonConvert.SerializeObject(dictionary);
                 string tip = "上传收费订单";
                 NetWorkLog.Save("发送百顺：[" + tip + "]" + resultJson);
@@ -1122,7 +1122,7 @@ namespace Park_charge.otherPay.bsyun
                 dic1.Add("DataStatus", 0);
                 bodyJson.Add(dic1);
                 dictionary.Add("biz_content", bodyJson);
-                dictionary.Add("sign", Sign_BS.CreateSign(JsonConvert.SerializeObject(dic1), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
+                dictionary.Add("sign", Sign_BS.CreateSign(JsonConvert.SerializeObject(bodyJson), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
                 string resultJson = JsonConvert.SerializeObject(dictionary);
                 string tip = "上传收费订单";
                 NetWorkLog.Save("发送百顺：[" + tip + "]" + resultJson);
