@@ -168,9 +168,8 @@ namespace Park_charge.otherPay.定制项目._2022.接口27_实时车辆进出上
                     plateInfo.inWay = inWay;
 
                     DateTime dateTime = DateTime.Now;
-                    // An unparsable time becomes DateTime.MinValue, not Now, and is sent as
-                    // 0001-01-01 00:00:00.
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out dateTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out dateTime))
+                        dateTime = DateTime.Now;
                     plateInfo.InParkTime = dateTime;
 
                     plateInfo.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
@@ -232,7 +231,8 @@ namespace Park_charge.otherPay.定制项目._2022.接口27_实时车辆进出上
                     plateInfo.inParkId = inId;
 
                     DateTime inParkTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out inParkTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out inParkTime))
+                        inParkTime = DateTime.Now;
                     plateInfo.InParkTime = inParkTime;
 
                     plateInfo.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
@@ -264,11 +264,13 @@ namespace Park_charge.otherPay.定制项目._2022.接口27_实时车辆进出上
                     plateInfo.authTypeCode = cCodeType;
 
                     DateTime OutParkTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out OutParkTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out OutParkTime))
+                        OutParkTime = DateTime.Now;
                     plateInfo.OutParkTime = OutParkTime;
                     //收费时间
                     DateTime chargeTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["chargeTime"].ToString(), out chargeTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["chargeTime"].ToString(), out chargeTime))
+                        chargeTime = DateTime.Now;
                     plateInfo.chargeTime = chargeTime;
 
 
