@@ -334,9 +334,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                     int.TryParse(dataTable.Rows[i]["inWay"].ToString(), out inway);
                     plate.inWay = inway;
                     DateTime inPortTime = DateTime.Now;
-                    // TryParse overwrites the out value even on failure. An unparsable InParkTime
-                    // becomes DateTime.MinValue, not DateTime.Now.
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out inPortTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out inPortTime))
+                        inPortTime = DateTime.Now;
                     plate.InParkTime = inPortTime;
                     // noLicenceUserId
                     plate.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
@@ -392,7 +391,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                     long.TryParse(dataTable.Rows[i]["inParkID"].ToString(), out inId);
                     plate.inParkId = inId;
                     DateTime inPortTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out inPortTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out inPortTime))
+                        inPortTime = DateTime.Now;
                     plate.InParkTime = inPortTime;
 
                     // noLicenceUserId
@@ -424,12 +424,12 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
 
 
                     DateTime outPortTime = DateTime.Now;
-                    // As with InParkTime, an unparsable OutParkTime or chargeTime becomes
-                    // DateTime.MinValue.
-                    DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out outPortTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out outPortTime))
+                        outPortTime = DateTime.Now;
                     plate.OutParkTime = outPortTime;
                     DateTime chargeTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["chargeTime"].ToString(), out chargeTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["chargeTime"].ToString(), out chargeTime))
+                        chargeTime = DateTime.Now;
                     plate.chargeTime = chargeTime;
 
                     plate.OutParkControlName = dataTable.Rows[i]["OutParkControlName"].ToString();
