@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using Newtonsoft.Json.Linq;
+using Park.Tests.Database;
+using Park.Tests.MendsPlatforms2;
+using Park_charge.otherPay.pay.bsyun;
+using Park_common.entity.control;
+using Park_common.entity.otherPay.bayshuncyun;
+using Park_common.unit;
+using Form_Main = Park_charge.Form_Main;
+using Xunit;
+
+namespace Park.Tests.Mends34Pay
+{
+    /// <summary>
+    /// Cloud payment platforms of the booth: the merchant balance that the booth pushes to its platform, a vehicle
+    /// that the online platform pushes, and an unplated car that the cloud asks to enter.
+    /// </summary>
+    public class PayMendsTests
+    {
+        private bool entered;
+
+        private static object Call(string type, string method, params object[] args)
+        {
+            return typeof(Form_Main).Assembly.GetType("Park_charge.otherPay." + type).GetMethod(method, Array.ConvertAll(args, arg => arg.GetType())).Invoke(null, args);
+        }
+
+        [Fact]
+        public void BalancePushIsSignedOverTheListItSends()
+        {
+            SchemaDatabase.Create();
+            using (LocalPlatform platform = new LocalPlatform(context => { }))
+            {
+                BSYunInfo.HttpUrl = platform.Url;
+                BSYunInfo.AppId = "app34";
+                BSYunInfo.Secret = "secret34";
+
+                Call("pay.bsyun.Upload_BS", "updateBalance", "S34", 12.5m);
+
+                Dictionary<string, string> form = new Dictionary<string, string>();
+                foreach (string pair in platform.Next(10000)[1].Split('&'))
+                {
+                    form[pair.Substring(0, pair.IndexOf('='))] = WebUtility.UrlDecode(pair.Substring(pair.IndexOf('=') + 1));
+                }
+                Assert.Equal("S34", (string)JArray.Parse(form["biz_content"])[0]["SellerID"]);
+                Assert.Equal(Sign_BS.CreateSign(form["biz_content"], form["method"], form["timestamp"], "secret34"), form["sign"]);
+            }
+        }
+
+        [Fact]
+        public void PushedVehicleRecordsItsTermInMonths()
+        {
+            SchemaDatabase.Create();
+            JObject json = JObject.Parse("{\"carNumber\":\"京A00034\",\"carUserName\":\"车主34\",\"opType\":\"1\",\"startTime\":\"2025-01-01 00:00:00\",\"endTime\":\"2025-07-01 00:00:00\"}");
+
+            Dictionary<string, object> answer = (Dictionary<string, object>)Call("pay.bolian.透传定制.透传定制接口", "Receive_20210908", new Dictionary<string, object>(), json);
+
+            Assert.Equal(1, answer["code"]);
+            Assert.Equal(6, DBHelper.ExecuteScalar("select payCount from Sys_Park_PlateCharge where plateNumber='京A00034' and payUnit='月'"));
+        }
+
+        [Fact]
+        public void UnplatedCarWithoutPlateNumberIsNotEntered()
+        {
+            SchemaDatabase.Create();
+            // the booth's lanes are looked up by the keys 0 to Count-1
+            int lane = Form_Main.controlList.Count;
+            Form_Main.controlList[lane] = new ControlInfo { cName = "入口34", cIOType = 1 };
+            System.Reflection.FieldInfo onEnter = typeof(Form_Main).Assembly.GetType("Park_charge.otherPay.common.MyDelegate").GetField("onReceiveInOrOutPark");
+            onEnter.SetValue(null, Delegate.CreateDelegate(onEnter.FieldType, this, "Enter"));
+            try
+            {
+                Call("zongyun.CallbackActions", "InNoParkCallBack", "{\"plate_no\":\"\",\"in_lane_name\":\"入口34\"}");
+            }
+            finally
+            {
+                Form_Main.controlList.Remove(lane);
+                onEnter.SetValue(null, null);
+            }
+            Assert.False(entered);
+        }
+
+        public void Enter(string plateNumber, string noLicenceUserId, int index, int type)
+        {
+            entered = true;
+        }
+    }
+}
