@@ -42,6 +42,7 @@ namespace Park_charge.quartz.spaceNum
         /// </summary>
         public static void refresh()
         {
+            int second = DateTime.Now.Second;
             lock (obj)
             {
                 if (flag)
@@ -272,11 +273,11 @@ namespace Park_charge.quartz.spaceNum
                         Park_charge.inout.SysParkPlateDao.AllTotalCount = allTotalCount;
                         Park_charge.inout.SysParkPlateDao.UseTotalCount = useTotalCount;
                         // Uploads run only on network pay types 0 or 2, and only when the refresh
-                        // happens during a wall-clock second divisible by 30, for example 12:00:00
-                        // or 12:00:30 but not 12:00:31. A refresh that never lands on such a
-                        // second uploads nothing. The chain is else-if, so only the first enabled
-                        // platform gets data even if several are switched on.
-                        if ((Park_common.config.ParkConfig.ParkNetPay_Type == 0 || Park_common.config.ParkConfig.ParkNetPay_Type == 2) && DateTime.Now.Second % 30 == 0)
+                        // was called during a wall-clock second divisible by 30, for example
+                        // 12:00:00 or 12:00:30 but not 12:00:31, however long the counts above
+                        // took. The chain is else-if, so only the first enabled platform gets data
+                        // even if several are switched on.
+                        if ((Park_common.config.ParkConfig.ParkNetPay_Type == 0 || Park_common.config.ParkConfig.ParkNetPay_Type == 2) && second % 30 == 0)
                         {
                             if (Park_common.config.ParkConfig.ParkServer_DingZhi_JieKou22_Open == 1)
                             {
