@@ -1,0 +1,84 @@
+using System;
+using System.Reflection;
+using Park.Tests.Database;
+using Park_charge;
+using Park_charge.inout;
+using Park_common.config;
+using Park_common.unit;
+using Park_manage_dao.control;
+using Quartz;
+using Xunit;
+
+namespace Park.Tests.Mends34Quartz
+{
+    /// <summary>
+    /// The booth's timed jobs (Park_charge.Quartz), run once each as their trigger runs them.
+    /// </summary>
+    public class Mends34QuartzTests : IDisposable
+    {
+        private static readonly Assembly Charge = typeof(Form_Main).Assembly;
+        private static readonly Type Refresh = Charge.GetType("Park_charge.quartz.spaceNum.SpaceNumRefresh");
+
+        public Mends34QuartzTests()
+        {
+            SchemaDatabase.Create();
+        }
+
+        public void Dispose()
+        {
+            ParkConfig.ParkTemp_blackByQuartz = 0;
+            ParkConfig.ParkTemp_InParkHourToBlack = 0;
+            ParkConfig.ParkTemp_InParkHour24 = 0;
+            Form_Main.onRefreshSit = null;
+            ForgetAreas();
+        }
+
+        private static void Run(string job)
+        {
+            ((IJob)Activator.CreateInstance(Charge.GetType("Park_charge.Quartz." + job))).Execute(null);
+        }
+
+        /// <summary>SpaceNumRefresh keeps the areas that count toward the site for the process: each test starts anew.</summary>
+        private static void ForgetAreas()
+        {
+            foreach (string name in new[] { "maxAreaID", "dataTable" })
+            {
+                Refresh.GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+        }
+
+        /// <summary>
+        /// With 24-hour accumulation, 50 minutes parked earlier today and 20 minutes now pass a 60-minute limit.
+        /// </summary>
+        [Fact]
+        public void ParkingAddedUpOverADayPastTheLimitBlacklistsTheCarStillInside()
+        {
+            ParkConfig.ParkTemp_blackByQuartz = 1;
+            ParkConfig.ParkTemp_InParkHourToBlack = 60;
+            ParkConfig.ParkTemp_InParkHour24 = 1;
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_OutParkRecords(plateNumber,authType,parkHourMinutes,InParkTime,OutParkTime) values('粤B12345',0,50,'"
+                + DateTime.Now.AddHours(-3).ToString("yyyy-MM-dd HH:mm:ss") + "','" + DateTime.Now.AddHours(-2).ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(plateNumber,authType,plateState,InParkTime) values('粤B12345',0,1,'"
+                + DateTime.Now.AddMinutes(-20).ToString("yyyy-MM-dd HH:mm:ss") + "')");
+            Run("MinutesQuart");
+            Assert.Equal(1, DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where plateNumber='粤B12345'"));
+        }
+
+        /// <summary>
+        /// With no lane of the big park (cParkType 1), the site's figures are those of the first area.
+        /// </summary>
+        [Fact]
+        public void WithoutABigParkLaneTheSiteShowsTheFirstAreasFreeSpaces()
+        {
+            DBHelper.ExecuteNonQuery("update Sys_Park_Area set allTotalCount=100 where id=1");
+            Form_Main.controlList = ControlDao.QueryAll();
+            Form_Main.parkAreasList = ControlDao.QueryArea();
+            int shown = -1;
+            Form_Main.onRefreshSit = type => shown = SysParkPlateDao.ResidualSit;
+            ForgetAreas();
+            Run("RefreshSitQuartz");
+            Assert.Equal(100, shown);
+            Assert.Equal(100, SysParkPlateDao.AllTotalCount);
+        }
+    }
+}
