@@ -267,9 +267,10 @@ namespace Park_charge.unit
                                         // logged.
                                         for (int i = 0; i < control.controlOther.breakCount; i++)
                                         {
+                                            WGPacketShort wGPacketShort = null;
                                             try
                                             {
-                                                WGPacketShort wGPacketShort = new WGPacketShort();
+                                                wGPacketShort = new WGPacketShort();
                                                 long.TryParse(control.controlCard.deviceNum, out long num);
                                                 wGPacketShort.iDevSn = num;
                                                 wGPacketShort.IP = control.controlCard.deviceIP;
@@ -292,8 +293,10 @@ namespace Park_charge.unit
                                                 // before the next one.
                                                 DateUtil.Delay(200);
                                             }
-                                            catch (Exception)
+                                            catch (Exception ex)
                                             {
+                                                HLog.Save(control.cName + "|卡" + control.controlCard.deviceNum + "远程开门异常:" + ex.Message);
+                                                wGPacketShort?.Dispose();
                                             }
                                         }
                                         break;
@@ -314,9 +317,10 @@ namespace Park_charge.unit
                                 {
                                     for (int i = 0; i < control.controlOther.breakCount; i++)
                                     {
+                                        WGPacketShort wGPacketShort = null;
                                         try
                                         {
-                                            WGPacketShort wGPacketShort = new WGPacketShort();
+                                            wGPacketShort = new WGPacketShort();
                                             long.TryParse(control.controlCard.deviceNum, out long num);
                                             wGPacketShort.iDevSn = num;
                                             wGPacketShort.IP = control.controlCard.deviceIP;
@@ -336,8 +340,10 @@ namespace Park_charge.unit
                                             wGPacketShort.Dispose();
                                             DateUtil.Delay(200);
                                         }
-                                        catch (Exception)
+                                        catch (Exception ex)
                                         {
+                                            HLog.Save(control.cName + "|卡" + control.controlCard.deviceNum + "远程开门异常:" + ex.Message);
+                                            wGPacketShort?.Dispose();
                                         }
                                     }
                                 }
