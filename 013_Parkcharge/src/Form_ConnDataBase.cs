@@ -423,9 +423,10 @@ namespace Park_charge
             string ipv4 = "";
             try
             {
-                ManagementClass wmi = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                ManagementObjectCollection objMOC = wmi.GetInstances();
+                using (ManagementClass wmi = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+                using (ManagementObjectCollection objMOC = wmi.GetInstances())
                 foreach (ManagementObject objMO in objMOC)
+                using (objMO)
                 {
                     string serName = objMO["ServiceName"] as string;
                     bool ipEnabled = (bool)objMO["IPEnabled"];
