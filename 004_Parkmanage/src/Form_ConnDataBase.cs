@@ -461,10 +461,10 @@ namespace Park_manage
             string hostIpv4 = "";
             try
             {
-                ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration");
-                ManagementObjectCollection moc = mc.GetInstances();
-
+                using (ManagementClass mc = new ManagementClass("Win32_NetworkAdapterConfiguration"))
+                using (ManagementObjectCollection moc = mc.GetInstances())
                 foreach (ManagementObject mo in moc)
+                using (mo)
                 {
                     string sn = mo["ServiceName"] as string;
                     if (!(bool)mo["IPEnabled"])
