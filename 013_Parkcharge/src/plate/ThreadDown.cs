@@ -1069,6 +1069,10 @@ namespace Park_charge.plate
                                                     WLog.Save(controlInfo.cCameraIP + " |" + "白名单文件生成失败，请换到D盘");
 
                                                 }
+                                                if (File.Exists(path))
+                                                {
+                                                    File.Delete(path);
+                                                }
                                                 // A non-zero q covers both a failed Setup and a
                                                 // failed send.
                                                 if (q != 0)
@@ -1629,6 +1633,10 @@ namespace Park_charge.plate
                                                     m_stBlackWhiteList.aucLplPath = new byte[256];
                                                     paBytes3.CopyTo(m_stBlackWhiteList.aucLplPath, 0);
                                                     q = QYNetSDK.Net_BlackWhiteListSend(Form_Main.QYHandles[controlInfo.index], ref m_stBlackWhiteList);
+                                                }
+                                                if (File.Exists(path))
+                                                {
+                                                    File.Delete(path);
                                                 }
                                                 // A non-zero q covers both a failed Setup and a
                                                 // failed send.
