@@ -564,7 +564,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
                                                 DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
-                                                DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
+                                                DateTime.TryParse(dt.Rows[i]["endTime2"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
                                                 }
@@ -622,7 +622,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
                                                 DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
-                                                DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
+                                                DateTime.TryParse(dt.Rows[i]["endTime2"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
                                                 }
@@ -667,7 +667,7 @@ namespace Park_charge.plate {
                                             vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                             DateTime beginTime1, validTime1;
                                             DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
-                                            DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
+                                            DateTime.TryParse(dt.Rows[i]["endTime2"].ToString(), out validTime1);
                                             if (validTime1 > dtMaxValidTime) {
                                                 validTime1 = dtMaxValidTime;
                                             }
@@ -741,7 +741,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
                                                 DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
-                                                DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
+                                                DateTime.TryParse(dt.Rows[i]["endTime2"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
                                                 }
@@ -798,7 +798,7 @@ namespace Park_charge.plate {
                                                 vehicle_Row.strPlateID = dt.Rows[i]["plateNumber"].ToString();
                                                 DateTime beginTime1, validTime1;
                                                 DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
-                                                DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
+                                                DateTime.TryParse(dt.Rows[i]["endTime2"].ToString(), out validTime1);
                                                 if (validTime1 > dtMaxValidTime) {
                                                     validTime1 = dtMaxValidTime;
                                                 }
@@ -969,7 +969,7 @@ namespace Park_charge.plate {
                                      {
                                         DateTime beginTime1, validTime1;
                                         DateTime.TryParse(dt.Rows[i]["beginTime2"].ToString(), out beginTime1);
-                                        DateTime.TryParse(dt.Rows[i]["ValidDate"].ToString(), out validTime1);
+                                        DateTime.TryParse(dt.Rows[i]["endTime2"].ToString(), out validTime1);
                                         if (validTime1 > dtMaxValidTime) {
                                             validTime1 = dtMaxValidTime;
                                         }
@@ -1525,8 +1525,8 @@ namespace Park_charge.plate {
                                             Marshal.FreeHGlobal(ptrStuInfo);
 
                                             if (!bRet) {
-                                                this.SaveDownLog(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["beginTime"].ToString(), dt.Rows[i]["endTime"].ToString(), 1, Form_Main.user.userName, 0, "删除失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError(), camera.cCameraIP, camera.cName);
-                                                Park_charge.logs.WLog.Save(camera.cCameraIP + " |" + dt.Rows[i]["plateNumber"].ToString() + "在 " + camera.cCameraIP + "  中删除失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError());
+                                                this.SaveDownLog(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["beginTime"].ToString(), dt.Rows[i]["endTime"].ToString(), 1, Form_Main.user.userName, 0, "删除失败:" + OEM.NETClient.GetLastError(), camera.cCameraIP, camera.cName);
+                                                Park_charge.logs.WLog.Save(camera.cCameraIP + " |" + dt.Rows[i]["plateNumber"].ToString() + "在 " + camera.cCameraIP + "  中删除失败:" + OEM.NETClient.GetLastError());
                                             } else {
                                                 success = true;
                                                 this.SaveDownLog(dt.Rows[i]["plateNumber"].ToString(), dt.Rows[i]["beginTime"].ToString(), dt.Rows[i]["endTime"].ToString(), 1, Form_Main.user.userName, 1, "删除成功", camera.cCameraIP, camera.cName);
