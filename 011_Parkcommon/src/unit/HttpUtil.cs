@@ -926,12 +926,14 @@ namespace Park_charge.unit
                     // The stream has to be rewound to 0 first. Its position is at the end after
                     // writing, so without this the copy would read nothing.
                     stream.Position = 0;
-                    Stream requestStream = request.GetRequestStream();
-                    buf = new byte[1024];
-                    readcount = 0;
-                    while ((readcount = stream.Read(buf, 0, buf.Length)) != 0)
+                    using (Stream requestStream = request.GetRequestStream())
                     {
-                        requestStream.Write(buf, 0, readcount);
+                        buf = new byte[1024];
+                        readcount = 0;
+                        while ((readcount = stream.Read(buf, 0, buf.Length)) != 0)
+                        {
+                            requestStream.Write(buf, 0, readcount);
+                        }
                     }
                     stream.Close();
 
