@@ -775,13 +775,12 @@ namespace Park_charge.unit
                         }
                         else
                         {
-                            // This sets nowPayMoney to 0 on the shared plateInfo and never puts it
-                            // back. Every upload further down in this method sees 0 for this exit,
-                            // including the JieKou28 charge data and the JieKou91 order. Check
-                            // this before moving any upload that reads the amount below this
-                            // block.
-                            plateInfo.nowPayMoney = 0;
-                            Park_charge.otherPay.定制项目.接口9_吉林平台.DingZhi_JieKou9_Upload.cloudPayThread(plateInfo);
+                            // The amount is zeroed on a copy before the exit notice, so this call
+                            // reports the exit with no charge. The shared plateInfo keeps its
+                            // amount for later uploads.
+                            ParkPlateInfo jieKou9Info = (ParkPlateInfo)SysUtil.CloneObject(plateInfo);
+                            jieKou9Info.nowPayMoney = 0;
+                            Park_charge.otherPay.定制项目.接口9_吉林平台.DingZhi_JieKou9_Upload.cloudPayThread(jieKou9Info);
                         }
 
                     }
@@ -1059,8 +1058,7 @@ namespace Park_charge.unit
                     {
                         //推送接口（28涂鸦智慧社区）
                         Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对接.DingZhi_JieKou28_Upload.UploadInOutData(plateInfo, control.cIOType);
-                        // On exit JieKou28 also gets charge data. nowPayMoney is already 0 here if
-                        // JieKou9 is on.
+                        // On exit JieKou28 also gets charge data.
                         if (control.cIOType == 2)
                         {
                             Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对接.DingZhi_JieKou28_Upload.UploadChargeData(plateInfo);
