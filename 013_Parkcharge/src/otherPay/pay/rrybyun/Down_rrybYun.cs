@@ -2026,8 +2026,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                     else
                     {
                         // Instead of publishing, a send on a dropped connection starts a
-                        // reconnect, unless Stop was called or a connect is in progress. The reply
-                        // itself is not resent.
+                        // reconnect, unless Stop was called. The reply itself is not resent.
                         if (!IsStop)
                         {
                             OtherConnectMqtt1();
@@ -2046,6 +2045,7 @@ namespace Park_charge.otherPay.pay.rrybyun
             rrybYunInfo.IsLogin = false;
             IsStop = false;
             IsStopRequested = false;
+            OtherConnectMqtt1 -= new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             OtherConnectMqtt1 += new ConnectMqttServerAsyncEventHandler(ConnectMqttServerAsync);
             // The state is shown as Starting before the connection is made on a pool thread, so
             // the caller is not blocked.
@@ -2090,14 +2090,12 @@ namespace Park_charge.otherPay.pay.rrybyun
         }
 
         /// <summary>
-        /// Creates a client (after disconnecting any old one) and connects it. IsStop is held true
-        /// while connecting, so that a disconnect during setup does not call back into this method.
+        /// Creates a client (after disconnecting any old one) and connects it.
         /// </summary>
         static async Task ConnectMqttServerAsync()
         {
             if (mqttClient == null)
             {
-                IsStop = true;
                 mqttClient = new MqttFactory().CreateMqttClient();
                 mqttClient.ApplicationMessageReceived += MqttClient_ApplicationMessageReceived;
                 mqttClient.Connected += MqttClient_ConnectedAsync;
@@ -2141,9 +2139,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                         .WithKeepAliveSendInterval(TimeSpan.FromMilliseconds(30000))
                         .Build();
                     await mqttClient.ConnectAsync(clientOptions);
-                    // Only a successful connect clears IsStop, unless Stop was called meanwhile.
-                    // After a failed connect it stays true, so later disconnects do not reconnect
-                    // on their own until Start is called again.
+                    // A Stop called meanwhile disconnects the new connection.
                     IsStop = IsStopRequested;
                     if (IsStopRequested)
                     {
@@ -2198,8 +2194,8 @@ namespace Park_charge.otherPay.pay.rrybyun
 
         private static void MqttClient_Disconnected(object sender, EventArgs e)
         {
-            // Reconnects on every unexpected disconnect. After Stop, or while a connect is in
-            // progress, it only reports the stopped state.
+            // Reconnects on every unexpected disconnect, a failed connect included. After Stop
+            // it only reports the stopped state.
             if (!IsStop)
             {
                 OtherConnectMqtt1();
