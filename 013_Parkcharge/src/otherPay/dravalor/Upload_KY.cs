@@ -461,8 +461,9 @@ namespace Park_charge.otherPay.dravalor
             formFields.Add("equipment", cNumber);//停车场设备编号（车道带id）
             formFields.Add("imgName", fileName);
             formFields.Add("imgFile", "");
-            // The image is sent inline as Base64 in imgString, and imgFile is left empty.
-            formFields.Add("imgString", ImgToBase64.ImageToBase64(fileUrl));
+            // The image is sent inline as Base64 in imgString, and imgFile is left empty. Post does
+            // not URL-encode values, so the Base64 '+' is pre-escaped lest it decode as a space.
+            formFields.Add("imgString", ImgToBase64.ImageToBase64(fileUrl).Replace("+", "%2B"));
             formFields.Add("isOBS", "");
             NetWorkLog.Save("上传图片 ["+fileName+"]：" + fileUrl + " 至 " + DravaLorInfo.ImgUrl);
             string result = HttpUtil.Post(DravaLorInfo.ImgUrl, formFields);
@@ -493,10 +494,13 @@ namespace Park_charge.otherPay.dravalor
                     long id = 0;
                     long.TryParse(dataTable.Rows[i]["id"].ToString(), out id);
                     plate.inParkId = id;
-                    // If the stored time cannot be parsed, TryParse sets the out value to
-                    // DateTime.MinValue, not to the DateTime.Now it was initialised with.
+                    // A failed parse sets the out value to DateTime.MinValue, so a blank stored
+                    // time is reset to DateTime.Now.
                     DateTime InParkTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out InParkTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out InParkTime))
+                    {
+                        InParkTime = DateTime.Now;
+                    }
                     plate.InParkTime = InParkTime;
                     plate.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
                     plate.InParkControlName = dataTable.Rows[i]["InParkControlName"].ToString();
@@ -549,7 +553,10 @@ namespace Park_charge.otherPay.dravalor
                     long.TryParse(dataTable.Rows[i]["inParkID"].ToString(), out inParkId);
                     plate.inParkId = inParkId;
                     DateTime InParkTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out InParkTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out InParkTime))
+                    {
+                        InParkTime = DateTime.Now;
+                    }
                     plate.InParkTime = InParkTime;
                     plate.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
                     plate.InParkControlName = dataTable.Rows[i]["InParkControlName"].ToString();
@@ -575,7 +582,10 @@ namespace Park_charge.otherPay.dravalor
                     int.TryParse(dataTable.Rows[i]["cCodeType"].ToString(), out authTypeCode);
                     plate.authTypeCode = authTypeCode;
                     DateTime OutParkTime = DateTime.Now;
-                    DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out OutParkTime);
+                    if (!DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out OutParkTime))
+                    {
+                        OutParkTime = DateTime.Now;
+                    }
                     plate.OutParkTime = OutParkTime;
                     plate.OutParkControlName = dataTable.Rows[i]["OutParkControlName"].ToString();
                     long outControlNumber = 0;
