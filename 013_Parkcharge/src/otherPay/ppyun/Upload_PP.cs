@@ -513,8 +513,11 @@ namespace Park_charge.otherPay.ppyun
                 // FileMode.Open throws when the file is missing. The exception is caught below, so
                 // the result is an empty hash.
                 FileStream file = new FileStream(fileName, FileMode.Open);
-                MD5 md5 = new MD5CryptoServiceProvider();
-                byte[] retVal = md5.ComputeHash(file);
+                byte[] retVal;
+                using (MD5 md5 = new MD5CryptoServiceProvider())
+                {
+                    retVal = md5.ComputeHash(file);
+                }
                 file.Close();
 
                 StringBuilder sb = new StringBuilder();
