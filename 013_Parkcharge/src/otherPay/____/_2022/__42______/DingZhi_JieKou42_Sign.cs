@@ -29,7 +29,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口42_百购一体化
         private static string sha256(string data)
         {
             byte[] dataByte = Encoding.UTF8.GetBytes(data);
-            byte[] hash = System.Security.Cryptography.SHA256.Create().ComputeHash(dataByte);
+            byte[] hash;
+            using (System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create())
+            {
+                hash = sha.ComputeHash(dataByte);
+            }
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < hash.Length; i++)
             {
