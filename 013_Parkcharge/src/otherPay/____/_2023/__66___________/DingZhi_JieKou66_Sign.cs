@@ -21,10 +21,13 @@ namespace Park_charge.otherPay.定制项目._2023.接口66_智慧伊吾闸机系
 
         public static string HMACSHA1Text(string EncryptText, string EncryptKey)
         {
-            HMACSHA1 myEncryptor = new HMACSHA1();
-            myEncryptor.Key = Encoding.UTF8.GetBytes(EncryptKey);
-            byte[] HashCode = System.Text.Encoding.UTF8.GetBytes(EncryptText);
-            byte[] hashCode = myEncryptor.ComputeHash(HashCode);
+            byte[] hashCode;
+            using (HMACSHA1 myEncryptor = new HMACSHA1())
+            {
+                myEncryptor.Key = Encoding.UTF8.GetBytes(EncryptKey);
+                byte[] HashCode = System.Text.Encoding.UTF8.GetBytes(EncryptText);
+                hashCode = myEncryptor.ComputeHash(HashCode);
+            }
             StringBuilder  hashString = new StringBuilder();
 
             foreach (byte x in hashCode)
