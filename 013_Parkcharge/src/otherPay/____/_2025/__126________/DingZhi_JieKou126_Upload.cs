@@ -700,14 +700,15 @@ namespace Park_charge.otherPay.定制项目._2025.接口126_桐易停平台对�
                     // The stream is rewound because writing left its position at the end, and
                     // reading from there would send nothing.
                     fileStream.Position = 0;
-                    Stream requestStream = request.GetRequestStream();
-                    buffer = new byte[1024];
-                    bytes = 0;
-                    while ((bytes = fileStream.Read(buffer, 0, buffer.Length)) != 0)
+                    using (Stream requestStream = request.GetRequestStream())
                     {
-                        requestStream.Write(buffer, 0, bytes);
+                        buffer = new byte[1024];
+                        bytes = 0;
+                        while ((bytes = fileStream.Read(buffer, 0, buffer.Length)) != 0)
+                        {
+                            requestStream.Write(buffer, 0, bytes);
+                        }
                     }
-                    requestStream.Close();
                     fileStream.Close();
                 }
 
