@@ -1650,14 +1650,15 @@ namespace Park_charge.otherPay.定制项目._2022.接口30_山西阳泉台账上
                     // The buffered body is rewound before it is copied. Without this the copy
                     // would read nothing past the end.
                     postStream.Position = 0;
-                    Stream requestStream = request.GetRequestStream();
-                    bufferbyte = new byte[1024];
-                    byteRead = 0;
-                    while ((byteRead = postStream.Read(bufferbyte, 0, bufferbyte.Length)) != 0)
+                    using (Stream requestStream = request.GetRequestStream())
                     {
-                        requestStream.Write(bufferbyte, 0, byteRead);
+                        bufferbyte = new byte[1024];
+                        byteRead = 0;
+                        while ((byteRead = postStream.Read(bufferbyte, 0, bufferbyte.Length)) != 0)
+                        {
+                            requestStream.Write(bufferbyte, 0, byteRead);
+                        }
                     }
-                    requestStream.Close();
                     postStream.Close();
                 }
 
