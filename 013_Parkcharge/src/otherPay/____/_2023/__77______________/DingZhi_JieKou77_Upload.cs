@@ -1361,14 +1361,15 @@ namespace Park_charge.otherPay.定制项目._2023.接口77_北京市区级停车
                 if (stream != null)
                 {
                     stream.Position = 0L;
-                    Stream requestStream = request.GetRequestStream();
-                    buffer = new byte[1024];
-                    bytesRead = 0;
-                    while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+                    using (Stream requestStream = request.GetRequestStream())
                     {
-                        requestStream.Write(buffer, 0, bytesRead);
+                        buffer = new byte[1024];
+                        bytesRead = 0;
+                        while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+                        {
+                            requestStream.Write(buffer, 0, bytesRead);
+                        }
                     }
-                    requestStream.Close();
                     stream.Close();
                 }
                 //获取服务器端返回  
