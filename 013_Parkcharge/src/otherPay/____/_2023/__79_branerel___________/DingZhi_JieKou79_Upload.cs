@@ -386,10 +386,11 @@ namespace Park_charge.otherPay.定制项目._2023.接口79_branerel超低排放�
                 if (stream != null)
                 {
                     stream.Position = 0;
-                    Stream myRequestStream = request.GetRequestStream();
-                    byte[] formData = stream.ToArray();
-                    myRequestStream.Write(formData, 0, formData.Length);
-                    myRequestStream.Close();
+                    using (Stream myRequestStream = request.GetRequestStream())
+                    {
+                        byte[] formData = stream.ToArray();
+                        myRequestStream.Write(formData, 0, formData.Length);
+                    }
                     stream.Close();
                 }
 
