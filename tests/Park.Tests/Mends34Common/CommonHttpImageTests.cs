@@ -5,7 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
-using Park.Tests.MendsPlatforms2;
+using Park.Tests.ChargeDingZhi;
 using Park_charge.unit;
 using Xunit;
 

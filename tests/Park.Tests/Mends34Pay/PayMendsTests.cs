@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using Newtonsoft.Json.Linq;
 using Park.Tests.Database;
-using Park.Tests.MendsPlatforms2;
+using Park.Tests.ChargeDingZhi;
 using Park_charge.otherPay.pay.bsyun;
 using Park_common.entity.control;
 using Park_common.entity.otherPay.bayshuncyun;

@@ -3,7 +3,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
-using Park.Tests.MendsPlatforms2;
+using Park.Tests.ChargeDingZhi;
 using Park_charge.otherPay.dravalor;
 using Park_common.otherPay.dravalor.entity;
 using Park_charge.unit;

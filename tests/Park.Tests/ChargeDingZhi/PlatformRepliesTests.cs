@@ -7,7 +7,7 @@ using Park_charge.unit;
 using Park_common.config;
 using Xunit;
 
-namespace Park.Tests.MendsPlatforms2
+namespace Park.Tests.ChargeDingZhi
 {
     /// <summary>
     /// How the booth's own HTTP helpers of interfaces 55 (Wuxi) and 79 read what a platform answers: a chunked reply,

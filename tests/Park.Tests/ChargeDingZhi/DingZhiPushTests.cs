@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using Newtonsoft.Json.Linq;
-using Park.Tests.ChargeDingZhi;
 using Park.Tests.Database;
 using Park.Tests.Libs;
 using Park_common.config;
@@ -16,16 +15,16 @@ using Park_common.unit;
 using Xunit;
 using Form_Main = Park_charge.Form_Main;
 
-namespace Park.Tests.MendsPlatforms3
+namespace Park.Tests.ChargeDingZhi
 {
     /// <summary>
     /// Messages that custom platforms push to the booth, handed in as the booth's own receivers hand them on
     /// (the MQTT client of interface 8, the pass-through of Down_Pas for interfaces 2 and 117, the HTTP
     /// server of interface 3), and the auto-deduction of interface 117 against a platform listening on this machine.
     /// </summary>
-    public class PlatformMendsTests
+    public class DingZhiPushTests
     {
-        public PlatformMendsTests()
+        public DingZhiPushTests()
         {
             SchemaDatabase.Create();
         }

@@ -6,7 +6,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
-namespace Park.Tests.MendsPlatforms2
+namespace Park.Tests.ChargeDingZhi
 {
     /// <summary>
     /// An outside platform on this machine (ephemeral port): answers each request through the given reply and keeps

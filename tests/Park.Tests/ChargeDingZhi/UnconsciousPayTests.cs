@@ -9,7 +9,7 @@ using Park_common.config;
 using Park_common.entity.chargeSys;
 using Xunit;
 
-namespace Park.Tests.MendsPlatforms2
+namespace Park.Tests.ChargeDingZhi
 {
     /// <summary>
     /// Interface 59 (Huangshi): the booth asks the platform to deduct a departing car's fee once per stay at a lane.

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using Newtonsoft.Json.Linq;
-using Park.Tests.ChargeDingZhi;
 using Park.Tests.Database;
 using Park_charge.unit;
 using Park_common.config;
@@ -10,7 +9,7 @@ using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Xunit;
 
-namespace Park.Tests.Mends34Common2
+namespace Park.Tests.ChargeDingZhi
 {
     /// <summary>
     /// A stored booth exit with JieKou9 on: JieKou9 reports it with no charge, and the platforms pushed after it

@@ -16,14 +16,14 @@ using Park_middleWare;
 using Form_Main = Park_charge.Form_Main;
 using Xunit;
 
-namespace Park.Tests.MendsPlatforms1
+namespace Park.Tests.ChargeDingZhi
 {
     /// <summary>
     /// Custom platform interfaces of the booth: the whitelist check of interface 13 against a listener here, the
     /// toll collector accounts that interface 25's platform adds, and interface 11 over MQTT against a broker here
     /// (the platform asks for the order of a parked vehicle, the driver pays it, the pay notice names that order).
     /// </summary>
-    public class PlatformMendsTests
+    public class DingZhiPlatformTests
     {
         private static object Call(string type, string method, params object[] args)
         {
