@@ -12,13 +12,13 @@ using Park_common.config;
 using Park_common.unit;
 using Xunit;
 
-namespace Park.Tests.Mends34Etc
+namespace Park.Tests.ChargePay
 {
     /// <summary>
     /// ETC at the exit: the pending NX charge of a lane is dropped when the lane's vehicle leaves, the third
     /// platform's form reaches its service whole, and a failed antenna query is asked again.
     /// </summary>
-    public class EtcMendsTests
+    public class EtcPaymentTests
     {
         [Fact]
         public void NxOnlyExitRemovesThePendingCharge()

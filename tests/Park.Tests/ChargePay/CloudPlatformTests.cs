@@ -11,13 +11,13 @@ using Park_common.unit;
 using Form_Main = Park_charge.Form_Main;
 using Xunit;
 
-namespace Park.Tests.Mends34Pay
+namespace Park.Tests.ChargePay
 {
     /// <summary>
     /// Cloud payment platforms of the booth: the merchant balance that the booth pushes to its platform, a vehicle
     /// that the online platform pushes, and an unplated car that the cloud asks to enter.
     /// </summary>
-    public class PayMendsTests
+    public class CloudPlatformTests
     {
         private bool entered;
 

@@ -9,12 +9,12 @@ using Park_common.otherPay.dravalor.entity;
 using Park_charge.unit;
 using Xunit;
 
-namespace Park.Tests.Mends34Platforms
+namespace Park.Tests.ChargePay
 {
     /// <summary>
     /// The same faults as issue 34 lists, where they recur in other platforms' code.
     /// </summary>
-    public class Mends34PlatformsTests
+    public class KyPictureUploadTests
     {
         [Fact]
         public void KyUploadedPictureReachesThePlatformUnchanged()

@@ -9,15 +9,15 @@ using Park_common.unit;
 using Xunit;
 using Form_Main = Park_charge.Form_Main;
 
-namespace Park.Tests.Mends34Servers
+namespace Park.Tests.ChargePay
 {
     /// <summary>
     /// The booth's LAN server for lane stations and the messages that the JTC and PAS clouds push to it, handed to
     /// the receivers as the server and the MQTT clients hand them on.
     /// </summary>
-    public class Mends34ServersTests
+    public class ServerMessageTests
     {
-        public Mends34ServersTests()
+        public ServerMessageTests()
         {
             SchemaDatabase.Create();
             Form_Main.user = new Park_common.entity.User { userName = "admin" };
