@@ -17,18 +17,18 @@ using Park_common.unit;
 using Park_manage_dao.control;
 using Xunit;
 
-namespace Park.Tests.MendsBooth
+namespace Park.Tests.ChargeWindows
 {
     /// <summary>
     /// The booth's default window (Form_Main): a vehicle read at an entry lane of this computer goes through its
     /// ReceiveInPark, with the delegates its Load connects; a platform the entry asks is a listener here.
     /// </summary>
-    public class MendsBoothTests : IDisposable
+    public class MainWindowEntryTests : IDisposable
     {
         private const BindingFlags Own = BindingFlags.Instance | BindingFlags.NonPublic;
         private HttpListener platform;
 
-        public MendsBoothTests()
+        public MainWindowEntryTests()
         {
             SchemaDatabase.Create();
             DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,ChargeStandardId,computerName,isDel) values('入口',1,1,1,1,"

@@ -21,19 +21,19 @@ using Park_common.entity.otherPay;
 using Park_common.unit;
 using Xunit;
 
-namespace Park.Tests.MendsWarehouse
+namespace Park.Tests.ChargeWindows
 {
     /// <summary>
     /// The warehouse window (Form_XJMain, XingJiangOpen=1): the offline pay record a GallaRo camera hands over, and
     /// the payment code a lane's scanner reads while a car leaves.
     /// </summary>
-    public class MendsWarehouseTests : IDisposable
+    public class WarehouseWindowTests : IDisposable
     {
         private readonly string images = ParkConfig.ParkImgUrl;
         private readonly int[] qyHandles = Form_XJMain.QYHandles;
         private readonly int[] serialHandles = Form_XJMain.VcSerialHandles;
 
-        public MendsWarehouseTests()
+        public WarehouseWindowTests()
         {
             SchemaDatabase.Create();
             ParkConfig.ParkServer_DingZhi_XingJiangOpen = 1;

@@ -12,17 +12,17 @@ using Park_common.entity.control;
 using Park_common.unit;
 using Xunit;
 
-namespace Park.Tests.MendsWindows
+namespace Park.Tests.ChargeWindows
 {
     /// <summary>
     /// The booth's default window (Form_Main) meeting the faults mended first in its twin windows.
     /// </summary>
-    public class MendsWindowsTests : IDisposable
+    public class MainWindowOfflineRecordTests : IDisposable
     {
         private readonly int[] qyHandles = Form_Main.QYHandles;
         private readonly int[] serialHandles = Form_Main.VcSerialHandles;
 
-        public MendsWindowsTests()
+        public MainWindowOfflineRecordTests()
         {
             SchemaDatabase.Create();
         }

@@ -13,14 +13,14 @@ using Park_common.unit;
 using Park_manage_dao.control;
 using Xunit;
 
-namespace Park.Tests.MendsWeighbridge
+namespace Park.Tests.ChargeWindows
 {
     /// <summary>
     /// The weighbridge window (Form_BFMain) connecting a lane's GallaRo camera, whose OSD gets the lane's name.
     /// </summary>
-    public class MendsWeighbridgeTests : IDisposable
+    public class WeighbridgeWindowTests : IDisposable
     {
-        public MendsWeighbridgeTests()
+        public WeighbridgeWindowTests()
         {
             SchemaDatabase.Create();
             DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,ChargeStandardId,computerName,isDel) values('一号地磅房东侧重型货车入口称重车道',1,1,1,1,"
