@@ -1,12 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Park.Tests.ManageSettings;
 using Park_common.config;
 using Park_common.unit;
 using Park_manage.park.parkSetting;
 using Xunit;
 
-namespace Park.Tests.RunFaults
+namespace Park.Tests.ManageSettings
 {
     public class PlatformSettingsWindowTests
     {

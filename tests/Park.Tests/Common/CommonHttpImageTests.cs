@@ -9,7 +9,7 @@ using Park.Tests.ChargeDingZhi;
 using Park_charge.unit;
 using Xunit;
 
-namespace Park.Tests.Mends34Common
+namespace Park.Tests.Common
 {
     /// <summary>
     /// Park_common's HTTP and picture helpers as the uploads call them.

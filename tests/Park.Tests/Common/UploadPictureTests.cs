@@ -5,7 +5,7 @@ using System.IO;
 using Park_charge.unit;
 using Xunit;
 
-namespace Park.Tests.RunFaults
+namespace Park.Tests.Common
 {
     public class UploadPictureTests
     {
