@@ -15,20 +15,20 @@ using Park_common.unit;
 using Park_manage_dao.control;
 using Xunit;
 
-namespace Park.Tests.Mends34PlateDown
+namespace Park.Tests.ChargePlates
 {
     /// <summary>
     /// The plate download (车牌下载 → 下载白名单, Form_OffineDown) and the timed one (ThreadDown) push a monthly plate
     /// bound to a type 3 lane of this computer into the camera stand-in's white list.
     /// </summary>
-    public class Mends34PlateDownTests : IDisposable
+    public class PlateDownloadTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly DateTime begin = DateTime.Today.AddDays(10).AddHours(8);
         private readonly DateTime end = DateTime.Today.AddDays(40).AddHours(23).AddMinutes(59).AddSeconds(59);
         private readonly int handle;
 
-        public Mends34PlateDownTests()
+        public PlateDownloadTests()
         {
             SchemaDatabase.Create();
             DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,computerName,isDel,cCameraType,cCameraIP,zsc3) values('入口',1,1,1,1,'"

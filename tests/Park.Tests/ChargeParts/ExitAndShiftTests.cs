@@ -12,18 +12,18 @@ using Park_common.unit;
 using Xunit;
 using Form_Main = Park_charge.Form_Main;
 
-namespace Park.Tests.MendsBoothParts
+namespace Park.Tests.ChargeParts
 {
     /// <summary>
     /// Booth parts at the exit and the shift's end: the overtime blacklist rule, the handover's totals
     /// and the pruning of old backups.
     /// </summary>
-    public class MendsBoothPartsTests : IDisposable
+    public class ExitAndShiftTests : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
         private readonly Timer answering = new Timer { Interval = 50 };
 
-        public MendsBoothPartsTests()
+        public ExitAndShiftTests()
         {
             SchemaDatabase.Create();
             // message boxes are answered yes

@@ -9,13 +9,13 @@ using Park_common.entity.control;
 using Xunit;
 using Form_Main = Park_charge.Form_Main;
 
-namespace Park.Tests.Mends34Units
+namespace Park.Tests.ChargeParts
 {
     /// <summary>
     /// The booth's helpers for the Android LCD (payment QR code, text templates) and for one car at a time on a
     /// weighbridge.
     /// </summary>
-    public class Mends34UnitsTests
+    public class AndroidLcdAndOneCarInTests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
 

@@ -9,17 +9,17 @@ using Park_manage_dao.control;
 using Quartz;
 using Xunit;
 
-namespace Park.Tests.Mends34Quartz
+namespace Park.Tests.ChargeQuartz
 {
     /// <summary>
     /// The booth's timed jobs (Park_charge.Quartz), run once each as their trigger runs them.
     /// </summary>
-    public class Mends34QuartzTests : IDisposable
+    public class QuartzJobTests : IDisposable
     {
         private static readonly Assembly Charge = typeof(Form_Main).Assembly;
         private static readonly Type Refresh = Charge.GetType("Park_charge.quartz.spaceNum.SpaceNumRefresh");
 
-        public Mends34QuartzTests()
+        public QuartzJobTests()
         {
             SchemaDatabase.Create();
         }
