@@ -12,7 +12,7 @@ using Xunit;
 namespace Park.Tests.ChargePay
 {
     /// <summary>
-    /// The same faults as issue 34 lists, where they recur in other platforms' code.
+    /// The picture that Upload_KY sends to the dravalor platform: its Base64 text, '+' included, arrives whole.
     /// </summary>
     public class KyPictureUploadTests
     {

@@ -15,7 +15,7 @@ using Xunit;
 namespace Park.Tests.ChargeWindows
 {
     /// <summary>
-    /// The booth's default window (Form_Main) meeting the faults mended first in its twin windows.
+    /// The booth's default window (Form_Main): the offline pay record that an exit camera hands over.
     /// </summary>
     public class MainWindowOfflineRecordTests : IDisposable
     {
