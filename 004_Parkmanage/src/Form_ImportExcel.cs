@@ -46,8 +46,7 @@ namespace Park_manage
 			base.TitleColor = SkinConfig.titleFontColor;
 			foreach (Control control in base.Controls)
 			{
-				bool flag = control is SkinButton;
-				if (flag)
+				if (control is SkinButton)
 				{
 					SkinButton skinButton = (SkinButton)control;
 					skinButton.BaseColor = SkinConfig.btnColor;
@@ -71,8 +70,7 @@ namespace Park_manage
 
 		private void setLogMsg(string msg)
 		{
-			bool flag = Form_ImportExcel.msgCount > 10000;
-			if (flag)
+			if (Form_ImportExcel.msgCount > 10000)
 			{
 				Form_ImportExcel.msgBuilder.Clear();
 				Form_ImportExcel.msgCount = 1;
@@ -83,8 +81,7 @@ namespace Park_manage
 				Form_ImportExcel.msgBuilder.Append(msg + "\r\n");
 			}
 			Form_ImportExcel.msgCount++;
-			bool flag2 = this.txt_remark.Lines.Length > 10000;
-			if (flag2)
+			if (this.txt_remark.Lines.Length > 10000)
 			{
 				this.txt_remark.Clear();
 			}
@@ -103,11 +100,9 @@ namespace Park_manage
 			DataTable excelTableByOleDB = WordUtil.GetExcelTableByOleDB(text, session);
 			bool personNameFlag = this.checkBox1.Checked;
 			bool imported = false;
-			bool flag2 = Form_ImportExcel.importType == 0;
-			if (flag2)
+			if (Form_ImportExcel.importType == 0)
 			{
-				bool flag3 = excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0;
-				if (flag3)
+				if (excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0)
 				{
 					string[] array = new string[]
 					{
@@ -136,8 +131,7 @@ namespace Park_manage
 						"车辆备注",
 						"人员编号"
 					};
-					bool flag4 = ParkConfig.Dingzhi04_JiDaOpen == 1;
-					if (flag4)
+					if (ParkConfig.Dingzhi04_JiDaOpen == 1)
 					{
 						array = new string[]
 						{
@@ -185,12 +179,10 @@ namespace Park_manage
 						int j = 0;
 						while (j < array.Length)
 						{
-							bool flag6 = !this.checkBox2.Checked && "人员编号".Equals(array[j]);
-							if (!flag6)
+							if (this.checkBox2.Checked || !"人员编号".Equals(array[j]))
 							{
 								resultVO = this.GetDataByRows(excelTableByOleDB.Rows[i], array[j]);
-								bool flag7 = resultVO.Code != 1 && !"人员编号".Equals(array[j]);
-								if (flag7)
+								if (resultVO.Code != 1 && !"人员编号".Equals(array[j]))
 								{
 									flag5 = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -223,8 +215,7 @@ namespace Park_manage
 									bool @checked = this.checkBox2.Checked;
 									if (@checked)
 									{
-										bool flag8 = excelTableByOleDB.Columns.Contains(array[j]) && !string.IsNullOrEmpty(resultVO.Message);
-										if (flag8)
+										if (excelTableByOleDB.Columns.Contains(array[j]) && !string.IsNullOrEmpty(resultVO.Message))
 										{
 											person.pNumber = resultVO.Message;
 										}
@@ -233,16 +224,13 @@ namespace Park_manage
 									break;
 								case "所属部门":
 								{
-									bool flag9 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag9)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.departName = resultVO.Message;
 										bool flag10 = true;
-										bool flag11 = ParkConfig.Dingzhi01_Open == 1;
-										if (flag11)
+										if (ParkConfig.Dingzhi01_Open == 1)
 										{
-											bool flag12 = ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && !ParkConfig.Dingzhi01_deptName.Equals(person.departName);
-											if (flag12)
+											if (ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && !ParkConfig.Dingzhi01_deptName.Equals(person.departName))
 											{
 												flag10 = false;
 												resultVO.Message = string.Concat(new string[]
@@ -256,12 +244,10 @@ namespace Park_manage
 												});
 											}
 										}
-										bool flag13 = flag10;
-										if (flag13)
+										if (flag10)
 										{
 											person.departId = DBHelper.ExecuteScalar("select id from Sys_Park_Depart where dName='" + Form_ImportExcel.SqlText(person.departName) + "'");
-											bool flag14 = person.departId <= 0L;
-											if (flag14)
+											if (person.departId <= 0L)
 											{
 												int num4 = DBHelper.ExecuteScalar("select max(dOrder) from Sys_Park_Depart");
 												DBHelper.ExecuteNonQuery(string.Concat(new object[]
@@ -276,8 +262,7 @@ namespace Park_manage
 												}));
 												person.departId = DBHelper.ExecuteScalar("select id from Sys_Park_Depart where dName='" + Form_ImportExcel.SqlText(person.departName) + "'");
 											}
-											bool flag15 = person.departId <= 0L;
-											if (flag15)
+											if (person.departId <= 0L)
 											{
 												resultVO.Message = string.Concat(new string[]
 												{
@@ -306,11 +291,9 @@ namespace Park_manage
 									break;
 								}
 								case "姓名":
-									bool flag16 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag16)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
-										bool flag17 = resultVO.Message.Length > 16;
-										if (flag17)
+										if (resultVO.Message.Length > 16)
 										{
 											resultVO.Message = string.Concat(new string[]
 											{
@@ -338,8 +321,7 @@ namespace Park_manage
 									}
 									break;
 								case "车牌":
-									bool flag18 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag18)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.plateNumber = resultVO.Message;
 										resultVO.Code = 1;
@@ -361,15 +343,12 @@ namespace Park_manage
 									break;
 								case "车牌类型":
 								{
-									bool flag19 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag19)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										bool flag20 = true;
-										bool flag21 = ParkConfig.Dingzhi01_Open == 1;
-										if (flag21)
+										if (ParkConfig.Dingzhi01_Open == 1)
 										{
-											bool flag22 = ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && "VIP".Equals(resultVO.Message.ToUpper());
-											if (flag22)
+											if (ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && "VIP".Equals(resultVO.Message.ToUpper()))
 											{
 												flag20 = false;
 												resultVO.Message = string.Concat(new string[]
@@ -381,13 +360,11 @@ namespace Park_manage
 												});
 											}
 										}
-										bool flag23 = flag20;
-										if (flag23)
+										if (flag20)
 										{
 											person.plate.authTypeStr = resultVO.Message;
 											person.plate.authType = DBHelper.ExecuteScalar("select id from V_Park_AuthType where cName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
-											bool flag24 = person.plate.authType > 0;
-											if (flag24)
+											if (person.plate.authType > 0)
 											{
 												resultVO.Code = 1;
 											}
@@ -416,13 +393,11 @@ namespace Park_manage
 									break;
 								}
 								case "车辆型号":
-									bool flag25 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag25)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.plateTypeStr = resultVO.Message;
 										person.plate.plateType = DBHelper.ExecuteScalar("select id from V_Park_PlateType where cName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
-										bool flag26 = person.plate.plateType > 0;
-										if (flag26)
+										if (person.plate.plateType > 0)
 										{
 											resultVO.Code = 1;
 										}
@@ -450,8 +425,7 @@ namespace Park_manage
 									break;
 								case "车位数量":
 									int.TryParse(resultVO.Message, out num3);
-									bool flag27 = num3 <= 0;
-									if (flag27)
+									if (num3 <= 0)
 									{
 										num3 = 1;
 									}
@@ -465,14 +439,12 @@ namespace Park_manage
 									break;
 								case "起效时间":
 								{
-									bool flag28 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag28)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.beginTime = resultVO.Message;
 										DateTime t = default(DateTime);
 										DateTime.TryParse(person.plate.beginTime, out t);
-										bool flag29 = t > DateTime.MinValue;
-										if (flag29)
+										if (t > DateTime.MinValue)
 										{
 											resultVO.Code = 1;
 										}
@@ -501,20 +473,16 @@ namespace Park_manage
 								}
 								case "到期时间":
 								{
-									bool flag30 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag30)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.endTime = resultVO.Message;
 										DateTime t2 = default(DateTime);
 										DateTime.TryParse(person.plate.endTime, out t2);
-										bool flag31 = t2 > DateTime.MinValue;
-										if (flag31)
+										if (t2 > DateTime.MinValue)
 										{
-											bool flag32 = ParkConfig.Dingzhi03_Open == 1 && ParkConfig.Dingzhi03_userName.Equals(Form_Main.user.userName);
-											if (flag32)
+											if (ParkConfig.Dingzhi03_Open == 1 && ParkConfig.Dingzhi03_userName.Equals(Form_Main.user.userName))
 											{
-												bool flag33 = (t2 - DateTime.Now).TotalMinutes > 1440.0;
-												if (flag33)
+												if ((t2 - DateTime.Now).TotalMinutes > 1440.0)
 												{
 													resultVO.Message = string.Concat(new string[]
 													{
@@ -564,8 +532,7 @@ namespace Park_manage
 									break;
 								case "权限组":
 								{
-									bool flag34 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag34)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.groupName = resultVO.Message;
 										resultVO.Code = 1;
@@ -583,13 +550,11 @@ namespace Park_manage
 									break;
 								}
 								case "收费标准":
-									bool flag35 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag35)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.pChargeStr = resultVO.Message;
 										person.plate.pChargeId = DBHelper.ExecuteScalar("select id from Sys_Park_ChargeStandard  where (isDel=0 or isDel is null) and  cName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
-										bool flag36 = person.plate.pChargeId > 0;
-										if (flag36)
+										if (person.plate.pChargeId > 0)
 										{
 											resultVO.Code = 1;
 										}
@@ -616,13 +581,11 @@ namespace Park_manage
 									}
 									break;
 								case "月租标准":
-									bool flag37 = !string.IsNullOrEmpty(resultVO.Message);
-									if (flag37)
+									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.plateStandardStr = resultVO.Message;
 										person.plate.plateStandard = DBHelper.ExecuteScalar("select id from Sys_Park_PlateStandard  where (isDel=0 or isDel is null) and  pName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
-										bool flag38 = person.plate.plateStandard > 0;
-										if (flag38)
+										if (person.plate.plateStandard > 0)
 										{
 											resultVO.Code = 1;
 										}
@@ -650,8 +613,7 @@ namespace Park_manage
 									break;
 								case "性别":
 									person.pSex = resultVO.Message;
-									bool flag39 = !"男".Equals(person.pSex) && !"女".Equals(person.pSex);
-									if (flag39)
+									if (!"男".Equals(person.pSex) && !"女".Equals(person.pSex))
 									{
 										person.pSex = "男";
 									}
@@ -693,8 +655,7 @@ namespace Park_manage
 									resultVO.Code = 1;
 									break;
 								}
-								bool flag40 = resultVO.Code != 1 && !"人员编号".Equals(array[j]);
-								if (flag40)
+								if (resultVO.Code != 1 && !"人员编号".Equals(array[j]))
 								{
 									flag5 = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -718,8 +679,7 @@ namespace Park_manage
 							}
 							j++;
 						}
-						bool flag42 = flag5;
-						if (flag42)
+						if (flag5)
 						{
 							base.BeginInvoke(this.msgDelegate, new object[]
 							{
@@ -736,8 +696,7 @@ namespace Park_manage
 						}
 						list.Add(resultVO2);
 					}
-					bool flag43 = flag;
-					if (flag43)
+					if (flag)
 					{
 						base.BeginInvoke(this.msgDelegate, new object[]
 						{
@@ -755,8 +714,7 @@ namespace Park_manage
 							string text3 = "";
 							Person person2 = list[k].data as Person;
 							ResultVO resultVO3 = this.SavePerson(person2, personNameFlag);
-							bool flag44 = resultVO3.Code == 1;
-							if (flag44)
+							if (resultVO3.Code == 1)
 							{
 								num5++;
 								text3 = person2.pName + "|车牌：" + person2.plate.plateNumber + "|添加成功";
@@ -797,11 +755,9 @@ namespace Park_manage
 			}
 			else
 			{
-				bool flag45 = Form_ImportExcel.importType == 1;
-				if (flag45)
+				if (Form_ImportExcel.importType == 1)
 				{
-					bool flag46 = excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0;
-					if (flag46)
+					if (excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0)
 					{
 						string[] array4 = new string[]
 						{
@@ -843,8 +799,7 @@ namespace Park_manage
 							for (int m = 0; m < array4.Length; m++)
 							{
 								resultVO4 = this.GetDataByRows(excelTableByOleDB.Rows[l], array4[m]);
-								bool flag49 = resultVO4.Code != 1;
-								if (flag49)
+								if (resultVO4.Code != 1)
 								{
 									flag48 = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -951,8 +906,7 @@ namespace Park_manage
 																								}
 																								else
 																								{
-																									bool flag51 = !string.IsNullOrEmpty(resultVO4.Message);
-																									if (flag51)
+																									if (!string.IsNullOrEmpty(resultVO4.Message))
 																									{
 																										parameterInfo.plateNumber = resultVO4.Message;
 																										resultVO4.Code = 1;
@@ -984,12 +938,10 @@ namespace Park_manage
 																					else
 																					{
 																						parameterInfo.registeredTime = resultVO4.Message;
-																						bool flag52 = !string.IsNullOrEmpty(resultVO4.Message);
-																						if (flag52)
+																						if (!string.IsNullOrEmpty(resultVO4.Message))
 																						{
 																							DateTime t3 = default(DateTime);
-																							bool flag53 = !DateTime.TryParse(resultVO4.Message, out t3);
-																							if (flag53)
+																							if (!DateTime.TryParse(resultVO4.Message, out t3))
 																							{
 																								resultVO4.Message = string.Concat(new string[]
 																								{
@@ -1049,12 +1001,10 @@ namespace Park_manage
 														else
 														{
 															parameterInfo.issueDate = resultVO4.Message;
-															bool flag54 = !string.IsNullOrEmpty(resultVO4.Message);
-															if (flag54)
+															if (!string.IsNullOrEmpty(resultVO4.Message))
 															{
 																DateTime t4 = default(DateTime);
-																bool flag55 = !DateTime.TryParse(resultVO4.Message, out t4);
-																if (flag55)
+																if (!DateTime.TryParse(resultVO4.Message, out t4))
 																{
 																	resultVO4.Message = string.Concat(new string[]
 																	{
@@ -1105,8 +1055,7 @@ namespace Park_manage
 										resultVO4.Code = 1;
 									}
 								}
-								bool flag56 = resultVO4.Code != 1;
-								if (flag56)
+								if (resultVO4.Code != 1)
 								{
 									flag48 = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -1128,8 +1077,7 @@ namespace Park_manage
 									break;
 								}
 							}
-							bool flag57 = flag48;
-							if (flag57)
+							if (flag48)
 							{
 								base.BeginInvoke(this.msgDelegate, new object[]
 								{
@@ -1146,8 +1094,7 @@ namespace Park_manage
 							}
 							list2.Add(resultVO5);
 						}
-						bool flag58 = flag47;
-						if (flag58)
+						if (flag47)
 						{
 							base.BeginInvoke(this.msgDelegate, new object[]
 							{
@@ -1165,8 +1112,7 @@ namespace Park_manage
 								string text5 = "";
 								ParameterInfo parameterInfo2 = list2[n].data as ParameterInfo;
 								ResultVO resultVO6 = this.SaveParameterInfo(parameterInfo2);
-								bool flag59 = resultVO6.Code == 1;
-								if (flag59)
+								if (resultVO6.Code == 1)
 								{
 									num8++;
 									text5 = "|车牌台账：" + parameterInfo2.plateNumber + "|添加成功";
@@ -1206,11 +1152,9 @@ namespace Park_manage
 				}
 				else
 				{
-					bool flag60 = Form_ImportExcel.importType == 2;
-					if (flag60)
+					if (Form_ImportExcel.importType == 2)
 					{
-						bool flag61 = excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0;
-						if (flag61)
+						if (excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0)
 						{
 							string[] array6 = new string[]
 							{
@@ -1239,8 +1183,7 @@ namespace Park_manage
 								for (int num11 = 0; num11 < array6.Length; num11++)
 								{
 									resultVO7 = this.GetDataByRows(excelTableByOleDB.Rows[num10], array6[num11]);
-									bool flag64 = resultVO7.Code != 1;
-									if (flag64)
+									if (resultVO7.Code != 1)
 									{
 										flag63 = false;
 										base.BeginInvoke(this.msgDelegate, new object[]
@@ -1281,8 +1224,7 @@ namespace Park_manage
 																{
 																	int num12;
 																	int.TryParse(resultVO7.Message, out num12);
-																	bool flag65 = num12 <= 0;
-																	if (flag65)
+																	if (num12 <= 0)
 																	{
 																		resultVO7.Message = string.Concat(new string[]
 																		{
@@ -1314,12 +1256,10 @@ namespace Park_manage
 													else
 													{
 														areaSpaceInfo.endTime = resultVO7.Message;
-														bool flag66 = !string.IsNullOrEmpty(resultVO7.Message);
-														if (flag66)
+														if (!string.IsNullOrEmpty(resultVO7.Message))
 														{
 															DateTime t5 = default(DateTime);
-															bool flag67 = !DateTime.TryParse(resultVO7.Message, out t5);
-															if (flag67)
+															if (!DateTime.TryParse(resultVO7.Message, out t5))
 															{
 																resultVO7.Message = string.Concat(new string[]
 																{
@@ -1343,12 +1283,10 @@ namespace Park_manage
 												else
 												{
 													areaSpaceInfo.beginTime = resultVO7.Message;
-													bool flag68 = !string.IsNullOrEmpty(resultVO7.Message);
-													if (flag68)
+													if (!string.IsNullOrEmpty(resultVO7.Message))
 													{
 														DateTime t6 = default(DateTime);
-														bool flag69 = !DateTime.TryParse(resultVO7.Message, out t6);
-														if (flag69)
+														if (!DateTime.TryParse(resultVO7.Message, out t6))
 														{
 															resultVO7.Message = string.Concat(new string[]
 															{
@@ -1371,14 +1309,12 @@ namespace Park_manage
 											}
 											else
 											{
-												bool flag70 = !string.IsNullOrEmpty(resultVO7.Message);
-												if (flag70)
+												if (!string.IsNullOrEmpty(resultVO7.Message))
 												{
 													areaSpaceInfo.cParkAreaName = resultVO7.Message.Trim();
 													resultVO7.Code = 1;
 													areaSpaceInfo.cParkAreaId = DBHelper.ExecuteScalar("select id from Sys_Park_Area where parkName='" + Form_ImportExcel.SqlText(areaSpaceInfo.cParkAreaName) + "'");
-													bool flag71 = areaSpaceInfo.cParkAreaId <= 0;
-													if (flag71)
+													if (areaSpaceInfo.cParkAreaId <= 0)
 													{
 														resultVO7.Code = 0;
 														resultVO7.Message = string.Concat(new string[]
@@ -1404,14 +1340,12 @@ namespace Park_manage
 										}
 										else
 										{
-											bool flag72 = !string.IsNullOrEmpty(resultVO7.Message);
-											if (flag72)
+											if (!string.IsNullOrEmpty(resultVO7.Message))
 											{
 												areaSpaceInfo.personName = resultVO7.Message.Trim();
 												resultVO7.Code = 1;
 												areaSpaceInfo.personId = DBHelper.ExecuteLongValue("select personId from V_Park_PlateList where pName='" + Form_ImportExcel.SqlText(areaSpaceInfo.personName) + "'");
-												bool flag73 = areaSpaceInfo.personId <= 0L;
-												if (flag73)
+												if (areaSpaceInfo.personId <= 0L)
 												{
 													resultVO7.Code = 0;
 													resultVO7.Message = string.Concat(new string[]
@@ -1435,8 +1369,7 @@ namespace Park_manage
 											}
 										}
 									}
-									bool flag74 = resultVO7.Code != 1;
-									if (flag74)
+									if (resultVO7.Code != 1)
 									{
 										flag63 = false;
 										base.BeginInvoke(this.msgDelegate, new object[]
@@ -1458,8 +1391,7 @@ namespace Park_manage
 										break;
 									}
 								}
-								bool flag75 = flag63;
-								if (flag75)
+								if (flag63)
 								{
 									base.BeginInvoke(this.msgDelegate, new object[]
 									{
@@ -1476,8 +1408,7 @@ namespace Park_manage
 								}
 								list3.Add(resultVO8);
 							}
-							bool flag76 = flag62;
-							if (flag76)
+							if (flag62)
 							{
 								base.BeginInvoke(this.msgDelegate, new object[]
 								{
@@ -1495,8 +1426,7 @@ namespace Park_manage
 									string text7 = "";
 									AreaSpaceInfo areaSpaceInfo2 = list3[num15].data as AreaSpaceInfo;
 									ResultVO resultVO9 = this.SaveSpace(areaSpaceInfo2);
-									bool flag77 = resultVO9.Code == 1;
-									if (flag77)
+									if (resultVO9.Code == 1)
 									{
 										num13++;
 										text7 = "|车位信息：" + areaSpaceInfo2.personName + "|添加成功";
@@ -1552,8 +1482,7 @@ namespace Park_manage
 				DateTime.TryParse(space.beginTime, out t);
 				DateTime t2 = default(DateTime);
 				DateTime.TryParse(space.endTime, out t2);
-				bool flag2 = t > t2;
-				if (flag2)
+				if (t > t2)
 				{
 					resultVO.Message = "开始时间必须小于结束时间!";
 					result = resultVO;
@@ -1568,8 +1497,7 @@ namespace Park_manage
 						" and personId=",
 						space.personId
 					}));
-					bool flag3 = num > 0L;
-					if (flag3)
+					if (num > 0L)
 					{
 						stringBuilder.Append(string.Concat(new object[]
 						{
@@ -1589,8 +1517,7 @@ namespace Park_manage
 							num
 						}));
 						int num2 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
-						bool flag4 = num2 > 0;
-						if (flag4)
+						if (num2 > 0)
 						{
 							resultVO.Message = "成功";
 							resultVO.Code = 1;
@@ -1623,8 +1550,7 @@ namespace Park_manage
 							"')"
 						}));
 						int num3 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
-						bool flag5 = num3 > 0;
-						if (flag5)
+						if (num3 > 0)
 						{
 							resultVO.Message = "成功";
 							resultVO.Code = 1;
@@ -1652,8 +1578,7 @@ namespace Park_manage
 				resultVO.Code = 0;
 				resultVO.Message = "操作失败";
 				long num = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plateNumber) + "'");
-				bool flag2 = num <= 0L;
-				if (flag2)
+				if (num <= 0L)
 				{
 					resultVO.Message = "操作失败：此车牌未提前录入,请先录入车牌";
 					result = resultVO;
@@ -1662,8 +1587,7 @@ namespace Park_manage
 				{
 					StringBuilder stringBuilder = new StringBuilder();
 					long num2 = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate_Parameter where plateId=" + num);
-					bool flag3 = num2 > 0L;
-					if (flag3)
+					if (num2 > 0L)
 					{
 						stringBuilder.Append(string.Concat(new object[]
 						{
@@ -1701,8 +1625,7 @@ namespace Park_manage
 						stringBuilder.Append("'" + Form_ImportExcel.SqlText(person.useCharacter) + "','" + Form_ImportExcel.SqlText(person.ownerName) + "','" + Form_ImportExcel.SqlText(person.userAddress) + "','" + Form_ImportExcel.SqlText(person.vehicleModel) + "','" + Form_ImportExcel.SqlText(person.issueDate) + "','" + Form_ImportExcel.SqlText(person.huowuName) + "')");
 					}
 					int num3 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
-					bool flag4 = num3 > 0;
-					if (flag4)
+					if (num3 > 0)
 					{
 						resultVO.Code = 1;
 						resultVO.Message = "操作成功";
@@ -1727,12 +1650,10 @@ namespace Park_manage
 				ResultVO resultVO = new ResultVO();
 				resultVO.Code = 0;
 				resultVO.Message = "操作失败";
-				bool flag2 = ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Open == 1 && !string.IsNullOrEmpty(ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName) && ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName.Equals(Form_Main.user.userName);
-				if (flag2)
+				if (ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Open == 1 && !string.IsNullOrEmpty(ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName) && ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName.Equals(Form_Main.user.userName))
 				{
 					int num = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
-					bool flag3 = num >= ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Count;
-					if (flag3)
+					if (num >= ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Count)
 					{
 						resultVO.Message = "录入车牌超过了规定数量,禁止录入";
 						result = resultVO;
@@ -1743,12 +1664,10 @@ namespace Park_manage
 				string commonValue2 = CommonDao.getCommonValue("limitCarCount", 51000, Form_Main.user.id.ToString());
 				int num2;
 				int.TryParse(commonValue2, out num2);
-				bool flag4 = "1".Equals(commonValue) && num2 > 0;
-				if (flag4)
+				if ("1".Equals(commonValue) && num2 > 0)
 				{
 					int num3 = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList_Query where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
-					bool flag5 = num3 >= num2;
-					if (flag5)
+					if (num3 >= num2)
 					{
 						resultVO.Message = "录入车牌超过了规定数量,禁止录入";
 						result = resultVO;
@@ -1764,8 +1683,7 @@ namespace Park_manage
 				string commonValue5 = CommonDao.getCommonValue("limitCarTimeUnit", 51000, Form_Main.user.id.ToString());
 				int num5;
 				int.TryParse(commonValue5, out num5);
-				bool flag6 = "1".Equals(commonValue3) && num4 > 0;
-				if (flag6)
+				if ("1".Equals(commonValue3) && num4 > 0)
 				{
 					string str = "";
 					DateTime dateTime = DateTime.Now;
@@ -1790,8 +1708,7 @@ namespace Park_manage
 						dateTime = DateTime.Now.AddHours((double)num4);
 						str = num4 + "小时";
 					}
-					bool flag7 = t > dateTime;
-					if (flag7)
+					if (t > dateTime)
 					{
 						resultVO.Message = "有效期时间超过最大有效期时间:" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + ",禁止录入";
 						result = resultVO;
@@ -1799,15 +1716,13 @@ namespace Park_manage
 					}
 				}
 				int num6 = 0;
-				bool flag8 = personNameFlag;
-				if (flag8)
+				if (personNameFlag)
 				{
 					num6 = 0;
 				}
 				else
 				{
-					bool flag9 = string.IsNullOrEmpty(person.pNumber);
-					if (flag9)
+					if (string.IsNullOrEmpty(person.pNumber))
 					{
 						num6 = DBHelper.ExecuteScalar("select id from Sys_Park_Person where pName='" + Form_ImportExcel.SqlText(person.pName) + "'");
 					}
@@ -1823,8 +1738,7 @@ namespace Park_manage
 						}));
 					}
 				}
-				bool flag10 = num6 <= 0;
-				if (flag10)
+				if (num6 <= 0)
 				{
 					bool flag11 = this.pNumber > 0;
 					if (string.IsNullOrEmpty(person.pNumber))
@@ -1849,8 +1763,7 @@ namespace Park_manage
 					person.id = (long)num6;
 					resultVO = PersonDao.Update(person);
 				}
-				bool flag12 = resultVO == null || resultVO.Code != 1;
-				if (flag12)
+				if (resultVO == null || resultVO.Code != 1)
 				{
 					resultVO = new ResultVO();
 					resultVO.Code = 0;
@@ -1863,11 +1776,9 @@ namespace Park_manage
 					person.id = person.plate.personId;
 					person.plate.createName = Form_Main.user.userName;
 					int num7 = DBHelper.ExecuteScalar("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plate.plateNumber) + "'");
-					bool flag13 = num7 <= 0;
-					if (flag13)
+					if (num7 <= 0)
 					{
-						bool flag14 = this.cNumber > 0;
-						if (flag14)
+						if (this.cNumber > 0)
 						{
 							this.cNumber++;
 							person.plate.cNumber = this.cNumber.ToString();
@@ -1884,8 +1795,7 @@ namespace Park_manage
 						person.plate.id = (long)num7;
 						resultVO = PlateDao.Update(person.plate);
 					}
-					bool flag15 = resultVO.Code != 1;
-					if (flag15)
+					if (resultVO.Code != 1)
 					{
 						string plateMessage = resultVO.Message;
 						resultVO = new ResultVO();
@@ -1898,8 +1808,7 @@ namespace Park_manage
 						Plate plate = resultVO.data as Plate;
 						person.plate.id = plate.id;
 						string text = "";
-						bool flag16 = person.groupName.Contains(",");
-						if (flag16)
+						if (person.groupName.Contains(","))
 						{
 							string[] array = person.groupName.Split(new char[]
 							{
@@ -1907,8 +1816,7 @@ namespace Park_manage
 							});
 							for (int i = 0; i < array.Length; i++)
 							{
-								bool flag17 = i == 0;
-								if (flag17)
+								if (i == 0)
 								{
 									text += DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(array[i]) + "' ");
 								}
@@ -1923,8 +1831,7 @@ namespace Park_manage
 							text = DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(person.groupName) + "' ").ToString();
 						}
 						resultVO = PersonDao.SaveAuthGroup(person.id, text);
-						bool flag18 = resultVO.Code != 1;
-						if (flag18)
+						if (resultVO.Code != 1)
 						{
 							string groupMessage = resultVO.Message;
 							resultVO = new ResultVO();
@@ -1934,8 +1841,7 @@ namespace Park_manage
 						}
 						else
 						{
-							bool flag19 = ParkConfig.ParkFix_BalanceByPerson == 1;
-							if (flag19)
+							if (ParkConfig.ParkFix_BalanceByPerson == 1)
 							{
 								decimal num8 = DBHelper.ExecuteDecimal(string.Concat(new object[]
 								{
@@ -1943,8 +1849,7 @@ namespace Park_manage
 									person.id,
 									" HAVING count(1)>1"
 								}));
-								bool flag20 = num8 > 0m;
-								if (flag20)
+								if (num8 > 0m)
 								{
 									DBHelper.ExecuteNonQuery(string.Concat(new object[]
 									{
@@ -1978,8 +1883,7 @@ namespace Park_manage
 							DateTime.TryParse(person.plate.beginTime, out t2);
 							DateTime t3;
 							DateTime.TryParse(person.plate.endTime, out t3);
-							bool flag21 = t3 > t2;
-							if (flag21)
+							if (t3 > t2)
 							{
 								int[] array2 = DateUtil.toResult(t2, t3, DateUtil.diffResultFormat.month);
 								int num9 = array2[0];
@@ -2034,8 +1938,7 @@ namespace Park_manage
 			ResultVO result;
 			try
 			{
-				bool flag = dataRow.Table.Columns.Contains(title);
-				if (flag)
+				if (dataRow.Table.Columns.Contains(title))
 				{
 					resultVO.Code = 1;
 					resultVO.Message = ((dataRow[title] != null) ? dataRow[title].ToString() : "");
@@ -2076,8 +1979,7 @@ namespace Park_manage
 			}
 			else
 			{
-				bool flag = e.Error != null;
-				if (flag)
+				if (e.Error != null)
 				{
 					MessageBox.Show(e.Error.Message, "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
@@ -2099,48 +2001,42 @@ namespace Park_manage
 
 		private void btn_import_Click(object sender, EventArgs e)
 		{
-			bool flag = !string.IsNullOrEmpty(this.txt_fileName.Text);
-			if (flag)
+			if (!string.IsNullOrEmpty(this.txt_fileName.Text))
 			{
 				Form_ImportExcel.importType = 0;
 				this.txt_remark.Text = "";
 				Form_ImportExcel.msgBuilder.Clear();
 				this.btn_import.Enabled = false;
 				string text = this.txt_fileName.Text;
-				bool flag2 = !this.bw.IsBusy;
-				if (flag2)
+				if (!this.bw.IsBusy)
 				{
 					this.bw.RunWorkerAsync(text);
 				}
 			}
 			else
 			{
-				bool flag3 = !string.IsNullOrEmpty(this.txt_fileName2.Text);
-				if (flag3)
+				if (!string.IsNullOrEmpty(this.txt_fileName2.Text))
 				{
 					Form_ImportExcel.importType = 1;
 					this.txt_remark.Text = "";
 					Form_ImportExcel.msgBuilder.Clear();
 					this.btn_import.Enabled = false;
 					string text2 = this.txt_fileName2.Text;
-					bool flag4 = !this.bw.IsBusy;
-					if (flag4)
+					if (!this.bw.IsBusy)
 					{
 						this.bw.RunWorkerAsync(text2);
 					}
 				}
 				else
 				{
-					bool flag5 = !string.IsNullOrEmpty(this.txt_fileName3.Text);
-					if (flag5)
+					if (!string.IsNullOrEmpty(this.txt_fileName3.Text))
 					{
 						Form_ImportExcel.importType = 2;
 						this.txt_remark.Text = "";
 						Form_ImportExcel.msgBuilder.Clear();
 						this.btn_import.Enabled = false;
 						string text3 = this.txt_fileName3.Text;
-						bool flag6 = !this.bw.IsBusy;
-						if (flag6)
+						if (!this.bw.IsBusy)
 						{
 							this.bw.RunWorkerAsync(text3);
 						}
@@ -2157,8 +2053,7 @@ namespace Park_manage
 		{
 			OpenFileDialog openFileDialog = new OpenFileDialog();
 			openFileDialog.Filter = "Excel文件|*.xls|Excel文件|*.xlsx";
-			bool flag = openFileDialog.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				string fileName = openFileDialog.FileName;
 				this.txt_fileName.Text = fileName;
@@ -2176,13 +2071,11 @@ namespace Park_manage
 
 		private void simpleButton1_Click(object sender, EventArgs e)
 		{
-			bool flag = MessageBox.Show("这是导入车辆台账,必须先导入车辆,请确定是否导入台账?", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes);
-			if (flag)
+			if (MessageBox.Show("这是导入车辆台账,必须先导入车辆,请确定是否导入台账?", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
 			{
 				OpenFileDialog openFileDialog = new OpenFileDialog();
 				openFileDialog.Filter = "Excel文件|*.xls|Excel文件|*.xlsx";
-				bool flag2 = openFileDialog.ShowDialog() == DialogResult.OK;
-				if (flag2)
+				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					string fileName = openFileDialog.FileName;
 					this.txt_fileName2.Text = fileName;
@@ -2194,13 +2087,11 @@ namespace Park_manage
 
 		private void simpleButton1_Click_1(object sender, EventArgs e)
 		{
-			bool flag = MessageBox.Show("这是导入车库车位信息,必须先导入车辆,请确定是否导入车库车位信息?", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes);
-			if (flag)
+			if (MessageBox.Show("这是导入车库车位信息,必须先导入车辆,请确定是否导入车库车位信息?", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
 			{
 				OpenFileDialog openFileDialog = new OpenFileDialog();
 				openFileDialog.Filter = "Excel文件|*.xls|Excel文件|*.xlsx";
-				bool flag2 = openFileDialog.ShowDialog() == DialogResult.OK;
-				if (flag2)
+				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					string fileName = openFileDialog.FileName;
 					this.txt_fileName3.Text = fileName;
