@@ -29,8 +29,7 @@ namespace Park_manage.unit
 			// Values are written only when Config.ini already exists in the startup folder; a
 			// missing file leaves both the file and ParkConfig untouched and keeps the dialog
 			// open.
-			bool flag = iniFiles != null && iniFiles.ExistINIFile();
-			if (flag)
+			if (iniFiles != null && iniFiles.ExistINIFile())
 			{
 				// Every flag is stored as "1" or "0"; InIt treats only 1 as checked, so any other
 				// stored value loads as unchecked.
@@ -107,8 +106,7 @@ namespace Park_manage.unit
 			this.serverIP.Text = ParkConfig.ParkCamera_BigCar_serverIP;
 			// A port of zero or below falls back to 8881 and that default is written back into
 			// ParkConfig, so a later save persists it.
-			bool flag = ParkConfig.ParkCamera_BigCar_serverPort <= 0;
-			if (flag)
+			if (ParkConfig.ParkCamera_BigCar_serverPort <= 0)
 			{
 				ParkConfig.ParkCamera_BigCar_serverPort = 8881;
 			}
@@ -132,8 +130,7 @@ namespace Park_manage.unit
 			// The checkbox selector column has a negative absolute index, so clicks on it are left
 			// to the grid's own multi-select; clicks on a data cell replace the selection with
 			// just that row.
-			bool flag = this.gridView1.FocusedColumn.AbsoluteIndex > -1;
-			if (flag)
+			if (this.gridView1.FocusedColumn.AbsoluteIndex > -1)
 			{
 				this.gridView1.ClearSelection();
 				this.gridView1.SelectRow(this.gridView1.FocusedRowHandle);
@@ -145,8 +142,7 @@ namespace Park_manage.unit
 			// Passing 0 asks Form_BigCarAdd for a new record; a positive id opens that row for
 			// editing.
 			Form_BigCarAdd form_BigCarAdd = new Form_BigCarAdd(0);
-			bool flag = form_BigCarAdd.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (form_BigCarAdd.ShowDialog() == DialogResult.OK)
 			{
 				this.InIt();
 			}
@@ -158,15 +154,13 @@ namespace Park_manage.unit
 		private void Btn_AreaEdit_Click(object sender, EventArgs e)
 		{
 			int[] selectedRows = this.gridView1.GetSelectedRows();
-			bool flag = selectedRows.Length == 0;
-			if (flag)
+			if (selectedRows.Length == 0)
 			{
 				MessageBox.Show("请先选择一条数据再进行操作！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
-				bool flag2 = selectedRows.Length > 1;
-				if (flag2)
+				if (selectedRows.Length > 1)
 				{
 					MessageBox.Show("每次只允许操作一条数据！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
@@ -174,18 +168,15 @@ namespace Park_manage.unit
 				{
 					// The id cell is read three times; a null or empty cell skips the edit
 					// silently, with no message.
-					bool flag3 = this.gridView1.GetRowCellValue(selectedRows[0], "id") != null && this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString() != "";
-					if (flag3)
+					if (this.gridView1.GetRowCellValue(selectedRows[0], "id") != null && this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString() != "")
 					{
 						int num;
 						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString(), out num);
 						// Ids that don't parse or are not positive are ignored without feedback.
-						bool flag4 = num > 0;
-						if (flag4)
+						if (num > 0)
 						{
 							Form_BigCarAdd form_BigCarAdd = new Form_BigCarAdd(num);
-							bool flag5 = form_BigCarAdd.ShowDialog() == DialogResult.OK;
-							if (flag5)
+							if (form_BigCarAdd.ShowDialog() == DialogResult.OK)
 							{
 								this.InIt();
 							}
@@ -199,15 +190,13 @@ namespace Park_manage.unit
 		private void Btn_AreaDel_Click(object sender, EventArgs e)
 		{
 			int[] selectedRows = this.gridView1.GetSelectedRows();
-			bool flag = selectedRows.Length == 0;
-			if (flag)
+			if (selectedRows.Length == 0)
 			{
 				MessageBox.Show("请先选择一条数据再进行操作！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
-				bool flag2 = MessageBox.Show("是否确定要删除?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes);
-				if (flag2)
+				if (MessageBox.Show("是否确定要删除?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
 				{
 					string text = "";
 					bool flag3 = true;
@@ -222,8 +211,7 @@ namespace Park_manage.unit
 					}
 					// flag3 is never cleared, so this reduces to text being non-empty, which holds
 					// whenever at least one row is selected.
-					bool flag4 = flag3 && text != "";
-					if (flag4)
+					if (flag3 && text != "")
 					{
 						// Drops the trailing comma, e.g. "3,7," becomes "3,7" for the IN clause.
 						text = text.Substring(0, text.Length - 1);
@@ -231,8 +219,7 @@ namespace Park_manage.unit
 						// serial and the three camera IPs, so the lane record itself survives and
 						// can be filled in again through Edit.
 						int num2 = DBHelper.ExecuteNonQuery("update Sys_Park_Control_Other set carDetailOpen=0,carDetailID='',carDetailIP1='',carDetailIP2='',carDetailIP3='' where id in(" + text + ")");
-						bool flag5 = num2 > 0;
-						if (flag5)
+						if (num2 > 0)
 						{
 							MessageBox.Show("删除成功", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							this.InIt();
@@ -253,31 +240,26 @@ namespace Park_manage.unit
 		private void gridView1_DoubleClick(object sender, EventArgs e)
 		{
 			int[] selectedRows = this.gridView1.GetSelectedRows();
-			bool flag = selectedRows.Length == 0;
-			if (flag)
+			if (selectedRows.Length == 0)
 			{
 				MessageBox.Show("请先选择一条数据再进行操作！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
-				bool flag2 = selectedRows.Length > 1;
-				if (flag2)
+				if (selectedRows.Length > 1)
 				{
 					MessageBox.Show("每次只允许操作一条数据！", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				else
 				{
-					bool flag3 = this.gridView1.GetRowCellValue(selectedRows[0], "id") != null && this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString() != "";
-					if (flag3)
+					if (this.gridView1.GetRowCellValue(selectedRows[0], "id") != null && this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString() != "")
 					{
 						int num;
 						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString(), out num);
-						bool flag4 = num > 0;
-						if (flag4)
+						if (num > 0)
 						{
 							Form_BigCarAdd form_BigCarAdd = new Form_BigCarAdd(num);
-							bool flag5 = form_BigCarAdd.ShowDialog() == DialogResult.OK;
-							if (flag5)
+							if (form_BigCarAdd.ShowDialog() == DialogResult.OK)
 							{
 								this.InIt();
 							}
@@ -294,8 +276,7 @@ namespace Park_manage.unit
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
