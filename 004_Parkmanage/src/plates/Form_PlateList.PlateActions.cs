@@ -600,8 +600,7 @@ namespace Park_manage.plates
             BackgroundWorker bw1 = sender as BackgroundWorker;
             if (dataTable_excelOut != null && dataTable_excelOut.Rows.Count > 0)
             {
-                bool flag = ExcelUtil.DataSetToExcelProgress(dataTable_excelOut, saveFileDialogExport.FileName, bw1);
-                if (!flag)
+                if (!ExcelUtil.DataSetToExcelProgress(dataTable_excelOut, saveFileDialogExport.FileName, bw1))
                 {
                     MessageBox.Show("导出失败!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     e.Result = false;

@@ -40,8 +40,7 @@ namespace Park_charge_dao.other
         {
             if (ParkConfig.AutoCopyToServer == 1)
             {
-                bool flag = System.IO.File.Exists(fileName);
-                if (flag)
+                if (System.IO.File.Exists(fileName))
                 {
                     Boolean bool2 = !string.IsNullOrEmpty(ParkConfig.ServerParkImgUrl) && ParkConfig.ServerParkImgUrl.Length > 2 && "\\\\".Equals(ParkConfig.ServerParkImgUrl.Substring(0, 2));//服务器必须为网络路径
                     if (bool2)

@@ -74,8 +74,7 @@ namespace Park_charge_dao.dingzhi.chargeStandard
                 if (HolidayDao.holidayList != null && HolidayDao.holidayList.ContainsKey(standard))
                 {
                     HoliDayInfo currentProjectHolidayInfo = (HoliDayInfo)SysUtil.CloneObject(HolidayDao.holidayList[standard]);
-                    bool flag1 = HolidayDao.TimeDayExec(beginTime, currentProjectHolidayInfo.timeInfos);
-                    if (flag1)
+                    if (HolidayDao.TimeDayExec(beginTime, currentProjectHolidayInfo.timeInfos))
                     {
                         money = 30;
                         Log.Debug(plateNumber + "|法定节假日也是按周五到周天的收费标准，进场入口缴费30元才抬杠进去");
@@ -143,8 +142,7 @@ namespace Park_charge_dao.dingzhi.chargeStandard
                 if (HolidayDao.holidayList != null && HolidayDao.holidayList.ContainsKey(standard))
                 {
                     HoliDayInfo currentProjectHolidayInfo = (HoliDayInfo)SysUtil.CloneObject(HolidayDao.holidayList[standard]);
-                    bool flag1 = HolidayDao.TimeDayExec(endTime, currentProjectHolidayInfo.timeInfos);
-                    if (flag1)
+                    if (HolidayDao.TimeDayExec(endTime, currentProjectHolidayInfo.timeInfos))
                     {
                         if (countDay == 1)
                         {
