@@ -95,9 +95,8 @@ namespace Park_manage
 		{
 			BackgroundWorker bgWorker = sender as BackgroundWorker;
 			string strPath = e.Argument.ToString();
-			string text = strPath;
 			string session = "Sheet1";
-			DataTable excelTableByOleDB = WordUtil.GetExcelTableByOleDB(text, session);
+			DataTable excelTableByOleDB = WordUtil.GetExcelTableByOleDB(strPath, session);
 			bool personNameFlag = this.checkBox1.Checked;
 			bool imported = false;
 			if (Form_ImportExcel.importType == 0)
@@ -161,7 +160,7 @@ namespace Park_manage
 							"人员编号"
 						};
 					}
-					bool flag = true;
+					bool allRowsValid = true;
 					ResultVO resultVO = null;
 					base.BeginInvoke(this.msgDelegate, new object[]
 					{
@@ -170,7 +169,7 @@ namespace Park_manage
 					List<ResultVO> list = new List<ResultVO>();
 					for (int i = 0; i < excelTableByOleDB.Rows.Count; i++)
 					{
-						bool flag5 = true;
+						bool rowValid = true;
 						ResultVO resultVO2 = new ResultVO();
 						resultVO2.Code = 0;
 						resultVO2.Message = "数据校验不通过";
@@ -184,7 +183,7 @@ namespace Park_manage
 								resultVO = this.GetDataByRows(excelTableByOleDB.Rows[i], array[j]);
 								if (resultVO.Code != 1 && !"人员编号".Equals(array[j]))
 								{
-									flag5 = false;
+									rowValid = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
 									{
 										string.Concat(new object[]
@@ -204,16 +203,14 @@ namespace Park_manage
 									break;
 								}
 								resultVO.Code = 0;
-								string text2 = array[j];
-								decimal num;
-								int num2;
-								int num3;
-								switch (text2)
+								decimal balance;
+								int freeTime;
+								int spaceCount;
+								switch (array[j])
 								{
 								case "人员编号":
 									person.pNumber = "";
-									bool @checked = this.checkBox2.Checked;
-									if (@checked)
+									if (this.checkBox2.Checked)
 									{
 										if (excelTableByOleDB.Columns.Contains(array[j]) && !string.IsNullOrEmpty(resultVO.Message))
 										{
@@ -227,12 +224,12 @@ namespace Park_manage
 									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.departName = resultVO.Message;
-										bool flag10 = true;
+										bool departAllowed = true;
 										if (ParkConfig.Dingzhi01_Open == 1)
 										{
 											if (ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && !ParkConfig.Dingzhi01_deptName.Equals(person.departName))
 											{
-												flag10 = false;
+												departAllowed = false;
 												resultVO.Message = string.Concat(new string[]
 												{
 													array[j],
@@ -244,18 +241,18 @@ namespace Park_manage
 												});
 											}
 										}
-										if (flag10)
+										if (departAllowed)
 										{
 											person.departId = DBHelper.ExecuteScalar("select id from Sys_Park_Depart where dName='" + Form_ImportExcel.SqlText(person.departName) + "'");
 											if (person.departId <= 0L)
 											{
-												int num4 = DBHelper.ExecuteScalar("select max(dOrder) from Sys_Park_Depart");
+												int departOrder = DBHelper.ExecuteScalar("select max(dOrder) from Sys_Park_Depart");
 												DBHelper.ExecuteNonQuery(string.Concat(new object[]
 												{
 													"insert into Sys_Park_Depart(dName,dOrder,dParentId) values('",
 													Form_ImportExcel.SqlText(person.departName),
 													"',",
-													num4,
+													departOrder,
 													",",
 													1,
 													")"
@@ -345,12 +342,12 @@ namespace Park_manage
 								{
 									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
-										bool flag20 = true;
+										bool authTypeAllowed = true;
 										if (ParkConfig.Dingzhi01_Open == 1)
 										{
 											if (ParkConfig.Dingzhi01_Open == 1 && Form_Main.user != null && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName) && "VIP".Equals(resultVO.Message.ToUpper()))
 											{
-												flag20 = false;
+												authTypeAllowed = false;
 												resultVO.Message = string.Concat(new string[]
 												{
 													array[j],
@@ -360,7 +357,7 @@ namespace Park_manage
 												});
 											}
 										}
-										if (flag20)
+										if (authTypeAllowed)
 										{
 											person.plate.authTypeStr = resultVO.Message;
 											person.plate.authType = DBHelper.ExecuteScalar("select id from V_Park_AuthType where cName='" + Form_ImportExcel.SqlText(resultVO.Message) + "'");
@@ -424,18 +421,18 @@ namespace Park_manage
 									}
 									break;
 								case "车位数量":
-									int.TryParse(resultVO.Message, out num3);
-									if (num3 <= 0)
+									int.TryParse(resultVO.Message, out spaceCount);
+									if (spaceCount <= 0)
 									{
-										num3 = 1;
+										spaceCount = 1;
 									}
 									resultVO.Code = 1;
-									person.pParkSpaceCount = num3;
+									person.pParkSpaceCount = spaceCount;
 									break;
 								case "免费时长":
-									int.TryParse(resultVO.Message, out num2);
+									int.TryParse(resultVO.Message, out freeTime);
 									resultVO.Code = 1;
-									person.plate.freeTime = (long)num2;
+									person.plate.freeTime = (long)freeTime;
 									break;
 								case "起效时间":
 								{
@@ -526,9 +523,9 @@ namespace Park_manage
 									break;
 								}
 								case "储值余额":
-									decimal.TryParse(resultVO.Message, out num);
+									decimal.TryParse(resultVO.Message, out balance);
 									resultVO.Code = 1;
-									person.plate.balance = num;
+									person.plate.balance = balance;
 									break;
 								case "权限组":
 								{
@@ -657,7 +654,7 @@ namespace Park_manage
 								}
 								if (resultVO.Code != 1 && !"人员编号".Equals(array[j]))
 								{
-									flag5 = false;
+									rowValid = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
 									{
 										string.Concat(new object[]
@@ -679,7 +676,7 @@ namespace Park_manage
 							}
 							j++;
 						}
-						if (flag5)
+						if (rowValid)
 						{
 							base.BeginInvoke(this.msgDelegate, new object[]
 							{
@@ -691,19 +688,19 @@ namespace Park_manage
 						}
 						else
 						{
-							flag = false;
+							allRowsValid = false;
 							break;
 						}
 						list.Add(resultVO2);
 					}
-					if (flag)
+					if (allRowsValid)
 					{
 						base.BeginInvoke(this.msgDelegate, new object[]
 						{
 							"开始导入数据库："
 						});
-						int num5 = 0;
-						int num6 = 0;
+						int addedCount = 0;
+						int failedCount = 0;
 						for (int k = 0; k < list.Count; k++)
 						{
 							Form_ImportExcel.ProgressChanger method = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
@@ -711,18 +708,18 @@ namespace Park_manage
 							{
 								list.Count
 							});
-							string text3 = "";
+							string message = "";
 							Person person2 = list[k].data as Person;
 							ResultVO resultVO3 = this.SavePerson(person2, personNameFlag);
 							if (resultVO3.Code == 1)
 							{
-								num5++;
-								text3 = person2.pName + "|车牌：" + person2.plate.plateNumber + "|添加成功";
+								addedCount++;
+								message = person2.pName + "|车牌：" + person2.plate.plateNumber + "|添加成功";
 							}
 							else
 							{
-								num6++;
-								text3 = person2.pName + "|车牌：" + person2.plate.plateNumber + "|" + resultVO3.Message;
+								failedCount++;
+								message = person2.pName + "|车牌：" + person2.plate.plateNumber + "|" + resultVO3.Message;
 							}
 							bgWorker.ReportProgress(k);
 							base.BeginInvoke(this.msgDelegate, new object[]
@@ -732,16 +729,16 @@ namespace Park_manage
 									"第",
 									k + 1,
 									"行  ",
-									text3
+									message
 								})
 							});
 						}
 						DBHelper.ExecuteNonQuery("update sys_park_plate set plateNumber=REPLACE ( REPLACE ( REPLACE ( REPLACE(plateNumber,CHAR(13),''),CHAR(10),''),CHAR(9),''),' ','')");
 						base.BeginInvoke(this.msgDelegate, new object[]
 						{
-							"添加完成，总共添加成功：" + num5 + "条,失败：" + num6 + "条"
+							"添加完成，总共添加成功：" + addedCount + "条,失败：" + failedCount + "条"
 						});
-						imported = num5 > 0;
+						imported = addedCount > 0;
 					}
 					else
 					{
@@ -782,7 +779,7 @@ namespace Park_manage
 							"发证日期",
 							"货物名称"
 						};
-						bool flag47 = true;
+						bool allRowsValid = true;
 						ResultVO resultVO4 = null;
 						base.BeginInvoke(this.msgDelegate, new object[]
 						{
@@ -791,7 +788,7 @@ namespace Park_manage
 						List<ResultVO> list2 = new List<ResultVO>();
 						for (int l = 0; l < excelTableByOleDB.Rows.Count; l++)
 						{
-							bool flag48 = true;
+							bool rowValid = true;
 							ResultVO resultVO5 = new ResultVO();
 							resultVO5.Code = 0;
 							resultVO5.Message = "数据校验不通过";
@@ -801,7 +798,7 @@ namespace Park_manage
 								resultVO4 = this.GetDataByRows(excelTableByOleDB.Rows[l], array4[m]);
 								if (resultVO4.Code != 1)
 								{
-									flag48 = false;
+									rowValid = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
 									{
 										string.Concat(new object[]
@@ -821,48 +818,48 @@ namespace Park_manage
 									break;
 								}
 								resultVO4.Code = 0;
-								string text4 = array4[m];
-								if (text4 != null)
+								string column = array4[m];
+								if (column != null)
 								{
-									if (!(text4 == "货物名称"))
+									if (!(column == "货物名称"))
 									{
-										if (!(text4 == "使用性质"))
+										if (!(column == "使用性质"))
 										{
-											if (!(text4 == "所有人"))
+											if (!(column == "所有人"))
 											{
-												if (!(text4 == "住址"))
+												if (!(column == "住址"))
 												{
-													if (!(text4 == "品牌型号"))
+													if (!(column == "品牌型号"))
 													{
-														if (!(text4 == "发证日期"))
+														if (!(column == "发证日期"))
 														{
-															if (!(text4 == "环保编号"))
+															if (!(column == "环保编号"))
 															{
-																if (!(text4 == "燃油类型"))
+																if (!(column == "燃油类型"))
 																{
-																	if (!(text4 == "随车清单照片地址"))
+																	if (!(column == "随车清单照片地址"))
 																	{
-																		if (!(text4 == "发动机铭牌照片地址"))
+																		if (!(column == "发动机铭牌照片地址"))
 																		{
-																			if (!(text4 == "行驶证照片地址"))
+																			if (!(column == "行驶证照片地址"))
 																			{
-																				if (!(text4 == "车队名称"))
+																				if (!(column == "车队名称"))
 																				{
-																					if (!(text4 == "注册时间"))
+																					if (!(column == "注册时间"))
 																					{
-																						if (!(text4 == "车辆识别代码"))
+																						if (!(column == "车辆识别代码"))
 																						{
-																							if (!(text4 == "行驶证号"))
+																							if (!(column == "行驶证号"))
 																							{
-																								if (!(text4 == "车牌号码"))
+																								if (!(column == "车牌号码"))
 																								{
-																									if (!(text4 == "车牌颜色"))
+																									if (!(column == "车牌颜色"))
 																									{
-																										if (!(text4 == "运输量(吨)"))
+																										if (!(column == "运输量(吨)"))
 																										{
-																											if (!(text4 == "排放阶段"))
+																											if (!(column == "排放阶段"))
 																											{
-																												if (text4 == "发动机号")
+																												if (column == "发动机号")
 																												{
 																													parameterInfo.engineNum = resultVO4.Message;
 																													resultVO4.Code = 1;
@@ -876,12 +873,12 @@ namespace Park_manage
 																										}
 																										else
 																										{
-																											decimal num7;
-																											if (!decimal.TryParse(resultVO4.Message, out num7) && !string.IsNullOrWhiteSpace(resultVO4.Message))
+																											decimal tons;
+																											if (!decimal.TryParse(resultVO4.Message, out tons) && !string.IsNullOrWhiteSpace(resultVO4.Message))
 																											{
 																												resultVO4.Message = array4[m] + ":" + resultVO4.Message + "|数据格式不合格";
 																											}
-																											else if (num7 < 0m)
+																											else if (tons < 0m)
 																											{
 																												resultVO4.Message = string.Concat(new string[]
 																												{
@@ -893,7 +890,7 @@ namespace Park_manage
 																											}
 																											else
 																											{
-																												parameterInfo.yunShuLiang = num7;
+																												parameterInfo.yunShuLiang = tons;
 																												resultVO4.Code = 1;
 																											}
 																										}
@@ -1057,7 +1054,7 @@ namespace Park_manage
 								}
 								if (resultVO4.Code != 1)
 								{
-									flag48 = false;
+									rowValid = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
 									{
 										string.Concat(new object[]
@@ -1077,7 +1074,7 @@ namespace Park_manage
 									break;
 								}
 							}
-							if (flag48)
+							if (rowValid)
 							{
 								base.BeginInvoke(this.msgDelegate, new object[]
 								{
@@ -1089,19 +1086,19 @@ namespace Park_manage
 							}
 							else
 							{
-								flag47 = false;
+								allRowsValid = false;
 								break;
 							}
 							list2.Add(resultVO5);
 						}
-						if (flag47)
+						if (allRowsValid)
 						{
 							base.BeginInvoke(this.msgDelegate, new object[]
 							{
 								"开始导入数据库："
 							});
-							int num8 = 0;
-							int num9 = 0;
+							int addedCount = 0;
+							int failedCount = 0;
 							for (int n = 0; n < list2.Count; n++)
 							{
 								Form_ImportExcel.ProgressChanger method2 = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
@@ -1109,18 +1106,18 @@ namespace Park_manage
 								{
 									list2.Count
 								});
-								string text5 = "";
+								string message = "";
 								ParameterInfo parameterInfo2 = list2[n].data as ParameterInfo;
 								ResultVO resultVO6 = this.SaveParameterInfo(parameterInfo2);
 								if (resultVO6.Code == 1)
 								{
-									num8++;
-									text5 = "|车牌台账：" + parameterInfo2.plateNumber + "|添加成功";
+									addedCount++;
+									message = "|车牌台账：" + parameterInfo2.plateNumber + "|添加成功";
 								}
 								else
 								{
-									num9++;
-									text5 = "|车牌台账：" + parameterInfo2.plateNumber + "|" + resultVO6.Message;
+									failedCount++;
+									message = "|车牌台账：" + parameterInfo2.plateNumber + "|" + resultVO6.Message;
 								}
 								bgWorker.ReportProgress(n);
 								base.BeginInvoke(this.msgDelegate, new object[]
@@ -1130,15 +1127,15 @@ namespace Park_manage
 										"第",
 										n + 1,
 										"行  ",
-										text5
+										message
 									})
 								});
 							}
 							base.BeginInvoke(this.msgDelegate, new object[]
 							{
-								"添加完成，总共添加成功：" + num8 + "条,失败：" + num9 + "条"
+								"添加完成，总共添加成功：" + addedCount + "条,失败：" + failedCount + "条"
 							});
-							imported = num8 > 0;
+							imported = addedCount > 0;
 						}
 						else
 						{
@@ -1166,34 +1163,34 @@ namespace Park_manage
 								"结束时间",
 								"车位地址"
 							};
-							bool flag62 = true;
+							bool allRowsValid = true;
 							ResultVO resultVO7 = null;
 							base.BeginInvoke(this.msgDelegate, new object[]
 							{
 								"开始检测文件是否合格："
 							});
 							List<ResultVO> list3 = new List<ResultVO>();
-							for (int num10 = 0; num10 < excelTableByOleDB.Rows.Count; num10++)
+							for (int row = 0; row < excelTableByOleDB.Rows.Count; row++)
 							{
-								bool flag63 = true;
+								bool rowValid = true;
 								ResultVO resultVO8 = new ResultVO();
 								resultVO8.Code = 0;
 								resultVO8.Message = "数据校验不通过";
 								AreaSpaceInfo areaSpaceInfo = new AreaSpaceInfo();
-								for (int num11 = 0; num11 < array6.Length; num11++)
+								for (int col = 0; col < array6.Length; col++)
 								{
-									resultVO7 = this.GetDataByRows(excelTableByOleDB.Rows[num10], array6[num11]);
+									resultVO7 = this.GetDataByRows(excelTableByOleDB.Rows[row], array6[col]);
 									if (resultVO7.Code != 1)
 									{
-										flag63 = false;
+										rowValid = false;
 										base.BeginInvoke(this.msgDelegate, new object[]
 										{
 											string.Concat(new object[]
 											{
 												"第",
-												num10 + 1,
+												row + 1,
 												"行|列：",
-												array6[num11],
+												array6[col],
 												"|",
 												resultVO7.Message
 											})
@@ -1205,30 +1202,30 @@ namespace Park_manage
 										break;
 									}
 									resultVO7.Code = 0;
-									string text6 = array6[num11];
-									if (text6 != null)
+									string column = array6[col];
+									if (column != null)
 									{
-										if (!(text6 == "人员姓名"))
+										if (!(column == "人员姓名"))
 										{
-											if (!(text6 == "区域名称"))
+											if (!(column == "区域名称"))
 											{
-												if (!(text6 == "开始时间"))
+												if (!(column == "开始时间"))
 												{
-													if (!(text6 == "结束时间"))
+													if (!(column == "结束时间"))
 													{
-														if (!(text6 == "车位名称"))
+														if (!(column == "车位名称"))
 														{
-															if (!(text6 == "车位地址"))
+															if (!(column == "车位地址"))
 															{
-																if (text6 == "车位数量")
+																if (column == "车位数量")
 																{
-																	int num12;
-																	int.TryParse(resultVO7.Message, out num12);
-																	if (num12 <= 0)
+																	int spaceCount;
+																	int.TryParse(resultVO7.Message, out spaceCount);
+																	if (spaceCount <= 0)
 																	{
 																		resultVO7.Message = string.Concat(new string[]
 																		{
-																			array6[num11],
+																			array6[col],
 																			":",
 																			resultVO7.Message,
 																			"|数据必须大于0"
@@ -1236,7 +1233,7 @@ namespace Park_manage
 																	}
 																	else
 																	{
-																		areaSpaceInfo.spaceCount = num12;
+																		areaSpaceInfo.spaceCount = spaceCount;
 																		resultVO7.Code = 1;
 																	}
 																}
@@ -1263,7 +1260,7 @@ namespace Park_manage
 															{
 																resultVO7.Message = string.Concat(new string[]
 																{
-																	array6[num11],
+																	array6[col],
 																	":",
 																	resultVO7.Message,
 																	"|时间格式不合格"
@@ -1290,7 +1287,7 @@ namespace Park_manage
 														{
 															resultVO7.Message = string.Concat(new string[]
 															{
-																array6[num11],
+																array6[col],
 																":",
 																resultVO7.Message,
 																"|时间格式不合格"
@@ -1319,7 +1316,7 @@ namespace Park_manage
 														resultVO7.Code = 0;
 														resultVO7.Message = string.Concat(new string[]
 														{
-															array6[num11],
+															array6[col],
 															":",
 															resultVO7.Message,
 															"|区域名称不存在"
@@ -1330,7 +1327,7 @@ namespace Park_manage
 												{
 													resultVO7.Message = string.Concat(new string[]
 													{
-														array6[num11],
+														array6[col],
 														":",
 														resultVO7.Message,
 														"|数据为空"
@@ -1350,7 +1347,7 @@ namespace Park_manage
 													resultVO7.Code = 0;
 													resultVO7.Message = string.Concat(new string[]
 													{
-														array6[num11],
+														array6[col],
 														":",
 														resultVO7.Message,
 														"|人员姓名不存在"
@@ -1361,7 +1358,7 @@ namespace Park_manage
 											{
 												resultVO7.Message = string.Concat(new string[]
 												{
-													array6[num11],
+													array6[col],
 													":",
 													resultVO7.Message,
 													"|数据为空"
@@ -1371,15 +1368,15 @@ namespace Park_manage
 									}
 									if (resultVO7.Code != 1)
 									{
-										flag63 = false;
+										rowValid = false;
 										base.BeginInvoke(this.msgDelegate, new object[]
 										{
 											string.Concat(new object[]
 											{
 												"第",
-												num10 + 1,
+												row + 1,
 												"行|列：",
-												array6[num11],
+												array6[col],
 												"|数据异常：",
 												resultVO7.Message
 											})
@@ -1391,11 +1388,11 @@ namespace Park_manage
 										break;
 									}
 								}
-								if (flag63)
+								if (rowValid)
 								{
 									base.BeginInvoke(this.msgDelegate, new object[]
 									{
-										"第" + (num10 + 1) + "行|经检测数据合格！"
+										"第" + (row + 1) + "行|经检测数据合格！"
 									});
 									resultVO8.Code = 1;
 									resultVO8.Message = "校验成功";
@@ -1403,56 +1400,56 @@ namespace Park_manage
 								}
 								else
 								{
-									flag62 = false;
+									allRowsValid = false;
 									break;
 								}
 								list3.Add(resultVO8);
 							}
-							if (flag62)
+							if (allRowsValid)
 							{
 								base.BeginInvoke(this.msgDelegate, new object[]
 								{
 									"开始导入数据库："
 								});
-								int num13 = 0;
-								int num14 = 0;
-								for (int num15 = 0; num15 < list3.Count; num15++)
+								int addedCount = 0;
+								int failedCount = 0;
+								for (int index = 0; index < list3.Count; index++)
 								{
 									Form_ImportExcel.ProgressChanger method3 = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
 									base.Invoke(method3, new object[]
 									{
 										list3.Count
 									});
-									string text7 = "";
-									AreaSpaceInfo areaSpaceInfo2 = list3[num15].data as AreaSpaceInfo;
+									string message = "";
+									AreaSpaceInfo areaSpaceInfo2 = list3[index].data as AreaSpaceInfo;
 									ResultVO resultVO9 = this.SaveSpace(areaSpaceInfo2);
 									if (resultVO9.Code == 1)
 									{
-										num13++;
-										text7 = "|车位信息：" + areaSpaceInfo2.personName + "|添加成功";
+										addedCount++;
+										message = "|车位信息：" + areaSpaceInfo2.personName + "|添加成功";
 									}
 									else
 									{
-										num14++;
-										text7 = "|车位信息：" + areaSpaceInfo2.personName + "|" + resultVO9.Message;
+										failedCount++;
+										message = "|车位信息：" + areaSpaceInfo2.personName + "|" + resultVO9.Message;
 									}
-									bgWorker.ReportProgress(num15);
+									bgWorker.ReportProgress(index);
 									base.BeginInvoke(this.msgDelegate, new object[]
 									{
 										string.Concat(new object[]
 										{
 											"第",
-											num15 + 1,
+											index + 1,
 											"行  ",
-											text7
+											message
 										})
 									});
 								}
 								base.BeginInvoke(this.msgDelegate, new object[]
 								{
-									"添加完成，总共添加成功：" + num13 + "条,失败：" + num14 + "条"
+									"添加完成，总共添加成功：" + addedCount + "条,失败：" + failedCount + "条"
 								});
-								imported = num13 > 0;
+								imported = addedCount > 0;
 							}
 							else
 							{
@@ -1490,14 +1487,14 @@ namespace Park_manage
 				else
 				{
 					StringBuilder stringBuilder = new StringBuilder();
-					long num = DBHelper.ExecuteScalar(string.Concat(new object[]
+					long areaNumId = DBHelper.ExecuteScalar(string.Concat(new object[]
 					{
 						"select id from Sys_Park_Person_AreaNum where cParkAreaId=",
 						space.cParkAreaId,
 						" and personId=",
 						space.personId
 					}));
-					if (num > 0L)
+					if (areaNumId > 0L)
 					{
 						stringBuilder.Append(string.Concat(new object[]
 						{
@@ -1514,10 +1511,10 @@ namespace Park_manage
 							"',endTime='",
 							t2.ToString("yyyy-MM-dd HH:mm:ss"),
 							"' where id=",
-							num
+							areaNumId
 						}));
-						int num2 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
-						if (num2 > 0)
+						int rows = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
+						if (rows > 0)
 						{
 							resultVO.Message = "成功";
 							resultVO.Code = 1;
@@ -1549,8 +1546,8 @@ namespace Park_manage
 							t2.ToString("yyyy-MM-dd HH:mm:ss"),
 							"')"
 						}));
-						int num3 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
-						if (num3 > 0)
+						int rows = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
+						if (rows > 0)
 						{
 							resultVO.Message = "成功";
 							resultVO.Code = 1;
@@ -1577,8 +1574,8 @@ namespace Park_manage
 				ResultVO resultVO = new ResultVO();
 				resultVO.Code = 0;
 				resultVO.Message = "操作失败";
-				long num = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plateNumber) + "'");
-				if (num <= 0L)
+				long plateId = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plateNumber) + "'");
+				if (plateId <= 0L)
 				{
 					resultVO.Message = "操作失败：此车牌未提前录入,请先录入车牌";
 					result = resultVO;
@@ -1586,8 +1583,8 @@ namespace Park_manage
 				else
 				{
 					StringBuilder stringBuilder = new StringBuilder();
-					long num2 = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate_Parameter where plateId=" + num);
-					if (num2 > 0L)
+					long parameterId = DBHelper.ExecuteLongValue("select id from Sys_Park_Plate_Parameter where plateId=" + plateId);
+					if (parameterId > 0L)
 					{
 						stringBuilder.Append(string.Concat(new object[]
 						{
@@ -1601,7 +1598,7 @@ namespace Park_manage
 						stringBuilder.Append("fuelType='" + Form_ImportExcel.SqlText(person.fuelType) + "',greenNum='" + Form_ImportExcel.SqlText(person.greenNum) + "',plateColor='" + Form_ImportExcel.SqlText(person.plateColor) + "',");
 						stringBuilder.Append("driverCardImage='" + Form_ImportExcel.SqlText(person.driverCardImage) + "',driverCardImage2='" + Form_ImportExcel.SqlText(person.driverCardImage2) + "',engineImgUrl='" + Form_ImportExcel.SqlText(person.engineImgUrl) + "',plateNumber='" + Form_ImportExcel.SqlText(person.plateNumber) + "',createTime=GetDate(),");
 						stringBuilder.Append("useCharacter='" + Form_ImportExcel.SqlText(person.useCharacter) + "',ownerName='" + Form_ImportExcel.SqlText(person.ownerName) + "',userAddress='" + Form_ImportExcel.SqlText(person.userAddress) + "',vehicleModel='" + Form_ImportExcel.SqlText(person.vehicleModel) + "',issueDate='" + Form_ImportExcel.SqlText(person.issueDate) + "',huowuName='" + Form_ImportExcel.SqlText(person.huowuName) + "' ");
-						stringBuilder.Append(" where id=" + num2);
+						stringBuilder.Append(" where id=" + parameterId);
 					}
 					else
 					{
@@ -1612,7 +1609,7 @@ namespace Park_manage
 							"'",
 							Form_ImportExcel.SqlText(person.plateNumber),
 							"',",
-							num,
+							plateId,
 							",",
 							person.yunShuLiang,
 							",'",
@@ -1624,8 +1621,8 @@ namespace Park_manage
 						stringBuilder.Append("'" + Form_ImportExcel.SqlText(person.driverCardImage) + "','" + Form_ImportExcel.SqlText(person.driverCardImage2) + "','" + Form_ImportExcel.SqlText(person.engineImgUrl) + "','" + Form_ImportExcel.SqlText(person.fuelType) + "','" + Form_ImportExcel.SqlText(person.greenNum) + "','" + Form_ImportExcel.SqlText(person.plateColor) + "',GetDate(),");
 						stringBuilder.Append("'" + Form_ImportExcel.SqlText(person.useCharacter) + "','" + Form_ImportExcel.SqlText(person.ownerName) + "','" + Form_ImportExcel.SqlText(person.userAddress) + "','" + Form_ImportExcel.SqlText(person.vehicleModel) + "','" + Form_ImportExcel.SqlText(person.issueDate) + "','" + Form_ImportExcel.SqlText(person.huowuName) + "')");
 					}
-					int num3 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
-					if (num3 > 0)
+					int rows = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
+					if (rows > 0)
 					{
 						resultVO.Code = 1;
 						resultVO.Message = "操作成功";
@@ -1652,8 +1649,8 @@ namespace Park_manage
 				resultVO.Message = "操作失败";
 				if (ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Open == 1 && !string.IsNullOrEmpty(ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName) && ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName.Equals(Form_Main.user.userName))
 				{
-					int num = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
-					if (num >= ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Count)
+					int plateCount = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
+					if (plateCount >= ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Count)
 					{
 						resultVO.Message = "录入车牌超过了规定数量,禁止录入";
 						result = resultVO;
@@ -1662,12 +1659,12 @@ namespace Park_manage
 				}
 				string commonValue = CommonDao.getCommonValue("limitCarCountOpen", 51000, Form_Main.user.id.ToString());
 				string commonValue2 = CommonDao.getCommonValue("limitCarCount", 51000, Form_Main.user.id.ToString());
-				int num2;
-				int.TryParse(commonValue2, out num2);
-				if ("1".Equals(commonValue) && num2 > 0)
+				int limitCarCount;
+				int.TryParse(commonValue2, out limitCarCount);
+				if ("1".Equals(commonValue) && limitCarCount > 0)
 				{
-					int num3 = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList_Query where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
-					if (num3 >= num2)
+					int plateCount = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList_Query where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
+					if (plateCount >= limitCarCount)
 					{
 						resultVO.Message = "录入车牌超过了规定数量,禁止录入";
 						result = resultVO;
@@ -1678,35 +1675,35 @@ namespace Park_manage
 				DateTime.TryParse(person.plate.endTime, out t);
 				string commonValue3 = CommonDao.getCommonValue("limitCarTimeOpen", 51000, Form_Main.user.id.ToString());
 				string commonValue4 = CommonDao.getCommonValue("limitCarTime", 51000, Form_Main.user.id.ToString());
-				int num4;
-				int.TryParse(commonValue4, out num4);
+				int limitCarTime;
+				int.TryParse(commonValue4, out limitCarTime);
 				string commonValue5 = CommonDao.getCommonValue("limitCarTimeUnit", 51000, Form_Main.user.id.ToString());
-				int num5;
-				int.TryParse(commonValue5, out num5);
-				if ("1".Equals(commonValue3) && num4 > 0)
+				int limitCarTimeUnit;
+				int.TryParse(commonValue5, out limitCarTimeUnit);
+				if ("1".Equals(commonValue3) && limitCarTime > 0)
 				{
-					string str = "";
+					string limitText = "";
 					DateTime dateTime = DateTime.Now;
-					if (num5 != 0)
+					if (limitCarTimeUnit != 0)
 					{
-						if (num5 != 1)
+						if (limitCarTimeUnit != 1)
 						{
-							if (num5 == 2)
+							if (limitCarTimeUnit == 2)
 							{
-								dateTime = DateTime.Now.AddMonths(num4);
-								str = num4 + "个月";
+								dateTime = DateTime.Now.AddMonths(limitCarTime);
+								limitText = limitCarTime + "个月";
 							}
 						}
 						else
 						{
-							dateTime = DateTime.Now.AddDays((double)num4);
-							str = num4 + "天";
+							dateTime = DateTime.Now.AddDays((double)limitCarTime);
+							limitText = limitCarTime + "天";
 						}
 					}
 					else
 					{
-						dateTime = DateTime.Now.AddHours((double)num4);
-						str = num4 + "小时";
+						dateTime = DateTime.Now.AddHours((double)limitCarTime);
+						limitText = limitCarTime + "小时";
 					}
 					if (t > dateTime)
 					{
@@ -1715,20 +1712,20 @@ namespace Park_manage
 						return result;
 					}
 				}
-				int num6 = 0;
+				int personId = 0;
 				if (personNameFlag)
 				{
-					num6 = 0;
+					personId = 0;
 				}
 				else
 				{
 					if (string.IsNullOrEmpty(person.pNumber))
 					{
-						num6 = DBHelper.ExecuteScalar("select id from Sys_Park_Person where pName='" + Form_ImportExcel.SqlText(person.pName) + "'");
+						personId = DBHelper.ExecuteScalar("select id from Sys_Park_Person where pName='" + Form_ImportExcel.SqlText(person.pName) + "'");
 					}
 					else
 					{
-						num6 = DBHelper.ExecuteScalar(string.Concat(new string[]
+						personId = DBHelper.ExecuteScalar(string.Concat(new string[]
 						{
 							"select id from Sys_Park_Person where pNumber='",
 							Form_ImportExcel.SqlText(person.pNumber),
@@ -1738,12 +1735,11 @@ namespace Park_manage
 						}));
 					}
 				}
-				if (num6 <= 0)
+				if (personId <= 0)
 				{
-					bool flag11 = this.pNumber > 0;
 					if (string.IsNullOrEmpty(person.pNumber))
 					{
-						if (flag11)
+						if (this.pNumber > 0)
 						{
 							this.pNumber++;
 							person.pNumber = this.pNumber.ToString();
@@ -1760,7 +1756,7 @@ namespace Park_manage
 				else
 				{
 					this.pNumber = Math.Max(this.pNumber, DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person"));
-					person.id = (long)num6;
+					person.id = (long)personId;
 					resultVO = PersonDao.Update(person);
 				}
 				if (resultVO == null || resultVO.Code != 1)
@@ -1775,8 +1771,8 @@ namespace Park_manage
 					person.plate.personId = (resultVO.data as Person).id;
 					person.id = person.plate.personId;
 					person.plate.createName = Form_Main.user.userName;
-					int num7 = DBHelper.ExecuteScalar("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plate.plateNumber) + "'");
-					if (num7 <= 0)
+					int plateId = DBHelper.ExecuteScalar("select id from Sys_Park_Plate where plateNumber='" + Form_ImportExcel.SqlText(person.plate.plateNumber) + "'");
+					if (plateId <= 0)
 					{
 						if (this.cNumber > 0)
 						{
@@ -1792,7 +1788,7 @@ namespace Park_manage
 					}
 					else
 					{
-						person.plate.id = (long)num7;
+						person.plate.id = (long)plateId;
 						resultVO = PlateDao.Update(person.plate);
 					}
 					if (resultVO.Code != 1)
@@ -1807,7 +1803,7 @@ namespace Park_manage
 					{
 						Plate plate = resultVO.data as Plate;
 						person.plate.id = plate.id;
-						string text = "";
+						string groupIds = "";
 						if (person.groupName.Contains(","))
 						{
 							string[] array = person.groupName.Split(new char[]
@@ -1818,19 +1814,19 @@ namespace Park_manage
 							{
 								if (i == 0)
 								{
-									text += DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(array[i]) + "' ");
+									groupIds += DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(array[i]) + "' ");
 								}
 								else
 								{
-									text = text + "," + DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(array[i]) + "' ");
+									groupIds = groupIds + "," + DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(array[i]) + "' ");
 								}
 							}
 						}
 						else
 						{
-							text = DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(person.groupName) + "' ").ToString();
+							groupIds = DBHelper.ExecuteScalar("select id from Sys_Park_AuthGroup where 1=1 and (isDel =0 or isDel is null) and aName='" + Form_ImportExcel.SqlText(person.groupName) + "' ").ToString();
 						}
-						resultVO = PersonDao.SaveAuthGroup(person.id, text);
+						resultVO = PersonDao.SaveAuthGroup(person.id, groupIds);
 						if (resultVO.Code != 1)
 						{
 							string groupMessage = resultVO.Message;
@@ -1843,18 +1839,18 @@ namespace Park_manage
 						{
 							if (ParkConfig.ParkFix_BalanceByPerson == 1)
 							{
-								decimal num8 = DBHelper.ExecuteDecimal(string.Concat(new object[]
+								decimal balance = DBHelper.ExecuteDecimal(string.Concat(new object[]
 								{
 									"select max(balance) as balance  from Sys_Park_Plate where  personId=",
 									person.id,
 									" HAVING count(1)>1"
 								}));
-								if (num8 > 0m)
+								if (balance > 0m)
 								{
 									DBHelper.ExecuteNonQuery(string.Concat(new object[]
 									{
 										"update Sys_Park_Plate set balance=",
-										num8,
+										balance,
 										" where personId=",
 										person.id
 									}));
@@ -1886,8 +1882,7 @@ namespace Park_manage
 							if (t3 > t2)
 							{
 								int[] array2 = DateUtil.toResult(t2, t3, DateUtil.diffResultFormat.month);
-								int num9 = array2[0];
-								plateCharge.payCount = num9;
+								plateCharge.payCount = array2[0];
 							}
 							else
 							{
@@ -2007,10 +2002,9 @@ namespace Park_manage
 				this.txt_remark.Text = "";
 				Form_ImportExcel.msgBuilder.Clear();
 				this.btn_import.Enabled = false;
-				string text = this.txt_fileName.Text;
 				if (!this.bw.IsBusy)
 				{
-					this.bw.RunWorkerAsync(text);
+					this.bw.RunWorkerAsync(this.txt_fileName.Text);
 				}
 			}
 			else
@@ -2021,10 +2015,9 @@ namespace Park_manage
 					this.txt_remark.Text = "";
 					Form_ImportExcel.msgBuilder.Clear();
 					this.btn_import.Enabled = false;
-					string text2 = this.txt_fileName2.Text;
 					if (!this.bw.IsBusy)
 					{
-						this.bw.RunWorkerAsync(text2);
+						this.bw.RunWorkerAsync(this.txt_fileName2.Text);
 					}
 				}
 				else
@@ -2035,10 +2028,9 @@ namespace Park_manage
 						this.txt_remark.Text = "";
 						Form_ImportExcel.msgBuilder.Clear();
 						this.btn_import.Enabled = false;
-						string text3 = this.txt_fileName3.Text;
 						if (!this.bw.IsBusy)
 						{
-							this.bw.RunWorkerAsync(text3);
+							this.bw.RunWorkerAsync(this.txt_fileName3.Text);
 						}
 					}
 					else
