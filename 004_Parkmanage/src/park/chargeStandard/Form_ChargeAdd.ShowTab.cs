@@ -244,11 +244,11 @@ namespace Park_manage.park.chargeStandard
 					}
 					// Any value that is missing or not a number parses to 0 through TryParse. So a
 					// missing basicMode selects the first mode.
-					int num;
-					int.TryParse(chargeInfo.basicMode, out num);
+					int basicMode;
+					int.TryParse(chargeInfo.basicMode, out basicMode);
 					// A ComboBox throws if the index is past the last item, so a saved basicMode
 					// must be a valid item index.
-					this.comboBox_basicMode.SelectedIndex = num;
+					this.comboBox_basicMode.SelectedIndex = basicMode;
 					// Both mode pages are detached first so that only the chosen one ends up
 					// attached. An index other than 0 or 1 leaves both hidden.
 					this.tabPage_basic1.Parent = null;
@@ -264,72 +264,72 @@ namespace Park_manage.park.chargeStandard
 					}
 					// From here on, each numeric field gets its parsed value, and a missing or
 					// unreadable setting becomes 0, not the default set earlier.
-					int num2;
-					int.TryParse(chargeInfo.basic_a3_hour, out num2);
-					this.basic_a3_hour.Value = num2;
-					int num3;
-					int.TryParse(chargeInfo.basic_a3_time1, out num3);
-					this.basic_a3_time1.Value = num3;
-					decimal value;
-					decimal.TryParse(chargeInfo.basic_a3_money1, out value);
-					this.basic_a3_money1.Value = value;
-					int num4;
-					int.TryParse(chargeInfo.basic_a3_time2, out num4);
-					this.basic_a3_time2.Value = num4;
-					decimal value2;
-					decimal.TryParse(chargeInfo.basic_a3_money2, out value2);
-					this.basic_a3_money2.Value = value2;
-					decimal value3;
-					decimal.TryParse(chargeInfo.limit_twoday, out value3);
-					this.limit_twoday.Value = value3;
-					decimal value4;
-					decimal.TryParse(chargeInfo.limit_month, out value4);
-					this.limit_month.Value = value4;
+					int basicA3Hour;
+					int.TryParse(chargeInfo.basic_a3_hour, out basicA3Hour);
+					this.basic_a3_hour.Value = basicA3Hour;
+					int basicA3Time1;
+					int.TryParse(chargeInfo.basic_a3_time1, out basicA3Time1);
+					this.basic_a3_time1.Value = basicA3Time1;
+					decimal basicA3Money1;
+					decimal.TryParse(chargeInfo.basic_a3_money1, out basicA3Money1);
+					this.basic_a3_money1.Value = basicA3Money1;
+					int basicA3Time2;
+					int.TryParse(chargeInfo.basic_a3_time2, out basicA3Time2);
+					this.basic_a3_time2.Value = basicA3Time2;
+					decimal basicA3Money2;
+					decimal.TryParse(chargeInfo.basic_a3_money2, out basicA3Money2);
+					this.basic_a3_money2.Value = basicA3Money2;
+					decimal limitTwoday;
+					decimal.TryParse(chargeInfo.limit_twoday, out limitTwoday);
+					this.limit_twoday.Value = limitTwoday;
+					decimal limitMonth;
+					decimal.TryParse(chargeInfo.limit_month, out limitMonth);
+					this.limit_month.Value = limitMonth;
 					// "1".Equals on a missing setting, which is null, is false, so a missing flag
 					// shows unchecked.
 					this.basic_freetime_everyday.Checked = "1".Equals(chargeInfo.basic_freetime_everyday);
 					this.checkBox_over0ToFirstCharge.Checked = "1".Equals(chargeInfo.over0ToFirstCharge);
-					int num5;
-					int.TryParse(chargeInfo.hour24_type, out num5);
+					int hour24Type;
+					int.TryParse(chargeInfo.hour24_type, out hour24Type);
 					// Only 0 and 1 are handled. Any other stored number leaves both radio buttons
 					// as they were.
-					if (num5 == 0)
+					if (hour24Type == 0)
 					{
 						this.hour24_type1.Checked = true;
 					}
-					else if (num5 == 1)
+					else if (hour24Type == 1)
 					{
 						this.hour24_type2.Checked = true;
 					}
-					int num6;
-					int.TryParse(chargeInfo.basic_time1, out num6);
-					this.basic_time1.Value = num6;
-					decimal value5;
-					decimal.TryParse(chargeInfo.basic_money1, out value5);
-					this.basic_money1.Value = value5;
-					int num7;
-					int.TryParse(chargeInfo.basic_time2, out num7);
-					this.basic_time2.Value = num7;
-					decimal value6;
-					decimal.TryParse(chargeInfo.basic_money2, out value6);
-					this.basic_money2.Value = value6;
-					int num8;
-					int.TryParse(chargeInfo.basic_time2_parkHour, out num8);
-					this.basic_time2_parkHour.Value = num8;
-					int num9;
-					int.TryParse(chargeInfo.basic_time3, out num9);
-					this.basic_time3.Value = num9;
-					decimal value7;
-					decimal.TryParse(chargeInfo.basic_money3, out value7);
-					this.basic_money3.Value = value7;
-					int num10;
-					int.TryParse(chargeInfo.basic_freetime, out num10);
-					this.basic_freetime.Value = num10;
-					int num11;
-					int.TryParse(chargeInfo.add_type, out num11);
+					int basicTime1;
+					int.TryParse(chargeInfo.basic_time1, out basicTime1);
+					this.basic_time1.Value = basicTime1;
+					decimal basicMoney1;
+					decimal.TryParse(chargeInfo.basic_money1, out basicMoney1);
+					this.basic_money1.Value = basicMoney1;
+					int basicTime2;
+					int.TryParse(chargeInfo.basic_time2, out basicTime2);
+					this.basic_time2.Value = basicTime2;
+					decimal basicMoney2;
+					decimal.TryParse(chargeInfo.basic_money2, out basicMoney2);
+					this.basic_money2.Value = basicMoney2;
+					int basicTime2ParkHour;
+					int.TryParse(chargeInfo.basic_time2_parkHour, out basicTime2ParkHour);
+					this.basic_time2_parkHour.Value = basicTime2ParkHour;
+					int basicTime3;
+					int.TryParse(chargeInfo.basic_time3, out basicTime3);
+					this.basic_time3.Value = basicTime3;
+					decimal basicMoney3;
+					decimal.TryParse(chargeInfo.basic_money3, out basicMoney3);
+					this.basic_money3.Value = basicMoney3;
+					int basicFreetime;
+					int.TryParse(chargeInfo.basic_freetime, out basicFreetime);
+					this.basic_freetime.Value = basicFreetime;
+					int addType;
+					int.TryParse(chargeInfo.add_type, out addType);
 					// 0, a missing value and any unknown number all fall to add_type1, matching
 					// the default chosen for a new rule.
-					switch (num11)
+					switch (addType)
 					{
 					case 1:
 						this.add_type2.Checked = true;
@@ -344,20 +344,20 @@ namespace Park_manage.park.chargeStandard
 					// Copied as raw text with no check. A missing setting assigns null, which
 					// blanks the time box and replaces the "23:59:59" default.
 					this.add_time1.Text = chargeInfo.add_time1;
-					decimal value8;
-					decimal.TryParse(chargeInfo.add_money1, out value8);
-					this.add_money1.Value = value8;
-					int num12;
-					int.TryParse(chargeInfo.add_time2, out num12);
-					this.add_time2.Value = num12;
-					decimal value9;
-					decimal.TryParse(chargeInfo.add_money2, out value9);
-					this.add_money2.Value = value9;
-					int num13;
-					int.TryParse(chargeInfo.limit_type, out num13);
+					decimal addMoney1;
+					decimal.TryParse(chargeInfo.add_money1, out addMoney1);
+					this.add_money1.Value = addMoney1;
+					int addTime2;
+					int.TryParse(chargeInfo.add_time2, out addTime2);
+					this.add_time2.Value = addTime2;
+					decimal addMoney2;
+					decimal.TryParse(chargeInfo.add_money2, out addMoney2);
+					this.add_money2.Value = addMoney2;
+					int limitType;
+					int.TryParse(chargeInfo.limit_type, out limitType);
 					// The limit type maps 1 to 3 onto the second to fourth options. Every other
 					// value selects limit_type1.
-					switch (num13)
+					switch (limitType)
 					{
 					case 1:
 						this.limit_type2.Checked = true;
@@ -372,18 +372,18 @@ namespace Park_manage.park.chargeStandard
 						this.limit_type1.Checked = true;
 						break;
 					}
-					int num14;
-					int.TryParse(chargeInfo.limit_time1, out num14);
-					this.limit_time1.Value = num14;
-					decimal value10;
-					decimal.TryParse(chargeInfo.limit_money1, out value10);
-					this.limit_money1.Value = value10;
-					decimal value11;
-					decimal.TryParse(chargeInfo.limit_money2, out value11);
-					this.limit_money2.Value = value11;
-					decimal value12;
-					decimal.TryParse(chargeInfo.limit_money3, out value12);
-					this.limit_money3.Value = value12;
+					int limitTime1;
+					int.TryParse(chargeInfo.limit_time1, out limitTime1);
+					this.limit_time1.Value = limitTime1;
+					decimal limitMoney1;
+					decimal.TryParse(chargeInfo.limit_money1, out limitMoney1);
+					this.limit_money1.Value = limitMoney1;
+					decimal limitMoney2;
+					decimal.TryParse(chargeInfo.limit_money2, out limitMoney2);
+					this.limit_money2.Value = limitMoney2;
+					decimal limitMoney3;
+					decimal.TryParse(chargeInfo.limit_money3, out limitMoney3);
+					this.limit_money3.Value = limitMoney3;
 					return;
 				}
 				break;
@@ -484,32 +484,32 @@ namespace Park_manage.park.chargeStandard
 					// A checkbox is ticked only by the exact string "1". Text such as "true" or "
 					// 1" leaves it unticked.
 					this.basic_2_JieTi_Add.Checked = (chargeInfo2.basic_2_JieTi_Add == "1");
-					int num15;
-					int.TryParse(chargeInfo2.basic_2_JieTi_Add_Time, out num15);
-					this.basic_2_JieTi_Add_Time.Value = num15;
-					int num16;
-					int.TryParse(chargeInfo2.basic_2_time, out num16);
-					this.basic_2_time.Value = num16;
-					decimal value13;
-					decimal.TryParse(chargeInfo2.basic_2_money, out value13);
-					this.basic_2_money.Value = value13;
+					int basic2JieTiAddTime;
+					int.TryParse(chargeInfo2.basic_2_JieTi_Add_Time, out basic2JieTiAddTime);
+					this.basic_2_JieTi_Add_Time.Value = basic2JieTiAddTime;
+					int basic2Time;
+					int.TryParse(chargeInfo2.basic_2_time, out basic2Time);
+					this.basic_2_time.Value = basic2Time;
+					decimal basic2Money;
+					decimal.TryParse(chargeInfo2.basic_2_money, out basic2Money);
+					this.basic_2_money.Value = basic2Money;
 					// Stored and shown as raw text, like the type 1 time. A missing value leaves
 					// the box empty.
 					this.add_2_time1.Text = chargeInfo2.add_2_time1;
-					decimal value14;
-					decimal.TryParse(chargeInfo2.add_2_money1, out value14);
-					this.add_2_money1.Value = value14;
-					int num17;
-					int.TryParse(chargeInfo2.add_2_time2, out num17);
-					this.add_2_time2.Value = num17;
-					decimal value15;
-					decimal.TryParse(chargeInfo2.add_2_money2, out value15);
-					this.add_2_money2.Value = value15;
-					int num18;
-					int.TryParse(chargeInfo2.add_2_type, out num18);
+					decimal add2Money1;
+					decimal.TryParse(chargeInfo2.add_2_money1, out add2Money1);
+					this.add_2_money1.Value = add2Money1;
+					int add2Time2;
+					int.TryParse(chargeInfo2.add_2_time2, out add2Time2);
+					this.add_2_time2.Value = add2Time2;
+					decimal add2Money2;
+					decimal.TryParse(chargeInfo2.add_2_money2, out add2Money2);
+					this.add_2_money2.Value = add2Money2;
+					int add2Type;
+					int.TryParse(chargeInfo2.add_2_type, out add2Type);
 					// 1 to 3 map to the second to fourth options. Anything else, including a
 					// missing value, selects add_2_type1.
-					switch (num18)
+					switch (add2Type)
 					{
 					case 1:
 						this.add_2_type2.Checked = true;
@@ -524,15 +524,15 @@ namespace Park_manage.park.chargeStandard
 						this.add_2_type1.Checked = true;
 						break;
 					}
-					int num19;
-					int.TryParse(chargeInfo2.add_2_time3, out num19);
-					this.add_2_time3.Value = num19;
-					decimal value16;
-					decimal.TryParse(chargeInfo2.add_2_money3, out value16);
-					this.add_2_money3.Value = value16;
-					decimal value17;
-					decimal.TryParse(chargeInfo2.basic_2_MaxMoney, out value17);
-					this.basic_2_MaxMoney.Value = value17;
+					int add2Time3;
+					int.TryParse(chargeInfo2.add_2_time3, out add2Time3);
+					this.add_2_time3.Value = add2Time3;
+					decimal add2Money3;
+					decimal.TryParse(chargeInfo2.add_2_money3, out add2Money3);
+					this.add_2_money3.Value = add2Money3;
+					decimal basic2MaxMoney;
+					decimal.TryParse(chargeInfo2.basic_2_MaxMoney, out basic2MaxMoney);
+					this.basic_2_MaxMoney.Value = basic2MaxMoney;
 					// The ladder steps JieTi2 to JieTi6 are each switched on only by "1". Their
 					// time and money are loaded whether or not the step is on.
 					this.basic_2_JieTi2.Checked = (chargeInfo2.basic_2_JieTi2 == "1");
@@ -540,36 +540,36 @@ namespace Park_manage.park.chargeStandard
 					this.basic_2_JieTi4.Checked = (chargeInfo2.basic_2_JieTi4 == "1");
 					this.basic_2_JieTi5.Checked = (chargeInfo2.basic_2_JieTi5 == "1");
 					this.basic_2_JieTi6.Checked = (chargeInfo2.basic_2_JieTi6 == "1");
-					int num20;
-					int.TryParse(chargeInfo2.basic_2_JieTi2_Time, out num20);
-					this.basic_2_JieTi2_Time.Value = num20;
-					int num21;
-					int.TryParse(chargeInfo2.basic_2_JieTi3_Time, out num21);
-					this.basic_2_JieTi3_Time.Value = num21;
-					int num22;
-					int.TryParse(chargeInfo2.basic_2_JieTi4_Time, out num22);
-					this.basic_2_JieTi4_Time.Value = num22;
-					int num23;
-					int.TryParse(chargeInfo2.basic_2_JieTi5_Time, out num23);
-					this.basic_2_JieTi5_Time.Value = num23;
-					int num24;
-					int.TryParse(chargeInfo2.basic_2_JieTi6_Time, out num24);
-					this.basic_2_JieTi6_Time.Value = num24;
-					decimal value18;
-					decimal.TryParse(chargeInfo2.basic_2_JieTi2_Money, out value18);
-					this.basic_2_JieTi2_Money.Value = value18;
-					decimal value19;
-					decimal.TryParse(chargeInfo2.basic_2_JieTi3_Money, out value19);
-					this.basic_2_JieTi3_Money.Value = value19;
-					decimal value20;
-					decimal.TryParse(chargeInfo2.basic_2_JieTi4_Money, out value20);
-					this.basic_2_JieTi4_Money.Value = value20;
-					decimal value21;
-					decimal.TryParse(chargeInfo2.basic_2_JieTi5_Money, out value21);
-					this.basic_2_JieTi5_Money.Value = value21;
-					decimal value22;
-					decimal.TryParse(chargeInfo2.basic_2_JieTi6_Money, out value22);
-					this.basic_2_JieTi6_Money.Value = value22;
+					int basic2JieTi2Time;
+					int.TryParse(chargeInfo2.basic_2_JieTi2_Time, out basic2JieTi2Time);
+					this.basic_2_JieTi2_Time.Value = basic2JieTi2Time;
+					int basic2JieTi3Time;
+					int.TryParse(chargeInfo2.basic_2_JieTi3_Time, out basic2JieTi3Time);
+					this.basic_2_JieTi3_Time.Value = basic2JieTi3Time;
+					int basic2JieTi4Time;
+					int.TryParse(chargeInfo2.basic_2_JieTi4_Time, out basic2JieTi4Time);
+					this.basic_2_JieTi4_Time.Value = basic2JieTi4Time;
+					int basic2JieTi5Time;
+					int.TryParse(chargeInfo2.basic_2_JieTi5_Time, out basic2JieTi5Time);
+					this.basic_2_JieTi5_Time.Value = basic2JieTi5Time;
+					int basic2JieTi6Time;
+					int.TryParse(chargeInfo2.basic_2_JieTi6_Time, out basic2JieTi6Time);
+					this.basic_2_JieTi6_Time.Value = basic2JieTi6Time;
+					decimal basic2JieTi2Money;
+					decimal.TryParse(chargeInfo2.basic_2_JieTi2_Money, out basic2JieTi2Money);
+					this.basic_2_JieTi2_Money.Value = basic2JieTi2Money;
+					decimal basic2JieTi3Money;
+					decimal.TryParse(chargeInfo2.basic_2_JieTi3_Money, out basic2JieTi3Money);
+					this.basic_2_JieTi3_Money.Value = basic2JieTi3Money;
+					decimal basic2JieTi4Money;
+					decimal.TryParse(chargeInfo2.basic_2_JieTi4_Money, out basic2JieTi4Money);
+					this.basic_2_JieTi4_Money.Value = basic2JieTi4Money;
+					decimal basic2JieTi5Money;
+					decimal.TryParse(chargeInfo2.basic_2_JieTi5_Money, out basic2JieTi5Money);
+					this.basic_2_JieTi5_Money.Value = basic2JieTi5Money;
+					decimal basic2JieTi6Money;
+					decimal.TryParse(chargeInfo2.basic_2_JieTi6_Money, out basic2JieTi6Money);
+					this.basic_2_JieTi6_Money.Value = basic2JieTi6Money;
 					return;
 				}
 				break;
@@ -607,30 +607,29 @@ namespace Park_manage.park.chargeStandard
 							continue;
 						}
 					}
-					int value23;
-					int.TryParse(chargeInfo3.basic_3_time, out value23);
-					this.basic_3_time.Value = value23;
-					decimal value24;
-					decimal.TryParse(chargeInfo3.basic_3_money, out value24);
-					this.basic_3_money.Value = value24;
-					decimal value25;
-					decimal.TryParse(chargeInfo3.add_3_money, out value25);
-					this.add_3_money.Value = value25;
-					decimal value26;
-					decimal.TryParse(chargeInfo3.add_3_money2, out value26);
-					this.add_3_money2.Value = value26;
+					int basic3Time;
+					int.TryParse(chargeInfo3.basic_3_time, out basic3Time);
+					this.basic_3_time.Value = basic3Time;
+					decimal basic3Money;
+					decimal.TryParse(chargeInfo3.basic_3_money, out basic3Money);
+					this.basic_3_money.Value = basic3Money;
+					decimal add3Money;
+					decimal.TryParse(chargeInfo3.add_3_money, out add3Money);
+					this.add_3_money.Value = add3Money;
+					decimal add3Money2;
+					decimal.TryParse(chargeInfo3.add_3_money2, out add3Money2);
+					this.add_3_money2.Value = add3Money2;
 					// Used straight as a list index. A missing value gives 0, the first entry, and
 					// a number past the end of the list throws.
 					int selectedIndex;
 					int.TryParse(chargeInfo3.add_3_time2, out selectedIndex);
 					this.add_3_time2.SelectedIndex = selectedIndex;
 					this.basic_3_freeCurrDay.Checked = "1".Equals(chargeInfo3.basic_3_freeCurrDay);
-					int num25;
+					int basic3Type;
 					// Only 1 selects basic_3_type2. 0, a missing value or any other number selects
 					// basic_3_type1.
-					int.TryParse(chargeInfo3.basic_3_type, out num25);
-					int num26 = num25;
-					if (num26 != 1)
+					int.TryParse(chargeInfo3.basic_3_type, out basic3Type);
+					if (basic3Type != 1)
 					{
 						this.basic_3_type1.Checked = true;
 						return;
@@ -826,158 +825,157 @@ namespace Park_manage.park.chargeStandard
 							continue;
 						}
 					}
-					int value27;
-					int.TryParse(chargeInfo4.day_4_ToMaxTime, out value27);
-					this.day_4_ToMaxTime.Value = value27;
-					int value28;
-					int.TryParse(chargeInfo4.day_4_TwoTimeChargeMode, out value28);
+					int day4ToMaxTime;
+					int.TryParse(chargeInfo4.day_4_ToMaxTime, out day4ToMaxTime);
+					this.day_4_ToMaxTime.Value = day4ToMaxTime;
+					int day4TwoTimeChargeMode;
+					int.TryParse(chargeInfo4.day_4_TwoTimeChargeMode, out day4TwoTimeChargeMode);
 					// This and the other type 4 flags below store 1 for on. Anything else,
 					// including text that won't parse, shows unchecked.
-					this.day_4_TwoTimeChargeMode.Checked = (value28 == 1);
-					int value29;
-					int.TryParse(chargeInfo4.day_4_TwoTimeChargeModeByTime, out value29);
-					this.day_4_TwoTimeChargeModeByTime.Value = value29;
-					int num27;
-					int.TryParse(chargeInfo4.add_4_type, out num27);
+					this.day_4_TwoTimeChargeMode.Checked = (day4TwoTimeChargeMode == 1);
+					int day4TwoTimeChargeModeByTime;
+					int.TryParse(chargeInfo4.day_4_TwoTimeChargeModeByTime, out day4TwoTimeChargeModeByTime);
+					this.day_4_TwoTimeChargeModeByTime.Value = day4TwoTimeChargeModeByTime;
+					int add4Type;
+					int.TryParse(chargeInfo4.add_4_type, out add4Type);
 					// Only 0 to 2 are handled. Other stored values leave the add_4_type radios as
 					// they were.
-					if (num27 == 0)
+					if (add4Type == 0)
 					{
 						this.add_4_type1.Checked = true;
 					}
-					else if (num27 == 1)
+					else if (add4Type == 1)
 					{
 						this.add_4_type2.Checked = true;
 					}
-					else if (num27 == 2)
+					else if (add4Type == 2)
 					{
 						this.add_4_type3.Checked = true;
 					}
-					int value30;
-					int.TryParse(chargeInfo4.add_4_hour1, out value30);
-					this.add_4_hour1.Value = value30;
-					int value31;
-					int.TryParse(chargeInfo4.add_4_hour2, out value31);
-					this.add_4_hour2.Value = value31;
-					int value32;
-					int.TryParse(chargeInfo4.add_4_hour3, out value32);
-					this.add_4_hour3.Value = value32;
-					decimal value33;
-					decimal.TryParse(chargeInfo4.add_4_hour1to2_Money, out value33);
-					this.add_4_hour1to2_Money.Value = value33;
-					decimal value34;
-					decimal.TryParse(chargeInfo4.add_4_hour3_Money, out value34);
-					this.add_4_hour3_Money.Value = value34;
-					decimal value35;
-					decimal.TryParse(chargeInfo4.add_4_hour4_0ToMoney, out value35);
-					this.add_4_hour4_0ToMoney.Value = value35;
-					int value36;
-					int.TryParse(chargeInfo4.day_4_DayInParkAlways, out value36);
-					this.day_4_DayInParkAlways.Checked = (value36 == 1);
-					int value37;
-					int.TryParse(chargeInfo4.day_4_KuaDuanOnlyFirstMoney, out value37);
-					this.day_4_KuaDuanOnlyFirstMoney.Checked = (value37 == 1);
-					int value38;
-					int.TryParse(chargeInfo4.day_4_NightToDay, out value38);
-					this.day_4_NightToDay.Checked = (value38 == 1);
-					int value39;
-					int.TryParse(chargeInfo4.day_4_DayToNight, out value39);
-					this.day_4_DayToNight.Checked = (value39 == 1);
+					int add4Hour1;
+					int.TryParse(chargeInfo4.add_4_hour1, out add4Hour1);
+					this.add_4_hour1.Value = add4Hour1;
+					int add4Hour2;
+					int.TryParse(chargeInfo4.add_4_hour2, out add4Hour2);
+					this.add_4_hour2.Value = add4Hour2;
+					int add4Hour3;
+					int.TryParse(chargeInfo4.add_4_hour3, out add4Hour3);
+					this.add_4_hour3.Value = add4Hour3;
+					decimal add4Hour1to2Money;
+					decimal.TryParse(chargeInfo4.add_4_hour1to2_Money, out add4Hour1to2Money);
+					this.add_4_hour1to2_Money.Value = add4Hour1to2Money;
+					decimal add4Hour3Money;
+					decimal.TryParse(chargeInfo4.add_4_hour3_Money, out add4Hour3Money);
+					this.add_4_hour3_Money.Value = add4Hour3Money;
+					decimal add4Hour40ToMoney;
+					decimal.TryParse(chargeInfo4.add_4_hour4_0ToMoney, out add4Hour40ToMoney);
+					this.add_4_hour4_0ToMoney.Value = add4Hour40ToMoney;
+					int day4DayInParkAlways;
+					int.TryParse(chargeInfo4.day_4_DayInParkAlways, out day4DayInParkAlways);
+					this.day_4_DayInParkAlways.Checked = (day4DayInParkAlways == 1);
+					int day4KuaDuanOnlyFirstMoney;
+					int.TryParse(chargeInfo4.day_4_KuaDuanOnlyFirstMoney, out day4KuaDuanOnlyFirstMoney);
+					this.day_4_KuaDuanOnlyFirstMoney.Checked = (day4KuaDuanOnlyFirstMoney == 1);
+					int day4NightToDay;
+					int.TryParse(chargeInfo4.day_4_NightToDay, out day4NightToDay);
+					this.day_4_NightToDay.Checked = (day4NightToDay == 1);
+					int day4DayToNight;
+					int.TryParse(chargeInfo4.day_4_DayToNight, out day4DayToNight);
+					this.day_4_DayToNight.Checked = (day4DayToNight == 1);
 					// Period start and end times are copied as raw text, with no parsing or check.
 					this.day_4_beginTime.Text = chargeInfo4.day_4_beginTime;
 					this.day_4_endTime.Text = chargeInfo4.day_4_endTime;
-					int value40;
-					int.TryParse(chargeInfo4.day_4_time1, out value40);
-					this.day_4_time1.Value = value40;
-					decimal value41;
-					decimal.TryParse(chargeInfo4.day_4_money1, out value41);
-					this.day_4_money1.Value = value41;
-					int value42;
-					int.TryParse(chargeInfo4.day_4_time2, out value42);
-					this.day_4_time2.Value = value42;
-					decimal value43;
-					decimal.TryParse(chargeInfo4.day_4_money2, out value43);
-					this.day_4_money2.Value = value43;
-					int value44;
-					int.TryParse(chargeInfo4.day_4_a3_hour, out value44);
-					this.day_4_a3_hour.Value = value44;
-					int value45;
-					int.TryParse(chargeInfo4.day_4_a3_time1, out value45);
-					this.day_4_a3_time1.Value = value45;
-					decimal value46;
-					decimal.TryParse(chargeInfo4.day_4_a3_money1, out value46);
-					this.day_4_a3_money1.Value = value46;
-					int value47;
-					int.TryParse(chargeInfo4.day_4_a3_time2, out value47);
-					this.day_4_a3_time2.Value = value47;
-					decimal value48;
-					decimal.TryParse(chargeInfo4.day_4_a3_money2, out value48);
-					this.day_4_a3_money2.Value = value48;
-					int value49;
-					int.TryParse(chargeInfo4.day_4_time3, out value49);
-					this.day_4_time3.Value = value49;
-					decimal value50;
-					decimal.TryParse(chargeInfo4.day_4_money3, out value50);
-					this.day_4_money3.Value = value50;
-					int value51;
-					int.TryParse(chargeInfo4.day_4_time31, out value51);
-					this.day_4_time31.Value = value51;
-					int value52;
-					int.TryParse(chargeInfo4.day_4_time32, out value52);
-					this.day_4_time32.Value = value52;
-					decimal value53;
-					decimal.TryParse(chargeInfo4.day_4_money33, out value53);
-					this.day_4_money33.Value = value53;
-					int value54;
-					int.TryParse(chargeInfo4.night_4_time31, out value54);
-					this.night_4_time31.Value = value54;
-					int value55;
-					int.TryParse(chargeInfo4.night_4_time32, out value55);
-					this.night_4_time32.Value = value55;
-					decimal value56;
-					decimal.TryParse(chargeInfo4.night_4_money33, out value56);
-					this.night_4_money33.Value = value56;
+					int day4Time1;
+					int.TryParse(chargeInfo4.day_4_time1, out day4Time1);
+					this.day_4_time1.Value = day4Time1;
+					decimal day4Money1;
+					decimal.TryParse(chargeInfo4.day_4_money1, out day4Money1);
+					this.day_4_money1.Value = day4Money1;
+					int day4Time2;
+					int.TryParse(chargeInfo4.day_4_time2, out day4Time2);
+					this.day_4_time2.Value = day4Time2;
+					decimal day4Money2;
+					decimal.TryParse(chargeInfo4.day_4_money2, out day4Money2);
+					this.day_4_money2.Value = day4Money2;
+					int day4A3Hour;
+					int.TryParse(chargeInfo4.day_4_a3_hour, out day4A3Hour);
+					this.day_4_a3_hour.Value = day4A3Hour;
+					int day4A3Time1;
+					int.TryParse(chargeInfo4.day_4_a3_time1, out day4A3Time1);
+					this.day_4_a3_time1.Value = day4A3Time1;
+					decimal day4A3Money1;
+					decimal.TryParse(chargeInfo4.day_4_a3_money1, out day4A3Money1);
+					this.day_4_a3_money1.Value = day4A3Money1;
+					int day4A3Time2;
+					int.TryParse(chargeInfo4.day_4_a3_time2, out day4A3Time2);
+					this.day_4_a3_time2.Value = day4A3Time2;
+					decimal day4A3Money2;
+					decimal.TryParse(chargeInfo4.day_4_a3_money2, out day4A3Money2);
+					this.day_4_a3_money2.Value = day4A3Money2;
+					int day4Time3;
+					int.TryParse(chargeInfo4.day_4_time3, out day4Time3);
+					this.day_4_time3.Value = day4Time3;
+					decimal day4Money3;
+					decimal.TryParse(chargeInfo4.day_4_money3, out day4Money3);
+					this.day_4_money3.Value = day4Money3;
+					int day4Time31;
+					int.TryParse(chargeInfo4.day_4_time31, out day4Time31);
+					this.day_4_time31.Value = day4Time31;
+					int day4Time32;
+					int.TryParse(chargeInfo4.day_4_time32, out day4Time32);
+					this.day_4_time32.Value = day4Time32;
+					decimal day4Money33;
+					decimal.TryParse(chargeInfo4.day_4_money33, out day4Money33);
+					this.day_4_money33.Value = day4Money33;
+					int night4Time31;
+					int.TryParse(chargeInfo4.night_4_time31, out night4Time31);
+					this.night_4_time31.Value = night4Time31;
+					int night4Time32;
+					int.TryParse(chargeInfo4.night_4_time32, out night4Time32);
+					this.night_4_time32.Value = night4Time32;
+					decimal night4Money33;
+					decimal.TryParse(chargeInfo4.night_4_money33, out night4Money33);
+					this.night_4_money33.Value = night4Money33;
 					this.night_4_beginTime.Text = chargeInfo4.night_4_beginTime;
 					this.night_4_endTime.Text = chargeInfo4.night_4_endTime;
-					int value57;
-					int.TryParse(chargeInfo4.night_4_time1, out value57);
-					this.night_4_time1.Value = value57;
-					decimal value58;
-					decimal.TryParse(chargeInfo4.night_4_money1, out value58);
-					this.night_4_money1.Value = value58;
-					int value59;
-					int.TryParse(chargeInfo4.night_4_time2, out value59);
-					this.night_4_time2.Value = value59;
-					decimal value60;
-					decimal.TryParse(chargeInfo4.night_4_money2, out value60);
-					this.night_4_money2.Value = value60;
-					int value61;
-					int.TryParse(chargeInfo4.night_4_a3_hour, out value61);
-					this.night_4_a3_hour.Value = value61;
-					int value62;
-					int.TryParse(chargeInfo4.night_4_a3_time1, out value62);
-					this.night_4_a3_time1.Value = value62;
-					decimal value63;
-					decimal.TryParse(chargeInfo4.night_4_a3_money1, out value63);
-					this.night_4_a3_money1.Value = value63;
-					int value64;
-					int.TryParse(chargeInfo4.night_4_a3_time2, out value64);
-					this.night_4_a3_time2.Value = value64;
-					decimal value65;
-					decimal.TryParse(chargeInfo4.night_4_a3_money2, out value65);
-					this.night_4_a3_money2.Value = value65;
-					int value66;
-					int.TryParse(chargeInfo4.night_4_time3, out value66);
-					this.night_4_time3.Value = value66;
-					decimal value67;
-					decimal.TryParse(chargeInfo4.night_4_money3, out value67);
-					this.night_4_money3.Value = value67;
-					int num28;
-					int.TryParse(chargeInfo4.limit_4_type, out num28);
-					int num29 = num28;
+					int night4Time1;
+					int.TryParse(chargeInfo4.night_4_time1, out night4Time1);
+					this.night_4_time1.Value = night4Time1;
+					decimal night4Money1;
+					decimal.TryParse(chargeInfo4.night_4_money1, out night4Money1);
+					this.night_4_money1.Value = night4Money1;
+					int night4Time2;
+					int.TryParse(chargeInfo4.night_4_time2, out night4Time2);
+					this.night_4_time2.Value = night4Time2;
+					decimal night4Money2;
+					decimal.TryParse(chargeInfo4.night_4_money2, out night4Money2);
+					this.night_4_money2.Value = night4Money2;
+					int night4A3Hour;
+					int.TryParse(chargeInfo4.night_4_a3_hour, out night4A3Hour);
+					this.night_4_a3_hour.Value = night4A3Hour;
+					int night4A3Time1;
+					int.TryParse(chargeInfo4.night_4_a3_time1, out night4A3Time1);
+					this.night_4_a3_time1.Value = night4A3Time1;
+					decimal night4A3Money1;
+					decimal.TryParse(chargeInfo4.night_4_a3_money1, out night4A3Money1);
+					this.night_4_a3_money1.Value = night4A3Money1;
+					int night4A3Time2;
+					int.TryParse(chargeInfo4.night_4_a3_time2, out night4A3Time2);
+					this.night_4_a3_time2.Value = night4A3Time2;
+					decimal night4A3Money2;
+					decimal.TryParse(chargeInfo4.night_4_a3_money2, out night4A3Money2);
+					this.night_4_a3_money2.Value = night4A3Money2;
+					int night4Time3;
+					int.TryParse(chargeInfo4.night_4_time3, out night4Time3);
+					this.night_4_time3.Value = night4Time3;
+					decimal night4Money3;
+					decimal.TryParse(chargeInfo4.night_4_money3, out night4Money3);
+					this.night_4_money3.Value = night4Money3;
+					int limit4Type;
+					int.TryParse(chargeInfo4.limit_4_type, out limit4Type);
 					// Only 1 selects the second option. Every other value selects the first. The
 					// same rule applies to discount_4_type, chargeWay and chargeTimeMode below.
-					if (num29 != 1)
+					if (limit4Type != 1)
 					{
 						this.limit_4_type1.Checked = true;
 					}
@@ -985,10 +983,9 @@ namespace Park_manage.park.chargeStandard
 					{
 						this.limit_4_type2.Checked = true;
 					}
-					int num30;
-					int.TryParse(chargeInfo4.discount_4_type, out num30);
-					int num31 = num30;
-					if (num31 != 1)
+					int discount4Type;
+					int.TryParse(chargeInfo4.discount_4_type, out discount4Type);
+					if (discount4Type != 1)
 					{
 						this.discount_4_type1.Checked = true;
 					}
@@ -996,24 +993,24 @@ namespace Park_manage.park.chargeStandard
 					{
 						this.discount_4_type2.Checked = true;
 					}
-					int value68;
-					int.TryParse(chargeInfo4.discount_4_type_open, out value68);
-					this.discount_4_type_open.Checked = (value68 == 1);
-					decimal value69;
-					decimal.TryParse(chargeInfo4.limit_4_money, out value69);
-					this.limit_4_money.Value = value69;
-					int value70;
-					int.TryParse(chargeInfo4.limit_4_maxMoneyByDayOrNight, out value70);
-					this.limit_4_maxMoneyByDayOrNight.Checked = (value70 == 1);
-					int value71;
-					int.TryParse(chargeInfo4.limit_4_maxMoneyNoOpen, out value71);
-					this.limit_4_maxMoneyNoOpen.Checked = (value71 == 1);
-					int num32;
+					int discount4TypeOpen;
+					int.TryParse(chargeInfo4.discount_4_type_open, out discount4TypeOpen);
+					this.discount_4_type_open.Checked = (discount4TypeOpen == 1);
+					decimal limit4Money;
+					decimal.TryParse(chargeInfo4.limit_4_money, out limit4Money);
+					this.limit_4_money.Value = limit4Money;
+					int limit4MaxMoneyByDayOrNight;
+					int.TryParse(chargeInfo4.limit_4_maxMoneyByDayOrNight, out limit4MaxMoneyByDayOrNight);
+					this.limit_4_maxMoneyByDayOrNight.Checked = (limit4MaxMoneyByDayOrNight == 1);
+					int limit4MaxMoneyNoOpen;
+					int.TryParse(chargeInfo4.limit_4_maxMoneyNoOpen, out limit4MaxMoneyNoOpen);
+					this.limit_4_maxMoneyNoOpen.Checked = (limit4MaxMoneyNoOpen == 1);
+					int night4Type;
 					// night_4_Type is stored as 1 to 3 but the combo box index starts at 0, hence
 					// the minus 1. A missing value gives -1, which clears the selection rather
 					// than throwing.
-					int.TryParse(chargeInfo4.night_4_Type, out num32);
-					this.comboBox_night_4_Type.SelectedIndex = num32 - 1;
+					int.TryParse(chargeInfo4.night_4_Type, out night4Type);
+					this.comboBox_night_4_Type.SelectedIndex = night4Type - 1;
 					// All three night pages are detached before one is reattached. Index 1 shows
 					// Type2. Index 0 shows Type1. Any other index, including -1 from a missing
 					// value, shows Type3. For example, night_4_Type "" becomes -1, which leaves no
@@ -1033,13 +1030,12 @@ namespace Park_manage.park.chargeStandard
 						this.tabPage_night_4_Type3.Parent = this.tabControl_night_4_Type;
 						break;
 					}
-					decimal value72;
-					decimal.TryParse(chargeInfo4.night_4_moneyByCount, out value72);
-					this.night_4_moneyByCount.Value = value72;
-					int num33;
-					int.TryParse(chargeInfo4.chargeWay, out num33);
-					int num34 = num33;
-					if (num34 != 1)
+					decimal night4MoneyByCount;
+					decimal.TryParse(chargeInfo4.night_4_moneyByCount, out night4MoneyByCount);
+					this.night_4_moneyByCount.Value = night4MoneyByCount;
+					int chargeWay;
+					int.TryParse(chargeInfo4.chargeWay, out chargeWay);
+					if (chargeWay != 1)
 					{
 						this.chargeWay0.Checked = true;
 					}
@@ -1047,10 +1043,9 @@ namespace Park_manage.park.chargeStandard
 					{
 						this.chargeWay1.Checked = true;
 					}
-					int num35;
-					int.TryParse(chargeInfo4.chargeTimeMode, out num35);
-					int num36 = num35;
-					if (num36 != 1)
+					int chargeTimeMode;
+					int.TryParse(chargeInfo4.chargeTimeMode, out chargeTimeMode);
+					if (chargeTimeMode != 1)
 					{
 						this.chargeTimeMode0.Checked = true;
 					}
@@ -1058,11 +1053,11 @@ namespace Park_manage.park.chargeStandard
 					{
 						this.chargeTimeMode1.Checked = true;
 					}
-					int num37;
+					int day4Type;
 					// Works the same as night_4_Type: stored as 1 to 3 and moved to a 0-based
 					// index. A missing value gives -1, no selection, and the Type3 page.
-					int.TryParse(chargeInfo4.day_4_Type, out num37);
-					this.comboBox_day_4_Type.SelectedIndex = num37 - 1;
+					int.TryParse(chargeInfo4.day_4_Type, out day4Type);
+					this.comboBox_day_4_Type.SelectedIndex = day4Type - 1;
 					this.tabPage_day_4_Type1.Parent = null;
 					this.tabPage_day_4_Type2.Parent = null;
 					this.tabPage_day_4_Type3.Parent = null;
@@ -1078,9 +1073,9 @@ namespace Park_manage.park.chargeStandard
 						this.tabPage_day_4_Type3.Parent = this.tabControl_day_4_Type;
 						break;
 					}
-					decimal value73;
-					decimal.TryParse(chargeInfo4.day_4_moneyByCount, out value73);
-					this.day_4_moneyByCount.Value = value73;
+					decimal day4MoneyByCount;
+					decimal.TryParse(chargeInfo4.day_4_moneyByCount, out day4MoneyByCount);
+					this.day_4_moneyByCount.Value = day4MoneyByCount;
 					return;
 				}
 				break;
@@ -1200,83 +1195,82 @@ namespace Park_manage.park.chargeStandard
 					}
 					// money1 to money24 each map to their own field. A missing entry shows 0, not
 					// a value carried over from a neighbour.
-					decimal value74;
-					decimal.TryParse(chargeInfo5.basic_5_money1, out value74);
-					this.basic_5_money1.Value = value74;
-					decimal value75;
-					decimal.TryParse(chargeInfo5.basic_5_money2, out value75);
-					this.basic_5_money2.Value = value75;
-					decimal value76;
-					decimal.TryParse(chargeInfo5.basic_5_money3, out value76);
-					this.basic_5_money3.Value = value76;
-					decimal value77;
-					decimal.TryParse(chargeInfo5.basic_5_money4, out value77);
-					this.basic_5_money4.Value = value77;
-					decimal value78;
-					decimal.TryParse(chargeInfo5.basic_5_money5, out value78);
-					this.basic_5_money5.Value = value78;
-					decimal value79;
-					decimal.TryParse(chargeInfo5.basic_5_money6, out value79);
-					this.basic_5_money6.Value = value79;
-					decimal value80;
-					decimal.TryParse(chargeInfo5.basic_5_money7, out value80);
-					this.basic_5_money7.Value = value80;
-					decimal value81;
-					decimal.TryParse(chargeInfo5.basic_5_money8, out value81);
-					this.basic_5_money8.Value = value81;
-					decimal value82;
-					decimal.TryParse(chargeInfo5.basic_5_money9, out value82);
-					this.basic_5_money9.Value = value82;
-					decimal value83;
-					decimal.TryParse(chargeInfo5.basic_5_money10, out value83);
-					this.basic_5_money10.Value = value83;
-					decimal value84;
-					decimal.TryParse(chargeInfo5.basic_5_money11, out value84);
-					this.basic_5_money11.Value = value84;
-					decimal value85;
-					decimal.TryParse(chargeInfo5.basic_5_money12, out value85);
-					this.basic_5_money12.Value = value85;
-					decimal value86;
-					decimal.TryParse(chargeInfo5.basic_5_money13, out value86);
-					this.basic_5_money13.Value = value86;
-					decimal value87;
-					decimal.TryParse(chargeInfo5.basic_5_money14, out value87);
-					this.basic_5_money14.Value = value87;
-					decimal value88;
-					decimal.TryParse(chargeInfo5.basic_5_money15, out value88);
-					this.basic_5_money15.Value = value88;
-					decimal value89;
-					decimal.TryParse(chargeInfo5.basic_5_money16, out value89);
-					this.basic_5_money16.Value = value89;
-					decimal value90;
-					decimal.TryParse(chargeInfo5.basic_5_money17, out value90);
-					this.basic_5_money17.Value = value90;
-					decimal value91;
-					decimal.TryParse(chargeInfo5.basic_5_money18, out value91);
-					this.basic_5_money18.Value = value91;
-					decimal value92;
-					decimal.TryParse(chargeInfo5.basic_5_money19, out value92);
-					this.basic_5_money19.Value = value92;
-					decimal value93;
-					decimal.TryParse(chargeInfo5.basic_5_money20, out value93);
-					this.basic_5_money20.Value = value93;
-					decimal value94;
-					decimal.TryParse(chargeInfo5.basic_5_money21, out value94);
-					this.basic_5_money21.Value = value94;
-					decimal value95;
-					decimal.TryParse(chargeInfo5.basic_5_money22, out value95);
-					this.basic_5_money22.Value = value95;
-					decimal value96;
-					decimal.TryParse(chargeInfo5.basic_5_money23, out value96);
-					this.basic_5_money23.Value = value96;
-					decimal value97;
-					decimal.TryParse(chargeInfo5.basic_5_money24, out value97);
-					this.basic_5_money24.Value = value97;
-					int num38;
-					int.TryParse(chargeInfo5.add_5_type, out num38);
-					int num39 = num38;
+					decimal basic5Money1;
+					decimal.TryParse(chargeInfo5.basic_5_money1, out basic5Money1);
+					this.basic_5_money1.Value = basic5Money1;
+					decimal basic5Money2;
+					decimal.TryParse(chargeInfo5.basic_5_money2, out basic5Money2);
+					this.basic_5_money2.Value = basic5Money2;
+					decimal basic5Money3;
+					decimal.TryParse(chargeInfo5.basic_5_money3, out basic5Money3);
+					this.basic_5_money3.Value = basic5Money3;
+					decimal basic5Money4;
+					decimal.TryParse(chargeInfo5.basic_5_money4, out basic5Money4);
+					this.basic_5_money4.Value = basic5Money4;
+					decimal basic5Money5;
+					decimal.TryParse(chargeInfo5.basic_5_money5, out basic5Money5);
+					this.basic_5_money5.Value = basic5Money5;
+					decimal basic5Money6;
+					decimal.TryParse(chargeInfo5.basic_5_money6, out basic5Money6);
+					this.basic_5_money6.Value = basic5Money6;
+					decimal basic5Money7;
+					decimal.TryParse(chargeInfo5.basic_5_money7, out basic5Money7);
+					this.basic_5_money7.Value = basic5Money7;
+					decimal basic5Money8;
+					decimal.TryParse(chargeInfo5.basic_5_money8, out basic5Money8);
+					this.basic_5_money8.Value = basic5Money8;
+					decimal basic5Money9;
+					decimal.TryParse(chargeInfo5.basic_5_money9, out basic5Money9);
+					this.basic_5_money9.Value = basic5Money9;
+					decimal basic5Money10;
+					decimal.TryParse(chargeInfo5.basic_5_money10, out basic5Money10);
+					this.basic_5_money10.Value = basic5Money10;
+					decimal basic5Money11;
+					decimal.TryParse(chargeInfo5.basic_5_money11, out basic5Money11);
+					this.basic_5_money11.Value = basic5Money11;
+					decimal basic5Money12;
+					decimal.TryParse(chargeInfo5.basic_5_money12, out basic5Money12);
+					this.basic_5_money12.Value = basic5Money12;
+					decimal basic5Money13;
+					decimal.TryParse(chargeInfo5.basic_5_money13, out basic5Money13);
+					this.basic_5_money13.Value = basic5Money13;
+					decimal basic5Money14;
+					decimal.TryParse(chargeInfo5.basic_5_money14, out basic5Money14);
+					this.basic_5_money14.Value = basic5Money14;
+					decimal basic5Money15;
+					decimal.TryParse(chargeInfo5.basic_5_money15, out basic5Money15);
+					this.basic_5_money15.Value = basic5Money15;
+					decimal basic5Money16;
+					decimal.TryParse(chargeInfo5.basic_5_money16, out basic5Money16);
+					this.basic_5_money16.Value = basic5Money16;
+					decimal basic5Money17;
+					decimal.TryParse(chargeInfo5.basic_5_money17, out basic5Money17);
+					this.basic_5_money17.Value = basic5Money17;
+					decimal basic5Money18;
+					decimal.TryParse(chargeInfo5.basic_5_money18, out basic5Money18);
+					this.basic_5_money18.Value = basic5Money18;
+					decimal basic5Money19;
+					decimal.TryParse(chargeInfo5.basic_5_money19, out basic5Money19);
+					this.basic_5_money19.Value = basic5Money19;
+					decimal basic5Money20;
+					decimal.TryParse(chargeInfo5.basic_5_money20, out basic5Money20);
+					this.basic_5_money20.Value = basic5Money20;
+					decimal basic5Money21;
+					decimal.TryParse(chargeInfo5.basic_5_money21, out basic5Money21);
+					this.basic_5_money21.Value = basic5Money21;
+					decimal basic5Money22;
+					decimal.TryParse(chargeInfo5.basic_5_money22, out basic5Money22);
+					this.basic_5_money22.Value = basic5Money22;
+					decimal basic5Money23;
+					decimal.TryParse(chargeInfo5.basic_5_money23, out basic5Money23);
+					this.basic_5_money23.Value = basic5Money23;
+					decimal basic5Money24;
+					decimal.TryParse(chargeInfo5.basic_5_money24, out basic5Money24);
+					this.basic_5_money24.Value = basic5Money24;
+					int add5Type;
+					int.TryParse(chargeInfo5.add_5_type, out add5Type);
 					// Only 1 selects add_5_type2. Anything else selects add_5_type1.
-					if (num39 != 1)
+					if (add5Type != 1)
 					{
 						this.add_5_type1.Checked = true;
 					}
@@ -1284,17 +1278,17 @@ namespace Park_manage.park.chargeStandard
 					{
 						this.add_5_type2.Checked = true;
 					}
-					int num40;
-					int.TryParse(chargeInfo5.basic_5_freeTime, out num40);
-					this.basic_5_freeTime.Value = num40;
+					int basic5FreeTime;
+					int.TryParse(chargeInfo5.basic_5_freeTime, out basic5FreeTime);
+					this.basic_5_freeTime.Value = basic5FreeTime;
 					// Already a decimal from the loop, so it is assigned without parsing again.
 					this.numeric_basic_5_maxMoney.Value = chargeInfo5.basic_5_maxMoney;
-					int num41;
-					int.TryParse(chargeInfo5.add_5_time, out num41);
-					this.add_5_time.Value = num41;
-					decimal value98;
-					decimal.TryParse(chargeInfo5.add_5_money, out value98);
-					this.add_5_money.Value = value98;
+					int add5Time;
+					int.TryParse(chargeInfo5.add_5_time, out add5Time);
+					this.add_5_time.Value = add5Time;
+					decimal add5Money;
+					decimal.TryParse(chargeInfo5.add_5_money, out add5Money);
+					this.add_5_money.Value = add5Money;
 					// Parsed to an int in the loop, so here it is compared with 1, not with the
 					// text "1".
 					this.checkBox_basic_5_addMoney.Checked = (chargeInfo5.basic_5_addMoney == 1);
