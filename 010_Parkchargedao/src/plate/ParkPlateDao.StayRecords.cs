@@ -30,35 +30,35 @@ namespace Park_charge_dao.plate
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
-                string text = "";
+                string lastChannel = "";
                 DateTime dateTime = DateTime.MinValue;
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result2);
-                    string text2 = dataTable.Rows[i]["InOutControlName"].ToString();
-                    bool flag = true;
+                    string channel = dataTable.Rows[i]["InOutControlName"].ToString();
+                    bool channelChanged = true;
                     // Two rows in a row on the same channel do not close a stretch. The later row
                     // then replaces the open start, so only the last pass through that channel
                     // counts.
-                    if (!string.IsNullOrEmpty(text) && text.Equals(text2))
+                    if (!string.IsNullOrEmpty(lastChannel) && lastChannel.Equals(channel))
                     {
-                        flag = false;
+                        channelChanged = false;
                     }
-                    if (flag && dateTime > DateTime.MinValue)
+                    if (channelChanged && dateTime > DateTime.MinValue)
                     {
-                        Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + text + "|后通道：" + text2 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result2.ToString("yyyy-MM-dd HH:mm:ss"));
+                        Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result2.ToString("yyyy-MM-dd HH:mm:ss"));
                         // A pass on a different channel closes the open stretch. For example,
                         // channel A at 10:00 and channel B at 10:30 add 1800 s. Both trackers are
                         // reset, so the next row opens a new stretch rather than chaining on from
                         // B.
                         result += (long)(result2 - dateTime).TotalSeconds;
-                        text = "";
+                        lastChannel = "";
                         dateTime = DateTime.MinValue;
                     }
                     else
                     {
                         dateTime = result2;
-                        text = text2;
+                        lastChannel = channel;
                     }
                 }
                 // A trailing open stretch is counted up to now only when no closed stretch was
@@ -66,7 +66,7 @@ namespace Park_charge_dao.plate
                 if (result == 0L && dateTime > DateTime.MinValue)
                 {
                     result += (long)(DateTime.Now - dateTime).TotalSeconds;
-                    Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + text + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过地库入口通道，直接到了出口");
+                    Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + lastChannel + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过地库入口通道，直接到了出口");
                 }
             }
             return result;
@@ -78,8 +78,8 @@ namespace Park_charge_dao.plate
         /// </summary>
         private static long GetNoAuthParkHour(ParkPlateInfo park)
         {
-            long num = 0L;
-            long num2 = 0L;
+            long seconds = 0L;
+            long allowedSeconds = 0L;
             DataTable dataTable = null;
             try
             {
@@ -90,84 +90,84 @@ namespace Park_charge_dao.plate
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
-                int num3 = 0;
+                int groupLevel = 0;
                 // The group level is 0 when Dingzhi05_JiDaOpen is off or no group name is
                 // found. It is 2 when the name holds either floor keyword and 1 for any other
                 // name. Level 0 never subtracts anything.
                 if (ParkConfig.Dingzhi05_JiDaOpen == 1)
                 {
-                    string text = DBHelper.ExecuteValue("select aName from V_Park_AuthGroupName where personId=" + park.personInfo.id);
-                    if (!string.IsNullOrEmpty(text))
+                    string groupName = DBHelper.ExecuteValue("select aName from V_Park_AuthGroupName where personId=" + park.personInfo.id);
+                    if (!string.IsNullOrEmpty(groupName))
                     {
-                        if (text.Contains("负一层") || text.Contains("负二层"))
+                        if (groupName.Contains("负一层") || groupName.Contains("负二层"))
                         {
-                            num3 = 2;
+                            groupLevel = 2;
                         }
                         else
                         {
-                            num3 = 1;
+                            groupLevel = 1;
                         }
                     }
                 }
-                string text2 = "";
+                string lastChannel = "";
                 DateTime dateTime = DateTime.MinValue;
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     DateTime.TryParse(dataTable.Rows[i]["passTime"].ToString(), out DateTime result);
-                    string text3 = dataTable.Rows[i]["passControlName"].ToString();
-                    bool flag = true;
+                    string channel = dataTable.Rows[i]["passControlName"].ToString();
+                    bool channelChanged = true;
                     // Unlike GetSmallParkHour, every row becomes the start of the next pair. For
                     // example, different channels at 10:00, 10:20 and 10:50 count 1200 + 1800 =
                     // 3000 s.
-                    if (!string.IsNullOrEmpty(text2) && text2.Equals(text3))
+                    if (!string.IsNullOrEmpty(lastChannel) && lastChannel.Equals(channel))
                     {
-                        flag = false;
+                        channelChanged = false;
                     }
-                    if (flag && dateTime > DateTime.MinValue)
+                    if (channelChanged && dateTime > DateTime.MinValue)
                     {
                         if (ParkConfig.Dingzhi05_JiDaOpen == 1)
                         {
                             // Level 2 allows the stretch from one of the listed entrances to one
                             // of the listed exits. Level 1 allows the reverse direction, from an
                             // exit to an entrance.
-                            if (num3 == 2)
+                            if (groupLevel == 2)
                             {
-                                if (("1#楼地下室入口".Equals(text2) || "北门地下室右入口1".Equals(text2) || "北门地下室右入口2".Equals(text2)) && ("1#楼地下室出口".Equals(text3) || "北门中地下室出口1".Equals(text3) || "北门中地下室出口2".Equals(text3)))
+                                if (("1#楼地下室入口".Equals(lastChannel) || "北门地下室右入口1".Equals(lastChannel) || "北门地下室右入口2".Equals(lastChannel)) && ("1#楼地下室出口".Equals(channel) || "北门中地下室出口1".Equals(channel) || "北门中地下室出口2".Equals(channel)))
                                 {
-                                    Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + text2 + "|后通道：" + text3 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
-                                    num2 += (long)(result - dateTime).TotalSeconds;
+                                    Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
+                                    allowedSeconds += (long)(result - dateTime).TotalSeconds;
                                 }
                             }
-                            else if (num3 == 1 && ("1#楼地下室入口".Equals(text3) || "北门地下室右入口1".Equals(text3) || "北门地下室右入口2".Equals(text3)) && ("1#楼地下室出口".Equals(text2) || "北门中地下室出口1".Equals(text2) || "北门中地下室出口2".Equals(text2)))
+                            else if (groupLevel == 1 && ("1#楼地下室入口".Equals(channel) || "北门地下室右入口1".Equals(channel) || "北门地下室右入口2".Equals(channel)) && ("1#楼地下室出口".Equals(lastChannel) || "北门中地下室出口1".Equals(lastChannel) || "北门中地下室出口2".Equals(lastChannel)))
                             {
-                                Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + text2 + "|后通道：" + text3 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
-                                num2 += (long)(result - dateTime).TotalSeconds;
+                                Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
+                                allowedSeconds += (long)(result - dateTime).TotalSeconds;
                             }
                         }
-                        Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + text2 + "|后通道：" + text3 + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
+                        Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
                         // The whole gap is always added here, even when it was just recorded as
                         // allowed. The allowed total is taken off once at the end.
-                        num += (long)(result - dateTime).TotalSeconds;
+                        seconds += (long)(result - dateTime).TotalSeconds;
                     }
                     dateTime = result;
-                    text2 = text3;
+                    lastChannel = channel;
                 }
                 // As in GetSmallParkHour, time open up to now is only added when nothing else was
                 // counted.
-                if (num == 0L && dateTime > DateTime.MinValue)
+                if (seconds == 0L && dateTime > DateTime.MinValue)
                 {
-                    num += (long)(DateTime.Now - dateTime).TotalSeconds;
-                    Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + text2 + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过无权限通道，直接到了出口");
+                    seconds += (long)(DateTime.Now - dateTime).TotalSeconds;
+                    Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + lastChannel + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过无权限通道，直接到了出口");
                 }
             }
             // Subtracting the allowed seconds can go below zero when allowed stretches are longer
             // than the counted ones. The clamp keeps the result at 0 or above.
-            num -= num2;
-            if (num < 0L)
+            seconds -= allowedSeconds;
+            if (seconds < 0L)
             {
-                num = 0L;
+                seconds = 0L;
             }
-            return num;
+            return seconds;
         }
         /// <summary>
         /// Counts distinct calendar days on which a gap of at least 120 minutes was seen. When
@@ -176,7 +176,7 @@ namespace Park_charge_dao.plate
         /// </summary>
         private static int GetSmallParkHourByDingZhi(long inParkId, DateTime beginTime, DateTime payBeginTime, bool isCurr)
         {
-            int num = 120;
+            int minMinutes = 120;
             DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00", out DateTime dateTime);
             DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime dateTime2);
             int result = 0;
@@ -207,8 +207,7 @@ namespace Park_charge_dao.plate
                         // gap is measured forward from beginTime to a type-1 row.
                         if (dateTime3 == beginTime && result2 >= dateTime3)
                         {
-                            int num2 = (int)(result2 - dateTime3).TotalMinutes;
-                            if (num2 >= num)
+                            if ((int)(result2 - dateTime3).TotalMinutes >= minMinutes)
                             {
                                 if (isCurr)
                                 {
@@ -225,8 +224,7 @@ namespace Park_charge_dao.plate
                         }
                         else if (result2 >= dateTime3)
                         {
-                            int num3 = (int)(result2 - dateTime3).TotalMinutes;
-                            if (num3 >= num)
+                            if ((int)(result2 - dateTime3).TotalMinutes >= minMinutes)
                             {
                                 if (isCurr)
                                 {
@@ -249,8 +247,7 @@ namespace Park_charge_dao.plate
                         // row at 08:00 with the time now at 10:30 gives 150 minutes, which counts.
                         if (i == dataTable.Rows.Count - 1)
                         {
-                            int num4 = (int)(DateTime.Now - result2).TotalMinutes;
-                            if (num4 >= num)
+                            if ((int)(DateTime.Now - result2).TotalMinutes >= minMinutes)
                             {
                                 if (isCurr)
                                 {
@@ -274,8 +271,7 @@ namespace Park_charge_dao.plate
                 // least 120 minutes have passed, every date from payBeginTime's day through today
                 // counts. For example, 22:00 yesterday to 01:00 today gives 180 minutes and 2
                 // days when isCurr is false. When isCurr holds, only today counts.
-                int num5 = (int)(DateTime.Now - payBeginTime).TotalMinutes;
-                if (num5 >= num)
+                if ((int)(DateTime.Now - payBeginTime).TotalMinutes >= minMinutes)
                 {
                     DateTime.TryParse((isCurr ? DateTime.Now : payBeginTime).ToString("yyyy-MM-dd") + " 00:00:00", out DateTime result4);
                     DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime result5);
@@ -326,19 +322,19 @@ namespace Park_charge_dao.plate
                 DateTime dateTime = DateTime.MinValue;
                 DateTime dateTime2 = DateTime.MinValue;
                 AreasPass areasPass2 = null;
-                int num = 0;
+                int parkSeconds = 0;
                 DateTime dateTime3 = DateTime.MinValue;
                 DateTime dateTime4 = DateTime.MinValue;
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
                     DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result);
-                    string text = dataTable.Rows[i]["InOutControlName"].ToString();
+                    string channelName = dataTable.Rows[i]["InOutControlName"].ToString();
                     int.TryParse(dataTable.Rows[i]["cParkAreaId"].ToString(), out int result2);
                     // Rows tagged with the main area get their area re-read from V_Park_Control by
                     // channel name, so a segment can be billed under a different area.
                     if (result2 == areasPassMoneyInfo.AreaId)
                     {
-                        result2 = DBHelper.ExecuteScalar("select cParkAreaId from V_Park_Control where cName='" + text.Replace("'", "''") + "'");
+                        result2 = DBHelper.ExecuteScalar("select cParkAreaId from V_Park_Control where cName='" + channelName.Replace("'", "''") + "'");
                     }
                     int.TryParse(dataTable.Rows[i]["cIOType"].ToString(), out int result3);
                     if (result3 == 1)
@@ -349,10 +345,10 @@ namespace Park_charge_dao.plate
                         // positive and the gap is at least that many seconds.
                         if (dateTime4 > DateTime.MinValue && dateTime3 > dateTime4)
                         {
-                            int num2 = (int)(dateTime3 - dateTime4).TotalSeconds;
-                            if (num2 >= ParkConfig.ParkTemp_ChargeByAreas_overTime && ParkConfig.ParkTemp_ChargeByAreas_overTime > 0)
+                            int gapSeconds = (int)(dateTime3 - dateTime4).TotalSeconds;
+                            if (gapSeconds >= ParkConfig.ParkTemp_ChargeByAreas_overTime && ParkConfig.ParkTemp_ChargeByAreas_overTime > 0)
                             {
-                                num += num2;
+                                parkSeconds += gapSeconds;
                             }
                             dateTime4 = DateTime.MinValue;
                             dateTime3 = DateTime.MinValue;
@@ -408,21 +404,21 @@ namespace Park_charge_dao.plate
                 {
                     if (dateTime > park.InParkTime)
                     {
-                        num += (int)(dateTime - park.InParkTime).TotalSeconds;
+                        parkSeconds += (int)(dateTime - park.InParkTime).TotalSeconds;
                     }
                     if (dateTime2 > park.InParkTime && dateTime2 < park.OutParkTime)
                     {
-                        num += (int)(park.OutParkTime - dateTime2).TotalSeconds;
+                        parkSeconds += (int)(park.OutParkTime - dateTime2).TotalSeconds;
                     }
                 }
                 else
                 {
-                    num = (int)(park.OutParkTime - park.InParkTime).TotalSeconds;
+                    parkSeconds = (int)(park.OutParkTime - park.InParkTime).TotalSeconds;
                 }
-                areasPassMoneyInfo.parkHours = num;
+                areasPassMoneyInfo.parkHours = parkSeconds;
                 // The main segment's outTime is made up as inTime plus the counted seconds, not a
                 // real pass time.
-                areasPassMoneyInfo.areasPass.outTime = areasPassMoneyInfo.areasPass.inTime.AddSeconds(num);
+                areasPassMoneyInfo.areasPass.outTime = areasPassMoneyInfo.areasPass.inTime.AddSeconds(parkSeconds);
                 park.areasPassesList.Add(areasPassMoneyInfo);
             }
             else
@@ -578,9 +574,9 @@ namespace Park_charge_dao.plate
                 if (dataTable2 != null && dataTable2.Rows.Count > 0)
                 {
                     park.freeInfoList = new List<FreeInfo>();
-                    decimal num = 0m;
-                    int num2 = 0;
-                    int num3 = 0;
+                    decimal freeMoney = 0m;
+                    int freeTime = 0;
+                    int freeDiscount = 0;
                     for (int i = 0; i < dataTable2.Rows.Count; i++)
                     {
                         FreeInfo freeInfo = new FreeInfo();
@@ -626,18 +622,18 @@ namespace Park_charge_dao.plate
                             switch (freeInfo.freeType)
                             {
                                 case 1:
-                                    num2 += freeInfo.freeTime;
+                                    freeTime += freeInfo.freeTime;
                                     break;
                                 case 2:
-                                    num += freeInfo.freeMoney;
+                                    freeMoney += freeInfo.freeMoney;
                                     break;
                                 case 3:
-                                    num3 += freeInfo.freeDiscount;
+                                    freeDiscount += freeInfo.freeDiscount;
                                     // Once the discount percentages sum to 100 or more, the total
                                     // drops back to 0 rather than being capped.
-                                    if (num3 >= 100)
+                                    if (freeDiscount >= 100)
                                     {
-                                        num3 = 0;
+                                        freeDiscount = 0;
                                     }
                                     break;
                             }
@@ -658,10 +654,10 @@ namespace Park_charge_dao.plate
                                 switch (park.freeInfoList[i].freeType)
                                 {
                                     case 1:
-                                        if (num2 > 0)
+                                        if (freeTime > 0)
                                         {
-                                            park.freeInfoList[i].freeTime = num2;
-                                            num2 = 0;
+                                            park.freeInfoList[i].freeTime = freeTime;
+                                            freeTime = 0;
                                         }
                                         else
                                         {
@@ -669,10 +665,10 @@ namespace Park_charge_dao.plate
                                         }
                                         break;
                                     case 2:
-                                        if (num > 0m)
+                                        if (freeMoney > 0m)
                                         {
-                                            park.freeInfoList[i].freeMoney = num;
-                                            num = 0m;
+                                            park.freeInfoList[i].freeMoney = freeMoney;
+                                            freeMoney = 0m;
                                         }
                                         else
                                         {
@@ -683,10 +679,10 @@ namespace Park_charge_dao.plate
                                         // The total is set to 0 after the first type-3 entry.
                                         // Later type-3 entries therefore get a discount of 0
                                         // instead of being marked -1.
-                                        if (num3 >= 0)
+                                        if (freeDiscount >= 0)
                                         {
-                                            park.freeInfoList[i].freeDiscount = num3;
-                                            num3 = 0;
+                                            park.freeInfoList[i].freeDiscount = freeDiscount;
+                                            freeDiscount = 0;
                                         }
                                         else
                                         {
