@@ -85,35 +85,35 @@ namespace Park_manage.park.free
                 {
                     // The row being edited is excluded, so saving under its own unchanged name is
                     // not seen as a duplicate.
-                    int num2 = Park_common.unit.DBHelper.ExecuteScalar("select count(1) from V_Park_FreeList where freeTitle='" + title + "' and id<>" + this.id);
-                    if (num2 > 0)
+                    int sameTitleCount = Park_common.unit.DBHelper.ExecuteScalar("select count(1) from V_Park_FreeList where freeTitle='" + title + "' and id<>" + this.id);
+                    if (sameTitleCount > 0)
                     {
                         MessageBox.Show("此名称已存在!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     else
                     {
-                        string str = "update Sys_Park_FreeList set freeType=" + result + ",freeTitle='" + title + "'";
+                        string sql = "update Sys_Park_FreeList set freeType=" + result + ",freeTitle='" + title + "'";
                         // Only types 1 to 4 add a value column; any other type updates just type
                         // and title.
                         switch (result)
                         {
                             case 1:
                             case 4:
-                                str = str + ",freeTime=" + this.numeric_freeTime.Value;
+                                sql = sql + ",freeTime=" + this.numeric_freeTime.Value;
                                 break;
 
                             case 2:
-                                str = str + ",freeMoney=" + this.numeric_freeMoney.Value;
+                                sql = sql + ",freeMoney=" + this.numeric_freeMoney.Value;
                                 break;
 
                             case 3:
-                                str = str + ",freeDiscount=" + this.numeric_freeDiscount.Value;
+                                sql = sql + ",freeDiscount=" + this.numeric_freeDiscount.Value;
                                 break;
                         }
-                        str = str + " where id=" + this.id;
+                        sql = sql + " where id=" + this.id;
                         // Success is judged by affected rows; 0 means no row had this id.
-                        int num3 = Park_common.unit.DBHelper.ExecuteNonQuery(str);
-                        if (num3 > 0)
+                        int rows = Park_common.unit.DBHelper.ExecuteNonQuery(sql);
+                        if (rows > 0)
                         {
                             MessageBox.Show("保存成功!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             base.DialogResult = DialogResult.OK;
@@ -127,20 +127,20 @@ namespace Park_manage.park.free
                 }
                 else
                 {
-                    int num4 = Park_common.unit.DBHelper.ExecuteScalar("select count(1) from V_Park_FreeList where freeTitle='" + title + "'");
-                    if (num4 > 0)
+                    int sameTitleCount = Park_common.unit.DBHelper.ExecuteScalar("select count(1) from V_Park_FreeList where freeTitle='" + title + "'");
+                    if (sameTitleCount > 0)
                     {
                         MessageBox.Show("此名称已存在!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     else
                     {
-                        string str2 = "insert into Sys_Park_FreeList(freeType,freeTime,freeMoney,freeDiscount,freeTitle) values(";
+                        string sql = "insert into Sys_Park_FreeList(freeType,freeTime,freeMoney,freeDiscount,freeTitle) values(";
                         // All three values are inserted whatever the type; the hidden inputs keep
                         // their current values, 0 on a fresh form.
-                        str2 = str2 + result + "," + this.numeric_freeTime.Value + "," + this.numeric_freeMoney.Value + "," + this.numeric_freeDiscount.Value + ",";
-                        str2 = str2 + "'" + title + "')";
-                        int num5 = Park_common.unit.DBHelper.ExecuteNonQuery(str2);
-                        if (num5 > 0)
+                        sql = sql + result + "," + this.numeric_freeTime.Value + "," + this.numeric_freeMoney.Value + "," + this.numeric_freeDiscount.Value + ",";
+                        sql = sql + "'" + title + "')";
+                        int rows = Park_common.unit.DBHelper.ExecuteNonQuery(sql);
+                        if (rows > 0)
                         {
                             MessageBox.Show("保存成功!", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             base.DialogResult = DialogResult.OK;
@@ -229,20 +229,20 @@ namespace Park_manage.park.free
                     // Each TryParse leaves 0 when the column is null or unparsable. Money is
                     // parsed as decimal to keep its 2 decimal places.
                     int.TryParse(table.Rows[0]["freeType"].ToString(), out result);
-                    int num2 = 0;
-                    int.TryParse(table.Rows[0]["freeTime"].ToString(), out num2);
-                    int num3 = 0;
-                    int.TryParse(table.Rows[0]["freeDiscount"].ToString(), out num3);
-                    decimal num4 = 0M;
-                    decimal.TryParse(table.Rows[0]["freeMoney"].ToString(), out num4);
+                    int freeTime = 0;
+                    int.TryParse(table.Rows[0]["freeTime"].ToString(), out freeTime);
+                    int freeDiscount = 0;
+                    int.TryParse(table.Rows[0]["freeDiscount"].ToString(), out freeDiscount);
+                    decimal freeMoney = 0M;
+                    decimal.TryParse(table.Rows[0]["freeMoney"].ToString(), out freeMoney);
                     // Setting SelectedValue may already fire SelectedIndexChanged; the explicit
                     // SelectFreeType below still sets the layout if it does not.
                     this.comboBox_freeType.SelectedValue = result;
                     // NumericUpDown throws if a stored value is outside its range, e.g. a freeTime
                     // above 100000 or a freeMoney above 10000.
-                    this.numeric_freeTime.Value = num2;
-                    this.numeric_freeMoney.Value = num4;
-                    this.numeric_freeDiscount.Value = num3;
+                    this.numeric_freeTime.Value = freeTime;
+                    this.numeric_freeMoney.Value = freeMoney;
+                    this.numeric_freeDiscount.Value = freeDiscount;
                     this.SelectFreeType(result);
                 }
             }
