@@ -11,31 +11,31 @@ namespace Park_bill.unit
         /// </summary>
         public static int[] SortByInts(int[] array)
         {
-            int[] numArray = new int[array.Length];
+            int[] sorted = new int[array.Length];
             for (int i = 0; i < array.Length; i++)
             {
                 // With a single element the inner loop never runs, so that element is copied as it
                 // stands.
-                int num2 = array[0];
+                int largest = array[0];
                 for (int j = 1; j < (array.Length - i); j++)
                 {
-                    int num3 = array[j];
+                    int current = array[j];
                     if (array[j] < array[j - 1])
                     {
                         array[j] = array[j - 1];
-                        num2 = array[j];
-                        array[j - 1] = num3;
+                        largest = array[j];
+                        array[j - 1] = current;
                     }
                     else
                     {
-                        num2 = array[j];
+                        largest = array[j];
                     }
                 }
                 // After each pass the largest remaining value sits at the end of the unsorted
                 // part, so the output fills from the back.
-                numArray[array.Length - (i + 1)] = num2;
+                sorted[array.Length - (i + 1)] = largest;
             }
-            return numArray;
+            return sorted;
         }
     }
 }
