@@ -169,18 +169,18 @@ namespace Park_manage.定制项目._2024
             result = DingZhi_JieKou104_Sign.AesDecrypt(result, secretKey);//解密数据
             Log.Info("收到山西运城台账系统数据：" + action + result);
 
-            JObject obj1 = null;
+            JObject response = null;
             try {
-                obj1 = (JObject)JsonConvert.DeserializeObject(result);
+                response = (JObject)JsonConvert.DeserializeObject(result);
             } catch (Exception ex) {
                 Log.Info("解析返回数据异常：" + ex.Message + "||数据：" + result);
             }
 
-            if (obj1 != null && obj1.ContainsKey("code")) {
-                if ("1".Equals(obj1.GetValue("code").ToString()) && obj1.ContainsKey("data")) {
+            if (response != null && response.ContainsKey("code")) {
+                if ("1".Equals(response.GetValue("code").ToString()) && response.ContainsKey("data")) {
                     JObject jsonData = null;
                     try {
-                        jsonData = (JObject)obj1.GetValue("data");
+                        jsonData = (JObject)response.GetValue("data");
                     } catch (Exception ex) {
                     }
 
