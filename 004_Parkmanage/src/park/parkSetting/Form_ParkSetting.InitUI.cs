@@ -1204,11 +1204,10 @@ namespace Park_manage.park.parkSetting
             //  ParkTemp_DSH_NoLimit
             checkBox_ParkTemp_DSH_NoLimit.Checked = Park_common.config.ParkConfig.ParkTemp_DSH_NoLimit == 1;
             // checkBox_ParkTemp_DSH_NoLimit_AuthTypes
-            string str1 = Park_common.config.ParkConfig.ParkTemp_DSH_NoLimit_AuthTypes;
             // The strSplit array from the small-park list is reused here. Its earlier contents are
             // replaced, and the parsing rules are the same: comma-separated, exact match, no
             // trimming.
-            strSplit = str1.Split(',');
+            strSplit = Park_common.config.ParkConfig.ParkTemp_DSH_NoLimit_AuthTypes.Split(',');
             // Authorisation types are only ever checked, never cleared. Stored entries with no
             // matching item are ignored.
             for (int i = 0; i < cbo_authTypes.Properties.Items.Count; i++)

@@ -1079,15 +1079,15 @@ namespace Park_manage.park.parkSetting
 
             // An empty or null string skips parsing entirely, so the four server-1 boxes keep
             // whatever they held before.
-            string str = Park_common.config.ParkConfig.ParkServer_DingZhi_Hotels_Server1;
-            if (!string.IsNullOrEmpty(str))
+            string server1 = Park_common.config.ParkConfig.ParkServer_DingZhi_Hotels_Server1;
+            if (!string.IsNullOrEmpty(server1))
             {
                 // Strips the key names from the stored connection string, leaving the values
                 // separated by ';'. Example: "Data Source=srv;Initial Catalog=db;User
                 // ID=u;Password=p;Connect Timeout=10;" becomes "srv;db;u;p". Only the exact text
                 // ";Connect Timeout=10;" is removed. Any other timeout text stays behind as extra
                 // parts after the fourth, and those are ignored.
-                str = str.Replace("Data Source=", "").Replace("Initial Catalog=", "").Replace("User ID=", "").Replace("Password=", "").Replace(";Connect Timeout=10;", "");
+                server1 = server1.Replace("Data Source=", "").Replace("Initial Catalog=", "").Replace("User ID=", "").Replace("Password=", "").Replace(";Connect Timeout=10;", "");
                 try
                 {
                     // Positions are fixed: 0 server, 1 database, 2 user, 3 password, so the keys
@@ -1095,7 +1095,7 @@ namespace Park_manage.park.parkSetting
                     // later part one place. With fewer than four parts, the indexing throws and
                     // the catch swallows it. Any boxes filled before the failure keep their new
                     // text, and the rest keep their old text.
-                    var parray = str.Split(';');
+                    var parray = server1.Split(';');
                     textBox_serverName1.Text = parray[0];
                     textBox_dbName1.Text = parray[1];
                     textBox_user1.Text = parray[2];
@@ -1107,16 +1107,16 @@ namespace Park_manage.park.parkSetting
             }
             // Same parsing as server 1, applied to the second hotel database connection. A failure
             // here does not affect server 1 or server 3.
-            string str2 = Park_common.config.ParkConfig.ParkServer_DingZhi_Hotels_Server2;
-            if (!string.IsNullOrEmpty(str2))
+            string server2 = Park_common.config.ParkConfig.ParkServer_DingZhi_Hotels_Server2;
+            if (!string.IsNullOrEmpty(server2))
             {
                 // Only the fixed key names and the exact ";Connect Timeout=10;" text are stripped,
                 // as for server 1.
-                str2 = str2.Replace("Data Source=", "").Replace("Initial Catalog=", "").Replace("User ID=", "").Replace("Password=", "").Replace(";Connect Timeout=10;", "");
+                server2 = server2.Replace("Data Source=", "").Replace("Initial Catalog=", "").Replace("User ID=", "").Replace("Password=", "").Replace(";Connect Timeout=10;", "");
                 try
                 {
                     // Same fixed order as server 1: server, database, user, password.
-                    var parray2 = str2.Split(';');
+                    var parray2 = server2.Split(';');
                     textBox_serverName2.Text = parray2[0];
                     textBox_dbName2.Text = parray2[1];
                     textBox_user2.Text = parray2[2];
@@ -1127,16 +1127,16 @@ namespace Park_manage.park.parkSetting
                 }
             }
             // Same parsing as server 1, applied to the third hotel database connection.
-            string str3 = Park_common.config.ParkConfig.ParkServer_DingZhi_Hotels_Server3;
-            if (!string.IsNullOrEmpty(str3))
+            string server3 = Park_common.config.ParkConfig.ParkServer_DingZhi_Hotels_Server3;
+            if (!string.IsNullOrEmpty(server3))
             {
                 // Only the fixed key names and the exact ";Connect Timeout=10;" text are stripped,
                 // as for server 1.
-                str3 = str3.Replace("Data Source=", "").Replace("Initial Catalog=", "").Replace("User ID=", "").Replace("Password=", "").Replace(";Connect Timeout=10;", "");
+                server3 = server3.Replace("Data Source=", "").Replace("Initial Catalog=", "").Replace("User ID=", "").Replace("Password=", "").Replace(";Connect Timeout=10;", "");
                 try
                 {
                     // Same fixed order as server 1: server, database, user, password.
-                    var parray3 = str3.Split(';');
+                    var parray3 = server3.Split(';');
                     textBox_serverName3.Text = parray3[0];
                     textBox_dbName3.Text = parray3[1];
                     textBox_user3.Text = parray3[2];
