@@ -20,12 +20,12 @@ namespace Park_middleWare.other._10_selvabex
         /// every record look unsent again.
         /// </summary>
         private const string index = "{10}";
-        private static readonly object obj1 = new object();
+        private static readonly object inOutDataLock = new object();
         public static void UploadInOutData()
         {
             // Runs are serialized so that two overlapping ticks cannot read the same untagged rows
             // and post them twice.
-            lock (obj1)
+            lock (inOutDataLock)
             {
 
 

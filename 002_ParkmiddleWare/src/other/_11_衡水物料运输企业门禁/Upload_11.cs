@@ -75,7 +75,7 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
         /// <summary>
         /// 车辆进出场记录
         /// </summary>
-        static readonly Object obj1 = new Object();
+        static readonly Object accessRecordLock = new Object();
         /// <summary>
         /// Each call sends at most 5 entry and 5 exit records, newest first. A record stays pending
         /// until its response comes back through ReceiveBytes, so an unconfirmed record is sent
@@ -85,7 +85,7 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
         {
             // Keeps overlapping calls from selecting and sending the same pending rows twice at
             // once.
-            lock (obj1)
+            lock (accessRecordLock)
             {
                 #region 入场记录
                 DataTable innerList = null;
@@ -304,14 +304,14 @@ namespace Park_middleWare.other._11_衡水物料运输企业门禁
         /// <summary>
         /// 车辆信息上传
         /// </summary>
-        static readonly Object obj2 = new Object();
+        static readonly Object vehicleRequestLock = new Object();
         /// <summary>
         /// Sends up to 5 of the newest unconfirmed plates on each call. A plate is marked only when
         /// UploadVehicleResponse returns Code 1 for command id "3"+plateId.
         /// </summary>
         public static void UploadVehicleRequest()
         {
-            lock (obj2)
+            lock (vehicleRequestLock)
             {
                 DataTable innerList = null;
                 try

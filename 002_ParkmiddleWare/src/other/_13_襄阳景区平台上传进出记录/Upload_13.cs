@@ -25,7 +25,7 @@ namespace Park_middleWare.other._13_襄阳景区平台上传进出记录
         /// unresolved until restart.
         /// </summary>
         private static Dictionary<string, string> AreasIds = new Dictionary<string, string>();
-        static readonly object obj1 = new object();
+        static readonly object inOutDataLock = new object();
 
         /// <summary>
         /// Entry records are processed before exit records, both under one static lock, so
@@ -34,7 +34,7 @@ namespace Park_middleWare.other._13_襄阳景区平台上传进出记录
         /// </summary>
         public static void UploadInOutData()
         {
-            lock (obj1)
+            lock (inOutDataLock)
             {
                 DataTable dt_InOut = null;
                 #region 读取数据库未上传记录

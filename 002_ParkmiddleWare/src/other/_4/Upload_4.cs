@@ -19,9 +19,9 @@ namespace Park_middleWare.other._4
         /// Each upload job has its own lock. A job cannot overlap a run of itself, but different
         /// jobs may run at the same time.
         /// </summary>
-        private static readonly Object obj = new Object();
-        private static readonly Object obj2 = new Object();
-        private static readonly Object obj3 = new Object();
+        private static readonly Object inOutDataLock = new Object();
+        private static readonly Object rechargeLock = new Object();
+        private static readonly Object deviceStatusLock = new Object();
         /// <summary>
         /// 更新令牌
         /// </summary>
@@ -142,7 +142,7 @@ namespace Park_middleWare.other._4
         /// </summary>
         public static void UploadInOutData()
         {
-            lock (obj)
+            lock (inOutDataLock)
             {
                 //入场
                 System.Data.DataTable dt = null;
@@ -631,7 +631,7 @@ namespace Park_middleWare.other._4
         /// </summary>
         public static void UploadMonthlyUserRecharge()
         {
-            lock (obj2)
+            lock (rechargeLock)
             {
                 System.Data.DataTable dt = null;
                 try
@@ -714,7 +714,7 @@ namespace Park_middleWare.other._4
         /// </summary>
         public static void UploadDeviceStatus()
         {
-            lock (obj3)
+            lock (deviceStatusLock)
             {
                 System.Data.DataTable dt = null;
                 try

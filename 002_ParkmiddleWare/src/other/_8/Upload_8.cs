@@ -132,7 +132,7 @@ namespace Park_middleWare.other._8
         /// </summary>
         public static void upload_month_delete()
         {
-            lock (obj2)
+            lock (monthDeleteLock)
             {
                 DataTable dt = null;
                 try
@@ -219,14 +219,14 @@ namespace Park_middleWare.other._8
         }
 
 
-        private static readonly object obj2 = new object();
+        private static readonly object monthDeleteLock = new object();
         /// <summary>
         /// Sends up to five entry records and then up to five exit records, newest first, whose
         /// upload_third lacks the marker.
         /// </summary>
         public static void UploadInOutData()
         {
-            lock (obj3)
+            lock (inOutDataLock)
             {
                 DataTable dt = null;
                 try
@@ -373,7 +373,7 @@ namespace Park_middleWare.other._8
                         }
             }
         }
-        private static readonly object obj3 = new object();
+        private static readonly object inOutDataLock = new object();
 
         /// <summary>
         /// The heartbeat carries only the service name and the park id. It reads no database, so it

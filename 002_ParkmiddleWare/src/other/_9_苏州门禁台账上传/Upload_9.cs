@@ -18,13 +18,13 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
     internal class Upload_9
     {
         private const string index = "{9}";
-        private static readonly object obj2 = new object();
+        private static readonly object inOutDataLock = new object();
         /// <summary>
         /// 入场、出场数据上传
         /// </summary>
         public static void UploadInOutData()
         {
-            lock (obj2)
+            lock (inOutDataLock)
             {
                 // Uploads only run once a token exists, so Login or GetToken must have succeeded
                 // at least once. Without a token this method does nothing and counts nothing.
