@@ -228,9 +228,9 @@ namespace Park_charge_dao.dingzhi.chargeStandard
                 {
                     HoliDayInfo currentProjectHolidayInfo = (HoliDayInfo)SysUtil.CloneObject(HolidayDao.holidayList[standard]);
                     // A Friday entry counts the same as a holiday entry here.
-                    bool flag1 = HolidayDao.TimeDayExec(beginTime, currentProjectHolidayInfo.timeInfos) || beginTime.DayOfWeek == DayOfWeek.Friday;
+                    bool holidayOrFriday = HolidayDao.TimeDayExec(beginTime, currentProjectHolidayInfo.timeInfos) || beginTime.DayOfWeek == DayOfWeek.Friday;
                     if (
-                           flag1
+                           holidayOrFriday
                             &&
                              ( endTime.DayOfWeek == DayOfWeek.Monday || endTime.DayOfWeek == DayOfWeek.Tuesday || endTime.DayOfWeek == DayOfWeek.Wednesday
                              || endTime.DayOfWeek == DayOfWeek.Thursday)
@@ -250,8 +250,8 @@ namespace Park_charge_dao.dingzhi.chargeStandard
 
                         // The exit-side check is tried only when the entry-side case did not
                         // match. A Friday exit counts as a holiday exit.
-                        flag1 = HolidayDao.TimeDayExec(endTime, currentProjectHolidayInfo.timeInfos) || endTime.DayOfWeek == DayOfWeek.Friday;
-                        if (flag1
+                        holidayOrFriday = HolidayDao.TimeDayExec(endTime, currentProjectHolidayInfo.timeInfos) || endTime.DayOfWeek == DayOfWeek.Friday;
+                        if (holidayOrFriday
                                 &&
                               (beginTime.DayOfWeek == DayOfWeek.Monday || beginTime.DayOfWeek == DayOfWeek.Tuesday || beginTime.DayOfWeek == DayOfWeek.Wednesday
                              || beginTime.DayOfWeek == DayOfWeek.Thursday)
