@@ -170,12 +170,12 @@ namespace Park_manage.unit
 					// silently, with no message.
 					if (this.gridView1.GetRowCellValue(selectedRows[0], "id") != null && this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString() != "")
 					{
-						int num;
-						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString(), out num);
+						int id;
+						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString(), out id);
 						// Ids that don't parse or are not positive are ignored without feedback.
-						if (num > 0)
+						if (id > 0)
 						{
-							Form_BigCarAdd form_BigCarAdd = new Form_BigCarAdd(num);
+							Form_BigCarAdd form_BigCarAdd = new Form_BigCarAdd(id);
 							if (form_BigCarAdd.ShowDialog() == DialogResult.OK)
 							{
 								this.InIt();
@@ -198,28 +198,26 @@ namespace Park_manage.unit
 			{
 				if (MessageBox.Show("是否确定要删除?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
 				{
-					string text = "";
-					bool flag3 = true;
+					string ids = "";
 					for (int i = 0; i < selectedRows.Length; i++)
 					{
-						int num;
-						// An id that fails to parse leaves num at 0, so "0," joins the list
+						int id;
+						// An id that fails to parse leaves id at 0, so "0," joins the list
 						// instead of aborting; the IN clause then simply matches nothing for that
 						// entry.
-						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[i], "id").ToString(), out num);
-						text = text + num + ",";
+						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[i], "id").ToString(), out id);
+						ids = ids + id + ",";
 					}
-					// flag3 is never cleared, so this reduces to text being non-empty, which holds
-					// whenever at least one row is selected.
-					if (flag3 && text != "")
+					// The list is non-empty whenever at least one row is selected.
+					if (ids != "")
 					{
 						// Drops the trailing comma, e.g. "3,7," becomes "3,7" for the IN clause.
-						text = text.Substring(0, text.Length - 1);
+						ids = ids.Substring(0, ids.Length - 1);
 						// Delete does not remove rows; it turns carDetailOpen off and blanks the
 						// serial and the three camera IPs, so the lane record itself survives and
 						// can be filled in again through Edit.
-						int num2 = DBHelper.ExecuteNonQuery("update Sys_Park_Control_Other set carDetailOpen=0,carDetailID='',carDetailIP1='',carDetailIP2='',carDetailIP3='' where id in(" + text + ")");
-						if (num2 > 0)
+						int rows = DBHelper.ExecuteNonQuery("update Sys_Park_Control_Other set carDetailOpen=0,carDetailID='',carDetailIP1='',carDetailIP2='',carDetailIP3='' where id in(" + ids + ")");
+						if (rows > 0)
 						{
 							MessageBox.Show("删除成功", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							this.InIt();
@@ -254,11 +252,11 @@ namespace Park_manage.unit
 				{
 					if (this.gridView1.GetRowCellValue(selectedRows[0], "id") != null && this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString() != "")
 					{
-						int num;
-						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString(), out num);
-						if (num > 0)
+						int id;
+						int.TryParse(this.gridView1.GetRowCellValue(selectedRows[0], "id").ToString(), out id);
+						if (id > 0)
 						{
-							Form_BigCarAdd form_BigCarAdd = new Form_BigCarAdd(num);
+							Form_BigCarAdd form_BigCarAdd = new Form_BigCarAdd(id);
 							if (form_BigCarAdd.ShowDialog() == DialogResult.OK)
 							{
 								this.InIt();
