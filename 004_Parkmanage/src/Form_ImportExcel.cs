@@ -432,7 +432,7 @@ namespace Park_manage
 								case "免费时长":
 									int.TryParse(resultVO.Message, out freeTime);
 									resultVO.Code = 1;
-									person.plate.freeTime = (long)freeTime;
+									person.plate.freeTime = freeTime;
 									break;
 								case "起效时间":
 								{
@@ -1696,13 +1696,13 @@ namespace Park_manage
 						}
 						else
 						{
-							dateTime = DateTime.Now.AddDays((double)limitCarTime);
+							dateTime = DateTime.Now.AddDays(limitCarTime);
 							limitText = limitCarTime + "天";
 						}
 					}
 					else
 					{
-						dateTime = DateTime.Now.AddHours((double)limitCarTime);
+						dateTime = DateTime.Now.AddHours(limitCarTime);
 						limitText = limitCarTime + "小时";
 					}
 					if (t > dateTime)
@@ -1756,7 +1756,7 @@ namespace Park_manage
 				else
 				{
 					this.pNumber = Math.Max(this.pNumber, DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person"));
-					person.id = (long)personId;
+					person.id = personId;
 					resultVO = PersonDao.Update(person);
 				}
 				if (resultVO == null || resultVO.Code != 1)
@@ -1788,7 +1788,7 @@ namespace Park_manage
 					}
 					else
 					{
-						person.plate.id = (long)plateId;
+						person.plate.id = plateId;
 						resultVO = PlateDao.Update(person.plate);
 					}
 					if (resultVO.Code != 1)

@@ -383,10 +383,10 @@ namespace Park_manage
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // 该事件在完成后台异步执行操作是发生         
-            ((Control)this.btn_import).Enabled = true;
+            this.btn_import.Enabled = true;
             if (e.Cancelled)//已取消异步操作           
             {
-                ((Control)this).BeginInvoke(msgDelegate, new object[] { "导入Excel成功" });
+                this.BeginInvoke(msgDelegate, new object[] { "导入Excel成功" });
             }
             else if (e.Error != null)//引发异常终止
             {
@@ -394,7 +394,7 @@ namespace Park_manage
             }
             else//正常结束 
             {
-                ((Control)this).BeginInvoke(msgDelegate, new object[] { "导入Excel失败" });
+                this.BeginInvoke(msgDelegate, new object[] { "导入Excel失败" });
             }
         }
 
@@ -412,7 +412,7 @@ namespace Park_manage
             {
                 this.txt_remark.Text = "";
                 msgBuilder.Clear();
-                ((Control)this.btn_import).Enabled = false;
+                this.btn_import.Enabled = false;
                 string text = this.txt_fileName2.Text;
                 // RunWorkerAsync throws if the worker is already running, so a second click is
                 // ignored.

@@ -104,34 +104,34 @@ namespace Park_manage
 
 		private void Form_RoleList_Load(object sender, EventArgs e)
 		{
-			((ColumnViewOptionsBehavior)this.gridView1.OptionsBehavior).Editable = false;
+			this.gridView1.OptionsBehavior.Editable = false;
 			this.gridView1.OptionsView.ColumnAutoWidth = false;
 			// Best-fits every column once at load. Widths are not recomputed when later pages
 			// load.
-			for (int i = 0; i < ((CollectionBase)((ColumnView)this.gridView1).Columns).Count; i++)
+			for (int i = 0; i < this.gridView1.Columns.Count; i++)
 			{
 				this.gridView1.BestFitColumns();
-				((ColumnView)this.gridView1).Columns[i].BestFit();
+				this.gridView1.Columns[i].BestFit();
 			}
 			this.gridView1.IndicatorWidth = 60;
 			this.gridView1.Appearance.EvenRow.BackColor = Color.FromArgb(150, 237, 243, 254);
 			this.gridView1.Appearance.OddRow.BackColor = Color.FromArgb(150, 199, 237, 204);
 			this.gridView1.OptionsView.EnableAppearanceEvenRow = true;
 			this.gridView1.OptionsView.EnableAppearanceOddRow = true;
-			((ColumnView)this.gridView1).Columns[0].Fixed = FixedStyle.Left;
-			((ColumnView)this.gridView1).Columns[1].Fixed = FixedStyle.Left;
-			((ColumnView)this.gridView1).Columns[2].Fixed = FixedStyle.Left;
+			this.gridView1.Columns[0].Fixed = FixedStyle.Left;
+			this.gridView1.Columns[1].Fixed = FixedStyle.Left;
+			this.gridView1.Columns[2].Fixed = FixedStyle.Left;
 			this.gridView1.FocusRectStyle = DrawFocusRectStyle.RowFocus;
 			this.gridView1.Appearance.FocusedRow.BackColor = Color.DodgerBlue;
-			((ColumnView)this.gridView1).Columns[1].Summary.Add(SummaryItemType.Count, "BILL_CODE", "总计:{0}条");
-			((ColumnView)this.gridView1).Columns["receiveMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
-			((ColumnView)this.gridView1).Columns["receiveMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
-			((ColumnView)this.gridView1).Columns["freeMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
-			((ColumnView)this.gridView1).Columns["freeMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
-			((ColumnView)this.gridView1).Columns["nowPayMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
-			((ColumnView)this.gridView1).Columns["nowPayMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
-			((ColumnView)this.gridView1).Columns["prePayMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
-			((ColumnView)this.gridView1).Columns["prePayMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
+			this.gridView1.Columns[1].Summary.Add(SummaryItemType.Count, "BILL_CODE", "总计:{0}条");
+			this.gridView1.Columns["receiveMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
+			this.gridView1.Columns["receiveMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
+			this.gridView1.Columns["freeMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
+			this.gridView1.Columns["freeMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
+			this.gridView1.Columns["nowPayMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
+			this.gridView1.Columns["nowPayMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
+			this.gridView1.Columns["prePayMoney"].SummaryItem.SummaryType = SummaryItemType.Sum;
+			this.gridView1.Columns["prePayMoney"].SummaryItem.DisplayFormat = "{0:0.00}";
 			this.TablePage.PageBtnFirstClicked += new page.BtnFirstHandle(this.BtnPage_Click);
 			this.TablePage.PageBtnLastClicked += new page.BtnLastHandle(this.BtnPage_Click);
 			this.TablePage.PageBtnNextClicked += new page.BtnNextHandle(this.BtnPage_Click);
@@ -143,7 +143,7 @@ namespace Park_manage
 			// shifts the plate column and those after it one place right.
 			if (Park_common.config.ParkConfig.ParkPlate_ControlCard_Open == 1)
 			{
-				((ColumnView)this.gridView1).Columns.Add(new GridColumn
+				this.gridView1.Columns.Add(new GridColumn
 				{
 					Name = "cardNumber",
 					FieldName = "cardNumber",
@@ -328,7 +328,7 @@ namespace Park_manage
 			// missing or empty name shows the bundled placeholder. The Tag is set to "" in that
 			// case, so clicking the placeholder opens nothing. The files are read through
 			// File, which also takes these "\\" paths under Mono, where Image.FromFile does not.
-			string file_name = ((ColumnView)this.gridView1).GetRowCellDisplayText(((ColumnView)this.gridView1).FocusedRowHandle, "InParkControlImageName").ToString();
+			string file_name = this.gridView1.GetRowCellDisplayText(this.gridView1.FocusedRowHandle, "InParkControlImageName").ToString();
 			if (!string.IsNullOrEmpty(file_name) && System.IO.File.Exists(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name))
 			{
 				this.pictureBox_InPark1.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name)));
@@ -340,7 +340,7 @@ namespace Park_manage
 				this.pictureBox_InPark1.Tag = "";
 			}
 			// Same lookup for the photo taken at the overwriting entry.
-			file_name = ((ColumnView)this.gridView1).GetRowCellDisplayText(((ColumnView)this.gridView1).FocusedRowHandle, "coverParkControlImageName").ToString();
+			file_name = this.gridView1.GetRowCellDisplayText(this.gridView1.FocusedRowHandle, "coverParkControlImageName").ToString();
 			if (!string.IsNullOrEmpty(file_name) && System.IO.File.Exists(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name))
 			{
 				this.pictureBox_cover.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(Park_common.config.ParkConfig.ParkImgUrl + "\\" + file_name)));
@@ -391,12 +391,12 @@ namespace Park_manage
 		{
 			// Ignores clicks that land outside a data column, so the image panels refresh only for
 			// real row clicks.
-			if (((ColumnView)this.gridView1).FocusedColumn.AbsoluteIndex < 0)
+			if (this.gridView1.FocusedColumn.AbsoluteIndex < 0)
 			{
 				return;
 			}
-			((ColumnView)this.gridView1).ClearSelection();
-			((ColumnView)this.gridView1).SelectRow(((ColumnView)this.gridView1).FocusedRowHandle);
+			this.gridView1.ClearSelection();
+			this.gridView1.SelectRow(this.gridView1.FocusedRowHandle);
 			this.RefreshImg();
 		}
 

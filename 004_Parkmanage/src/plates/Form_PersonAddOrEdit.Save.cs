@@ -458,7 +458,7 @@ namespace Park_manage.plates
                     {
                         personByEdit.plate.balance = person.plate.balance;
                         numeric_balance.Value = 0;
-                        numeric_balance2.Value = (decimal)Math.Round(person.plate.balance);
+                        numeric_balance2.Value = Math.Round(person.plate.balance);
                     }
                 }
                 else
@@ -687,7 +687,7 @@ namespace Park_manage.plates
                     {
                         personByEdit.plate.balance = person.plate.balance;
                         numeric_balance.Value = 0;
-                        numeric_balance2.Value = (decimal)Math.Round(person.plate.balance);
+                        numeric_balance2.Value = Math.Round(person.plate.balance);
                     }
 
                 }

@@ -261,16 +261,16 @@ namespace Park_manage.plates {
             if (ParkConfig.Dingzhi01_Open == 1 && null != Form_Main.user && ParkConfig.Dingzhi01_userName.Equals(Form_Main.user.userName)) {
                 textBox_departName.Text = DBHelper.ExecuteValue("select  TOP 1 dName from Sys_Park_Depart where dName='" + EscapeSql(ParkConfig.Dingzhi01_deptName) + "' "
                     + "  ORDER BY dOrder");
-                textBox_departName.Tag = (object)DBHelper.ExecuteValue("select  TOP 1 id from Sys_Park_Depart where dName='" + EscapeSql(ParkConfig.Dingzhi01_deptName) + "' ORDER BY dOrder");
+                textBox_departName.Tag = DBHelper.ExecuteValue("select  TOP 1 id from Sys_Park_Depart where dName='" + EscapeSql(ParkConfig.Dingzhi01_deptName) + "' ORDER BY dOrder");
             } else {
                 textBox_departName.Text = DBHelper.ExecuteValue("select  TOP 1 dName from Sys_Park_Depart where dParentId is null ORDER BY dOrder");
-                textBox_departName.Tag = (object)DBHelper.ExecuteValue("select  TOP 1 id from Sys_Park_Depart where dParentId is null ORDER BY dOrder");
+                textBox_departName.Tag = DBHelper.ExecuteValue("select  TOP 1 id from Sys_Park_Depart where dParentId is null ORDER BY dOrder");
             }
             // The two cases together reduce to: an owner was loaded and personID > 0. In that case
             // the owner's own department replaces the default chosen above.
             if ((plateId > 0 && personID > 0 && null != personByEdit) || (plateId <= 0 && personID > 0 && null != personByEdit)) {
                 textBox_departName.Text = personByEdit.departName;
-                textBox_departName.Tag = (object)personByEdit.departId;
+                textBox_departName.Tag = personByEdit.departId;
             }
             numeric_freeTime.Value = 0; numeric_freeTimeCurr.Value = 0; parkHourMinutes.Value = 0;
             comboBox_plateColor.SelectedIndex = 0; comboBox_paiFangDuan.SelectedIndex = 0; comboBox_fuelType.SelectedIndex = 0;
@@ -317,7 +317,7 @@ namespace Park_manage.plates {
                 textBox_plateParkingSpaceName.Text = personByEdit.plate.plateParkingSpaceName == null ? "" : personByEdit.plate.plateParkingSpaceName;
                 textBox_remark.Text = personByEdit.plate.pRemark == null ? "" : personByEdit.plate.pRemark;
                 textBox_cardNumber.Text = personByEdit.plate.cardNumber == null ? "" : personByEdit.plate.cardNumber;
-                numeric_freeTimeCurr.Value = (decimal)personByEdit.plate.freeTime;
+                numeric_freeTimeCurr.Value = personByEdit.plate.freeTime;
                 parkHourMinutes.Value = personByEdit.plate.parkHourMinutes;
                 InitTable2(personByEdit.id);
                 // The colour, emission and fuel selectors are reset to their first entry even when
@@ -574,7 +574,7 @@ namespace Park_manage.plates {
             if (departTree.ShowDialog() == DialogResult.OK) {
                 // The tree dialog reports its selection through parentName and parentId.
                 textBox_departName.Text = departTree.parentName;
-                textBox_departName.Tag = (object)departTree.parentId;
+                textBox_departName.Tag = departTree.parentId;
             }
             departTree.Dispose();
         }

@@ -93,7 +93,7 @@ namespace Park_manage.unit
 			this.checkBox1.Checked = (ParkConfig.ParkCamera_BigCar_Open == 1);
 			this.checkBox2.Checked = (ParkConfig.ParkCamera_BigCar_OldPlateCheck == 1);
 			this.checkBox_axleDeviceOpen.Checked = (ParkConfig.ParkCamera_BigCar_axleDeviceOpen == 1);
-			this.numeric_ParkCamera_BigCar_axleDeviceTime.Value = (decimal)ParkConfig.ParkCamera_BigCar_axleDeviceTime;
+			this.numeric_ParkCamera_BigCar_axleDeviceTime.Value = ParkConfig.ParkCamera_BigCar_axleDeviceTime;
 			this.ParkCamera_BigCar_OldPlateCheck_Yellow.Checked = (ParkConfig.ParkCamera_BigCar_OldPlateCheck_Yellow == 1);
 			this.ParkCamera_BigCar_OldPlateCheck_Green.Checked = (ParkConfig.ParkCamera_BigCar_OldPlateCheck_Green == 1);
 			this.ParkCamera_BigCar_OldPlateCheck_YellowGreen.Checked = (ParkConfig.ParkCamera_BigCar_OldPlateCheck_YellowGreen == 1);
@@ -110,7 +110,7 @@ namespace Park_manage.unit
 			{
 				ParkConfig.ParkCamera_BigCar_serverPort = 8881;
 			}
-			this.serverPort.Value = (decimal)ParkConfig.ParkCamera_BigCar_serverPort;
+			this.serverPort.Value = ParkConfig.ParkCamera_BigCar_serverPort;
 			DataTable dataTable = null;
 			try
 			{

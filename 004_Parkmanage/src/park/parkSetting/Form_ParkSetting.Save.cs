@@ -134,7 +134,7 @@ namespace Park_manage.park.parkSetting
                             // Single quotes in the name are doubled so the name stays inside the
                             // SQL string literal. For example, O'Neil becomes 'O''Neil'. The
                             // scalar result is cast straight to int.
-                            int departId = (int)DBHelper.ExecuteScalar("select departId from Sys_Park_Person where pName='" + pName.Replace("'", "''") + "'");
+                            int departId = DBHelper.ExecuteScalar("select departId from Sys_Park_Person where pName='" + pName.Replace("'", "''") + "'");
                             // id comes from the same row, so each update touches exactly one
                             // in-park record.
                             DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set departId=" + departId + " where id=" + id);
@@ -829,7 +829,7 @@ namespace Park_manage.park.parkSetting
                 iniFiles.IniWriteValue("ParkConfig", "ParkTemp_ListenerNetPay", this.checkBox_ParkTemp_ListenerNetPay.Checked?"1":"0");
                 iniFiles.IniWriteValue("ParkConfig", "ParkTemp_ChargeByInAndOut", this.checkBox_ParkTemp_ChargeByInAndOut.Checked ? "1" : "0");
                 // The index is stored directly. It is -1 when nothing is selected.
-                int ParkTemp_exist_OutPlateWay = (int)this.ComBox_ParkTemp_exist_OutPlateWay.SelectedIndex;
+                int ParkTemp_exist_OutPlateWay = this.ComBox_ParkTemp_exist_OutPlateWay.SelectedIndex;
 
                 iniFiles.IniWriteValue("ParkConfig", "ParkTemp_exist_OutPlateWay", ParkTemp_exist_OutPlateWay.ToString());
                 iniFiles.IniWriteValue("ParkConfig", "ParkTemp_exist_AuDel", this.checkBox_ParkTemp_exist_AuDel.Checked ? "1" : "0");

@@ -18,9 +18,9 @@ namespace Park_manage.park.parkSetting
             checkBox_ParkServer_DingZhi_JiaZhangChe_Open.Checked = Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Open == 1;
             // The cast is needed because the control's Value is decimal while the stored setting
             // is not.
-            ParkServer_DingZhi_JiaZhangChe_Time1.Value = (decimal)Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Time1;
+            ParkServer_DingZhi_JiaZhangChe_Time1.Value = Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Time1;
             ParkServer_DingZhi_JiaZhangChe_Time2_Text.Text = Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Time2_Text;
-            ParkServer_DingZhi_JiaZhangChe_Time3.Value = (decimal)Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Time3;
+            ParkServer_DingZhi_JiaZhangChe_Time3.Value = Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Time3;
             ParkServer_DingZhi_JiaZhangChe_Car1_Text1.Text = Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text1;
             ParkServer_DingZhi_JiaZhangChe_Car1_Text2.Text = Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text2;
             ParkServer_DingZhi_JiaZhangChe_Car2_Text1.Text = Park_common.config.ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car2_Text1;
@@ -46,7 +46,7 @@ namespace Park_manage.park.parkSetting
 
             checkBox_ParkServer_DingZhi_QinQingChe_Open.Checked = Park_common.config.ParkConfig.ParkServer_DingZhi_QinQingChe_Open == 1;
             // Cast to decimal for the control's Value, as with the family-vehicle times.
-            ParkServer_DingZhi_QinQingChe_Time.Value = (decimal)Park_common.config.ParkConfig.ParkServer_DingZhi_QinQingChe_Time;
+            ParkServer_DingZhi_QinQingChe_Time.Value = Park_common.config.ParkConfig.ParkServer_DingZhi_QinQingChe_Time;
 
             checkBox_ParkServer_DingZhi_WeekAuth_Open.Checked = Park_common.config.ParkConfig.ParkServer_DingZhi_WeekAuth_Open == 1;
             checkBox_ParkServer_DingZhi_WeekAuth_authTypeLimit.Checked = Park_common.config.ParkConfig.ParkServer_DingZhi_WeekAuth_authTypeLimit == 1;
@@ -75,7 +75,7 @@ namespace Park_manage.park.parkSetting
             checkBox_ParkServer_DingZhi_parkAddHour_MonthEndTo0.Checked = Park_common.config.ParkConfig.ParkServer_DingZhi_parkAddHour_MonthEndTo0 == 1;
             checkBox_ParkServer_DingZhi_parkAddHour_AddBlack.Checked = Park_common.config.ParkConfig.ParkServer_DingZhi_parkAddHour_AddBlack == 1;
             // Explicit cast to decimal for the same reason as the family-vehicle times.
-            numeric_ParkServer_DingZhi_parkAddHour_maxValue.Value = (decimal)Park_common.config.ParkConfig.ParkServer_DingZhi_parkAddHour_maxValue;
+            numeric_ParkServer_DingZhi_parkAddHour_maxValue.Value = Park_common.config.ParkConfig.ParkServer_DingZhi_parkAddHour_maxValue;
 
 
 
@@ -132,7 +132,7 @@ namespace Park_manage.park.parkSetting
             textBox_ParkServer_DingZhi_JieKou7_ToKen.Text = Park_common.config.ParkConfig.ParkServer_DingZhi_JieKou7_ToKen;
             // Video time is cast to decimal for the numeric control. The directory is shown as
             // stored, without any check that it exists.
-            numeric_ParkCameraVideoTime.Value = (decimal)Park_common.config.ParkConfig.ParkCameraVideoTime;
+            numeric_ParkCameraVideoTime.Value = Park_common.config.ParkConfig.ParkCameraVideoTime;
             textBox_ParkCameraVideoDir.Text = Park_common.config.ParkConfig.ParkCameraVideoDir;
 
 
