@@ -781,7 +781,7 @@ namespace Park_cameraSDK.GalvoZa
                 {
                     using (BinaryWriter fw = new BinaryWriter(fs))
                     {
-                        fw.Write(lpImageData, 0, (int)cbImageDataSize);
+                        fw.Write(lpImageData, 0, cbImageDataSize);
                         fw.Close();
                         // The relative name is returned, not the full path. Any write failure
                         // returns an empty string.

@@ -519,7 +519,7 @@ namespace Park_charge_dao.plate
                                     // compared with Time1, and equality counts as an overrun.
                                     if (parkTime >= ParkConfig.ParkFix_SmallPark_FailStop_Time1)
                                     {
-                                        park.parkHoursOverMinutes = (long)(parkTime);
+                                        park.parkHoursOverMinutes = parkTime;
                                         park.plateState = EnumUtil.TPARK_PLATE_STATE.momentPay;
 
                                         park.payResume = "违停车辆收费,重复进出地库,累计超时" + parkTime + "分钟";
@@ -550,7 +550,7 @@ namespace Park_charge_dao.plate
                             parkTime = DBHelper.ExecuteLongValue(sbParkTime.ToString());
                             if (parkTime >= ParkConfig.ParkFix_SmallPark_FailStop_Time1)
                             {
-                                park.parkHoursOverMinutes = (long)(parkTime);
+                                park.parkHoursOverMinutes = parkTime;
                                 park.plateState = EnumUtil.TPARK_PLATE_STATE.momentPay;
 
                                 park.payResume = "违停车辆收费,重复进出地库,累计超时" + parkTime + "分钟";

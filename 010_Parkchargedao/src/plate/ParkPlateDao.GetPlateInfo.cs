@@ -231,7 +231,7 @@ namespace Park_charge_dao.plate
                 }
 
                 //出场找入场记录
-                pp.inParkId = (long)DBHelper.ExecuteLongValue(sql);
+                pp.inParkId = DBHelper.ExecuteLongValue(sql);
                 Log.Debug(pp.plateNumber+"|查询场内车辆："+sql+"|结果="+ pp.inParkId);
 
                 // If the partial-plate or card lookup finds nothing, this falls back to an exact
@@ -242,7 +242,7 @@ namespace Park_charge_dao.plate
                     sql = string.Format(sql, "'" + SqlText(pp.plateNumber) + "'");
 
                     //出场找入场记录
-                    pp.inParkId = (long)DBHelper.ExecuteLongValue(sql);
+                    pp.inParkId = DBHelper.ExecuteLongValue(sql);
                     Log.Debug(pp.plateNumber + "|重新查询场内车辆：" + sql + "|结果=" + pp.inParkId);
                 }
 
@@ -1502,13 +1502,13 @@ namespace Park_charge_dao.plate
                                         {
                                             pp = GetInParkRecords(pp);
                                             pp.billMsg = "计费成功";
-                                            pp.receiveMoney = (decimal)ParkConfig.park_arrearsPayWay0Money;
-                                            pp.nowPayMoney = (decimal)ParkConfig.park_arrearsPayWay0Money;
+                                            pp.receiveMoney = ParkConfig.park_arrearsPayWay0Money;
+                                            pp.nowPayMoney = ParkConfig.park_arrearsPayWay0Money;
                                             //如果优惠券-->现金-->优惠券-->现金的形式  需要增加最大金额限制
-                                            if (ParkConfig.park_arrearsMaxMoneyOpen == 1 && ParkConfig.park_arrearsMaxMoney > 0 && pp.receiveMoney > (decimal)ParkConfig.park_arrearsMaxMoney)
+                                            if (ParkConfig.park_arrearsMaxMoneyOpen == 1 && ParkConfig.park_arrearsMaxMoney > 0 && pp.receiveMoney > ParkConfig.park_arrearsMaxMoney)
                                             {
-                                                pp.receiveMoney = (decimal)ParkConfig.park_arrearsMaxMoney;
-                                                pp.nowPayMoney = (decimal)ParkConfig.park_arrearsMaxMoney;
+                                                pp.receiveMoney = ParkConfig.park_arrearsMaxMoney;
+                                                pp.nowPayMoney = ParkConfig.park_arrearsMaxMoney;
                                             }
 
                                             arrearsInfo.remark = "出场时,没找到入场记录的,按固定金额收费";
@@ -2041,7 +2041,7 @@ namespace Park_charge_dao.plate
                             // This adds the minutes of the current stay to the running total
                             // before working out what remains. For example, a limit of 600 with
                             // 450 used shows "150分钟". A total at or over the limit shows "0分钟".
-                            pp.personInfo.plate.parkHourMinutes = (long)(pp.personInfo.plate.parkHourMinutes + pp.parkHourMinutes);
+                            pp.personInfo.plate.parkHourMinutes = pp.personInfo.plate.parkHourMinutes + pp.parkHourMinutes;
 
                             long useLag = 0;
                             if (pp.personInfo.plate.parkHourMinutes >= ParkConfig.ParkServer_DingZhi_parkAddHour_maxValue)

@@ -34,7 +34,7 @@ namespace Park_common.unit.excel
         {
             try
             {
-                IWorkbook workbook = fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
+                IWorkbook workbook = fileName.EndsWith(".xlsx", StringComparison.OrdinalIgnoreCase) ? new XSSFWorkbook() : new HSSFWorkbook();
                 ISheet sheet = workbook.CreateSheet("Sheet1");
                 int r = 0;
                 if (withHeader)
