@@ -19,10 +19,10 @@ namespace Park_middleWare
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			bool flag;
-			// flag is true only when this process created and now owns the named mutex.
-			Mutex mutex = new Mutex(true, Application.ProductName, out flag);
-			if (flag)
+			bool createdNew;
+			// createdNew is true only when this process created and now owns the named mutex.
+			Mutex mutex = new Mutex(true, Application.ProductName, out createdNew);
+			if (createdNew)
 			{
 				IniFiles iniFiles = new IniFiles(Application.StartupPath + "\\Config.ini");
 				if (iniFiles.ExistINIFile())
@@ -44,11 +44,11 @@ namespace Park_middleWare
 					else
 					{
 						string value = DBHelper.ExecuteValueBy5("select count(1) from Sys_Park_User");
-						int num = 0;
-						// If the query returns something that is not a number, num stays 0 and is
+						int userCount = 0;
+						// If the query returns something that is not a number, userCount stays 0 and is
 						// treated as no database connection.
-						int.TryParse(value, out num);
-						if (num > 0)
+						int.TryParse(value, out userCount);
+						if (userCount > 0)
 						{
 							Application.Run(new Form_Main());
 						}

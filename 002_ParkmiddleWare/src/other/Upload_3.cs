@@ -648,7 +648,7 @@ namespace Park_middleWare.other
         /// <returns></returns>
         private static string getRandomString(int length)
         {
-            string str = "abcdefghijklmnopqrstuvwxyz0123456789";
+            string alphabet = "abcdefghijklmnopqrstuvwxyz0123456789";
 
             StringBuilder password = new StringBuilder();
             using (System.Security.Cryptography.RandomNumberGenerator random = System.Security.Cryptography.RandomNumberGenerator.Create())
@@ -659,8 +659,8 @@ namespace Park_middleWare.other
                     random.GetBytes(buffer);
                     // The remainder always falls in 0..35, so CharAt never returns "" here.
                     // Example: 100 % 36 = 28 gives '2'.
-                    int index = (int)(BitConverter.ToUInt32(buffer, 0) % (uint)str.Length);
-                    password.Append(CharAt(str, index));
+                    int index = (int)(BitConverter.ToUInt32(buffer, 0) % (uint)alphabet.Length);
+                    password.Append(CharAt(alphabet, index));
                 }
             }
             return password.ToString();

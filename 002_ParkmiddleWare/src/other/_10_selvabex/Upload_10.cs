@@ -237,7 +237,7 @@ namespace Park_middleWare.other._10_selvabex
             dic["picture"] = "图片Base64";
             Log.Debug("Post请求 接口路径：" + url + "|| 数据：" + JsonConvert.SerializeObject(dic));
 
-            string str = "";
+            string response = "";
             try
             {
                 var httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
@@ -259,9 +259,9 @@ namespace Park_middleWare.other._10_selvabex
                 Stream stream = httpWebResponse.GetResponseStream();
                 using (StreamReader streamReader = new StreamReader(stream, Encoding.UTF8))
                 {
-                    str = streamReader.ReadToEnd();
+                    response = streamReader.ReadToEnd();
                 }
-                Log.Debug("Post请求响应：" + str);
+                Log.Debug("Post请求响应：" + response);
             }
             catch (Exception ex)
             {
@@ -269,9 +269,9 @@ namespace Park_middleWare.other._10_selvabex
                 // The error text is returned instead of an empty string, so the caller's JSON
                 // parse fails, a warning is logged, and the record counts as a failure and stays
                 // unmarked.
-                str = "Post请求异常：" + ex.Message;
+                response = "Post请求异常：" + ex.Message;
             }
-            return str;
+            return response;
         }
     }
 }

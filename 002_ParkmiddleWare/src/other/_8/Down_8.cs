@@ -867,10 +867,10 @@ namespace Park_middleWare.other._8
                     io_type = json.GetValue("io_type").ToString();
                 }
 
-                bool flag = false;
+                bool succeeded = false;
                 if ("1001".Equals(result_code))
                 {
-                    flag = true;
+                    succeeded = true;
                     if ("1".Equals(io_type))
                     {
                         DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'{8}' where id='" + clientData.Replace("'", "''") + "'");
@@ -886,7 +886,7 @@ namespace Park_middleWare.other._8
                 {
                     Form_Main.uploadResult.result_8 = new result.Result_Count();
                 }
-                if (flag)
+                if (succeeded)
                 {
                     Form_Main.uploadResult.result_8.SuccessCount++;
                 }
