@@ -204,10 +204,10 @@ namespace Park_manage
                     {
                         if (checkedListBox1.GetItemChecked(i))
                         {
-                            string text = checkedListBox1.GetItemText(checkedListBox1.Items[i]);
+                            string controlName = checkedListBox1.GetItemText(checkedListBox1.Items[i]);
                             // The item text must equal a controlList key, which holds because both
                             // come from the same cName values.
-                            DBHelper.ExecuteNonQuery("insert into Sys_Park_AuthGroup_Control(groupId,controlId) values(" + rowCount + "," + controlList[text] + ")");
+                            DBHelper.ExecuteNonQuery("insert into Sys_Park_AuthGroup_Control(groupId,controlId) values(" + rowCount + "," + controlList[controlName] + ")");
                         }
                     }
                     if (isEdit)

@@ -413,12 +413,11 @@ namespace Park_manage
                 this.txt_remark.Text = "";
                 msgBuilder.Clear();
                 this.btn_import.Enabled = false;
-                string text = this.txt_fileName2.Text;
                 // RunWorkerAsync throws if the worker is already running, so a second click is
                 // ignored.
                 if (!this.bw.IsBusy)
                 {
-                    this.bw.RunWorkerAsync(text);
+                    this.bw.RunWorkerAsync(this.txt_fileName2.Text);
                 }
             }
             else

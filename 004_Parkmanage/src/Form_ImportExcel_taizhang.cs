@@ -896,10 +896,10 @@ namespace Park_manage
                         // The update targets the id found by the plate lookup, not the plate text.
                         // A changed plateNumber value still hits the same row.
                         sb.Append(" where id=" + plateId);
-                        int num = DBHelper.ExecuteNonQuery(sb.ToString());
+                        int rows = DBHelper.ExecuteNonQuery(sb.ToString());
                         // A row count of zero is reported as a failure, so the import tally counts
                         // it in failNum.
-                        if (num > 0)
+                        if (rows > 0)
                         {
                             vo.Code = 1;
                             vo.Message = "数据库操作成功";
@@ -957,8 +957,8 @@ namespace Park_manage
                             sb.Append(",'" + SqlValue(person.clzl) + "' ");
                         }
                         sb.Append(")");
-                        int num = DBHelper.ExecuteNonQuery(sb.ToString());
-                        if (num > 0)
+                        int rows = DBHelper.ExecuteNonQuery(sb.ToString());
+                        if (rows > 0)
                         {
                             vo.Code = 1;
                             vo.Message = "数据库操作成功";

@@ -404,10 +404,10 @@ namespace Park_manage
 		{
 			if (e.Info.IsRowIndicator && e.RowHandle > -1)
 			{
-				int num = e.RowHandle + 1;
+				int rowNumber = e.RowHandle + 1;
 				// Continues numbering across pages. Row handle 0 on page 2 with PageSize 100 shows
 				// 101. Negative handles, such as group or new-item rows, keep their default text.
-				e.Info.DisplayText = (num + this.TablePage.PageSize * (this.TablePage.CurrentPage - 1)).ToString();
+				e.Info.DisplayText = (rowNumber + this.TablePage.PageSize * (this.TablePage.CurrentPage - 1)).ToString();
 			}
 		}
 

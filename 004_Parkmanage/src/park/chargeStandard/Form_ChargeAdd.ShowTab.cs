@@ -150,8 +150,7 @@ namespace Park_manage.park.chargeStandard
 					// earlier one. Names not listed fall out of the switch and are ignored.
 					for (int i = 0; i < dataTable.Rows.Count; i++)
 					{
-						string text = dataTable.Rows[i]["cName"].ToString();
-						switch (text)
+						switch (dataTable.Rows[i]["cName"].ToString())
 						{
 						case "basicMode":
 							chargeInfo.basicMode = dataTable.Rows[i]["cValue"].ToString();
@@ -395,8 +394,7 @@ namespace Park_manage.park.chargeStandard
 					Form_ChargeAdd.ChargeInfo2 chargeInfo2 = new Form_ChargeAdd.ChargeInfo2();
 					for (int j = 0; j < dataTable.Rows.Count; j++)
 					{
-						string text = dataTable.Rows[j]["cName"].ToString();
-						switch (text)
+						switch (dataTable.Rows[j]["cName"].ToString())
 						{
 						case "basic_2_money":
 							chargeInfo2.basic_2_money = dataTable.Rows[j]["cValue"].ToString();
@@ -581,8 +579,7 @@ namespace Park_manage.park.chargeStandard
 					Form_ChargeAdd.ChargeInfo3 chargeInfo3 = new Form_ChargeAdd.ChargeInfo3();
 					for (int k = 0; k < dataTable.Rows.Count; k++)
 					{
-						string text = dataTable.Rows[k]["cName"].ToString();
-						switch (text)
+						switch (dataTable.Rows[k]["cName"].ToString())
 						{
 						case "basic_3_time":
 							chargeInfo3.basic_3_time = dataTable.Rows[k]["cValue"].ToString();
@@ -646,8 +643,7 @@ namespace Park_manage.park.chargeStandard
 					Form_ChargeAdd.ChargeInfo4 chargeInfo4 = new Form_ChargeAdd.ChargeInfo4();
 					for (int l = 0; l < dataTable.Rows.Count; l++)
 					{
-						string text = dataTable.Rows[l]["cName"].ToString();
-						switch (text)
+						switch (dataTable.Rows[l]["cName"].ToString())
 						{
 						case "day_4_beginTime":
 							chargeInfo4.day_4_beginTime = dataTable.Rows[l]["cValue"].ToString();
@@ -1087,8 +1083,7 @@ namespace Park_manage.park.chargeStandard
 					Form_ChargeAdd.ChargeInfo5 chargeInfo5 = new Form_ChargeAdd.ChargeInfo5();
 					for (int m = 0; m < dataTable.Rows.Count; m++)
 					{
-						string text = dataTable.Rows[m]["cName"].ToString();
-						switch (text)
+						switch (dataTable.Rows[m]["cName"].ToString())
 						{
 						case "basic_5_money1":
 							chargeInfo5.basic_5_money1 = dataTable.Rows[m]["cValue"].ToString();

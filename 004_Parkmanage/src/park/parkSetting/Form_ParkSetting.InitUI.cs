@@ -615,10 +615,9 @@ namespace Park_manage.park.parkSetting
             // ParkFix_SmallPark_FailStopCidNoLitmit
             checkBox_ParkFix_SmallPark_FailStopCidNoLitmit.Checked = Park_common.config.ParkConfig.ParkFix_SmallPark_FailStopCidNoLitmit == 1;
             // ParkFix_SmallPark_FailStopCids
-            string str = Park_common.config.ParkConfig.ParkFix_SmallPark_FailStopCids;
             // Same parsing rule as the list above: comma-separated, exact string match, no
             // trimming, and a null string throws at Split.
-            String[] strSplit = str.Split(',');
+            String[] strSplit = Park_common.config.ParkConfig.ParkFix_SmallPark_FailStopCids.Split(',');
             // Items are only ever checked here, never unchecked. Stored entries that match no item
             // are ignored.
             for (int i = 0; i < checked_ParkFix_SmallPark_FailStopCids.Properties.Items.Count; i++)
