@@ -196,7 +196,7 @@ namespace Park_manage.park.parkSetting
             // Builds a comma-separated id list, e.g. rows with ids 3 and 7 give "3,7," and the
             // trailing comma is cut off before the delete.
             string ids = "";
-            bool flag = true;
+            bool allUnbound = true;
             for (int i = 0; i < rows.Length; i++)
             {
                 int id = 0;
@@ -207,9 +207,9 @@ namespace Park_manage.park.parkSetting
                 string usedArea = Park_common.unit.DBHelper.ExecuteValue("select Top 1 cName from V_Park_Control where cParkAreaId=" + id);
                 if (!string.IsNullOrEmpty(usedArea))
                 {
-                    flag = false;
+                    allUnbound = false;
                     MessageBox.Show("车场区域：" + gridView1.GetRowCellValue(rows[i], "parkName").ToString() + "已经绑定车道：" + usedArea + "，请先解绑才能删除", "系统提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    // The first bound area stops the loop and clears flag, so nothing is deleted,
+                    // The first bound area stops the loop and clears allUnbound, so nothing is deleted,
                     // not even the areas checked before it.
                     break;
                 }
@@ -219,7 +219,7 @@ namespace Park_manage.park.parkSetting
                 }
             }
             // The delete runs only when every selected area passed the lane check.
-            if (flag && ids != "")
+            if (allUnbound && ids != "")
             {
                 ids = ids.Substring(0, ids.Length - 1);
                 // All selected rows are removed in one statement. b counts deleted rows, so 0 is
@@ -348,7 +348,6 @@ namespace Park_manage.park.parkSetting
                 return;
             }
             string ids = "";
-            bool flag = true;
             for (int i = 0; i < rows.Length; i++)
             {
                 int id = 0;
@@ -357,9 +356,7 @@ namespace Park_manage.park.parkSetting
                 // goes into the list.
                 ids = ids + id + ",";
             }
-            // flag is never cleared in this method, so only the empty-list test has an effect
-            // here.
-            if (flag && ids != "")
+            if (ids != "")
             {
                 ids = ids.Substring(0, ids.Length - 1);
                 int b = Park_common.unit.DBHelper.ExecuteNonQuery("delete from Sys_Park_PlateByChar where id in(" + ids + ")");
@@ -521,25 +518,25 @@ namespace Park_manage.park.parkSetting
             // and a null value keeps the grid's own text.
             if (e.Column.FieldName == "plateType" && e.Value != null)
             {
-                string str = "未知";
+                string label = "未知";
                 //0 军警车牌  1 新能源确定收费标准  2 免费车免费出场   3 禁止通行
                 if ("0".Equals(e.Value.ToString()))
                 {
-                    str = "军警车牌";
+                    label = "军警车牌";
                 }
                 else if ("1".Equals(e.Value.ToString()))
                 {
-                    str = "新能源确定收费标准";
+                    label = "新能源确定收费标准";
                 }
                 else if ("2".Equals(e.Value.ToString()))
                 {
-                    str = "免费车免费出场";
+                    label = "免费车免费出场";
                 }
                 else if ("3".Equals(e.Value.ToString()))
                 {
-                    str = "禁止通行";
+                    label = "禁止通行";
                 }
-                e.DisplayText = str;
+                e.DisplayText = label;
             }
         }
 

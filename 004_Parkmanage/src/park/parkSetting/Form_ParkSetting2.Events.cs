@@ -94,7 +94,6 @@ namespace Park_manage.park.parkSetting
             if (dr.Equals(DialogResult.Yes))
             {
                 string ids = "";
-                bool flag = true;
                 // An id that fails to parse becomes 0 and is still added to the list. For rows 3
                 // and 7 the list builds as "3,7," and the trailing comma is cut below, giving
                 // "in(3,7)".
@@ -105,8 +104,7 @@ namespace Park_manage.park.parkSetting
                     ids += id + ",";
                 }
 
-                // flag is never cleared in this method, so only the empty-list check matters here.
-                if (flag && ids != "")
+                if (ids != "")
                 {
                     ids = ids.Substring(0, ids.Length - 1);
                     int a = DBHelper.ExecuteNonQuery("delete from Sys_Park_InAuthByWeek where id in(" + ids + ")");
@@ -279,7 +277,7 @@ namespace Park_manage.park.parkSetting
                 string returnMsg = PostByJson(url, jsonData);
                 Log.Info("收到服务端数据：" + lcolType + returnMsg);
 
-                bool flag = false;
+                bool uploaded = false;
                 JObject jo = null;
                 try
                 {
@@ -296,10 +294,10 @@ namespace Park_manage.park.parkSetting
                     JObject innerJo = (JObject)jo.GetValue("rspData");
                     if (innerJo != null && innerJo.ContainsKey("code"))
                         if ("200".Equals(innerJo.GetValue("code").ToString()))
-                            flag = true;
+                            uploaded = true;
                 }
 
-                MessageBox.Show(flag ? "上传成功" : "上传失败");
+                MessageBox.Show(uploaded ? "上传成功" : "上传失败");
             }
         }
 
