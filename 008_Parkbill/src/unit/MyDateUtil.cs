@@ -9,7 +9,7 @@ namespace Park_bill.unit
     {
         public static int GetCrossingCount(DateTime startTime, DateTime endTime, int hh)
         {
-            int num = 0;
+            int count = 0;
             // Starts at hh:00 on the entry day. hh must be 0 to 23, or the DateTime constructor
             // throws.
             DateTime t = new DateTime(startTime.Year, startTime.Month, startTime.Day, hh, 0, 0);
@@ -23,10 +23,10 @@ namespace Park_bill.unit
             // on the next two mornings, so the count is 2. An exit before the entry gives 0.
             while (t <= endTime)
             {
-                num++;
+                count++;
                 t = t.AddDays(1.0);
             }
-            return num;
+            return count;
         }
     }
 }

@@ -33,13 +33,13 @@ namespace Park_charge_dao.plate
 				decimal balance;
 				decimal.TryParse(dataTable.Rows[0]["balance"].ToString(), out balance);
 				result.balance = balance;
-				int num;
-				int.TryParse(dataTable.Rows[0]["cardType"].ToString(), out num);
-				if (num == 0)
+				int cardType;
+				int.TryParse(dataTable.Rows[0]["cardType"].ToString(), out cardType);
+				if (cardType == 0)
 				{
-					num = 1;
+					cardType = 1;
 				}
-				result.cardType = num;
+				result.cardType = cardType;
 			}
 			return result;
 		}

@@ -53,7 +53,7 @@ namespace Park_charge_dao.plate
             string plateNumber = plate.plateNumber;
             if (ParkConfig.ParkPlate_SpecialPlate_State1 == 1)
             {
-                bool flag = true;
+                bool allLetters = true;
                 // Skips the first character of the plate, then tests whether every remaining
                 // character is an ASCII letter. The range checks are exclusive, so '`'..'{' covers
                 // a-z and '@'..'[' covers A-Z.
@@ -63,21 +63,21 @@ namespace Park_charge_dao.plate
                     char c = content[i];
                     if (c > '`' && c < '{')
                     {
-                        flag = true;
+                        allLetters = true;
                     }
                     else if (c > '@' && c < '[')
                     {
-                        flag = true;
+                        allLetters = true;
                     }
                     else
                     {
-                        flag = false;
+                        allLetters = false;
                         break;
                     }
                 }
-                // An empty remainder, such as a one-character plate, leaves flag true, so that
+                // An empty remainder, such as a one-character plate, leaves allLetters true, so that
                 // plate is also rejected.
-                if (flag)
+                if (allLetters)
                 {
                     plate.plateState = EnumUtil.TPARK_PLATE_STATE.userInfoIdentifyErr;
                     return plate;
@@ -176,21 +176,21 @@ namespace Park_charge_dao.plate
         /// </summary>
         private static bool IsSameString(string s)
         {
-            bool flag = false;
+            bool allSame = false;
             for (int i = 0; i < s.Length; i++)
             {
                 string sFirst = s[0].ToString();
                 if (sFirst != s[i].ToString())
                 {
-                    flag = false;
+                    allSame = false;
                     break;
                 }
                 else
                 {
-                    flag = true;
+                    allSame = true;
                 }
             }
-            return flag;
+            return allSame;
         }
         /// <summary>
         /// For the parent-car type, leaving after more than Time1 minutes marks the plate as
@@ -405,9 +405,9 @@ namespace Park_charge_dao.plate
                     int.TryParse(dt.Rows[i]["id"].ToString(), out id);
                     areas.id = id;
                     areas.parkName = dt.Rows[i]["parkName"].ToString();
-                    long num = -1;
-                    long.TryParse(dt.Rows[i]["parkNumber"].ToString(), out num);
-                    areas.parkNumber = num;
+                    long parkNumber = -1;
+                    long.TryParse(dt.Rows[i]["parkNumber"].ToString(), out parkNumber);
+                    areas.parkNumber = parkNumber;
                     int allTotalCount = 0;
                     int.TryParse(dt.Rows[i]["allTotalCount"].ToString(), out allTotalCount);
                     areas.allTotalCount = allTotalCount;
