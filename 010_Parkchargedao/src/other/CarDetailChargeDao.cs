@@ -508,7 +508,7 @@ namespace Park_charge_dao.other
                 //这里是全部配置里面的信息，然后做对比
                 for (int i = 0; i < list.Count; i++)
                 {
-                    bool flag = false;
+                    bool matched = false;
                     // Rules with no target standard are skipped before any criterion is checked.
                     if (list[i].ChargeStandardId <= 0)//没有车型收费标准，则直接跳过
                     {
@@ -517,9 +517,9 @@ namespace Park_charge_dao.other
 
                     if (list[i].plateColor > 0)
                     {
-                        flag = info.plateColor == list[i].plateColor;
-                        Log.Info(info.plateNo + "|匹配车牌颜色：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.plateColor == list[i].plateColor;
+                        Log.Info(info.plateNo + "|匹配车牌颜色：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -528,9 +528,9 @@ namespace Park_charge_dao.other
                     //都不为空的在匹配
                     if (!string.IsNullOrEmpty(list[i].plateType))
                     {
-                        flag = list[i].plateType.Equals(info.plateType);
-                        Log.Info(info.plateNo + "|匹配车牌类型：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = list[i].plateType.Equals(info.plateType);
+                        Log.Info(info.plateNo + "|匹配车牌类型：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -538,9 +538,9 @@ namespace Park_charge_dao.other
 
                     if (list[i].tailPlateColor > 0)
                     {
-                        flag = info.tailPlateColor == list[i].tailPlateColor;
-                        Log.Info(info.plateNo + "|匹配车尾车牌颜色：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.tailPlateColor == list[i].tailPlateColor;
+                        Log.Info(info.plateNo + "|匹配车尾车牌颜色：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -548,9 +548,9 @@ namespace Park_charge_dao.other
 
                     if (!string.IsNullOrEmpty(list[i].tailPlateType))
                     {
-                        flag = list[i].tailPlateType.Equals(info.tailPlateType);
-                        Log.Info(info.plateNo + "|匹配车尾车牌类型：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = list[i].tailPlateType.Equals(info.tailPlateType);
+                        Log.Info(info.plateNo + "|匹配车尾车牌类型：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -558,9 +558,9 @@ namespace Park_charge_dao.other
 
                     if (!string.IsNullOrEmpty(list[i].vehicleType))
                     {
-                        flag = list[i].vehicleType.Equals(info.vehicleType);
-                        Log.Info(info.plateNo + "|匹配收费车型：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = list[i].vehicleType.Equals(info.vehicleType);
+                        Log.Info(info.plateNo + "|匹配收费车型：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -568,9 +568,9 @@ namespace Park_charge_dao.other
 
                     if (list[i].vehicleTypeBySide > 0)
                     {
-                        flag = info.vehicleTypeBySide == list[i].vehicleTypeBySide;
-                        Log.Info(info.plateNo + "|匹配细分车型：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.vehicleTypeBySide == list[i].vehicleTypeBySide;
+                        Log.Info(info.plateNo + "|匹配细分车型：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -580,72 +580,72 @@ namespace Park_charge_dao.other
                     // with an upper bound of 0 does not filter anything.
                     if (list[i].vehicleCarriageLength > 0 && list[i].vehicleCarriageLength2 > 0)
                     {
-                        flag = info.vehicleCarriageLength >= list[i].vehicleCarriageLength && info.vehicleCarriageLength <= list[i].vehicleCarriageLength2;
-                        Log.Info(info.plateNo + "|匹配车厢长度：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.vehicleCarriageLength >= list[i].vehicleCarriageLength && info.vehicleCarriageLength <= list[i].vehicleCarriageLength2;
+                        Log.Info(info.plateNo + "|匹配车厢长度：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (list[i].axleCount > 0 && list[i].axleCount2 > 0)
                     {
-                        flag = info.axleCount >= list[i].axleCount && info.axleCount <= list[i].axleCount2;
-                        Log.Info(info.plateNo + "|匹配车辆轴数：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.axleCount >= list[i].axleCount && info.axleCount <= list[i].axleCount2;
+                        Log.Info(info.plateNo + "|匹配车辆轴数：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (!string.IsNullOrEmpty(list[i].axleType))
                     {
-                        flag = list[i].axleType.Equals(info.axleType);
-                        Log.Info(info.plateNo + "|匹配轴型1：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = list[i].axleType.Equals(info.axleType);
+                        Log.Info(info.plateNo + "|匹配轴型1：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (!string.IsNullOrEmpty(list[i].axleTypeNew))
                     {
-                        flag = list[i].axleTypeNew.Equals(info.axleTypeNew);
-                        Log.Info(info.plateNo + "|匹配轴型2：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = list[i].axleTypeNew.Equals(info.axleTypeNew);
+                        Log.Info(info.plateNo + "|匹配轴型2：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (list[i].wheelCount > 0 && list[i].wheelCount2 > 0)
                     {
-                        flag = info.wheelCount >= list[i].wheelCount && info.wheelCount <= list[i].wheelCount2;
-                        Log.Info(info.plateNo + "|匹配车轮数量：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.wheelCount >= list[i].wheelCount && info.wheelCount <= list[i].wheelCount2;
+                        Log.Info(info.plateNo + "|匹配车轮数量：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (list[i].axleDist > 0 && list[i].axleDist2 > 0)
                     {
-                        flag = info.axleDist >= list[i].axleDist && info.axleDist <= list[i].axleDist2;
-                        Log.Info(info.plateNo + "|匹配车辆轴距：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.axleDist >= list[i].axleDist && info.axleDist <= list[i].axleDist2;
+                        Log.Info(info.plateNo + "|匹配车辆轴距：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (list[i].vehicleLengthMeter > 0 && list[i].vehicleLengthMeter2 > 0)
                     {
-                        flag = info.vehicleLengthMeter >= list[i].vehicleLengthMeter && info.vehicleLengthMeter<= list[i].vehicleLengthMeter2;
-                        Log.Info(info.plateNo + "|匹配车辆长度：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.vehicleLengthMeter >= list[i].vehicleLengthMeter && info.vehicleLengthMeter<= list[i].vehicleLengthMeter2;
+                        Log.Info(info.plateNo + "|匹配车辆长度：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (list[i].vehicleDG > 0)
                     {
-                        flag = info.vehicleDG == list[i].vehicleDG;
-                        Log.Info(info.plateNo + "|匹配危化品车：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = info.vehicleDG == list[i].vehicleDG;
+                        Log.Info(info.plateNo + "|匹配危化品车：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -653,18 +653,18 @@ namespace Park_charge_dao.other
                     }
                     if (!string.IsNullOrEmpty(list[i].vehicleBand))
                     {
-                        flag = list[i].vehicleBand.Equals(info.vehicleBand);
-                        Log.Info(info.plateNo + "|匹配车辆品牌：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = list[i].vehicleBand.Equals(info.vehicleBand);
+                        Log.Info(info.plateNo + "|匹配车辆品牌：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (!string.IsNullOrEmpty(list[i].vehicleColor))
                     {
-                        flag = list[i].vehicleColor.Equals(info.vehicleColor);
-                        Log.Info(info.plateNo + "|匹配车辆颜色：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = list[i].vehicleColor.Equals(info.vehicleColor);
+                        Log.Info(info.plateNo + "|匹配车辆颜色：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
@@ -672,7 +672,7 @@ namespace Park_charge_dao.other
 
 
                     //如果数据是空的，比如隔一辆车才有数据，则可能没进入循环，直接赋值了，这里判断弥补一下
-                    if (flag)
+                    if (matched)
                     {
                         chargeStandardId = list[i].ChargeStandardId;
                         string cName = DBHelper.ExecuteValue("select cName from Sys_Park_ChargeStandard where id=" + chargeStandardId);
@@ -755,7 +755,7 @@ namespace Park_charge_dao.other
                 //这里是全部配置里面的信息，然后做对比
                 for (int i = 0; i < list.Count; i++)
                 {
-                    bool flag = false;
+                    bool matched = false;
                     if (list[i].ChargeStandardId <= 0)//没有车型收费标准，则直接跳过
                     {
                         continue;
@@ -763,24 +763,24 @@ namespace Park_charge_dao.other
 
                     if (list[i].plateColor > 0)
                     {
-                        flag = plateColor == list[i].plateColor;
-                        Log.Info(plateNo + "|匹配车牌颜色：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = plateColor == list[i].plateColor;
+                        Log.Info(plateNo + "|匹配车牌颜色：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     if (list[i].axleCount > 0 && list[i].axleCount2 > 0)
                     {
-                        flag = axleCount >= list[i].axleCount && axleCount <= list[i].axleCount2;
-                        Log.Info(plateNo + "|匹配车辆轴数：" + (flag ? "匹配成功" : "匹配失败"));
-                        if (!flag)
+                        matched = axleCount >= list[i].axleCount && axleCount <= list[i].axleCount2;
+                        Log.Info(plateNo + "|匹配车辆轴数：" + (matched ? "匹配成功" : "匹配失败"));
+                        if (!matched)
                         {
                             continue;
                         }
                     }
                     //如果数据是空的，比如隔一辆车才有数据，则可能没进入循环，直接赋值了，这里判断弥补一下
-                    if (flag)
+                    if (matched)
                     {
                         chargeStandardId = list[i].ChargeStandardId;
                         string cName = DBHelper.ExecuteValue("select cName from Sys_Park_ChargeStandard where id=" + chargeStandardId);

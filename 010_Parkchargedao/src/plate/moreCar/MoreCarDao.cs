@@ -89,8 +89,8 @@ namespace Park_charge_dao.plate.moreCar
                 {
                     // The count of rows tells whether an area account exists. The spaceCount read
                     // later assumes there is only one row per person and area.
-                    int num = DBHelper.ExecuteScalar("select count(1) from Sys_Park_Person_AreaNum where personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
-                    if (num <= 0)
+                    int areaAccounts = DBHelper.ExecuteScalar("select count(1) from Sys_Park_Person_AreaNum where personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
+                    if (areaAccounts <= 0)
                     {
                         #region//楼宇停车没有设置权限 可以进入 pParkSpaceCount 控制
                         // This block covers a person with no area account. Cars are counted
@@ -338,11 +338,11 @@ namespace Park_charge_dao.plate.moreCar
                 #region 地库车位控制
                 else if (ParkConfig.ParkFix_InSmallParkSpaceNum == 1 && control.cParkType == 2)
                 {
-                    int num = DBHelper.ExecuteScalar("select count(1) from Sys_Park_Person_AreaNum where personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
+                    int areaAccounts = DBHelper.ExecuteScalar("select count(1) from Sys_Park_Person_AreaNum where personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
                     int spaceCount = DBHelper.ExecuteScalar("select spaceCount from Sys_Park_Person_AreaNum where personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
                     // With no area account and no spaces, the car falls back to the person's
                     // general space count, but only when this setting is on.
-                    if (num <= 0 && spaceCount <= 0 && ParkConfig.ParkFix_InSmallParkSpaceNum_pParkSpaceCount == 1)
+                    if (areaAccounts <= 0 && spaceCount <= 0 && ParkConfig.ParkFix_InSmallParkSpaceNum_pParkSpaceCount == 1)
                     {
                         spaceCount = park.personInfo.pParkSpaceCount;
                     }
@@ -358,7 +358,7 @@ namespace Park_charge_dao.plate.moreCar
                     bool isEnter = true;
                     // The validity window is checked only when there is an area account. Cars that
                     // fell back to pParkSpaceCount have no window.
-                    if (num > 0 && ParkConfig.ParkFix_InParkSpaceNumVaild == 1)//车位按时间有效
+                    if (areaAccounts > 0 && ParkConfig.ParkFix_InParkSpaceNumVaild == 1)//车位按时间有效
                     {
                         string endTime = DBHelper.ExecuteValue("select endTime from Sys_Park_Person_AreaNum where beginTime is not null and endTime is not null and  personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
                         string beginTime = DBHelper.ExecuteValue("select beginTime from Sys_Park_Person_AreaNum where beginTime is not null and endTime is not null and  personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
@@ -621,8 +621,8 @@ namespace Park_charge_dao.plate.moreCar
                bool isCheck = false;
                if (ParkConfig.ParkFix_InBigParkSpaceNum == 1 && control.cParkType == 1)
                {
-                   int num = DBHelper.ExecuteScalar("select count(1) from Sys_Park_Person_AreaNum where personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
-                   if (num<=0)
+                   int areaAccounts = DBHelper.ExecuteScalar("select count(1) from Sys_Park_Person_AreaNum where personId=" + park.personInfo.id + " and cParkAreaId=" + control.cParkAreaId);
+                   if (areaAccounts<=0)
                    {
                        #region//楼宇停车没有设置权限 可以进入 pParkSpaceCount 控制
                        if (ParkConfig.ParkFix_InBigParkSpaceNum_pParkSpaceCount == 1)
