@@ -105,14 +105,14 @@ namespace Park_middleWare
 		{
 			if (scheduler != null)
 			{
-				foreach (int num in Enum.GetValues(typeof(IJobDetailName)))
+				foreach (int jobId in Enum.GetValues(typeof(IJobDetailName)))
 				{
-					string text = Enum.GetName(typeof(IJobDetailName), num);
+					string jobName = Enum.GetName(typeof(IJobDetailName), jobId);
 					// NetWorkmonitoring is not an enum member, so this exclusion does not change
 					// which jobs are paused.
-					if (!text.Equals("NetWorkmonitoring") && hashMap.ContainsKey(text))
+					if (!jobName.Equals("NetWorkmonitoring") && hashMap.ContainsKey(jobName))
 					{
-						scheduler.PauseJob(hashMap[text]);
+						scheduler.PauseJob(hashMap[jobName]);
 					}
 				}
 			}
@@ -145,14 +145,14 @@ namespace Park_middleWare
 		{
 			if (scheduler != null)
 			{
-				foreach (int num in Enum.GetValues(typeof(IJobDetailName)))
+				foreach (int jobId in Enum.GetValues(typeof(IJobDetailName)))
 				{
-					string text = Enum.GetName(typeof(IJobDetailName), num);
-					if (!text.Equals("ReConnection"))
+					string jobName = Enum.GetName(typeof(IJobDetailName), jobId);
+					if (!jobName.Equals("ReConnection"))
 					{
-						if (hashMap.ContainsKey(text))
+						if (hashMap.ContainsKey(jobName))
 						{
-							scheduler.ResumeJob(hashMap[text]);
+							scheduler.ResumeJob(hashMap[jobName]);
 						}
 
 					}

@@ -434,7 +434,7 @@ namespace Park_charge.unit
         /// <returns></returns>
         public static string PostByJson(string url, string json)
         {
-            string text = "";
+            string body = "";
             string responseStr = "";
             try
             {
@@ -465,15 +465,15 @@ namespace Park_charge.unit
 
                 using (StreamReader sReader = new StreamReader(responseStream, System.Text.Encoding.UTF8))
                 {
-                    text = sReader.ReadToEnd();
-                    responseStr = text;
+                    body = sReader.ReadToEnd();
+                    responseStr = body;
                 }
 
 
 
                 // The full response body is logged on every successful call, so large replies make
                 // the log grow by the same amount.
-                Log.Info("上传服务器返回：" + text);
+                Log.Info("上传服务器返回：" + body);
 
 
             }
@@ -492,7 +492,6 @@ namespace Park_charge.unit
         /// <returns></returns>
         public static string PostByJson(string url, string json, string token)
         {
-            string text = "";
             string responseStr = "";
             try
             {
@@ -524,8 +523,7 @@ namespace Park_charge.unit
 
                 using (StreamReader sReader = new StreamReader(responseStream, System.Text.Encoding.UTF8))
                 {
-                    text = sReader.ReadToEnd();
-                    responseStr = text;
+                    responseStr = sReader.ReadToEnd();
                 }
 
 
@@ -544,7 +542,6 @@ namespace Park_charge.unit
         /// <returns></returns>
         public static string PostByJsonBy5s(string url, string json)
         {
-            string text = "";
             string responseStr = "";
             try
             {
@@ -576,8 +573,7 @@ namespace Park_charge.unit
 
                 using (StreamReader sReader = new StreamReader(responseStream, System.Text.Encoding.UTF8))
                 {
-                    text = sReader.ReadToEnd();
-                    responseStr = text;
+                    responseStr = sReader.ReadToEnd();
                 }
 
 
@@ -593,7 +589,6 @@ namespace Park_charge.unit
         /// </summary>
         public static string PostByJson(string url, Dictionary<string, object> dic)
         {
-            string text = "";
             string responseStr = "";
             try
             {
@@ -624,8 +619,7 @@ namespace Park_charge.unit
 
                 using (StreamReader sReader = new StreamReader(responseStream, System.Text.Encoding.UTF8))
                 {
-                    text = sReader.ReadToEnd();
-                    responseStr = text;
+                    responseStr = sReader.ReadToEnd();
                 }
 
             }
@@ -651,7 +645,7 @@ namespace Park_charge.unit
         {
             // There is no try here, so network and HTTP errors propagate to the caller. No
             // timeouts are set, so the HttpWebRequest defaults apply (100 s for Timeout).
-            string text = "";
+            string body = "";
             HttpWebRequest wbRequest = (HttpWebRequest)WebRequest.Create(url);
             wbRequest.Method = "POST";
             wbRequest.ServicePoint.Expect100Continue = false;
@@ -662,9 +656,9 @@ namespace Park_charge.unit
 
             using (StreamReader sReader = new StreamReader(responseStream, System.Text.Encoding.UTF8))
             {
-                text = sReader.ReadToEnd();
+                body = sReader.ReadToEnd();
             }
-            return text;
+            return body;
         }
         /// <summary>
         /// 发送GET请求  返回http响应数据
@@ -673,7 +667,7 @@ namespace Park_charge.unit
         /// <returns></returns>
         public static string Get(string url)
         {
-            String text = "";
+            String body = "";
             // Like Post(url), this method does not catch anything. An HTTP error status arrives as
             // a WebException from GetResponse.
             HttpWebRequest wbRequest = (HttpWebRequest)WebRequest.Create(url);
@@ -688,9 +682,9 @@ namespace Park_charge.unit
 
             using (StreamReader sReader = new StreamReader(responseStream, System.Text.Encoding.UTF8))
             {
-                text = sReader.ReadToEnd();
+                body = sReader.ReadToEnd();
             }
-            return text;
+            return body;
         }
         /// <summary>
         /// 发送GET请求 返回Json响应数据
@@ -713,7 +707,7 @@ namespace Park_charge.unit
                     url = url + "&" + item.Key + "=" + Uri.EscapeDataString(Convert.ToString(item.Value));
                 }
             }
-            String text = "";
+            String body = "";
             try
             {
                 HttpWebRequest wbRequest = (HttpWebRequest)WebRequest.Create(url);
@@ -729,7 +723,7 @@ namespace Park_charge.unit
 
                 using (StreamReader sReader = new StreamReader(responseStream, System.Text.Encoding.UTF8))
                 {
-                    text = sReader.ReadToEnd();
+                    body = sReader.ReadToEnd();
                 }
 
             }
@@ -737,9 +731,9 @@ namespace Park_charge.unit
             {
                 Log.Info("url:" + url + " |访问异常：" + e.Message);
             }
-            // On any failure, text keeps its initial "", so an empty string means either an empty
+            // On any failure, body keeps its initial "", so an empty string means either an empty
             // body or an error.
-            return text;
+            return body;
 
 
 

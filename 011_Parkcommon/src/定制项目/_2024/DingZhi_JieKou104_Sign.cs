@@ -14,11 +14,11 @@ namespace Park_manage.定制项目._2024
     {
         public static string CreateSign(Dictionary<string, object> param)
         {
-            string text = string.Join("&", param.Where(p => p.Key != "sign" && p.Value != null && p.Value.ToString() != "")
+            string query = string.Join("&", param.Where(p => p.Key != "sign" && p.Value != null && p.Value.ToString() != "")
                 .OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + "=" + p.Value));
             using (MD5 md5 = MD5.Create())
             {
-                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("X2")));
+                return string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(query)).Select(b => b.ToString("X2")));
             }
         }
 

@@ -39,7 +39,7 @@ namespace Park_manage.定制项目._2024
             todatas.Add("password", ParkConfig.ParkServer_DingZhi_JieKou82_pwd);
 
             //发送参数
-            string obj = "{ " +
+            string json = "{ " +
                 "\"organ\": \"" + ParkConfig.ParkServer_DingZhi_JieKou82_organ + "\", " +
                 "\"ipctype\": \"getAccessToken\", " +
                 "\"username\": \"" + ParkConfig.ParkServer_DingZhi_JieKou82_userName + "\", " +
@@ -56,7 +56,7 @@ namespace Park_manage.定制项目._2024
             Log.Debug("发送安阳台账系统数据：" + comment + "|地址：" + url);
 
             // 发送请求
-            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, obj);
+            string postrsp = Park_charge.unit.HttpUtil.PostByJson(url, json);
 
             Log.Debug("收到安阳台账系统数据：" + comment + postrsp);
             // 解析返回数据
@@ -445,12 +445,12 @@ namespace Park_manage.定制项目._2024
                                 int id = DBHelper.ExecuteScalar("select id from Sys_Park_BlackPlate where plateNumber='" + license + "' ");
                                 if (id > 0)
                                 {
-                                    int obj = DBHelper.ExecuteNonQuery("update Sys_Park_BlackPlate set isDel=0,upload_yun=0,upload_yun2=0,plateNumber='" + license + "',remark='" + remark1 + "',createName='" + createName + "',black_uuid='" + black_uuid + "',beginTime='" + startDate + "',endTime='" + endDate + "',createTime='" + createTime + "' where id=" + id);
+                                    DBHelper.ExecuteNonQuery("update Sys_Park_BlackPlate set isDel=0,upload_yun=0,upload_yun2=0,plateNumber='" + license + "',remark='" + remark1 + "',createName='" + createName + "',black_uuid='" + black_uuid + "',beginTime='" + startDate + "',endTime='" + endDate + "',createTime='" + createTime + "' where id=" + id);
 
                                 }
                                 else
                                 {
-                                    int obj = DBHelper.ExecuteNonQuery("insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime,beginTime,endTime,isDel,black_uuid) values('" + license + "','" + remark1 + "','" + createName + "','" + createTime + "','" + startDate + "','" + endDate + "',0,'" + black_uuid + "')");
+                                    DBHelper.ExecuteNonQuery("insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime,beginTime,endTime,isDel,black_uuid) values('" + license + "','" + remark1 + "','" + createName + "','" + createTime + "','" + startDate + "','" + endDate + "',0,'" + black_uuid + "')");
 
                                 }
                             }
@@ -573,12 +573,12 @@ namespace Park_manage.定制项目._2024
                                 int id = DBHelper.ExecuteScalar("select id from Sys_Park_BlackPlate where plateNumber='" + license + "' ");
                                 if (id > 0)
                                 {
-                                    int obj = DBHelper.ExecuteNonQuery("update Sys_Park_BlackPlate set isDel=0,upload_yun=0,upload_yun2=0,plateNumber='" + license + "',remark='" + remark1 + "',createName='" + createName + "',black_uuid='" + black_uuid + "',createTime='" + createTime + "' where id=" + id);
+                                    DBHelper.ExecuteNonQuery("update Sys_Park_BlackPlate set isDel=0,upload_yun=0,upload_yun2=0,plateNumber='" + license + "',remark='" + remark1 + "',createName='" + createName + "',black_uuid='" + black_uuid + "',createTime='" + createTime + "' where id=" + id);
 
                                 }
                                 else
                                 {
-                                    int obj = DBHelper.ExecuteNonQuery("insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime,isDel,black_uuid) values('" + license + "','" + remark1 + "','" + createName + "','" + createTime + "',0,'" + black_uuid + "')");
+                                    DBHelper.ExecuteNonQuery("insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime,isDel,black_uuid) values('" + license + "','" + remark1 + "','" + createName + "','" + createTime + "',0,'" + black_uuid + "')");
 
                                 }
                             }
