@@ -1468,9 +1468,8 @@ namespace Park_manage
 
 		private ResultVO SaveSpace(AreaSpaceInfo space)
 		{
-			object syncRoot = Form_ImportExcel.syncRoot;
 			ResultVO result;
-			lock (syncRoot)
+			lock (Form_ImportExcel.syncRoot)
 			{
 				ResultVO resultVO = new ResultVO();
 				resultVO.Code = 0;
@@ -1567,9 +1566,8 @@ namespace Park_manage
 
 		private ResultVO SaveParameterInfo(ParameterInfo person)
 		{
-			object syncRoot = Form_ImportExcel.syncRoot;
 			ResultVO result;
-			lock (syncRoot)
+			lock (Form_ImportExcel.syncRoot)
 			{
 				ResultVO resultVO = new ResultVO();
 				resultVO.Code = 0;
@@ -1640,9 +1638,8 @@ namespace Park_manage
 
 		private ResultVO SavePerson(Person person, bool personNameFlag)
 		{
-			object syncRoot = Form_ImportExcel.syncRoot;
 			ResultVO result;
-			lock (syncRoot)
+			lock (Form_ImportExcel.syncRoot)
 			{
 				ResultVO resultVO = new ResultVO();
 				resultVO.Code = 0;
