@@ -439,9 +439,9 @@ namespace Park_manage
 									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.beginTime = resultVO.Message;
-										DateTime t = default(DateTime);
-										DateTime.TryParse(person.plate.beginTime, out t);
-										if (t > DateTime.MinValue)
+										DateTime beginTime = default(DateTime);
+										DateTime.TryParse(person.plate.beginTime, out beginTime);
+										if (beginTime > DateTime.MinValue)
 										{
 											resultVO.Code = 1;
 										}
@@ -473,13 +473,13 @@ namespace Park_manage
 									if (!string.IsNullOrEmpty(resultVO.Message))
 									{
 										person.plate.endTime = resultVO.Message;
-										DateTime t2 = default(DateTime);
-										DateTime.TryParse(person.plate.endTime, out t2);
-										if (t2 > DateTime.MinValue)
+										DateTime endTime = default(DateTime);
+										DateTime.TryParse(person.plate.endTime, out endTime);
+										if (endTime > DateTime.MinValue)
 										{
 											if (ParkConfig.Dingzhi03_Open == 1 && ParkConfig.Dingzhi03_userName.Equals(Form_Main.user.userName))
 											{
-												if ((t2 - DateTime.Now).TotalMinutes > 1440.0)
+												if ((endTime - DateTime.Now).TotalMinutes > 1440.0)
 												{
 													resultVO.Message = string.Concat(new string[]
 													{
@@ -937,8 +937,8 @@ namespace Park_manage
 																						parameterInfo.registeredTime = resultVO4.Message;
 																						if (!string.IsNullOrEmpty(resultVO4.Message))
 																						{
-																							DateTime t3 = default(DateTime);
-																							if (!DateTime.TryParse(resultVO4.Message, out t3))
+																							DateTime registeredTime = default(DateTime);
+																							if (!DateTime.TryParse(resultVO4.Message, out registeredTime))
 																							{
 																								resultVO4.Message = string.Concat(new string[]
 																								{
@@ -1000,8 +1000,8 @@ namespace Park_manage
 															parameterInfo.issueDate = resultVO4.Message;
 															if (!string.IsNullOrEmpty(resultVO4.Message))
 															{
-																DateTime t4 = default(DateTime);
-																if (!DateTime.TryParse(resultVO4.Message, out t4))
+																DateTime issueDate = default(DateTime);
+																if (!DateTime.TryParse(resultVO4.Message, out issueDate))
 																{
 																	resultVO4.Message = string.Concat(new string[]
 																	{
@@ -1255,8 +1255,8 @@ namespace Park_manage
 														areaSpaceInfo.endTime = resultVO7.Message;
 														if (!string.IsNullOrEmpty(resultVO7.Message))
 														{
-															DateTime t5 = default(DateTime);
-															if (!DateTime.TryParse(resultVO7.Message, out t5))
+															DateTime endTime = default(DateTime);
+															if (!DateTime.TryParse(resultVO7.Message, out endTime))
 															{
 																resultVO7.Message = string.Concat(new string[]
 																{
@@ -1282,8 +1282,8 @@ namespace Park_manage
 													areaSpaceInfo.beginTime = resultVO7.Message;
 													if (!string.IsNullOrEmpty(resultVO7.Message))
 													{
-														DateTime t6 = default(DateTime);
-														if (!DateTime.TryParse(resultVO7.Message, out t6))
+														DateTime beginTime = default(DateTime);
+														if (!DateTime.TryParse(resultVO7.Message, out beginTime))
 														{
 															resultVO7.Message = string.Concat(new string[]
 															{
@@ -1474,11 +1474,11 @@ namespace Park_manage
 				ResultVO resultVO = new ResultVO();
 				resultVO.Code = 0;
 				resultVO.Message = "操作失败";
-				DateTime t = default(DateTime);
-				DateTime.TryParse(space.beginTime, out t);
-				DateTime t2 = default(DateTime);
-				DateTime.TryParse(space.endTime, out t2);
-				if (t > t2)
+				DateTime beginTime = default(DateTime);
+				DateTime.TryParse(space.beginTime, out beginTime);
+				DateTime endTime = default(DateTime);
+				DateTime.TryParse(space.endTime, out endTime);
+				if (beginTime > endTime)
 				{
 					resultVO.Message = "开始时间必须小于结束时间!";
 					result = resultVO;
@@ -1506,9 +1506,9 @@ namespace Park_manage
 							"',houseName='",
 							Form_ImportExcel.SqlText(space.houseName),
 							"',beginTime='",
-							t.ToString("yyyy-MM-dd HH:mm:ss"),
+							beginTime.ToString("yyyy-MM-dd HH:mm:ss"),
 							"',endTime='",
-							t2.ToString("yyyy-MM-dd HH:mm:ss"),
+							endTime.ToString("yyyy-MM-dd HH:mm:ss"),
 							"' where id=",
 							areaNumId
 						}));
@@ -1540,9 +1540,9 @@ namespace Park_manage
 							"','",
 							Form_ImportExcel.SqlText(space.houseName),
 							"','",
-							t.ToString("yyyy-MM-dd HH:mm:ss"),
+							beginTime.ToString("yyyy-MM-dd HH:mm:ss"),
 							"','",
-							t2.ToString("yyyy-MM-dd HH:mm:ss"),
+							endTime.ToString("yyyy-MM-dd HH:mm:ss"),
 							"')"
 						}));
 						int rows = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
@@ -1668,8 +1668,8 @@ namespace Park_manage
 						return result;
 					}
 				}
-				DateTime t;
-				DateTime.TryParse(person.plate.endTime, out t);
+				DateTime plateEndTime;
+				DateTime.TryParse(person.plate.endTime, out plateEndTime);
 				string commonValue3 = CommonDao.getCommonValue("limitCarTimeOpen", 51000, Form_Main.user.id.ToString());
 				string commonValue4 = CommonDao.getCommonValue("limitCarTime", 51000, Form_Main.user.id.ToString());
 				int limitCarTime;
@@ -1702,7 +1702,7 @@ namespace Park_manage
 						dateTime = DateTime.Now.AddHours(limitCarTime);
 						limitText = limitCarTime + "小时";
 					}
-					if (t > dateTime)
+					if (plateEndTime > dateTime)
 					{
 						resultVO.Message = "有效期时间超过最大有效期时间:" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + ",禁止录入";
 						result = resultVO;
@@ -1872,13 +1872,13 @@ namespace Park_manage
 							plateCharge.factMoney = ((person.plate.balance > 0m) ? person.plate.balance : 0m);
 							plateCharge.remark = "Excel导入新增";
 							plateCharge.orderNumber = "M" + DateTime.Now.ToString("yyyyMMddHHmmss");
-							DateTime t2;
-							DateTime.TryParse(person.plate.beginTime, out t2);
-							DateTime t3;
-							DateTime.TryParse(person.plate.endTime, out t3);
-							if (t3 > t2)
+							DateTime beginTime;
+							DateTime.TryParse(person.plate.beginTime, out beginTime);
+							DateTime endTime;
+							DateTime.TryParse(person.plate.endTime, out endTime);
+							if (endTime > beginTime)
 							{
-								int[] array2 = DateUtil.toResult(t2, t3, DateUtil.diffResultFormat.month);
+								int[] array2 = DateUtil.toResult(beginTime, endTime, DateUtil.diffResultFormat.month);
 								plateCharge.payCount = array2[0];
 							}
 							else
