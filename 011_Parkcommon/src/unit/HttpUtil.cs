@@ -694,12 +694,12 @@ namespace Park_charge.unit
         /// <returns></returns>
         public static string GetByJson(string url, Dictionary<string, object> dic)
         {
-            Boolean flag = true;
+            Boolean firstParam = true;
             foreach (KeyValuePair<string, object> item in dic)
             {
-                if (flag)
+                if (firstParam)
                 {
-                    flag = false;
+                    firstParam = false;
                     url = url + "?" + item.Key + "=" + Uri.EscapeDataString(Convert.ToString(item.Value));
                 }
                 else
