@@ -166,13 +166,13 @@ namespace Park_manage
 					{
 						"开始检测文件是否合格："
 					});
-					List<ResultVO> list = new List<ResultVO>();
+					List<ResultVO> rowResults = new List<ResultVO>();
 					for (int i = 0; i < excelTableByOleDB.Rows.Count; i++)
 					{
 						bool rowValid = true;
-						ResultVO resultVO2 = new ResultVO();
-						resultVO2.Code = 0;
-						resultVO2.Message = "数据校验不通过";
+						ResultVO rowResult = new ResultVO();
+						rowResult.Code = 0;
+						rowResult.Message = "数据校验不通过";
 						Person person = new Person();
 						person.plate = new Plate();
 						int j = 0;
@@ -682,16 +682,16 @@ namespace Park_manage
 							{
 								"第" + (i + 1) + "行|经检测数据合格！"
 							});
-							resultVO2.Code = 1;
-							resultVO2.Message = "校验成功";
-							resultVO2.data = person;
+							rowResult.Code = 1;
+							rowResult.Message = "校验成功";
+							rowResult.data = person;
 						}
 						else
 						{
 							allRowsValid = false;
 							break;
 						}
-						list.Add(resultVO2);
+						rowResults.Add(rowResult);
 					}
 					if (allRowsValid)
 					{
@@ -701,25 +701,25 @@ namespace Park_manage
 						});
 						int addedCount = 0;
 						int failedCount = 0;
-						for (int k = 0; k < list.Count; k++)
+						for (int k = 0; k < rowResults.Count; k++)
 						{
 							Form_ImportExcel.ProgressChanger method = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
 							base.Invoke(method, new object[]
 							{
-								list.Count
+								rowResults.Count
 							});
 							string message = "";
-							Person person2 = list[k].data as Person;
-							ResultVO resultVO3 = this.SavePerson(person2, personNameFlag);
-							if (resultVO3.Code == 1)
+							Person person = rowResults[k].data as Person;
+							ResultVO saveResult = this.SavePerson(person, personNameFlag);
+							if (saveResult.Code == 1)
 							{
 								addedCount++;
-								message = person2.pName + "|车牌：" + person2.plate.plateNumber + "|添加成功";
+								message = person.pName + "|车牌：" + person.plate.plateNumber + "|添加成功";
 							}
 							else
 							{
 								failedCount++;
-								message = person2.pName + "|车牌：" + person2.plate.plateNumber + "|" + resultVO3.Message;
+								message = person.pName + "|车牌：" + person.plate.plateNumber + "|" + saveResult.Message;
 							}
 							bgWorker.ReportProgress(k);
 							base.BeginInvoke(this.msgDelegate, new object[]
@@ -785,13 +785,13 @@ namespace Park_manage
 						{
 							"开始检测文件是否合格："
 						});
-						List<ResultVO> list2 = new List<ResultVO>();
+						List<ResultVO> rowResults = new List<ResultVO>();
 						for (int l = 0; l < excelTableByOleDB.Rows.Count; l++)
 						{
 							bool rowValid = true;
-							ResultVO resultVO5 = new ResultVO();
-							resultVO5.Code = 0;
-							resultVO5.Message = "数据校验不通过";
+							ResultVO rowResult = new ResultVO();
+							rowResult.Code = 0;
+							rowResult.Message = "数据校验不通过";
 							ParameterInfo parameterInfo = new ParameterInfo();
 							for (int m = 0; m < array4.Length; m++)
 							{
@@ -1080,16 +1080,16 @@ namespace Park_manage
 								{
 									"第" + (l + 1) + "行|经检测数据合格！"
 								});
-								resultVO5.Code = 1;
-								resultVO5.Message = "校验成功";
-								resultVO5.data = parameterInfo;
+								rowResult.Code = 1;
+								rowResult.Message = "校验成功";
+								rowResult.data = parameterInfo;
 							}
 							else
 							{
 								allRowsValid = false;
 								break;
 							}
-							list2.Add(resultVO5);
+							rowResults.Add(rowResult);
 						}
 						if (allRowsValid)
 						{
@@ -1099,25 +1099,25 @@ namespace Park_manage
 							});
 							int addedCount = 0;
 							int failedCount = 0;
-							for (int n = 0; n < list2.Count; n++)
+							for (int n = 0; n < rowResults.Count; n++)
 							{
 								Form_ImportExcel.ProgressChanger method2 = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
 								base.Invoke(method2, new object[]
 								{
-									list2.Count
+									rowResults.Count
 								});
 								string message = "";
-								ParameterInfo parameterInfo2 = list2[n].data as ParameterInfo;
-								ResultVO resultVO6 = this.SaveParameterInfo(parameterInfo2);
-								if (resultVO6.Code == 1)
+								ParameterInfo parameterInfo = rowResults[n].data as ParameterInfo;
+								ResultVO saveResult = this.SaveParameterInfo(parameterInfo);
+								if (saveResult.Code == 1)
 								{
 									addedCount++;
-									message = "|车牌台账：" + parameterInfo2.plateNumber + "|添加成功";
+									message = "|车牌台账：" + parameterInfo.plateNumber + "|添加成功";
 								}
 								else
 								{
 									failedCount++;
-									message = "|车牌台账：" + parameterInfo2.plateNumber + "|" + resultVO6.Message;
+									message = "|车牌台账：" + parameterInfo.plateNumber + "|" + saveResult.Message;
 								}
 								bgWorker.ReportProgress(n);
 								base.BeginInvoke(this.msgDelegate, new object[]
@@ -1169,13 +1169,13 @@ namespace Park_manage
 							{
 								"开始检测文件是否合格："
 							});
-							List<ResultVO> list3 = new List<ResultVO>();
+							List<ResultVO> rowResults = new List<ResultVO>();
 							for (int row = 0; row < excelTableByOleDB.Rows.Count; row++)
 							{
 								bool rowValid = true;
-								ResultVO resultVO8 = new ResultVO();
-								resultVO8.Code = 0;
-								resultVO8.Message = "数据校验不通过";
+								ResultVO rowResult = new ResultVO();
+								rowResult.Code = 0;
+								rowResult.Message = "数据校验不通过";
 								AreaSpaceInfo areaSpaceInfo = new AreaSpaceInfo();
 								for (int col = 0; col < array6.Length; col++)
 								{
@@ -1394,16 +1394,16 @@ namespace Park_manage
 									{
 										"第" + (row + 1) + "行|经检测数据合格！"
 									});
-									resultVO8.Code = 1;
-									resultVO8.Message = "校验成功";
-									resultVO8.data = areaSpaceInfo;
+									rowResult.Code = 1;
+									rowResult.Message = "校验成功";
+									rowResult.data = areaSpaceInfo;
 								}
 								else
 								{
 									allRowsValid = false;
 									break;
 								}
-								list3.Add(resultVO8);
+								rowResults.Add(rowResult);
 							}
 							if (allRowsValid)
 							{
@@ -1413,25 +1413,25 @@ namespace Park_manage
 								});
 								int addedCount = 0;
 								int failedCount = 0;
-								for (int index = 0; index < list3.Count; index++)
+								for (int index = 0; index < rowResults.Count; index++)
 								{
 									Form_ImportExcel.ProgressChanger method3 = new Form_ImportExcel.ProgressChanger(this.setProgressCount);
 									base.Invoke(method3, new object[]
 									{
-										list3.Count
+										rowResults.Count
 									});
 									string message = "";
-									AreaSpaceInfo areaSpaceInfo2 = list3[index].data as AreaSpaceInfo;
-									ResultVO resultVO9 = this.SaveSpace(areaSpaceInfo2);
-									if (resultVO9.Code == 1)
+									AreaSpaceInfo areaSpaceInfo = rowResults[index].data as AreaSpaceInfo;
+									ResultVO saveResult = this.SaveSpace(areaSpaceInfo);
+									if (saveResult.Code == 1)
 									{
 										addedCount++;
-										message = "|车位信息：" + areaSpaceInfo2.personName + "|添加成功";
+										message = "|车位信息：" + areaSpaceInfo.personName + "|添加成功";
 									}
 									else
 									{
 										failedCount++;
-										message = "|车位信息：" + areaSpaceInfo2.personName + "|" + resultVO9.Message;
+										message = "|车位信息：" + areaSpaceInfo.personName + "|" + saveResult.Message;
 									}
 									bgWorker.ReportProgress(index);
 									base.BeginInvoke(this.msgDelegate, new object[]
