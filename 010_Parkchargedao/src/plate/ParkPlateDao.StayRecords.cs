@@ -31,10 +31,10 @@ namespace Park_charge_dao.plate
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
                 string lastChannel = "";
-                DateTime dateTime = DateTime.MinValue;
+                DateTime lastPassTime = DateTime.MinValue;
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result2);
+                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime passTime);
                     string channel = dataTable.Rows[i]["InOutControlName"].ToString();
                     bool channelChanged = true;
                     // Two rows in a row on the same channel do not close a stretch. The later row
@@ -44,29 +44,29 @@ namespace Park_charge_dao.plate
                     {
                         channelChanged = false;
                     }
-                    if (channelChanged && dateTime > DateTime.MinValue)
+                    if (channelChanged && lastPassTime > DateTime.MinValue)
                     {
-                        Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result2.ToString("yyyy-MM-dd HH:mm:ss"));
+                        Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + lastPassTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + passTime.ToString("yyyy-MM-dd HH:mm:ss"));
                         // A pass on a different channel closes the open stretch. For example,
                         // channel A at 10:00 and channel B at 10:30 add 1800 s. Both trackers are
                         // reset, so the next row opens a new stretch rather than chaining on from
                         // B.
-                        result += (long)(result2 - dateTime).TotalSeconds;
+                        result += (long)(passTime - lastPassTime).TotalSeconds;
                         lastChannel = "";
-                        dateTime = DateTime.MinValue;
+                        lastPassTime = DateTime.MinValue;
                     }
                     else
                     {
-                        dateTime = result2;
+                        lastPassTime = passTime;
                         lastChannel = channel;
                     }
                 }
                 // A trailing open stretch is counted up to now only when no closed stretch was
                 // found at all. If even one pair closed, a later unmatched entry adds nothing.
-                if (result == 0L && dateTime > DateTime.MinValue)
+                if (result == 0L && lastPassTime > DateTime.MinValue)
                 {
-                    result += (long)(DateTime.Now - dateTime).TotalSeconds;
-                    Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + lastChannel + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过地库入口通道，直接到了出口");
+                    result += (long)(DateTime.Now - lastPassTime).TotalSeconds;
+                    Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + lastChannel + "|后通道：当前出口|前时间：" + lastPassTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过地库入口通道，直接到了出口");
                 }
             }
             return result;
@@ -110,10 +110,10 @@ namespace Park_charge_dao.plate
                     }
                 }
                 string lastChannel = "";
-                DateTime dateTime = DateTime.MinValue;
+                DateTime lastPassTime = DateTime.MinValue;
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    DateTime.TryParse(dataTable.Rows[i]["passTime"].ToString(), out DateTime result);
+                    DateTime.TryParse(dataTable.Rows[i]["passTime"].ToString(), out DateTime passTime);
                     string channel = dataTable.Rows[i]["passControlName"].ToString();
                     bool channelChanged = true;
                     // Unlike GetSmallParkHour, every row becomes the start of the next pair. For
@@ -123,7 +123,7 @@ namespace Park_charge_dao.plate
                     {
                         channelChanged = false;
                     }
-                    if (channelChanged && dateTime > DateTime.MinValue)
+                    if (channelChanged && lastPassTime > DateTime.MinValue)
                     {
                         if (ParkConfig.Dingzhi05_JiDaOpen == 1)
                         {
@@ -134,30 +134,30 @@ namespace Park_charge_dao.plate
                             {
                                 if (("1#楼地下室入口".Equals(lastChannel) || "北门地下室右入口1".Equals(lastChannel) || "北门地下室右入口2".Equals(lastChannel)) && ("1#楼地下室出口".Equals(channel) || "北门中地下室出口1".Equals(channel) || "北门中地下室出口2".Equals(channel)))
                                 {
-                                    Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
-                                    allowedSeconds += (long)(result - dateTime).TotalSeconds;
+                                    Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + lastPassTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + passTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                                    allowedSeconds += (long)(passTime - lastPassTime).TotalSeconds;
                                 }
                             }
                             else if (groupLevel == 1 && ("1#楼地下室入口".Equals(channel) || "北门地下室右入口1".Equals(channel) || "北门地下室右入口2".Equals(channel)) && ("1#楼地下室出口".Equals(lastChannel) || "北门中地下室出口1".Equals(lastChannel) || "北门中地下室出口2".Equals(lastChannel)))
                             {
-                                Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
-                                allowedSeconds += (long)(result - dateTime).TotalSeconds;
+                                Park_common.logs.Log.Debug(park.plateNumber + "|计算有权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + lastPassTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + passTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                                allowedSeconds += (long)(passTime - lastPassTime).TotalSeconds;
                             }
                         }
-                        Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + result.ToString("yyyy-MM-dd HH:mm:ss"));
+                        Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + lastChannel + "|后通道：" + channel + "|前时间：" + lastPassTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + passTime.ToString("yyyy-MM-dd HH:mm:ss"));
                         // The whole gap is always added here, even when it was just recorded as
                         // allowed. The allowed total is taken off once at the end.
-                        seconds += (long)(result - dateTime).TotalSeconds;
+                        seconds += (long)(passTime - lastPassTime).TotalSeconds;
                     }
-                    dateTime = result;
+                    lastPassTime = passTime;
                     lastChannel = channel;
                 }
                 // As in GetSmallParkHour, time open up to now is only added when nothing else was
                 // counted.
-                if (seconds == 0L && dateTime > DateTime.MinValue)
+                if (seconds == 0L && lastPassTime > DateTime.MinValue)
                 {
-                    seconds += (long)(DateTime.Now - dateTime).TotalSeconds;
-                    Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + lastChannel + "|后通道：当前出口|前时间：" + dateTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过无权限通道，直接到了出口");
+                    seconds += (long)(DateTime.Now - lastPassTime).TotalSeconds;
+                    Park_common.logs.Log.Debug(park.plateNumber + "|计算无权限区域停车时长：前通道：" + lastChannel + "|后通道：当前出口|前时间：" + lastPassTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过无权限通道，直接到了出口");
                 }
             }
             // Subtracting the allowed seconds can go below zero when allowed stretches are longer
@@ -177,11 +177,11 @@ namespace Park_charge_dao.plate
         private static int GetSmallParkHourByDingZhi(long inParkId, DateTime beginTime, DateTime payBeginTime, bool isCurr)
         {
             int minMinutes = 120;
-            DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00", out DateTime dateTime);
-            DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime dateTime2);
+            DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00", out DateTime todayStart);
+            DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime todayEnd);
             int result = 0;
             DataTable dataTable = null;
-            List<string> list = new List<string>();
+            List<string> days = new List<string>();
             try
             {
                 dataTable = DBHelper.ExecuteDataTable("select * from Sys_Park_InParkRecords_small  where InParkRecordId=" + inParkId + " order by InOutTime asc");
@@ -193,72 +193,72 @@ namespace Park_charge_dao.plate
             {
                 // The reference time starts at beginTime. Only rows whose cIOType is not 1 move it
                 // forward.
-                DateTime dateTime3 = beginTime;
+                DateTime referenceTime = beginTime;
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result2);
+                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime passTime);
                     _ = dataTable.Rows[i]["InOutControlName"].ToString();
                     int.TryParse(dataTable.Rows[i]["cParkAreaId"].ToString(), out int _);
-                    int.TryParse(dataTable.Rows[i]["cIOType"].ToString(), out int result3);
-                    string item2 = result2.ToString("yyyy-MM-dd");
-                    if (result3 == 1)
+                    int.TryParse(dataTable.Rows[i]["cIOType"].ToString(), out int ioType);
+                    string passDay = passTime.ToString("yyyy-MM-dd");
+                    if (ioType == 1)
                     {
                         // This branch runs only while the reference time is still beginTime. The
                         // gap is measured forward from beginTime to a type-1 row.
-                        if (dateTime3 == beginTime && result2 >= dateTime3)
+                        if (referenceTime == beginTime && passTime >= referenceTime)
                         {
-                            if ((int)(result2 - dateTime3).TotalMinutes >= minMinutes)
+                            if ((int)(passTime - referenceTime).TotalMinutes >= minMinutes)
                             {
                                 if (isCurr)
                                 {
-                                    if (result2 >= dateTime && result2 <= dateTime2 && !list.Contains(item2))
+                                    if (passTime >= todayStart && passTime <= todayEnd && !days.Contains(passDay))
                                     {
-                                        list.Add(item2);
+                                        days.Add(passDay);
                                     }
                                 }
-                                else if (!list.Contains(item2))
+                                else if (!days.Contains(passDay))
                                 {
-                                    list.Add(item2);
+                                    days.Add(passDay);
                                 }
                             }
                         }
-                        else if (result2 >= dateTime3)
+                        else if (passTime >= referenceTime)
                         {
-                            if ((int)(result2 - dateTime3).TotalMinutes >= minMinutes)
+                            if ((int)(passTime - referenceTime).TotalMinutes >= minMinutes)
                             {
                                 if (isCurr)
                                 {
-                                    if (result2 >= dateTime && result2 <= dateTime2 && !list.Contains(item2))
+                                    if (passTime >= todayStart && passTime <= todayEnd && !days.Contains(passDay))
                                     {
-                                        list.Add(item2);
+                                        days.Add(passDay);
                                     }
                                 }
-                                else if (!list.Contains(item2))
+                                else if (!days.Contains(passDay))
                                 {
-                                    list.Add(item2);
+                                    days.Add(passDay);
                                 }
                             }
                         }
                     }
                     else
                     {
-                        dateTime3 = result2;
+                        referenceTime = passTime;
                         // A last row whose type is not 1 is measured against now. For example, a
                         // row at 08:00 with the time now at 10:30 gives 150 minutes, which counts.
                         if (i == dataTable.Rows.Count - 1)
                         {
-                            if ((int)(DateTime.Now - result2).TotalMinutes >= minMinutes)
+                            if ((int)(DateTime.Now - passTime).TotalMinutes >= minMinutes)
                             {
                                 if (isCurr)
                                 {
-                                    if (result2 >= dateTime && result2 <= dateTime2 && !list.Contains(item2))
+                                    if (passTime >= todayStart && passTime <= todayEnd && !days.Contains(passDay))
                                     {
-                                        list.Add(item2);
+                                        days.Add(passDay);
                                     }
                                 }
-                                else if (!list.Contains(item2))
+                                else if (!days.Contains(passDay))
                                 {
-                                    list.Add(item2);
+                                    days.Add(passDay);
                                 }
                             }
                         }
@@ -273,19 +273,19 @@ namespace Park_charge_dao.plate
                 // days when isCurr is false. When isCurr holds, only today counts.
                 if ((int)(DateTime.Now - payBeginTime).TotalMinutes >= minMinutes)
                 {
-                    DateTime.TryParse((isCurr ? DateTime.Now : payBeginTime).ToString("yyyy-MM-dd") + " 00:00:00", out DateTime result4);
-                    DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime result5);
-                    for (DateTime dateTime4 = result4; dateTime4 < result5; dateTime4 = dateTime4.AddDays(1.0))
+                    DateTime.TryParse((isCurr ? DateTime.Now : payBeginTime).ToString("yyyy-MM-dd") + " 00:00:00", out DateTime firstDay);
+                    DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " 23:59:59", out DateTime lastDayEnd);
+                    for (DateTime day = firstDay; day < lastDayEnd; day = day.AddDays(1.0))
                     {
-                        string item3 = dateTime4.ToString("yyyy-MM-dd");
-                        if (!list.Contains(item3))
+                        string dayText = day.ToString("yyyy-MM-dd");
+                        if (!days.Contains(dayText))
                         {
-                            list.Add(item3);
+                            days.Add(dayText);
                         }
                     }
                 }
             }
-            result = list.Count;
+            result = days.Count;
             return result;
         }
         /// <summary>
