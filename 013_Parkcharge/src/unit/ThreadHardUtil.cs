@@ -96,10 +96,10 @@ namespace Park_charge.unit
                     List<string> list = new List<string>();
                     List<string> list2 = new List<string>();
                     List<string> list3 = new List<string>();
-                    string str2 = "";
+                    string voiceText = "";
                     byte[] bytes = null;
                     byte[] bytes2 = null;
-                    // Each case builds voice bytes in bytes/str2 and display lines in list, list2
+                    // Each case builds voice bytes in bytes/voiceText and display lines in list, list2
                     // and list3. The three lists are passed together to SendLED and are filled in
                     // step, so line n, mode n and colour n stay aligned.
                     switch (MsgType)
@@ -161,16 +161,16 @@ namespace Park_charge.unit
                                             long.TryParse(control.controlCard.deviceNum, out long num);
                                             wGPacketShort.iDevSn = num;
                                             wGPacketShort.IP = control.controlCard.deviceIP;
-                                            int num2 = 1;
+                                            int result = 1;
                                             wGPacketShort.Reset();
                                             wGPacketShort.functionID = 64;
-                                            wGPacketShort.data[0] = (byte)(num2 & 0xFF);
-                                            num2 = wGPacketShort.run();
+                                            wGPacketShort.data[0] = (byte)(result & 0xFF);
+                                            result = wGPacketShort.run();
                                             // An open counts as successful only when run() returns
                                             // a positive value, a reply of at least 9 bytes
                                             // arrives, and byte 8 of that reply is 1. Anything
                                             // else is logged as a failure.
-                                            if (num2 > 0 && wGPacketShort.recv != null && wGPacketShort.recv.Length >= 9 && wGPacketShort.recv[8] == 1)
+                                            if (result > 0 && wGPacketShort.recv != null && wGPacketShort.recv.Length >= 9 && wGPacketShort.recv[8] == 1)
                                             {
                                                 HLog.Save(control.cName + "|卡" + control.controlCard.deviceNum + "远程开门成功");
                                             }
@@ -274,12 +274,12 @@ namespace Park_charge.unit
                                                 long.TryParse(control.controlCard.deviceNum, out long num);
                                                 wGPacketShort.iDevSn = num;
                                                 wGPacketShort.IP = control.controlCard.deviceIP;
-                                                int num2 = 1;
+                                                int result = 1;
                                                 wGPacketShort.Reset();
                                                 wGPacketShort.functionID = 64;
-                                                wGPacketShort.data[0] = (byte)(num2 & 0xFF);
-                                                num2 = wGPacketShort.run();
-                                                if (num2 > 0 && wGPacketShort.recv != null && wGPacketShort.recv.Length >= 9 && wGPacketShort.recv[8] == 1)
+                                                wGPacketShort.data[0] = (byte)(result & 0xFF);
+                                                result = wGPacketShort.run();
+                                                if (result > 0 && wGPacketShort.recv != null && wGPacketShort.recv.Length >= 9 && wGPacketShort.recv[8] == 1)
                                                 {
                                                     HLog.Save(control.cName + "|卡" + control.controlCard.deviceNum + "远程开门成功");
                                                 }
@@ -324,12 +324,12 @@ namespace Park_charge.unit
                                             long.TryParse(control.controlCard.deviceNum, out long num);
                                             wGPacketShort.iDevSn = num;
                                             wGPacketShort.IP = control.controlCard.deviceIP;
-                                            int num2 = 1;
+                                            int result = 1;
                                             wGPacketShort.Reset();
                                             wGPacketShort.functionID = 64;
-                                            wGPacketShort.data[0] = (byte)(num2 & 0xFF);
-                                            num2 = wGPacketShort.run();
-                                            if (num2 > 0 && wGPacketShort.recv != null && wGPacketShort.recv.Length >= 9 && wGPacketShort.recv[8] == 1)
+                                            wGPacketShort.data[0] = (byte)(result & 0xFF);
+                                            result = wGPacketShort.run();
+                                            if (result > 0 && wGPacketShort.recv != null && wGPacketShort.recv.Length >= 9 && wGPacketShort.recv[8] == 1)
                                             {
                                                 HLog.Save(control.cName + "|卡" + control.controlCard.deviceNum + "远程开门成功");
                                             }
@@ -897,7 +897,7 @@ namespace Park_charge.unit
                                         {
                                             if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                             {
-                                                str2 = str2 + msgInfo.plateNumber.Replace("卡", "") + ",";
+                                                voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                             }
                                             // This spoken class never uses authTypeStr: authType 0
                                             // is always spoken as temporary, and any other
@@ -907,15 +907,15 @@ namespace Park_charge.unit
                                             {
                                                 if (msgInfo.authType == 0)
                                                 {
-                                                    str2 += "临时车,";
+                                                    voiceText += "临时车,";
                                                 }
                                                 else if (msgInfo.isVIP)
                                                 {
-                                                    str2 += "贵宾车,";
+                                                    voiceText += "贵宾车,";
                                                 }
                                                 else
                                                 {
-                                                    str2 += "月租车,";
+                                                    voiceText += "月租车,";
                                                 }
                                             }
                                             // Balance or package time is spoken instead of the
@@ -929,22 +929,22 @@ namespace Park_charge.unit
                                                     // A balance of zero or below is spoken as 0 unless
                                                     // the 202211 option is on. For example, −3.456
                                                     // speaks as 0, or as −3.46 with the option.
-                                                    str2 = str2 + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
+                                                    voiceText = voiceText + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
                                                 }
                                                 else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                                 {
-                                                    str2 = str2 + "剩余" + msgInfo.freeTime + "分钟,";
+                                                    voiceText = voiceText + "剩余" + msgInfo.freeTime + "分钟,";
                                                 }
                                             }
                                             else if (msgInfo.authType > 0)
                                             {
                                                 if (ParkConfig.ParkVoice_FixValidTime == 1)
                                                 {
-                                                    str2 = str2 + "有效期至" + msgInfo.vaildTimeStr;
+                                                    voiceText = voiceText + "有效期至" + msgInfo.vaildTimeStr;
                                                 }
                                                 else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                                 {
-                                                    str2 = str2 + "剩余" + msgInfo.vaildDay + "天,请尽快延期";
+                                                    voiceText = voiceText + "剩余" + msgInfo.vaildDay + "天,请尽快延期";
                                                 }
                                             }
                                             // The content "请等待确认" is spoken in place of the
@@ -954,32 +954,32 @@ namespace Park_charge.unit
                                             {
                                                 if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                                 {
-                                                    str2 += "欢迎光临,";
+                                                    voiceText += "欢迎光临,";
                                                 }
                                                 else
                                                 {
-                                                    str2 += "请通行,";
+                                                    voiceText += "请通行,";
                                                 }
                                             }
                                             else
                                             {
-                                                str2 = str2 + msgInfo.content + ",";
+                                                voiceText = voiceText + msgInfo.content + ",";
                                             }
                                             if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                             {
-                                                str2 = str2 + "剩余" + msgInfo.plateHourStr + ",";
+                                                voiceText = voiceText + "剩余" + msgInfo.plateHourStr + ",";
                                             }
                                             // Each part ends with a comma, so the last character
                                             // is dropped. For example, "A123,临时车,欢迎光临," is spoken
                                             // without the final comma.
-                                            if (!string.IsNullOrEmpty(str2) && str2.Length > 1)
+                                            if (!string.IsNullOrEmpty(voiceText) && voiceText.Length > 1)
                                             {
-                                                str2 = str2.Substring(0, str2.Length - 1);
+                                                voiceText = voiceText.Substring(0, voiceText.Length - 1);
                                             }
                                             // Encoding.Default uses the machine's ANSI code page,
                                             // so the bytes the voice module receives depend on the
                                             // Windows locale.
-                                            bytes = Encoding.Default.GetBytes(str2);
+                                            bytes = Encoding.Default.GetBytes(voiceText);
                                             break;
                                         }
                                     case 2:
@@ -1064,28 +1064,28 @@ namespace Park_charge.unit
                                 // the three fixed class names.
                                 if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                 {
-                                    str2 = str2 + msgInfo.plateNumber + "," + msgInfo.authTypeStr + ",";
+                                    voiceText = voiceText + msgInfo.plateNumber + "," + msgInfo.authTypeStr + ",";
                                 }
                                 if (ParkConfig.ParkVoice_InPark_BalanceVoice == 1 && (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车 || msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车))
                                 {
                                     if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                     {
-                                        str2 = str2 + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
+                                        voiceText = voiceText + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                     {
-                                        str2 = str2 + "剩余免费时长" + msgInfo.freeTime + "分钟,";
+                                        voiceText = voiceText + "剩余免费时长" + msgInfo.freeTime + "分钟,";
                                     }
                                 }
                                 else if (msgInfo.authType > 0)
                                 {
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        str2 = str2 + "有效期至" + msgInfo.vaildTimeStr + ",";
+                                        voiceText = voiceText + "有效期至" + msgInfo.vaildTimeStr + ",";
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        str2 = str2 + "剩余" + msgInfo.vaildDay + "天,请尽快延期,";
+                                        voiceText = voiceText + "剩余" + msgInfo.vaildDay + "天,请尽快延期,";
                                     }
                                 }
                                 // With the JiaZhangChe option on, only the four listed type names
@@ -1096,16 +1096,16 @@ namespace Park_charge.unit
                                     switch (msgInfo.authTypeStr)
                                     {
                                         case "内部车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text1;
                                             break;
                                         case "来宾车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car2_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car2_Text1;
                                             break;
                                         case "家长车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car3_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car3_Text1;
                                             break;
                                         case "临时车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text1;
                                             break;
                                     }
                                 }
@@ -1113,11 +1113,11 @@ namespace Park_charge.unit
                                 {
                                     if (msgInfo.authType == 0)
                                     {
-                                        str2 += ParkConfig.ParkVoice_Temp_InPark;
+                                        voiceText += ParkConfig.ParkVoice_Temp_InPark;
                                     }
                                     else
                                     {
-                                        str2 += ParkConfig.ParkVoice_Fix_InPark;
+                                        voiceText += ParkConfig.ParkVoice_Fix_InPark;
                                     }
                                 }
                                 else
@@ -1128,33 +1128,33 @@ namespace Park_charge.unit
                                         // than the greeting.
                                         if (string.IsNullOrEmpty(msgInfo.content))
                                         {
-                                            str2 += "请入场停车";
+                                            voiceText += "请入场停车";
                                         }
                                         else if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                         {
-                                            str2 += "欢迎光临";
+                                            voiceText += "欢迎光临";
                                         }
                                         else
                                         {
-                                            str2 += "请通行";
+                                            voiceText += "请通行";
                                         }
                                     }
                                     else
                                     {
-                                        str2 += msgInfo.content;
+                                        voiceText += msgInfo.content;
                                     }
                                 }
                                 if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                 {
-                                    str2 = str2 + ",剩余累计时长" + msgInfo.plateHourStr;
+                                    voiceText = voiceText + ",剩余累计时长" + msgInfo.plateHourStr;
                                 }
-                                bytes = Encoding.Default.GetBytes(str2);
+                                bytes = Encoding.Default.GetBytes(voiceText);
                             }
                             // This log line always records the fixed-car custom entry text,
                             // whatever class the car is.
                             HLog.Save(control.cName + "[" + str + "-设置的自定义语音]:" + ParkConfig.ParkVoice_Fix_InPark);
                             HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
-                            HLog.Save(control.cName + "[" + str + "-语音]:" + str2 + "   " + HandWare.HandUtil.ByteToHexStr(array));
+                            HLog.Save(control.cName + "[" + str + "-语音]:" + voiceText + "   " + HandWare.HandUtil.ByteToHexStr(array));
                             // A 200 ms pause lets the voice command settle before the display
                             // commands follow.
                             DateUtil.Delay(200);
@@ -1207,11 +1207,11 @@ namespace Park_charge.unit
                                 }
                                 // Only the fifth LCD line accepts the current-time marker in this
                                 // case. Lines 1 to 4 are always built from the message.
-                                string text3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                                string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(text3);
+                                        list.Add(nowText);
                                         break;
                                     default:
                                         list.Add(control.lcd.text5);
@@ -1237,28 +1237,28 @@ namespace Park_charge.unit
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
-                                string text2 = "";
+                                string sysText = "";
                                 if (msgInfo.content != "请等待确认")
                                 {
                                     if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                     {
-                                        text2 += "欢迎光临";
+                                        sysText += "欢迎光临";
                                     }
                                     else
                                     {
-                                        text2 += "请通行";
+                                        sysText += "请通行";
                                     }
                                 }
                                 else
                                 {
-                                    text2 += msgInfo.content;
+                                    sysText += msgInfo.content;
                                 }
                                 List<string> list6 = new List<string>();
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, text2, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
                                 Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(list6, control.controlOther.lcdDeviceMac, control.cName);
                             }
                             // list is cleared again because only the QY LCD branch clears it
@@ -1470,37 +1470,36 @@ namespace Park_charge.unit
                                 // With the JiaZhangChe option on, the four listed types already
                                 // got their own text at entry, so the separate "please park" voice
                                 // is not sent for them.
-                                bool flag4 = true;
+                                bool sendVoice = true;
                                 if (ParkConfig.ParkServer_DingZhi_JiaZhangChe_Open == 1)
                                 {
                                     switch (msgInfo.authTypeStr)
                                     {
                                         case "内部车":
-                                            flag4 = false;
+                                            sendVoice = false;
                                             break;
                                         case "来宾车":
-                                            flag4 = false;
+                                            sendVoice = false;
                                             break;
                                         case "家长车":
-                                            flag4 = false;
+                                            sendVoice = false;
                                             break;
                                         case "临时车":
-                                            flag4 = false;
+                                            sendVoice = false;
                                             break;
                                     }
                                 }
-                                if (flag4)
+                                if (sendVoice)
                                 {
-                                    int num7 = control.cVoiceType;
-                                    if (num7 != 1)
+                                    if (control.cVoiceType != 1)
                                     {
                                         switch (control.cPanelType)
                                         {
                                             case 1:
                                             case 4:
                                             case 5:
-                                                str2 = "请入场停车";
-                                                bytes = Encoding.Default.GetBytes(str2);
+                                                voiceText = "请入场停车";
+                                                bytes = Encoding.Default.GetBytes(voiceText);
                                                 break;
                                             case 2:
                                             case 3:
@@ -1513,8 +1512,8 @@ namespace Park_charge.unit
                                     }
                                     else
                                     {
-                                        str2 = "请入场停车";
-                                        bytes = Encoding.Default.GetBytes(str2);
+                                        voiceText = "请入场停车";
+                                        bytes = Encoding.Default.GetBytes(voiceText);
                                     }
                                     HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
                                     HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
@@ -1556,13 +1555,13 @@ namespace Park_charge.unit
                                         {
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                str2 = str2 + msgInfo.plateNumber.Replace("卡", "") + ",";
+                                                voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                             }
                                             // A car with no entry record only hears the
                                             // not-entered notice; class, time and fee are skipped.
                                             if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                             {
-                                                str2 += "此卡未入场,";
+                                                voiceText += "此卡未入场,";
                                             }
                                             else
                                             {
@@ -1573,34 +1572,34 @@ namespace Park_charge.unit
                                                     // 0.
                                                     if (msgInfo.authType == 0 || msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.异地卡临时车)
                                                     {
-                                                        str2 += "临时车,";
+                                                        voiceText += "临时车,";
                                                     }
                                                     else if (msgInfo.isVIP)
                                                     {
-                                                        str2 += "贵宾车,";
+                                                        voiceText += "贵宾车,";
                                                     }
                                                     else
                                                     {
-                                                        str2 += "月租车,";
+                                                        voiceText += "月租车,";
                                                     }
                                                 }
                                                 if (ParkConfig.ParkVoice_Park_ParkHour == 1)
                                                 {
-                                                    str2 = str2 + "停车" + msgInfo.parkHourStr + ",";
+                                                    voiceText = voiceText + "停车" + msgInfo.parkHourStr + ",";
                                                 }
                                                 if (ParkConfig.ParkVoice_OutPark_BalanceVoice == 1)
                                                 {
                                                     if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                                     {
-                                                        str2 = str2 + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
+                                                        voiceText = voiceText + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
                                                     }
                                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                                     {
-                                                        str2 = str2 + "剩余时间:" + msgInfo.freeTime + "分钟,";
+                                                        voiceText = voiceText + "剩余时间:" + msgInfo.freeTime + "分钟,";
                                                     }
                                                     else if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                                     {
-                                                        str2 = str2 + "剩余累计时长" + msgInfo.plateHourStr + ",";
+                                                        voiceText = voiceText + "剩余累计时长" + msgInfo.plateHourStr + ",";
                                                     }
                                                 }
                                                 if (msgInfo.payCharge)
@@ -1610,22 +1609,22 @@ namespace Park_charge.unit
                                                     // 0.
                                                     if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                                     {
-                                                        str2 += "";
+                                                        voiceText += "";
                                                     }
                                                     else
                                                     {
-                                                        str2 = str2 + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
+                                                        voiceText = voiceText + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
                                                     }
                                                 }
                                             }
                                             // ".00" is stripped from the whole sentence. For
                                             // example, "请交费5.00元" is spoken as "请交费5元".
-                                            str2 = str2.Replace(".00", "");
-                                            if (!string.IsNullOrEmpty(str2) && str2.Length > 1)
+                                            voiceText = voiceText.Replace(".00", "");
+                                            if (!string.IsNullOrEmpty(voiceText) && voiceText.Length > 1)
                                             {
-                                                str2 = str2.Substring(0, str2.Length - 1);
+                                                voiceText = voiceText.Substring(0, voiceText.Length - 1);
                                             }
-                                            bytes = Encoding.Default.GetBytes(str2);
+                                            bytes = Encoding.Default.GetBytes(voiceText);
                                             break;
                                         }
                                     case 2:
@@ -1709,7 +1708,7 @@ namespace Park_charge.unit
                                 // no plate, class or fee.
                                 if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.占车位)
                                 {
-                                    str2 = msgInfo.content;
+                                    voiceText = msgInfo.content;
                                 }
                                 else
                                 {
@@ -1719,44 +1718,44 @@ namespace Park_charge.unit
                                     {
                                         if (msgInfo.authType == 0)
                                         {
-                                            str2 = str2 + ParkConfig.ParkVoice_Temp_OutPark + ",";
+                                            voiceText = voiceText + ParkConfig.ParkVoice_Temp_OutPark + ",";
                                         }
                                         else
                                         {
-                                            str2 = str2 + ParkConfig.ParkVoice_Fix_OutPark + ",";
+                                            voiceText = voiceText + ParkConfig.ParkVoice_Fix_OutPark + ",";
                                         }
                                     }
                                     if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                     {
-                                        str2 = str2 + msgInfo.plateNumber + ",";
+                                        voiceText = voiceText + msgInfo.plateNumber + ",";
                                     }
                                     if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                     {
-                                        str2 += "此车未入场,";
+                                        voiceText += "此车未入场,";
                                     }
                                     else
                                     {
                                         if (ParkConfig.ParkVoice_Park_AuthName == 1)
                                         {
-                                            str2 = str2 + msgInfo.authTypeStr + ",";
+                                            voiceText = voiceText + msgInfo.authTypeStr + ",";
                                         }
                                         if (ParkConfig.ParkVoice_Park_ParkHour == 1)
                                         {
-                                            str2 = str2 + "停车" + msgInfo.parkHourStr + ",";
+                                            voiceText = voiceText + "停车" + msgInfo.parkHourStr + ",";
                                         }
                                         if (ParkConfig.ParkVoice_OutPark_BalanceVoice == 1)
                                         {
                                             if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
-                                                str2 = str2 + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
+                                                voiceText = voiceText + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
                                             }
                                             else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                             {
-                                                str2 = str2 + "剩余免费时长:" + msgInfo.freeTime + "分钟,";
+                                                voiceText = voiceText + "剩余免费时长:" + msgInfo.freeTime + "分钟,";
                                             }
                                             else if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                             {
-                                                str2 = str2 + "剩余累计时长" + msgInfo.plateHourStr + ",";
+                                                voiceText = voiceText + "剩余累计时长" + msgInfo.plateHourStr + ",";
                                             }
                                         }
                                         if (msgInfo.payCharge)
@@ -1766,20 +1765,20 @@ namespace Park_charge.unit
                                                 // In free-text voice, a zero fee with announcement
                                                 // off says "no payment needed" instead of staying
                                                 // silent as the text panels do.
-                                                str2 += "无需缴费,";
+                                                voiceText += "无需缴费,";
                                             }
                                             else
                                             {
-                                                str2 = str2 + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
+                                                voiceText = voiceText + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
                                             }
                                         }
                                     }
-                                    if (!string.IsNullOrEmpty(str2) && str2.Length > 1)
+                                    if (!string.IsNullOrEmpty(voiceText) && voiceText.Length > 1)
                                     {
-                                        str2 = str2.Substring(0, str2.Length - 1);
+                                        voiceText = voiceText.Substring(0, voiceText.Length - 1);
                                     }
                                 }
-                                bytes = Encoding.Default.GetBytes(str2);
+                                bytes = Encoding.Default.GetBytes(voiceText);
                             }
                             HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
                             HLog.Save(control.cName + "[" + str + "-语音]:" + HandWare.HandUtil.ByteToHexStr(array));
@@ -1812,11 +1811,11 @@ namespace Park_charge.unit
                                 }
                                 list.Add("停车时长:" + msgInfo.parkHourStr);
                                 list.Add("出场时间:" + msgInfo.outTime);
-                                string text3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                                string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(text3);
+                                        list.Add(nowText);
                                         break;
                                     default:
                                         list.Add(control.lcd.text5);
@@ -1841,13 +1840,13 @@ namespace Park_charge.unit
                             {
                                 // On exit, the Android LCD is always told to scan to pay, whether
                                 // or not a fee is due.
-                                string text2 = "请扫码支付";
+                                string sysText = "请扫码支付";
                                 List<string> contentList = new List<string>();
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, text2, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
                                 Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(contentList, control.controlOther.lcdDeviceMac, control.cName);
                             }
                             switch (control.cLedType)
@@ -2185,10 +2184,10 @@ namespace Park_charge.unit
                                         {
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                str2 = str2 + msgInfo.plateNumber.Replace("卡", "") + ",";
+                                                voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                             }
-                                            str2 += "祝您一路平安";
-                                            bytes = Encoding.Default.GetBytes(str2);
+                                            voiceText += "祝您一路平安";
+                                            bytes = Encoding.Default.GetBytes(voiceText);
                                             break;
                                         }
                                     case 2:
@@ -2236,35 +2235,35 @@ namespace Park_charge.unit
                             {
                                 if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                 {
-                                    str2 = str2 + msgInfo.plateNumber + "," + msgInfo.authTypeStr + ",";
+                                    voiceText = voiceText + msgInfo.plateNumber + "," + msgInfo.authTypeStr + ",";
                                 }
                                 if (ParkConfig.ParkVoice_OutPark_BalanceVoice == 1)
                                 {
                                     if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                     {
-                                        str2 = str2 + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
+                                        voiceText = voiceText + "剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                     {
-                                        str2 = str2 + "剩余免费时长" + msgInfo.freeTime + "分钟,";
+                                        voiceText = voiceText + "剩余免费时长" + msgInfo.freeTime + "分钟,";
                                     }
                                 }
                                 if (msgInfo.payCharge)
                                 {
                                     if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                     {
-                                        str2 += "祝您一路平安";
+                                        voiceText += "祝您一路平安";
                                     }
                                     else
                                     {
-                                        str2 = str2 + "已交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,祝您一路平安";
+                                        voiceText = voiceText + "已交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,祝您一路平安";
                                     }
                                 }
                                 else
                                 {
-                                    str2 += "祝您一路平安";
+                                    voiceText += "祝您一路平安";
                                 }
-                                bytes = Encoding.Default.GetBytes(str2);
+                                bytes = Encoding.Default.GetBytes(voiceText);
                             }
                             HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
                             HLog.Save(control.cName + "[" + str + "-语音]:" + HandWare.HandUtil.ByteToHexStr(array));
@@ -2286,11 +2285,11 @@ namespace Park_charge.unit
                                 }
                                 list.Add("停车时长:" + msgInfo.parkHourStr);
                                 list.Add("出场时间:" + msgInfo.outTime);
-                                string text3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                                string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(text3);
+                                        list.Add(nowText);
                                         break;
                                     default:
                                         list.Add(control.lcd.text5);
@@ -2315,21 +2314,21 @@ namespace Park_charge.unit
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
-                                string text2 = "";
+                                string sysText = "";
                                 if (msgInfo.payCharge)
                                 {
-                                    text2 = "支付成功,祝您一路平安";
+                                    sysText = "支付成功,祝您一路平安";
                                 }
                                 else
                                 {
-                                    text2 = "祝您一路平安";
+                                    sysText = "祝您一路平安";
                                 }
                                 List<string> contentList = new List<string>();
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, text2, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
                                 for (int i = 0; i < contentList.Count; i++)
                                 {
                                     // The Android LCD detail strings may carry a request to pay;
@@ -2557,7 +2556,7 @@ namespace Park_charge.unit
                                             // flag.
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                str2 = str2 + msgInfo.plateNumber.Replace("卡", "") + ",";
+                                                voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                             }
                                             // The spoken class is only monthly or VIP. authTypeStr
                                             // is not used on these panels.
@@ -2570,39 +2569,39 @@ namespace Park_charge.unit
                                             {
                                                 if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                                 {
-                                                    str2 = str2 + "储值车,剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
+                                                    voiceText = voiceText + "储值车,剩余金额" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元,";
                                                 }
                                                 else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                                 {
                                                     // Package cars are announced with the stored-value
                                                     // class name followed by their remaining minutes.
-                                                    str2 = str2 + "储值车,剩余" + msgInfo.freeTime + "分钟,";
+                                                    voiceText = voiceText + "储值车,剩余" + msgInfo.freeTime + "分钟,";
                                                 }
                                             }
                                             else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                             {
-                                                str2 = str2 + text4 + ",有效期至" + msgInfo.vaildTimeStr;
+                                                voiceText = voiceText + text4 + ",有效期至" + msgInfo.vaildTimeStr;
                                             }
                                             else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                             {
-                                                str2 = str2 + text4 + "剩余" + msgInfo.vaildDay + "天,请尽快延期";
+                                                voiceText = voiceText + text4 + "剩余" + msgInfo.vaildDay + "天,请尽快延期";
                                             }
                                             else
                                             {
                                                 if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                                 {
-                                                    str2 = str2 + text4 + ",欢迎光临";
+                                                    voiceText = voiceText + text4 + ",欢迎光临";
                                                 }
                                                 else
                                                 {
-                                                    str2 += text4;
+                                                    voiceText += text4;
                                                 }
                                             }
                                             if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                             {
-                                                str2 = str2 + ",剩余累计时长" + msgInfo.plateHourStr;
+                                                voiceText = voiceText + ",剩余累计时长" + msgInfo.plateHourStr;
                                             }
-                                            bytes = Encoding.Default.GetBytes(str2);
+                                            bytes = Encoding.Default.GetBytes(voiceText);
                                             break;
                                         }
                                     case 2:
@@ -2675,23 +2674,23 @@ namespace Park_charge.unit
                             {
                                 if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                 {
-                                    str2 = str2 + msgInfo.plateNumber + ",";
+                                    voiceText = voiceText + msgInfo.plateNumber + ",";
                                 }
                                 if (ParkConfig.ParkServer_DingZhi_JiaZhangChe_Open == 1)
                                 {
                                     switch (msgInfo.authTypeStr)
                                     {
                                         case "内部车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text1;
                                             break;
                                         case "来宾车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car2_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car2_Text1;
                                             break;
                                         case "家长车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car3_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car3_Text1;
                                             break;
                                         case "临时车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text1;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text1;
                                             break;
                                     }
                                 }
@@ -2701,39 +2700,39 @@ namespace Park_charge.unit
                                     {
                                         if (msgInfo.authType == 0)
                                         {
-                                            str2 += ParkConfig.ParkVoice_Temp_InPark;
+                                            voiceText += ParkConfig.ParkVoice_Temp_InPark;
                                         }
                                         else
                                         {
-                                            str2 += ParkConfig.ParkVoice_Fix_InPark;
+                                            voiceText += ParkConfig.ParkVoice_Fix_InPark;
                                         }
                                     }
                                     string msgContent = msgInfo.authTypeStr;
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        str2 = str2 + msgContent + "有效期至" + msgInfo.vaildTimeStr;
+                                        voiceText = voiceText + msgContent + "有效期至" + msgInfo.vaildTimeStr;
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        str2 = str2 + msgContent + "有效期剩余" + msgInfo.vaildDay + "天,请尽快延期";
+                                        voiceText = voiceText + msgContent + "有效期剩余" + msgInfo.vaildDay + "天,请尽快延期";
                                     }
                                     else
                                     {
                                         if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                         {
-                                            str2 = str2 + msgContent + ",欢迎光临";
+                                            voiceText = voiceText + msgContent + ",欢迎光临";
                                         }
                                         else
                                         {
-                                            str2 += msgContent;
+                                            voiceText += msgContent;
                                         }
                                     }
                                     if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                     {
-                                        str2 = str2 + "剩余累计时长" + msgInfo.plateHourStr;
+                                        voiceText = voiceText + "剩余累计时长" + msgInfo.plateHourStr;
                                     }
                                 }
-                                bytes = Encoding.Default.GetBytes(str2);
+                                bytes = Encoding.Default.GetBytes(voiceText);
                             }
                             HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
                             HLog.Save(control.cName + "[" + str + "-语音]:" + HandWare.HandUtil.ByteToHexStr(array));
@@ -2753,11 +2752,11 @@ namespace Park_charge.unit
                                 }
                                 list.Add(msgInfo.authTypeStr);
                                 list.Add("请入场停车");
-                                string text3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                                string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(text3);
+                                        list.Add(nowText);
                                         break;
                                     default:
                                         list.Add(control.lcd.text5);
@@ -2782,13 +2781,13 @@ namespace Park_charge.unit
                             {
                                 // The fixed-car entry prompt on the Android LCD is always "please
                                 // park".
-                                string text2 = "请入场停车";
+                                string sysText = "请入场停车";
                                 List<string> list6 = new List<string>();
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, text2, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
                                 Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(list6, control.controlOther.lcdDeviceMac, control.cName);
                             }
                             switch (control.cLedType)
@@ -2977,7 +2976,7 @@ namespace Park_charge.unit
                                         {
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                str2 = str2 + msgInfo.plateNumber.Replace("卡", "") + ",";
+                                                voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                             }
                                             string text4 = "月租车";
                                             if (msgInfo.isVIP)
@@ -2989,21 +2988,21 @@ namespace Park_charge.unit
                                             // here.
                                             if (ParkConfig.ParkVoice_FixValidTime == 1)
                                             {
-                                                str2 = str2 + text4 + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安";
+                                                voiceText = voiceText + text4 + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安";
                                             }
                                             else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                             {
-                                                str2 = str2 + text4 + "剩余" + msgInfo.vaildDay + "天,请尽快延期,一路平安";
+                                                voiceText = voiceText + text4 + "剩余" + msgInfo.vaildDay + "天,请尽快延期,一路平安";
                                             }
                                             else
                                             {
-                                                str2 = str2 + text4 + ",一路平安";
+                                                voiceText = voiceText + text4 + ",一路平安";
                                             }
                                             if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                             {
-                                                str2 = str2 + "剩余累计时长" + msgInfo.plateHourStr;
+                                                voiceText = voiceText + "剩余累计时长" + msgInfo.plateHourStr;
                                             }
-                                            bytes = Encoding.Default.GetBytes(str2);
+                                            bytes = Encoding.Default.GetBytes(voiceText);
                                             break;
                                         }
                                     case 2:
@@ -3059,23 +3058,23 @@ namespace Park_charge.unit
                             {
                                 if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                 {
-                                    str2 = str2 + msgInfo.plateNumber + ",";
+                                    voiceText = voiceText + msgInfo.plateNumber + ",";
                                 }
                                 if (ParkConfig.ParkServer_DingZhi_JiaZhangChe_Open == 1)
                                 {
                                     switch (msgInfo.authTypeStr)
                                     {
                                         case "内部车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text2;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car1_Text2;
                                             break;
                                         case "来宾车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car2_Text2;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car2_Text2;
                                             break;
                                         case "家长车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car3_Text2;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car3_Text2;
                                             break;
                                         case "临时车":
-                                            str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text2;
+                                            voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text2;
                                             break;
                                     }
                                 }
@@ -3085,32 +3084,32 @@ namespace Park_charge.unit
                                     {
                                         if (msgInfo.authType == 0)
                                         {
-                                            str2 = str2 + ParkConfig.ParkVoice_Temp_OutPark + ",";
+                                            voiceText = voiceText + ParkConfig.ParkVoice_Temp_OutPark + ",";
                                         }
                                         else
                                         {
-                                            str2 = str2 + ParkConfig.ParkVoice_Fix_OutPark + ",";
+                                            voiceText = voiceText + ParkConfig.ParkVoice_Fix_OutPark + ",";
                                         }
                                     }
                                     string msgContent = msgInfo.authTypeStr;
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        str2 = str2 + msgContent + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安";
+                                        voiceText = voiceText + msgContent + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安";
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        str2 = str2 + msgContent + ",有效期剩余" + msgInfo.vaildDay + "天,请尽快延期,一路平安";
+                                        voiceText = voiceText + msgContent + ",有效期剩余" + msgInfo.vaildDay + "天,请尽快延期,一路平安";
                                     }
                                     else
                                     {
-                                        str2 = str2 + msgContent + ",一路平安";
+                                        voiceText = voiceText + msgContent + ",一路平安";
                                     }
                                     if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                     {
-                                        str2 = str2 + "剩余累计时长" + msgInfo.plateHourStr;
+                                        voiceText = voiceText + "剩余累计时长" + msgInfo.plateHourStr;
                                     }
                                 }
-                                bytes = Encoding.Default.GetBytes(str2);
+                                bytes = Encoding.Default.GetBytes(voiceText);
                             }
                             HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
                             HLog.Save(control.cName + "[" + str + "-语音]:" + HandWare.HandUtil.ByteToHexStr(array));
@@ -3128,11 +3127,11 @@ namespace Park_charge.unit
                                 }
                                 list.Add("停车时长:" + msgInfo.parkHourStr);
                                 list.Add("出场时间:" + msgInfo.outTime);
-                                string text3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                                string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(text3);
+                                        list.Add(nowText);
                                         break;
                                     default:
                                         list.Add(control.lcd.text5);
@@ -3157,13 +3156,13 @@ namespace Park_charge.unit
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
-                                string text2 = "祝您一路平安";
+                                string sysText = "祝您一路平安";
                                 List<string> contentList = new List<string>();
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, text2, msgInfo, control.cIOType));
-                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, text2, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
                                 Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(contentList, control.controlOther.lcdDeviceMac, control.cName);
                             }
                             switch (control.cLedType)
@@ -3352,32 +3351,32 @@ namespace Park_charge.unit
                                         {
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                str2 = str2 + msgInfo.plateNumber.Replace("卡", "") + ",";
+                                                voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                             }
                                             if (ParkConfig.ParkVoice_Park_AuthName == 1)
                                             {
                                                 if (msgInfo.authType == 0 || msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.异地卡临时车)
                                                 {
-                                                    str2 += "临时车,";
+                                                    voiceText += "临时车,";
                                                 }
                                                 else if (msgInfo.isVIP)
                                                 {
-                                                    str2 += "贵宾车,";
+                                                    voiceText += "贵宾车,";
                                                 }
                                                 else
                                                 {
-                                                    str2 += "月租车,";
+                                                    voiceText += "月租车,";
                                                 }
                                             }
                                             if (msgInfo.payCharge)
                                             {
-                                                str2 = str2 + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
+                                                voiceText = voiceText + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
                                             }
-                                            if (!string.IsNullOrEmpty(str2) && str2.Length > 1)
+                                            if (!string.IsNullOrEmpty(voiceText) && voiceText.Length > 1)
                                             {
-                                                str2 = str2.Substring(0, str2.Length - 1);
+                                                voiceText = voiceText.Substring(0, voiceText.Length - 1);
                                             }
-                                            bytes = Encoding.Default.GetBytes(str2);
+                                            bytes = Encoding.Default.GetBytes(voiceText);
                                             break;
                                         }
                                     case 2:
@@ -3430,20 +3429,20 @@ namespace Park_charge.unit
                             {
                                 if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                 {
-                                    str2 = str2 + msgInfo.plateNumber + ",";
+                                    voiceText = voiceText + msgInfo.plateNumber + ",";
                                 }
                                 // The free-text charge voice always speaks the type name, even
                                 // when the class-name setting is off.
-                                str2 = str2 + msgInfo.authTypeStr + ",";
+                                voiceText = voiceText + msgInfo.authTypeStr + ",";
                                 if (msgInfo.payCharge)
                                 {
-                                    str2 = str2 + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
+                                    voiceText = voiceText + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,";
                                 }
-                                if (!string.IsNullOrEmpty(str2) && str2.Length > 1)
+                                if (!string.IsNullOrEmpty(voiceText) && voiceText.Length > 1)
                                 {
-                                    str2 = str2.Substring(0, str2.Length - 1);
+                                    voiceText = voiceText.Substring(0, voiceText.Length - 1);
                                 }
-                                bytes = Encoding.Default.GetBytes(str2);
+                                bytes = Encoding.Default.GetBytes(voiceText);
                             }
                             HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
                             HLog.Save(control.cName + "[" + str + "-语音]:" + HandWare.HandUtil.ByteToHexStr(array));
@@ -3461,11 +3460,11 @@ namespace Park_charge.unit
                                 }
                                 list.Add("停车时长:" + msgInfo.parkHourStr);
                                 list.Add("出场时间:" + msgInfo.outTime);
-                                string text3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                                string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(text3);
+                                        list.Add(nowText);
                                         break;
                                     default:
                                         list.Add(control.lcd.text5);
@@ -3490,17 +3489,17 @@ namespace Park_charge.unit
                             {
                                 // The Android LCD shows the fee when one is due and otherwise a
                                 // farewell.
-                                string text2 = "祝您一路平安";
+                                string sysText = "祝您一路平安";
                                 if (msgInfo.payCharge)
                                 {
-                                    text2 = "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元";
+                                    sysText = "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元";
                                 }
                                 List<string> list6 = new List<string>();
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, text2, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, text2, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
                                 Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(list6, control.controlOther.lcdDeviceMac, control.cName);
                             }
                             switch (control.cLedType)
@@ -3661,10 +3660,10 @@ namespace Park_charge.unit
                                         case 4:
                                         case 5:
                                             {
-                                                string text4 = "";
+                                                string refusalText = "";
                                                 if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                                 {
-                                                    str2 = str2 + msgInfo.plateNumber.Replace("卡", "") + ",";
+                                                    voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                                 }
                                                 // Reasons are matched by substring in this order,
                                                 // and the first match wins. A null content throws
@@ -3696,15 +3695,15 @@ namespace Park_charge.unit
                                                 }
                                                 else if (msgInfo.content.Contains("请刷卡"))
                                                 {
-                                                    text4 += "禁止通行";
+                                                    refusalText += "禁止通行";
                                                 }
                                                 else if (msgInfo.content.Contains("请识别车牌"))
                                                 {
-                                                    text4 += "禁止通行";
+                                                    refusalText += "禁止通行";
                                                 }
                                                 else if (msgInfo.content.Contains("刷卡和识别"))
                                                 {
-                                                    text4 += "禁止通行";
+                                                    refusalText += "禁止通行";
                                                 }
                                                 else
                                                 {
@@ -3712,21 +3711,21 @@ namespace Park_charge.unit
                                                 }
                                                 // With the JieKou29 option, every refusal is spoken
                                                 // as a bare refusal whatever the reason. The prompts
-                                                // above still use their own phrase because text4
+                                                // above still use their own phrase because refusalText
                                                 // takes priority.
                                                 if (ParkConfig.ParkServer_DingZhi_JieKou29_Open == 1)
                                                 {
                                                     msgInfo.content = "禁止通行";
                                                 }
-                                                if (!string.IsNullOrEmpty(text4))
+                                                if (!string.IsNullOrEmpty(refusalText))
                                                 {
-                                                    str2 += text4;
+                                                    voiceText += refusalText;
                                                 }
                                                 else
                                                 {
-                                                    str2 += msgInfo.content;
+                                                    voiceText += msgInfo.content;
                                                 }
-                                                bytes = Encoding.Default.GetBytes(str2);
+                                                bytes = Encoding.Default.GetBytes(voiceText);
                                                 break;
                                             }
                                         case 2:
@@ -3799,13 +3798,13 @@ namespace Park_charge.unit
                                     // text instead of the reason.
                                     if ((!msgInfo.content.Contains("黑名单")) && msgInfo.authType == 0 && ParkConfig.ParkServer_DingZhi_JiaZhangChe_Open == 1)
                                     {
-                                        str2 += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text1;
+                                        voiceText += ParkConfig.ParkServer_DingZhi_JiaZhangChe_Car4_Text1;
                                     }
                                     else
                                     {
-                                        str2 += msgInfo.content;
+                                        voiceText += msgInfo.content;
                                     }
-                                    bytes = Encoding.Default.GetBytes(str2);
+                                    bytes = Encoding.Default.GetBytes(voiceText);
                                 }
                                 HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
                                 HLog.Save(control.cName + "[" + str + "-语音]:" + HandWare.HandUtil.ByteToHexStr(array));
@@ -3819,11 +3818,11 @@ namespace Park_charge.unit
                                     list.Add(msgInfo.authTypeStr);
                                     list.Add(msgInfo.content);
                                     list.Add(control.lcd.text4);
-                                    string text3 = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+                                    string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                     switch (control.lcd.text5)
                                     {
                                         case "当前时间":
-                                            list.Add(text3);
+                                            list.Add(nowText);
                                             break;
                                         default:
                                             list.Add(control.lcd.text5);
@@ -3846,13 +3845,13 @@ namespace Park_charge.unit
                                 }
                                 else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                                 {
-                                    string text2 = msgInfo.content;
+                                    string sysText = msgInfo.content;
                                     List<string> contentList = new List<string>();
-                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, text2, msgInfo, control.cIOType));
-                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, text2, msgInfo, control.cIOType));
-                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, text2, msgInfo, control.cIOType));
-                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, text2, msgInfo, control.cIOType));
-                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, text2, msgInfo, control.cIOType));
+                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                    contentList.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
                                     Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(contentList, control.controlOther.lcdDeviceMac, control.cName);
                                 }
                                 switch (control.cLedType)
@@ -3977,10 +3976,10 @@ namespace Park_charge.unit
                                 MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 // The vehicle type is spoken through its configured display name,
                                 // looked up from the numeric value.
-                                str2 = msgInfo.carDetail.plateNo + text + "," + msgInfo.carDetail.plateType + ",车型" + CarDetailDao.GetValByName(msgInfo.carDetail.vehicleTypeBySide.ToString(), "vehicleTypeBySide") + ",轴数" + msgInfo.carDetail.axleCount + ",轴距" + msgInfo.carDetail.axleDist;
-                                bytes = Encoding.Default.GetBytes(str2);
+                                voiceText = msgInfo.carDetail.plateNo + text + "," + msgInfo.carDetail.plateType + ",车型" + CarDetailDao.GetValByName(msgInfo.carDetail.vehicleTypeBySide.ToString(), "vehicleTypeBySide") + ",轴数" + msgInfo.carDetail.axleCount + ",轴距" + msgInfo.carDetail.axleDist;
+                                bytes = Encoding.Default.GetBytes(voiceText);
                                 HandWare.HandUtil.SendVoice(cameraInfo, control.cPanelType, bytes, control.cVoiceType, control.controlAddress, ref array);
-                                HLog.Save(control.cName + "[" + str + "-语音]:" + str2 + "|" + HandWare.HandUtil.ByteToHexStr(array));
+                                HLog.Save(control.cName + "[" + str + "-语音]:" + voiceText + "|" + HandWare.HandUtil.ByteToHexStr(array));
                                 DateUtil.Delay(200);
 
                                 // Only LED type 4 gets the detailed vehicle lines. Other types
@@ -4054,36 +4053,36 @@ namespace Park_charge.unit
                             // Without a charge, the caption is a scan prompt. With a charge, it is
                             // the plate plus the fee; with the ALCD option, the plate is dropped
                             // from the caption because it is passed separately below.
-                            string text5 = "请扫二维码";
+                            string qrText = "请扫二维码";
                             if (msgInfo.payCharge)
                             {
-                                text5 = "";
+                                qrText = "";
                                 if (!string.IsNullOrEmpty(msgInfo.plateNumber))
                                 {
-                                    text5 = msgInfo.plateNumber;
+                                    qrText = msgInfo.plateNumber;
                                 }
                                 if (ParkConfig.ParkLCD_OpenALCD == 1)
                                 {
-                                    text5 = "";
+                                    qrText = "";
                                 }
                                 // Example: plate A123 with a fee of 8.5 gives "A123请交费8.5元"; a
                                 // zero or negative fee shows as 0.
-                                text5 = text5 + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元";
+                                qrText = qrText + "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元";
                             }
                             // LED type 5 passes 1 where other panels pass 0 in this argument.
                             if (control.cLedType == 5)
                             {
-                                HandWare.HandUtil.ShowQrCode(cameraInfo, control.controlAddress, control.cPanelType, msgInfo.qrCodeUrl, text5, 0, 1, control.controlOther.openLCD, ref array);
+                                HandWare.HandUtil.ShowQrCode(cameraInfo, control.controlAddress, control.cPanelType, msgInfo.qrCodeUrl, qrText, 0, 1, control.controlOther.openLCD, ref array);
                             }
                             else
                             {
                                 if (ParkConfig.ParkLCD_OpenALCD == 1)
                                 {
-                                    HandWare.HandUtil.ShowQrCode(cameraInfo, control.controlAddress, control.cPanelType, msgInfo.qrCodeUrl, msgInfo.plateNumber, msgInfo.parkHourStr, text5, 0, 0, control.controlOther.openLCD, ref array);
+                                    HandWare.HandUtil.ShowQrCode(cameraInfo, control.controlAddress, control.cPanelType, msgInfo.qrCodeUrl, msgInfo.plateNumber, msgInfo.parkHourStr, qrText, 0, 0, control.controlOther.openLCD, ref array);
                                 }
                                 else
                                 {
-                                    HandWare.HandUtil.ShowQrCode(cameraInfo, control.controlAddress, control.cPanelType, msgInfo.qrCodeUrl, text5, 0, 0, control.controlOther.openLCD, ref array);
+                                    HandWare.HandUtil.ShowQrCode(cameraInfo, control.controlAddress, control.cPanelType, msgInfo.qrCodeUrl, qrText, 0, 0, control.controlOther.openLCD, ref array);
                                 }
                             }
                             HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
