@@ -585,8 +585,7 @@ namespace Park_charge
 											rs485SetUp.ucDataBits = 8;
 											rs485SetUp.ucStopBits = 0;
 											rs485SetUp.ucCheckOut = 0;
-											int num2 = Park_cameraSDK.GallaRo.QYNetSDK.Net_RS485Setup(hand_qy, ref rs485SetUp);
-											if (num2 == 0)
+											if (Park_cameraSDK.GallaRo.QYNetSDK.Net_RS485Setup(hand_qy, ref rs485SetUp) == 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置串口参数成功");
 											}
@@ -856,12 +855,12 @@ namespace Park_charge
 								{
 									// The LCD calls report success with 0, which is the opposite
 									// convention from the encryption calls above.
-									uint num6 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_ConnectUserApp(hand_ice);
-									if (num6 == 0u)
+									uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_ConnectUserApp(hand_ice);
+									if (ret == 0u)
 									{
 										RunLog.Save("车牌相机 " + cameraCInfo.IP + " LCD屏连接成功");
-										num6 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetLcdCtrlMode(hand_ice, 2);
-										if (num6 != 0u)
+										ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetLcdCtrlMode(hand_ice, 2);
+										if (ret != 0u)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " LCD屏设置模式失败");
 										}
@@ -932,10 +931,10 @@ namespace Park_charge
 									uartParam.uart_param[0].flowControl = 0;
 									uartParam.uart_param[0].uartEn = 1;
 									uartParam.uart_param[0].screen_mode = 1;
-									uint num7 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetUARTCfg(hand_ice, ref uartParam);
+									uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetUARTCfg(hand_ice, ref uartParam);
 									// On this call a return of 0 is logged as failure and any
 									// other value as success.
-									if (0u == num7)
+									if (0u == ret)
 									{
 										RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置串口参数失败");
 									}
@@ -971,9 +970,9 @@ namespace Park_charge
 									ice_OFFLINE_LED_CONFIG.atSubLedOutIdle = new Park_cameraSDK.ValvaRio.ipcsdk.T_SubLedSetup[4];
 									ice_OFFLINE_LED_CONFIG.atSubLedOutBusy = new Park_cameraSDK.ValvaRio.ipcsdk.T_M_SubLedSetup[4];
 									ice_OFFLINE_LED_CONFIG.atSubLedOutBusyAudio = default(Park_cameraSDK.ValvaRio.ipcsdk.T_M_AudioLedSetup);
-									num7 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetLedCreen_Config(hand_ice, ref ice_OFFLINE_LED_CONFIG);
+									ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_SetLedCreen_Config(hand_ice, ref ice_OFFLINE_LED_CONFIG);
 									// As with the UART call, a return of 0 is treated as failure.
-									if (0u == num7)
+									if (0u == ret)
 									{
 										RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置屏显协议失败");
 									}
@@ -1027,7 +1026,7 @@ namespace Park_charge
 								{
 									if (ParkConfig.ParkCamera_videoSize == 0)
 									{
-										int num8 = -1;
+										int ret = -1;
 										int value = 0;
 										// The board type decides how video is configured. Type 3
 										// uses a single encode-parameter structure, and other
@@ -1035,10 +1034,10 @@ namespace Park_charge
 										Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetHwBoardType(hand_r, ref value);
 										if (value == 3)
 										{
-											int num9 = 0;
+											int defaultStream = 0;
 											Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPRC_R_ENCODE_PARAM param_ = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPRC_R_ENCODE_PARAM
 											{
-												default_stream = num9,
+												default_stream = defaultStream,
 												resolution = 3,
 												frame_rate = 25,
 												rate_type = 0,
@@ -1047,10 +1046,9 @@ namespace Park_charge
 											string s = "512";
 											// The data rate is given in bits per second: 512 ×
 											// 1000 = 512000.
-											int num10 = int.Parse(s) * 1000;
-											param_.data_rate = num10;
-											num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_RSet_Encode_Param(hand_r, num9, ref param_);
-											if (num8 != 0)
+											param_.data_rate = int.Parse(s) * 1000;
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_RSet_Encode_Param(hand_r, defaultStream, ref param_);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频参数失败");
 											}
@@ -1066,8 +1064,8 @@ namespace Park_charge
 											if (value == 2)
 											{
 												int param_id = 41943400;
-												num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoFrameSizeIndexEx(hand_r, param_id);
-												if (num8 != 0)
+												ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoFrameSizeIndexEx(hand_r, param_id);
+												if (ret != 0)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置分辨率失败");
 												}
@@ -1079,8 +1077,8 @@ namespace Park_charge
 											else
 											{
 												int size_index = 1;
-												num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoFrameSizeIndex(hand_r, size_index);
-												if (num8 != 0)
+												ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoFrameSizeIndex(hand_r, size_index);
+												if (ret != 0)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置分辨率失败");
 												}
@@ -1090,8 +1088,8 @@ namespace Park_charge
 												}
 											}
 											int rate = 25;
-											num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoFrameRate(hand_r, rate);
-											if (num8 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoFrameRate(hand_r, rate);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置帧率失败");
 											}
@@ -1100,8 +1098,8 @@ namespace Park_charge
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置帧率成功");
 											}
 											int type = 0;
-											num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoEncodeType(hand_r, type);
-											if (num8 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoEncodeType(hand_r, type);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置编码方式失败");
 											}
@@ -1110,8 +1108,8 @@ namespace Park_charge
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置编码方式成功");
 											}
 											int mode = 0;
-											num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoCompressMode(hand_r, mode);
-											if (num8 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoCompressMode(hand_r, mode);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置码流控制失败");
 											}
@@ -1120,8 +1118,8 @@ namespace Park_charge
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置码流控制成功");
 											}
 											int quality = 0;
-											num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoVBR(hand_r, quality);
-											if (num8 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoVBR(hand_r, quality);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置图像质量失败");
 											}
@@ -1131,8 +1129,8 @@ namespace Park_charge
 											}
 											// On non-type-3 boards the bitrate is given directly
 											// as 512.
-											num8 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoCBR(hand_r, 512);
-											if (num8 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoCBR(hand_r, 512);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置码流上限失败");
 											}
@@ -1182,9 +1180,9 @@ namespace Park_charge
 									// and freed right after it.
 									IntPtr intPtr = Marshal.AllocHGlobal(cb);
 									Marshal.StructureToPtr(osd_Param, intPtr, fDeleteOld: true);
-									int num11 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetOsdParam(hand_r, intPtr);
+									Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetOsdParam(hand_r, intPtr);
 									Marshal.FreeHGlobal(intPtr);
-									int num12 = 0;
+									int ret = 0;
 									if (ParkConfig.ParkCameraAutoSet == 1)
 									{
 										// This SDK takes real baud rates: 19200 for panel types 1
@@ -1207,8 +1205,8 @@ namespace Park_charge
 										pSerialParameter.uParity = Convert.ToUInt32(0);
 										pSerialParameter.uDataBits = Convert.ToUInt32(8);
 										pSerialParameter.uStopBit = Convert.ToUInt32(1);
-										num12 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetSerialParameter(hand_r, 0, ref pSerialParameter);
-										if (num12 != 0)
+										ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetSerialParameter(hand_r, 0, ref pSerialParameter);
+										if (ret != 0)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置串口参数失败");
 										}
@@ -1222,8 +1220,8 @@ namespace Park_charge
 									// enabled.
 									if (ParkConfig.ParkCameraOffineCheckByC == 1)
 									{
-										num12 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetWLCheckMethod(hand_r, 0);
-										if (num12 != 0)
+										ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetWLCheckMethod(hand_r, 0);
+										if (ret != 0)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置白名单验证模式失败");
 										}
@@ -1231,8 +1229,8 @@ namespace Park_charge
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置白名单验证模式成功");
 										}
-										num12 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetOfflineCheck(hand_r);
-										if (num12 != 0)
+										ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetOfflineCheck(hand_r);
+										if (ret != 0)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 开启脱机检查失败");
 										}
@@ -1269,7 +1267,7 @@ namespace Park_charge
 								{
 									if (ParkConfig.ParkCamera_videoSize == 0)
 									{
-										int num13 = -1;
+										int ret = -1;
 										int value3 = 0;
 										Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetHwBoardType(hand_r, ref value3);
 										if (value3 == 3)
@@ -1282,10 +1280,9 @@ namespace Park_charge
 											param_2.rate_type = 0;
 											param_2.video_quality = 0;
 											string s2 = "512";
-											int num14 = int.Parse(s2) * 1000;
-											param_2.data_rate = num14;
-											num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_RSet_Encode_Param(hand_r, default_stream, ref param_2);
-											if (num13 != 0)
+											param_2.data_rate = int.Parse(s2) * 1000;
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_RSet_Encode_Param(hand_r, default_stream, ref param_2);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频参数失败");
 											}
@@ -1299,8 +1296,8 @@ namespace Park_charge
 											if (value3 == 2)
 											{
 												int param_id2 = 41943400;
-												num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoFrameSizeIndexEx(hand_r, param_id2);
-												if (num13 != 0)
+												ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoFrameSizeIndexEx(hand_r, param_id2);
+												if (ret != 0)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置分辨率失败");
 												}
@@ -1312,8 +1309,8 @@ namespace Park_charge
 											else
 											{
 												int size_index2 = 1;
-												num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoFrameSizeIndex(hand_r, size_index2);
-												if (num13 != 0)
+												ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoFrameSizeIndex(hand_r, size_index2);
+												if (ret != 0)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置分辨率失败");
 												}
@@ -1323,8 +1320,8 @@ namespace Park_charge
 												}
 											}
 											int rate2 = 25;
-											num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoFrameRate(hand_r, rate2);
-											if (num13 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoFrameRate(hand_r, rate2);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置帧率失败");
 											}
@@ -1333,8 +1330,8 @@ namespace Park_charge
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置帧率成功");
 											}
 											int type2 = 0;
-											num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoEncodeType(hand_r, type2);
-											if (num13 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoEncodeType(hand_r, type2);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置编码方式失败");
 											}
@@ -1343,8 +1340,8 @@ namespace Park_charge
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置编码方式成功");
 											}
 											int mode2 = 0;
-											num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoCompressMode(hand_r, mode2);
-											if (num13 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoCompressMode(hand_r, mode2);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置码流控制失败");
 											}
@@ -1353,8 +1350,8 @@ namespace Park_charge
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置码流控制成功");
 											}
 											int quality2 = 0;
-											num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoVBR(hand_r, quality2);
-											if (num13 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoVBR(hand_r, quality2);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置图像质量失败");
 											}
@@ -1362,8 +1359,8 @@ namespace Park_charge
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置图像质量成功");
 											}
-											num13 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoCBR(hand_r, 512);
-											if (num13 != 0)
+											ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoCBR(hand_r, 512);
+											if (ret != 0)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置码流上限失败");
 											}
@@ -1515,9 +1512,9 @@ namespace Park_charge
 									int cb2 = Marshal.SizeOf(osd_Param2);
 									IntPtr intPtr14 = Marshal.AllocHGlobal(cb2);
 									Marshal.StructureToPtr(osd_Param2, intPtr14, fDeleteOld: true);
-									int num16 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetOsdParam(hand_r, intPtr14);
+									Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetOsdParam(hand_r, intPtr14);
 									Marshal.FreeHGlobal(intPtr14);
-									int num17 = 0;
+									int ret = 0;
 									if (ParkConfig.ParkCameraAutoSet == 1)
 									{
 										Park_cameraSDK.CaltaVik.VzClientSDK.VZ_SERIAL_PARAMETER pSerialParameter2 = default(Park_cameraSDK.CaltaVik.VzClientSDK.VZ_SERIAL_PARAMETER);
@@ -1537,8 +1534,8 @@ namespace Park_charge
 										pSerialParameter2.uParity = Convert.ToUInt32(0);
 										pSerialParameter2.uDataBits = Convert.ToUInt32(8);
 										pSerialParameter2.uStopBit = Convert.ToUInt32(1);
-										num17 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetSerialParameter(hand_r, 0, ref pSerialParameter2);
-										if (num17 != 0)
+										ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetSerialParameter(hand_r, 0, ref pSerialParameter2);
+										if (ret != 0)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置串口参数失败");
 										}
@@ -1549,8 +1546,8 @@ namespace Park_charge
 									}
 									if (ParkConfig.ParkCameraOffineCheckByC == 1)
 									{
-										num17 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetWLCheckMethod(hand_r, 0);
-										if (num17 != 0)
+										ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetWLCheckMethod(hand_r, 0);
+										if (ret != 0)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置白名单验证模式失败");
 										}
@@ -1558,8 +1555,8 @@ namespace Park_charge
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置白名单验证模式成功");
 										}
-										num17 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetOfflineCheck(hand_r);
-										if (num17 != 0)
+										ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetOfflineCheck(hand_r);
+										if (ret != 0)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 开启脱机检查失败");
 										}
@@ -1588,7 +1585,7 @@ namespace Park_charge
 							}
 							else
 							{
-								bool flag9 = false;
+								bool ok = false;
 								if (!cameraCInfo.noVideoPlate)
 								{
 									if (ParkConfig.ParkCamera_videoSize == 0)
@@ -1602,8 +1599,8 @@ namespace Park_charge
 										// a ref object. The result has to be unboxed back into
 										// lpConfigBuffer.
 										object netobject = lpConfigBuffer;
-										flag9 = Park_cameraSDK.DaHua.OEM.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, ref netobject, 5000);
-										if (!flag9)
+										ok = Park_cameraSDK.DaHua.OEM.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, ref netobject, 5000);
+										if (!ok)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 获取视频编码失败:" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError());
 										}
@@ -1615,8 +1612,8 @@ namespace Park_charge
 											lpConfigBuffer2.dwSize = (uint)Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.OEM.NET_ENCODE_VIDEO_PROFILE_INFO));
 											lpConfigBuffer2.emFormatType = Park_cameraSDK.DaHua.OEM.EM_FORMAT_TYPE.EM_FORMAT_TYPE_RealPlay;
 											object netobject2 = lpConfigBuffer2;
-											flag9 = Park_cameraSDK.DaHua.OEM.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, ref netobject2, 5000);
-											if (!flag9)
+											ok = Park_cameraSDK.DaHua.OEM.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, ref netobject2, 5000);
+											if (!ok)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 获取视频编码失败:" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError());
 											}
@@ -1642,8 +1639,8 @@ namespace Park_charge
 												netobject2 = lpConfigBuffer2;
 												// The two structures are written in two separate
 												// calls, and each one logs its own result.
-												flag9 = Park_cameraSDK.DaHua.OEM.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, netobject, 5000);
-												if (!flag9)
+												ok = Park_cameraSDK.DaHua.OEM.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, netobject, 5000);
+												if (!ok)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频编码失败:" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError());
 												}
@@ -1651,8 +1648,8 @@ namespace Park_charge
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频编码成功");
 												}
-												flag9 = Park_cameraSDK.DaHua.OEM.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, netobject2, 5000);
-												if (!flag9)
+												ok = Park_cameraSDK.DaHua.OEM.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, netobject2, 5000);
+												if (!ok)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频编码失败:" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError());
 												}
@@ -1682,10 +1679,10 @@ namespace Park_charge
 									else
 									{
 										int wParam = 1;
-										int num18 = 2;
+										int serialType = 2;
 										// The serial type is packed as (2 << 16) | 1, which is
 										// 131073, with the port number in the low word.
-										int emTransComPrototype = num18 << 16 | wParam;
+										int emTransComPrototype = serialType << 16 | wParam;
 										// Panel type 1 gets baud code 5, and every other type gets
 										// 4. The remaining parameters are 8 data bits, 1 stop bit
 										// and parity code 3.
@@ -1715,8 +1712,8 @@ namespace Park_charge
 										nET_OSD_CUSTOM_TITLE.stuCustomTitle[0].stuFrontColor.nRed = Convert.ToByte(0);
 										nET_OSD_CUSTOM_TITLE.stuCustomTitle[0].szText = controlList[cameraCInfo.index].cName;
 										object netobject3 = nET_OSD_CUSTOM_TITLE;
-										flag9 = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE, hand_dh_channel, netobject3, 3000);
-										if (!flag9)
+										ok = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE, hand_dh_channel, netobject3, 3000);
+										if (!ok)
 										{
 											errorMsg = "通道标题创建失败：" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError();
 										}
@@ -1726,8 +1723,8 @@ namespace Park_charge
 										nET_OSD_CUSTOM_TITLE_TEXT_ALIGN.emTextAlign = new Park_cameraSDK.DaHua.OEM.EM_TITLE_TEXT_ALIGNTYPE[8];
 										nET_OSD_CUSTOM_TITLE_TEXT_ALIGN.emTextAlign[0] = Park_cameraSDK.DaHua.OEM.EM_TITLE_TEXT_ALIGNTYPE.EM_TITLE_TEXT_ALIGNTYPE_LEFT;
 										netobject3 = nET_OSD_CUSTOM_TITLE_TEXT_ALIGN;
-										flag9 = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE_TEXT_ALIGN, hand_dh_channel, netobject3, 3000);
-										if (!flag9)
+										ok = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.OEM.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE_TEXT_ALIGN, hand_dh_channel, netobject3, 3000);
+										if (!ok)
 										{
 											errorMsg = "通道标题对齐方式设置失败：" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError();
 										}
@@ -1750,7 +1747,7 @@ namespace Park_charge
 										// The camera clock is set to this PC's local time every
 										// time the lane connects.
 										Park_cameraSDK.DaHua.OEM.NET_TIME nET_TIME = Park_cameraSDK.DaHua.OEM.NET_TIME.FromDateTime(DateTime.Now);
-										bool flag10 = Park_cameraSDK.DaHua.OEM.NETClient.SetupDeviceTime(hand_dh, nET_TIME);
+										Park_cameraSDK.DaHua.OEM.NETClient.SetupDeviceTime(hand_dh, nET_TIME);
 									}
 								}
 							}
@@ -1765,7 +1762,7 @@ namespace Park_charge
 							}
 							else
 							{
-								bool flag11 = false;
+								bool ok = false;
 								if (!cameraCInfo.noVideoPlate)
 								{
 									if (ParkConfig.ParkCamera_videoSize == 0)
@@ -1774,8 +1771,8 @@ namespace Park_charge
 										lpConfigBuffer3.dwSize = (uint)Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_ENCODE_VIDEO_INFO));
 										lpConfigBuffer3.emFormatType = Park_cameraSDK.DaHua.EM_FORMAT_TYPE.EM_FORMAT_TYPE_RealPlay;
 										object netobject5 = lpConfigBuffer3;
-										flag11 = Park_cameraSDK.DaHua.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, ref netobject5, 5000);
-										if (!flag11)
+										ok = Park_cameraSDK.DaHua.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, ref netobject5, 5000);
+										if (!ok)
 										{
 											RunLog.Save("车牌相机 " + cameraCInfo.IP + " 获取视频编码失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError());
 										}
@@ -1787,8 +1784,8 @@ namespace Park_charge
 											lpConfigBuffer4.dwSize = (uint)Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_ENCODE_VIDEO_PROFILE_INFO));
 											lpConfigBuffer4.emFormatType = Park_cameraSDK.DaHua.EM_FORMAT_TYPE.EM_FORMAT_TYPE_RealPlay;
 											object netobject6 = lpConfigBuffer4;
-											flag11 = Park_cameraSDK.DaHua.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, ref netobject6, 5000);
-											if (!flag11)
+											ok = Park_cameraSDK.DaHua.NETClient.GetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, ref netobject6, 5000);
+											if (!ok)
 											{
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 获取视频编码失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError());
 											}
@@ -1808,8 +1805,8 @@ namespace Park_charge
 												netobject6 = null;
 												netobject5 = lpConfigBuffer3;
 												netobject6 = lpConfigBuffer4;
-												flag11 = Park_cameraSDK.DaHua.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, netobject5, 5000);
-												if (!flag11)
+												ok = Park_cameraSDK.DaHua.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT, 0, netobject5, 5000);
+												if (!ok)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频编码失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError());
 												}
@@ -1817,8 +1814,8 @@ namespace Park_charge
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频编码成功");
 												}
-												flag11 = Park_cameraSDK.DaHua.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, netobject6, 5000);
-												if (!flag11)
+												ok = Park_cameraSDK.DaHua.NETClient.SetEncodeConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_ENCODE_TYPE.EM_CFG_ENCODE_TYPE_CHN0_MAIN_VISIBLE_LIGHT_PROFILES, 0, netobject6, 5000);
+												if (!ok)
 												{
 													RunLog.Save("车牌相机 " + cameraCInfo.IP + " 设置视频编码失败:" + Park_cameraSDK.DaHua.NETClient.GetLastError());
 												}
@@ -1845,8 +1842,8 @@ namespace Park_charge
 									else
 									{
 										int wParam2 = 1;
-										int num19 = 2;
-										int emTransComPrototype2 = num19 << 16 | wParam2;
+										int serialType = 2;
+										int emTransComPrototype2 = serialType << 16 | wParam2;
 										lTransComChannel = ((controlList[cameraCInfo.index].cPanelType != 1) ? Park_cameraSDK.DaHua.NETClient.CreateTransComChannel(hand_dh, emTransComPrototype2, 4u, 8u, 1u, 3u, transComCallBack, (IntPtr)cameraCInfo.index) : Park_cameraSDK.DaHua.NETClient.CreateTransComChannel(hand_dh, emTransComPrototype2, 5u, 8u, 1u, 3u, transComCallBack, (IntPtr)cameraCInfo.index));
 										if (IntPtr.Zero == lTransComChannel)
 										{
@@ -1872,8 +1869,8 @@ namespace Park_charge
 										// "|". The OEM branch above sends the name unchanged.
 										nET_OSD_CUSTOM_TITLE2.stuCustomTitle[0].szText = controlList[cameraCInfo.index].cName.Replace("\r\n", "|");
 										object netobject7 = nET_OSD_CUSTOM_TITLE2;
-										flag11 = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE, hand_dh_channel, netobject7, 3000);
-										if (!flag11)
+										ok = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE, hand_dh_channel, netobject7, 3000);
+										if (!ok)
 										{
 											errorMsg = "通道标题创建失败：" + Park_cameraSDK.DaHua.NETClient.GetLastError();
 										}
@@ -1883,8 +1880,8 @@ namespace Park_charge
 										nET_OSD_CUSTOM_TITLE_TEXT_ALIGN2.emTextAlign = new Park_cameraSDK.DaHua.EM_TITLE_TEXT_ALIGNTYPE[8];
 										nET_OSD_CUSTOM_TITLE_TEXT_ALIGN2.emTextAlign[0] = Park_cameraSDK.DaHua.EM_TITLE_TEXT_ALIGNTYPE.EM_TITLE_TEXT_ALIGNTYPE_LEFT;
 										netobject7 = nET_OSD_CUSTOM_TITLE_TEXT_ALIGN2;
-										flag11 = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE_TEXT_ALIGN, hand_dh_channel, netobject7, 3000);
-										if (!flag11)
+										ok = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.EM_CFG_OSD_CUSTOM_TITLE_TEXT_ALIGN, hand_dh_channel, netobject7, 3000);
+										if (!ok)
 										{
 											errorMsg = "通道标题对齐方式设置失败：" + Park_cameraSDK.DaHua.NETClient.GetLastError();
 										}
@@ -1905,7 +1902,7 @@ namespace Park_charge
 										object netobject8 = nET_OSD_TIME_TITLE2;
 										Park_cameraSDK.DaHua.NETClient.SetOSDConfig(hand_dh, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.EM_CFG_OSD_TIME_TITLE, hand_dh_channel, netobject8, 3000);
 										Park_cameraSDK.DaHua.NET_TIME nET_TIME2 = Park_cameraSDK.DaHua.NET_TIME.FromDateTime(DateTime.Now);
-										bool flag12 = Park_cameraSDK.DaHua.NETClient.SetupDeviceTime(hand_dh, nET_TIME2);
+										Park_cameraSDK.DaHua.NETClient.SetupDeviceTime(hand_dh, nET_TIME2);
 									}
 								}
 							}
@@ -1961,8 +1958,7 @@ namespace Park_charge
 							struAlarmParam.byDeployType = 0;
 							// When bySupport1 is 0x80, byAlarmInfoType is set to 1, and otherwise
 							// to 0.
-							string text2 = struDeviceInfoV.struDeviceV30.bySupport1.ToString("x2");
-							if ("80".Equals(text2))
+							if ("80".Equals(struDeviceInfoV.struDeviceV30.bySupport1.ToString("x2")))
 							{
 								struAlarmParam.byAlarmInfoType = 1;
 							}
@@ -2020,25 +2016,25 @@ namespace Park_charge
 					// positive port are all set. Its result does not change ResultState.
 					if (!string.IsNullOrEmpty(cameraCInfo.monitorIP) && !string.IsNullOrEmpty(cameraCInfo.monitorUserName) && !string.IsNullOrEmpty(cameraCInfo.monitorPassWord) && cameraCInfo.monitorPort > 0)
 					{
-						string text3 = HKConUtil.Login(cameraCInfo.monitorIP, cameraCInfo.monitorUserName, cameraCInfo.monitorPassWord, cameraCInfo.monitorPort.ToString());
+						string msg = HKConUtil.Login(cameraCInfo.monitorIP, cameraCInfo.monitorUserName, cameraCInfo.monitorPassWord, cameraCInfo.monitorPort.ToString());
 						// HKConUtil signals success with the literal string "成功" and returns an
 						// error text otherwise.
-						if ("成功".Equals(text3))
+						if ("成功".Equals(msg))
 						{
 							BeginInvoke(loading.onAddMsg, "车道监控相机 " + cameraCInfo.monitorIP + " 连接成功");
-							text3 = HKConUtil.ShowView(cameraCInfo.monitorIP, cameraCInfo.Handle2);
-							if ("成功".Equals(text3))
+							msg = HKConUtil.ShowView(cameraCInfo.monitorIP, cameraCInfo.Handle2);
+							if ("成功".Equals(msg))
 							{
 								BeginInvoke(loading.onAddMsg, "车道监控相机 " + cameraCInfo.monitorIP + " 视频画面启动成功");
 							}
 							else
 							{
-								BeginInvoke(loading.onAddMsg, "车道监控相机 " + cameraCInfo.monitorIP + " 视频画面启动失败：" + text3);
+								BeginInvoke(loading.onAddMsg, "车道监控相机 " + cameraCInfo.monitorIP + " 视频画面启动失败：" + msg);
 							}
 						}
 						else
 						{
-							BeginInvoke(loading.onAddMsg, "车道监控相机 " + cameraCInfo.monitorIP + " 连接失败：" + text3);
+							BeginInvoke(loading.onAddMsg, "车道监控相机 " + cameraCInfo.monitorIP + " 连接失败：" + msg);
 						}
 					}
 					// Progress is counted only during the first connection pass, and progressCount
