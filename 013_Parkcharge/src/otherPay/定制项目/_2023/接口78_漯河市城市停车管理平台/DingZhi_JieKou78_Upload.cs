@@ -131,59 +131,59 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             obj.Add("version", "1.0");
             obj.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
-            Dictionary<string, object> obj2 = new Dictionary<string, object>();
-            obj2.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
-            obj2.Add("plate_no", plate.plateNumber);
+            Dictionary<string, object> body = new Dictionary<string, object>();
+            body.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
+            body.Add("plate_no", plate.plateNumber);
             // Plate colours not in this list are sent as 0.
             switch (plate.plateColor)
             {
                 case "蓝色":
-                    obj2.Add("plate_color", 1);
+                    body.Add("plate_color", 1);
                     break;
                 case "黄色":
-                    obj2.Add("plate_color", 2);
+                    body.Add("plate_color", 2);
                     break;
                 case "白色":
-                    obj2.Add("plate_color", 3);
+                    body.Add("plate_color", 3);
                     break;
                 case "黑色":
-                    obj2.Add("plate_color", 4);
+                    body.Add("plate_color", 4);
                     break;
                 case "绿色":
-                    obj2.Add("plate_color", 5);
+                    body.Add("plate_color", 5);
                     break;
                 default:
-                    obj2.Add("plate_color", 0);
+                    body.Add("plate_color", 0);
                     break;
             }
-            obj2.Add("order_no", plate.parkInOutOrder);
-            obj2.Add("bill_no", plate.parkInOutOrder);
-            obj2.Add("charge_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
-            obj2.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
-            obj2.Add("out_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("order_no", plate.parkInOutOrder);
+            body.Add("bill_no", plate.parkInOutOrder);
+            body.Add("charge_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("out_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             //进场到计费之间的可停时间，按分钟计算， 必填
-            obj2.Add("in_duration", plate.parkHourMinutes);
+            body.Add("in_duration", plate.parkHourMinutes);
             //计费停车时长，按分钟计算，必填
-            obj2.Add("fee_duration", plate.parkHourMinutes);
+            body.Add("fee_duration", plate.parkHourMinutes);
             //应收金额，单位分，必填
-            obj2.Add("receivable_amount", (int)(Math.Round(plate.receiveMoney, 2) * 100));
+            body.Add("receivable_amount", (int)(Math.Round(plate.receiveMoney, 2) * 100));
             //优免金额，单位分，必填
-            obj2.Add("discount_amount", (int)(Math.Round(plate.freeMoney, 2) * 100));
+            body.Add("discount_amount", (int)(Math.Round(plate.freeMoney, 2) * 100));
             //实收金额，单位分，必填
-            obj2.Add("actual_amount", (int)(Math.Round(plate.nowPayMoney, 2) * 100));
+            body.Add("actual_amount", (int)(Math.Round(plate.nowPayMoney, 2) * 100));
             //扣款方式，必填
             //0:无感支付（免密支付）
             //1:无感扫码（免密扫码）
             //2:无感扣款（免密扣款）
-            obj2.Add("deduct_mode", plate.pay_model);
+            body.Add("deduct_mode", plate.pay_model);
             //通道号
-            obj2.Add("lane_id", plate.OutParkControlNumber + "");
+            body.Add("lane_id", plate.OutParkControlNumber + "");
             //通道名称
-            obj2.Add("lane_name", plate.OutParkControlName ?? "");
+            body.Add("lane_name", plate.OutParkControlName ?? "");
             //数据上传时间
-            obj2.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            String data = JsonConvert.SerializeObject(obj2);
+            String data = JsonConvert.SerializeObject(body);
             string logTitle = " [3.3.1 车场申请支付代扣] ";
 
             NetWorkLog.Save("发送服务端数据：" + logTitle + "|明文：" + data);
@@ -411,10 +411,10 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             obj.Add("version", "1.0");
             obj.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
-            Dictionary<string, object> obj2 = new Dictionary<string, object>();
-            obj2.Add("bill_no", bill_no);
-            obj2.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
-            String data = JsonConvert.SerializeObject(obj2);
+            Dictionary<string, object> body = new Dictionary<string, object>();
+            body.Add("bill_no", bill_no);
+            body.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
+            String data = JsonConvert.SerializeObject(body);
             string logTitle = " [3.3.2 代扣支付订单查询] ";
 
             NetWorkLog.Save("发送服务端数据：" + logTitle + "|明文：" + data);
@@ -697,41 +697,41 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                                             if (n_Money > 0)
                                             {
                                                 //上传缴费结果
-                                                obj2 = new Dictionary<string, object>();
-                                                obj2.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
-                                                obj2.Add("plate_no", card_number);
+                                                body = new Dictionary<string, object>();
+                                                body.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
+                                                body.Add("plate_no", card_number);
                                                 int i_plate_color;
                                                 // plate_color is echoed back as the platform's own
                                                 // integer code. Text that is not a number is sent as
                                                 // 0.
                                                 int.TryParse(plate_color, out i_plate_color);
-                                                obj2.Add("plate_color", i_plate_color);
+                                                body.Add("plate_color", i_plate_color);
                                                 //停车平台订单号
-                                                obj2.Add("order_no", yunOrderNumber);
+                                                body.Add("order_no", yunOrderNumber);
                                                 //账单号
-                                                obj2.Add("bill_no", bill_no);
+                                                body.Add("bill_no", bill_no);
                                                 //通道号
-                                                obj2.Add("lane_id", channelId + "");
+                                                body.Add("lane_id", channelId + "");
                                                 //通道名称
-                                                obj2.Add("lane_name", payway);
+                                                body.Add("lane_name", payway);
                                                 //入场时间
-                                                obj2.Add("in_time", park_in_time);
+                                                body.Add("in_time", park_in_time);
                                                 //出场时间
-                                                obj2.Add("out_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                                                body.Add("out_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                                                 //计费时间（停车场返回的计费时间）
-                                                obj2.Add("charge_time", park_out_time);
+                                                body.Add("charge_time", park_out_time);
                                                 //支付时间
-                                                obj2.Add("pay_time", pay_time);
+                                                body.Add("pay_time", pay_time);
                                                 //商户订单号
-                                                obj2.Add("out_trade_no", out_trade_no);
+                                                body.Add("out_trade_no", out_trade_no);
                                                 //缴费总金额（单位：分）
-                                                obj2.Add("receivable_amount", (int)(Math.Round(parkPlate.receiveMoney, 2) * 100));
+                                                body.Add("receivable_amount", (int)(Math.Round(parkPlate.receiveMoney, 2) * 100));
                                                 //优惠总金额（单位：分）
-                                                obj2.Add("discount_amount", (int)(Math.Round(parkPlate.freeMoney, 2) * 100));
+                                                body.Add("discount_amount", (int)(Math.Round(parkPlate.freeMoney, 2) * 100));
                                                 //实际支付总金额（单位：分）
-                                                obj2.Add("actual_amount", (int)(Math.Round(n_Money, 2) * 100));
+                                                body.Add("actual_amount", (int)(Math.Round(n_Money, 2) * 100));
                                                 //缴费方式（1-线上，2-线下），必填
-                                                obj2.Add("charge_source", 1);
+                                                body.Add("charge_source", 1);
                                                 //缴费平台
                                                 //1000-现金
                                                 //2000-支付宝
@@ -748,7 +748,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                                                 //6002-银联代扣
                                                 //6003-ETC支付
                                                 //9000-优惠抵扣
-                                                obj2.Add("charge_channel", charge_channel);
+                                                body.Add("charge_channel", charge_channel);
                                                 //支付终端
                                                 //1000-移动停车APP
                                                 //2000-微信公众号
@@ -766,12 +766,12 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                                                 //8000-云平台
                                                 //9000-领卡中心
                                                 //10000-车场线下
-                                                obj2.Add("charge_terminal", charge_terminal);
+                                                body.Add("charge_terminal", charge_terminal);
                                                 //平台附加信息
-                                                obj2.Add("extend_info", extend_info);
+                                                body.Add("extend_info", extend_info);
                                                 //数据上传时间，yyyy-MM-dd HH:mm:ss
-                                                obj2.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                                                UploadPayRecord(obj2);
+                                                body.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                                                UploadPayRecord(body);
                                             }
                                         }
                                     }
@@ -866,14 +866,14 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             obj.Add("version", "1.0");
             obj.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
-            Dictionary<string, object> obj2 = new Dictionary<string, object>();
-            obj2.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
+            Dictionary<string, object> body = new Dictionary<string, object>();
+            body.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
             // Total and open spaces are both reported from the same total count.
-            obj2.Add("total_parking_number", SysParkPlateDao.AllTotalCount);
-            obj2.Add("remain_parking_number", SysParkPlateDao.ResidualSit);
-            obj2.Add("open_parking_number", SysParkPlateDao.AllTotalCount);
-            obj2.Add("event_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            String data = JsonConvert.SerializeObject(obj2);
+            body.Add("total_parking_number", SysParkPlateDao.AllTotalCount);
+            body.Add("remain_parking_number", SysParkPlateDao.ResidualSit);
+            body.Add("open_parking_number", SysParkPlateDao.AllTotalCount);
+            body.Add("event_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            String data = JsonConvert.SerializeObject(body);
             string logTitle = " [上传心跳] ";
 
             NetWorkLog.Save("发送服务端数据：" + logTitle + "|明文：" + data);
@@ -897,8 +897,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             obj.Add("version", "1.0");
             obj.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
-            Dictionary<string, object> obj2 = new Dictionary<string, object>();
-            obj2.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
+            Dictionary<string, object> body = new Dictionary<string, object>();
+            body.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
 
             // Entry and exit records share the same body fields, but they use different endpoints,
             // lane fields and tables for marking the upload.
@@ -907,62 +907,62 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                 //车牌号
                 if (plate.inWay == (int)TPARK_InWay.Temp_Card)
                 {
-                    obj2.Add("plate_no", plate.noLicenceUserId);
-                    obj2.Add("plate_color", 0);
+                    body.Add("plate_no", plate.noLicenceUserId);
+                    body.Add("plate_color", 0);
                 }
                 else
                 {
-                    obj2.Add("plate_no", plate.plateNumber);
+                    body.Add("plate_no", plate.plateNumber);
                     switch (plate.plateColor)
                     {
                         case "蓝色":
-                            obj2.Add("plate_color", 1);
+                            body.Add("plate_color", 1);
                             break;
                         case "黄色":
-                            obj2.Add("plate_color", 2);
+                            body.Add("plate_color", 2);
                             break;
                         case "白色":
-                            obj2.Add("plate_color", 3);
+                            body.Add("plate_color", 3);
                             break;
                         case "黑色":
-                            obj2.Add("plate_color", 4);
+                            body.Add("plate_color", 4);
                             break;
                         case "绿色":
-                            obj2.Add("plate_color", 5);
+                            body.Add("plate_color", 5);
                             break;
                         default:
-                            obj2.Add("plate_color", 0);
+                            body.Add("plate_color", 0);
                             break;
                     }
                 }
                 //区分停车是以什么形式停泊
                 //0:临时车
                 //1:长期车
-                obj2.Add("type", plate.authType == 0 ? 0 : 1);
+                body.Add("type", plate.authType == 0 ? 0 : 1);
                 //停车场离场订单号
-                obj2.Add("order_no", plate.parkInOutOrder);
+                body.Add("order_no", plate.parkInOutOrder);
                 //进场时间
-                obj2.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                body.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 //总停车位次
-                obj2.Add("total_parking_number", SysParkPlateDao.AllTotalCount);
+                body.Add("total_parking_number", SysParkPlateDao.AllTotalCount);
                 //剩余停车位次
-                obj2.Add("remain_parking_number", SysParkPlateDao.ResidualSit);
+                body.Add("remain_parking_number", SysParkPlateDao.ResidualSit);
                 //开放停车位次
-                obj2.Add("open_parking_number", SysParkPlateDao.AllTotalCount);
+                body.Add("open_parking_number", SysParkPlateDao.AllTotalCount);
                 //车道ID
-                obj2.Add("lane_id", plate.InParkControlNumber + "");
+                body.Add("lane_id", plate.InParkControlNumber + "");
                 //车道名称
-                obj2.Add("lane_name", plate.InParkControlName);
+                body.Add("lane_name", plate.InParkControlName);
                 //车主姓名
-                obj2.Add("car_owner", plate.personName);
+                body.Add("car_owner", plate.personName);
                 //用户类别
                 //1:小客车
                 //2:大客车
-                obj2.Add("car_type", "黄色".Equals(plate.plateColor) ? 2 : 1);
+                body.Add("car_type", "黄色".Equals(plate.plateColor) ? 2 : 1);
                 //数据上传时间
-                obj2.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                body.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                String data = JsonConvert.SerializeObject(obj2);
+                String data = JsonConvert.SerializeObject(body);
                 string logTitle = " [上传进场记录] ";
 
                 NetWorkLog.Save("发送服务端数据：" + logTitle + "|明文：" + data);
@@ -1002,64 +1002,64 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                 //车牌号
                 if (plate.inWay == (int)TPARK_InWay.Temp_Card)
                 {
-                    obj2.Add("plate_no", plate.noLicenceUserId);
-                    obj2.Add("plate_color", 0);
+                    body.Add("plate_no", plate.noLicenceUserId);
+                    body.Add("plate_color", 0);
                 }
                 else
                 {
-                    obj2.Add("plate_no", plate.plateNumber);
+                    body.Add("plate_no", plate.plateNumber);
                     switch (plate.plateColor)
                     {
                         case "蓝色":
-                            obj2.Add("plate_color", 1);
+                            body.Add("plate_color", 1);
                             break;
                         case "黄色":
-                            obj2.Add("plate_color", 2);
+                            body.Add("plate_color", 2);
                             break;
                         case "白色":
-                            obj2.Add("plate_color", 3);
+                            body.Add("plate_color", 3);
                             break;
                         case "黑色":
-                            obj2.Add("plate_color", 4);
+                            body.Add("plate_color", 4);
                             break;
                         case "绿色":
-                            obj2.Add("plate_color", 5);
+                            body.Add("plate_color", 5);
                             break;
                         default:
-                            obj2.Add("plate_color", 0);
+                            body.Add("plate_color", 0);
                             break;
                     }
                 }
                 //区分停车是以什么形式停泊
                 //0:临时车
                 //1:长期车
-                obj2.Add("type", plate.authType == 0 ? 0 : 1);
+                body.Add("type", plate.authType == 0 ? 0 : 1);
                 //停车场离场订单号
-                obj2.Add("order_no", plate.parkInOutOrder);
+                body.Add("order_no", plate.parkInOutOrder);
                 //进场时间
-                obj2.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                body.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 //离场时间
-                obj2.Add("out_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                body.Add("out_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 //总停车位次
-                obj2.Add("total_parking_number", SysParkPlateDao.AllTotalCount);
+                body.Add("total_parking_number", SysParkPlateDao.AllTotalCount);
                 //剩余停车位次
-                obj2.Add("remain_parking_number", SysParkPlateDao.ResidualSit);
+                body.Add("remain_parking_number", SysParkPlateDao.ResidualSit);
                 //开放停车位次
-                obj2.Add("open_parking_number", SysParkPlateDao.AllTotalCount);
+                body.Add("open_parking_number", SysParkPlateDao.AllTotalCount);
                 //车道ID
-                obj2.Add("lane_id", plate.OutParkControlNumber + "");
+                body.Add("lane_id", plate.OutParkControlNumber + "");
                 //车道名称
-                obj2.Add("lane_name", plate.OutParkControlName);
+                body.Add("lane_name", plate.OutParkControlName);
                 //车主姓名
-                obj2.Add("car_owner", plate.personName);
+                body.Add("car_owner", plate.personName);
                 //用户类别
                 //1:小客车
                 //2:大客车
-                obj2.Add("car_type", "黄色".Equals(plate.plateColor) ? 2 : 1);
+                body.Add("car_type", "黄色".Equals(plate.plateColor) ? 2 : 1);
                 //数据上传时间
-                obj2.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                body.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                String data = JsonConvert.SerializeObject(obj2);
+                String data = JsonConvert.SerializeObject(body);
                 string logTitle = " [上传出场记录] ";
 
                 NetWorkLog.Save("发送服务端数据：" + logTitle + "|明文：" + data);
@@ -1101,56 +1101,56 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             obj.Add("version", "1.0");
             obj.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
-            Dictionary<string, object> obj2 = new Dictionary<string, object>();
-            obj2.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
-            obj2.Add("plate_no", plate.plateNumber);
+            Dictionary<string, object> body = new Dictionary<string, object>();
+            body.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
+            body.Add("plate_no", plate.plateNumber);
             switch (plate.plateColor)
             {
                 case "蓝色":
-                    obj2.Add("plate_color", 1);
+                    body.Add("plate_color", 1);
                     break;
                 case "黄色":
-                    obj2.Add("plate_color", 2);
+                    body.Add("plate_color", 2);
                     break;
                 case "白色":
-                    obj2.Add("plate_color", 3);
+                    body.Add("plate_color", 3);
                     break;
                 case "黑色":
-                    obj2.Add("plate_color", 4);
+                    body.Add("plate_color", 4);
                     break;
                 case "绿色":
-                    obj2.Add("plate_color", 5);
+                    body.Add("plate_color", 5);
                     break;
                 default:
-                    obj2.Add("plate_color", 0);
+                    body.Add("plate_color", 0);
                     break;
             }
             //停车平台订单号
-            obj2.Add("order_no", plate.parkInOutOrder);
+            body.Add("order_no", plate.parkInOutOrder);
             //账单号
-            obj2.Add("bill_no", plate.parkInOutOrder);
+            body.Add("bill_no", plate.parkInOutOrder);
             //通道号
-            obj2.Add("lane_id", plate.OutParkControlNumber + "");
+            body.Add("lane_id", plate.OutParkControlNumber + "");
             //通道名称
-            obj2.Add("lane_name", plate.OutParkControlName);
+            body.Add("lane_name", plate.OutParkControlName);
             //入场时间
-            obj2.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("in_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             //出场时间
-            obj2.Add("out_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("out_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             //停车平台返回的计费时间，优先取该时间
-            obj2.Add("charge_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("charge_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             //支付时间，当收费平台为现金支付时，取计费时间
-            obj2.Add("pay_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("pay_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             //商户订单号
-            obj2.Add("out_trade_no", "");
+            body.Add("out_trade_no", "");
             //缴费总金额（单位：分）
-            obj2.Add("receivable_amount", (int)(Math.Round(plate.receiveMoney, 2) * 100));
+            body.Add("receivable_amount", (int)(Math.Round(plate.receiveMoney, 2) * 100));
             //优惠总金额（单位：分）
-            obj2.Add("discount_amount", (int)(Math.Round(plate.freeMoney, 2) * 100));
+            body.Add("discount_amount", (int)(Math.Round(plate.freeMoney, 2) * 100));
             //实际支付总金额（单位：分）
-            obj2.Add("actual_amount", (int)(Math.Round((plate.prePayMoney + plate.nowPayMoney), 2) * 100));
+            body.Add("actual_amount", (int)(Math.Round((plate.prePayMoney + plate.nowPayMoney), 2) * 100));
             //缴费方式（1-线上，2-线下），必填
-            obj2.Add("charge_source", 1);
+            body.Add("charge_source", 1);
             //缴费平台
             //1000-现金
             //2000-支付宝
@@ -1167,7 +1167,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             //6002-银联代扣
             //6003-ETC支付
             //9000-优惠抵扣
-            obj2.Add("charge_channel", plate.prePayMoney > 0 ? "3000" : "1000");
+            body.Add("charge_channel", plate.prePayMoney > 0 ? "3000" : "1000");
             //支付终端
             //1000-移动停车APP
             //2000-微信公众号
@@ -1187,11 +1187,11 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             //10000-车场线下
             //2007-固定二维码
             //2008-动态二维码
-            obj2.Add("charge_terminal", plate.prePayMoney > 0 ? "2007" : "1000");
+            body.Add("charge_terminal", plate.prePayMoney > 0 ? "2007" : "1000");
             //数据上传时间
-            obj2.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            body.Add("upload_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            String data = JsonConvert.SerializeObject(obj2);
+            String data = JsonConvert.SerializeObject(body);
             string logTitle = " [上传缴费记录] ";
 
             NetWorkLog.Save("发送服务端数据：" + logTitle + "|明文：" + data);
@@ -1239,33 +1239,33 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
             obj.Add("version", "1.0");
             obj.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
 
-            Dictionary<string, object> obj2 = new Dictionary<string, object>();
-            obj2.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
+            Dictionary<string, object> body = new Dictionary<string, object>();
+            body.Add("park_id", ParkConfig.ParkServer_DingZhi_JieKou78_parkId);
             //停车平台订单号
-            obj2.Add("order_no", plate.parkInOutOrder);
+            body.Add("order_no", plate.parkInOutOrder);
             switch (plate.plateColor)
             {
                 case "蓝色":
-                    obj2.Add("plate_color", 1);
+                    body.Add("plate_color", 1);
                     break;
                 case "黄色":
-                    obj2.Add("plate_color", 2);
+                    body.Add("plate_color", 2);
                     break;
                 case "白色":
-                    obj2.Add("plate_color", 3);
+                    body.Add("plate_color", 3);
                     break;
                 case "黑色":
-                    obj2.Add("plate_color", 4);
+                    body.Add("plate_color", 4);
                     break;
                 case "绿色":
-                    obj2.Add("plate_color", 5);
+                    body.Add("plate_color", 5);
                     break;
                 default:
-                    obj2.Add("plate_color", 0);
+                    body.Add("plate_color", 0);
                     break;
             }
             //过车类型（0-进场、1-出场）
-            obj2.Add("type", ioType - 1);
+            body.Add("type", ioType - 1);
 
             String filePath = "";
             if (ioType == (int)TPARK_IOType.TPARK_In)
@@ -1278,7 +1278,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                     filePath = ParkConfig.ParkImgUrl + plate.InParkControlImageName;
                 }
                 //图片抓拍时间，格式 yyyy-MM-dd HH:mm:ss，图片抓拍时间与 type 对应
-                obj2.Add("image_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                body.Add("image_time", plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             else
             {
@@ -1288,7 +1288,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                     filePath = ParkConfig.ParkImgUrl + plate.OutParkControlImageName;
                 }
                 //图片抓拍时间，格式 yyyy-MM-dd HH:mm:ss，图片抓拍时间与 type 对应
-                obj2.Add("image_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                body.Add("image_time", plate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
 
             String file = "";
@@ -1299,7 +1299,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                 file = filePath.Substring(filePath.LastIndexOf("\\") + 1);
             }
 
-            String data = JsonConvert.SerializeObject(obj2);
+            String data = JsonConvert.SerializeObject(body);
             string logTitle = " [上传图片] ";
 
             NetWorkLog.Save("发送服务端数据：" + logTitle + "|明文：" + data);
