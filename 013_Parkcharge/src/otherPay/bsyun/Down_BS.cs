@@ -292,7 +292,7 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
+            Dictionary<string, object> car = new Dictionary<string, object>();
             DataTable dt = null;
             try
             {
@@ -305,12 +305,12 @@ namespace Park_charge.otherPay.bsyun
             {
                 long recordID = 0;
                 long.TryParse(dt.Rows[0]["id"].ToString(), out recordID);
-                dic1.Add("RecordID", BSYunInfo.parkId + recordID);
-                dic1.Add("PlateNumber", dt.Rows[0]["plateNumber"].ToString());
-                dic1.Add("ParkingID", BSYunInfo.parkId);
-                dic1.Add("EntranceTime", dt.Rows[0]["InParkTime"].ToString());
-                dic1.Add("EntranceGateID", dt.Rows[0]["InParkControlNumber"].ToString());
-                dic1.Add("IsExit", 0);
+                car.Add("RecordID", BSYunInfo.parkId + recordID);
+                car.Add("PlateNumber", dt.Rows[0]["plateNumber"].ToString());
+                car.Add("ParkingID", BSYunInfo.parkId);
+                car.Add("EntranceTime", dt.Rows[0]["InParkTime"].ToString());
+                car.Add("EntranceGateID", dt.Rows[0]["InParkControlNumber"].ToString());
+                car.Add("IsExit", 0);
             }
             else
             {
@@ -325,16 +325,16 @@ namespace Park_charge.otherPay.bsyun
                 {
                     long recordID = 0;
                     long.TryParse(dt.Rows[0]["inParkID"].ToString(), out recordID);
-                    dic1.Add("RecordID", BSYunInfo.parkId + recordID);
-                    dic1.Add("PlateNumber", dt.Rows[0]["plateNumber"].ToString());
-                    dic1.Add("ParkingID", BSYunInfo.parkId);
-                    dic1.Add("EntranceTime", dt.Rows[0]["OutParkTime"].ToString());
-                    dic1.Add("EntranceGateID", dt.Rows[0]["OutParkControlNumber"].ToString());
-                    dic1.Add("IsExit", 1);
+                    car.Add("RecordID", BSYunInfo.parkId + recordID);
+                    car.Add("PlateNumber", dt.Rows[0]["plateNumber"].ToString());
+                    car.Add("ParkingID", BSYunInfo.parkId);
+                    car.Add("EntranceTime", dt.Rows[0]["OutParkTime"].ToString());
+                    car.Add("EntranceGateID", dt.Rows[0]["OutParkControlNumber"].ToString());
+                    car.Add("IsExit", 1);
                 }
             }
             List<Dictionary<string, object>> carList = new List<Dictionary<string, object>>();
-            carList.Add(dic1);
+            carList.Add(car);
             dictionary.Add("biz_content", JsonConvert.SerializeObject(carList));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
@@ -354,10 +354,10 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("Result", "成功".Equals(respMsg) ? 1 : 2);
-            dic1.Add("Message", respMsg);
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("Result", "成功".Equals(respMsg) ? 1 : 2);
+            content.Add("Message", respMsg);
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
             Upload_BS.updateBalance(merchantId, balance);
@@ -385,12 +385,12 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("HasResult", "成功".Equals(respMsg) ? "true" : "false");
-            dic1.Add("Message", respMsg);
-            dic1.Add("Count", Count);
-            dic1.Add("CanUseRecordID", CanUseRecordID);
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("HasResult", "成功".Equals(respMsg) ? "true" : "false");
+            content.Add("Message", respMsg);
+            content.Add("Count", Count);
+            content.Add("CanUseRecordID", CanUseRecordID);
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
         }
@@ -435,7 +435,7 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
+            Dictionary<string, object> content = new Dictionary<string, object>();
             if (string.IsNullOrEmpty(resultMsg))
             {
                 int plateInparkID = 0;
@@ -503,9 +503,9 @@ namespace Park_charge.otherPay.bsyun
                 }
             }
 
-            dic1.Add("Result", "成功".Equals(resultMsg) ? 1 : 2);
-            dic1.Add("Message", resultMsg);
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            content.Add("Result", "成功".Equals(resultMsg) ? 1 : 2);
+            content.Add("Message", resultMsg);
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
         }
@@ -637,23 +637,23 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("Result", "成功".Equals(resultMsg) ? 1 : 2);
-            dic1.Add("Message", resultMsg);
-            dic1.Add("Balance", Math.Round(balance, 2));
-            dic1.Add("CarDerateID", CarDerateID);
-            dic1.Add("DerateID", derateID);
-            dic1.Add("FreeTime", FreeTime);
-            dic1.Add("FreeMoney", Math.Round(FreeMoney, 2));
-            dic1.Add("PlateNumber", plateNumber);
-            dic1.Add("IORecordID", GetValue(biz_content, "ioRecordId"));
-            dic1.Add("Status", 1);
-            dic1.Add("ExpiryTime", "");
-            dic1.Add("PKID", BSYunInfo.parkId);
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("Result", "成功".Equals(resultMsg) ? 1 : 2);
+            content.Add("Message", resultMsg);
+            content.Add("Balance", Math.Round(balance, 2));
+            content.Add("CarDerateID", CarDerateID);
+            content.Add("DerateID", derateID);
+            content.Add("FreeTime", FreeTime);
+            content.Add("FreeMoney", Math.Round(FreeMoney, 2));
+            content.Add("PlateNumber", plateNumber);
+            content.Add("IORecordID", GetValue(biz_content, "ioRecordId"));
+            content.Add("Status", 1);
+            content.Add("ExpiryTime", "");
+            content.Add("PKID", BSYunInfo.parkId);
 
-            dic1.Add("DerateQRCodeID", derateQRcodeId);
+            content.Add("DerateQRCodeID", derateQRcodeId);
 
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
         }
@@ -783,10 +783,10 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("Result", "成功".Equals(resultMsg) ? 1 : 2);
-            dic1.Add("Message", resultMsg);
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("Result", "成功".Equals(resultMsg) ? 1 : 2);
+            content.Add("Message", resultMsg);
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
         }
@@ -919,17 +919,17 @@ namespace Park_charge.otherPay.bsyun
                 }
             }
 
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("Message", resultMsg);
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("Message", resultMsg);
             if ("成功".Equals(resultMsg))
             {
-                dic1.Add("Result", "1");
+                content.Add("Result", "1");
             }
             else
             {
-                dic1.Add("Result", "2");
+                content.Add("Result", "2");
             }
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
 
@@ -941,27 +941,27 @@ namespace Park_charge.otherPay.bsyun
                 dictionary.Add("method", "parkmonth.uploadOrder");
                 dictionary.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
                 List<Dictionary<string, object>> bodyJson = new List<Dictionary<string, object>>();
-                dic1 = new Dictionary<string, object>();
-                dic1.Add("RecordID", BSYunInfo.parkId + onlineOrderID);
-                dic1.Add("OrderNo", DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                dic1.Add("TagID", BSYunInfo.parkId + plateID);
-                dic1.Add("OrderType", 2);
-                dic1.Add("PayWay", 2);
-                dic1.Add("Amount", Math.Round(money, 2));
-                dic1.Add("UnPayAmount", 0);
-                dic1.Add("PayAmount", Math.Round(money, 2));
-                dic1.Add("DiscountAmount", 0);
-                dic1.Add("OrderTime", payDate);
-                dic1.Add("PayTime", payDate);
+                content = new Dictionary<string, object>();
+                content.Add("RecordID", BSYunInfo.parkId + onlineOrderID);
+                content.Add("OrderNo", DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+                content.Add("TagID", BSYunInfo.parkId + plateID);
+                content.Add("OrderType", 2);
+                content.Add("PayWay", 2);
+                content.Add("Amount", Math.Round(money, 2));
+                content.Add("UnPayAmount", 0);
+                content.Add("PayAmount", Math.Round(money, 2));
+                content.Add("DiscountAmount", 0);
+                content.Add("OrderTime", payDate);
+                content.Add("PayTime", payDate);
 
-                dic1.Add("PKID", BSYunInfo.parkId);
+                content.Add("PKID", BSYunInfo.parkId);
 
-                dic1.Add("OnlineOrderNo", onlineOrderID);
-                dic1.Add("OnlineUserID", accountID);
-                dic1.Add("plateNumber", plateNumber);
-                dic1.Add("Status", 1);
-                dic1.Add("DataStatus", 0);
-                bodyJson.Add(dic1);
+                content.Add("OnlineOrderNo", onlineOrderID);
+                content.Add("OnlineUserID", accountID);
+                content.Add("plateNumber", plateNumber);
+                content.Add("Status", 1);
+                content.Add("DataStatus", 0);
+                bodyJson.Add(content);
                 dictionary.Add("biz_content", bodyJson);
                 dictionary.Add("sign", Sign_BS.CreateSign(JsonConvert.SerializeObject(bodyJson), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
                 string resultJson = JsonConvert.SerializeObject(dictionary);
@@ -1078,17 +1078,17 @@ namespace Park_charge.otherPay.bsyun
                 }
             }
 
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("Message", resultMsg);
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("Message", resultMsg);
             if ("成功".Equals(resultMsg))
             {
-                dic1.Add("Result", "1");
+                content.Add("Result", "1");
             }
             else
             {
-                dic1.Add("Result", "2");
+                content.Add("Result", "2");
             }
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
 
@@ -1100,27 +1100,27 @@ namespace Park_charge.otherPay.bsyun
                 dictionary.Add("method", "parkmonth.uploadOrder");
                 dictionary.Add("timestamp", DateTime.Now.ToString("yyyyMMddHHmmss"));
                 List<Dictionary<string, object>> bodyJson = new List<Dictionary<string, object>>();
-                dic1 = new Dictionary<string, object>();
-                dic1.Add("RecordID", BSYunInfo.parkId + plateID);
-                dic1.Add("OrderNo", DateTime.Now.ToString("yyyyMMddHHmmssfff"));
-                dic1.Add("TagID", BSYunInfo.parkId + plateID);
-                dic1.Add("OrderType", 4);
-                dic1.Add("PayWay", 2);
-                dic1.Add("Amount", Math.Round(money, 2));
-                dic1.Add("UnPayAmount", 0);
-                dic1.Add("PayAmount", Math.Round(money, 2));
-                dic1.Add("DiscountAmount", 0);
-                dic1.Add("OrderTime", payDate);
-                dic1.Add("PayTime", payDate);
+                content = new Dictionary<string, object>();
+                content.Add("RecordID", BSYunInfo.parkId + plateID);
+                content.Add("OrderNo", DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+                content.Add("TagID", BSYunInfo.parkId + plateID);
+                content.Add("OrderType", 4);
+                content.Add("PayWay", 2);
+                content.Add("Amount", Math.Round(money, 2));
+                content.Add("UnPayAmount", 0);
+                content.Add("PayAmount", Math.Round(money, 2));
+                content.Add("DiscountAmount", 0);
+                content.Add("OrderTime", payDate);
+                content.Add("PayTime", payDate);
 
-                dic1.Add("PKID", BSYunInfo.parkId);
+                content.Add("PKID", BSYunInfo.parkId);
 
-                dic1.Add("OnlineOrderNo", onlineOrderID);
-                dic1.Add("OnlineUserID", accountID);
-                dic1.Add("plateNumber", plateNumber);
-                dic1.Add("Status", 1);
-                dic1.Add("DataStatus", 0);
-                bodyJson.Add(dic1);
+                content.Add("OnlineOrderNo", onlineOrderID);
+                content.Add("OnlineUserID", accountID);
+                content.Add("plateNumber", plateNumber);
+                content.Add("Status", 1);
+                content.Add("DataStatus", 0);
+                bodyJson.Add(content);
                 dictionary.Add("biz_content", bodyJson);
                 dictionary.Add("sign", Sign_BS.CreateSign(JsonConvert.SerializeObject(bodyJson), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
                 string resultJson = JsonConvert.SerializeObject(dictionary);
@@ -1344,17 +1344,17 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("Message", resultMsg);
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("Message", resultMsg);
             if ("成功".Equals(resultMsg))
             {
-                dic1.Add("Result", "1");
+                content.Add("Result", "1");
             }
             else
             {
-                dic1.Add("Result", "2");
+                content.Add("Result", "2");
             }
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
         }
@@ -1451,17 +1451,17 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("Msg", resultMsg);
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("Msg", resultMsg);
             if ("成功".Equals(resultMsg))
             {
-                dic1.Add("Result", "2");
+                content.Add("Result", "2");
             }
             else
             {
-                dic1.Add("Result", "3");
+                content.Add("Result", "3");
             }
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
         }
@@ -1586,20 +1586,20 @@ namespace Park_charge.otherPay.bsyun
                     if (parkPlate.nowPayMoney >= decimal.Zero)
                     {
                         bizDict.Add("result", "0");
-                        Dictionary<string, object> dic1 = new Dictionary<string, object>();
-                        dic1.Add("recordID", parkPlate.inParkId.ToString());
-                        dic1.Add("orderNo", DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + parkPlate.inParkId);
-                        dic1.Add("orderType", parkPlate.authType == 0 ? 1 : 2);
-                        dic1.Add("amount", (parkPlate.receiveMoney > decimal.Zero ? Math.Round(parkPlate.receiveMoney, 2) : decimal.Zero));
-                        dic1.Add("unPayAmount", (parkPlate.nowPayMoney > decimal.Zero ? Math.Round(parkPlate.nowPayMoney, 2) : decimal.Zero));
-                        dic1.Add("payAmount", (parkPlate.nowPayMoney > decimal.Zero ? Math.Round(parkPlate.nowPayMoney, 2) : decimal.Zero));
-                        dic1.Add("discountAmount", (parkPlate.freeMoney > decimal.Zero ? Math.Round(parkPlate.freeMoney, 2) : decimal.Zero));
+                        Dictionary<string, object> order = new Dictionary<string, object>();
+                        order.Add("recordID", parkPlate.inParkId.ToString());
+                        order.Add("orderNo", DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + parkPlate.inParkId);
+                        order.Add("orderType", parkPlate.authType == 0 ? 1 : 2);
+                        order.Add("amount", (parkPlate.receiveMoney > decimal.Zero ? Math.Round(parkPlate.receiveMoney, 2) : decimal.Zero));
+                        order.Add("unPayAmount", (parkPlate.nowPayMoney > decimal.Zero ? Math.Round(parkPlate.nowPayMoney, 2) : decimal.Zero));
+                        order.Add("payAmount", (parkPlate.nowPayMoney > decimal.Zero ? Math.Round(parkPlate.nowPayMoney, 2) : decimal.Zero));
+                        order.Add("discountAmount", (parkPlate.freeMoney > decimal.Zero ? Math.Round(parkPlate.freeMoney, 2) : decimal.Zero));
 
-                        dic1.Add("orderTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        order.Add("orderTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
-                        dic1.Add("parkId", BSYunInfo.parkId);
+                        order.Add("parkId", BSYunInfo.parkId);
 
-                        bizDict.Add("Pkorder", dic1);
+                        bizDict.Add("Pkorder", order);
 
                         if (parkPlate.nowPayMoney == decimal.Zero && parkPlate.plateNumber.Substring(0, 1) == "临")
                         {
@@ -1656,10 +1656,10 @@ namespace Park_charge.otherPay.bsyun
             dictionary.Add("uuid", uuid);
             dictionary.Add("app_id", BSYunInfo.AppId);
             dictionary.Add("timestamp", timestamp);
-            Dictionary<string, object> dic1 = new Dictionary<string, object>();
-            dic1.Add("plateNumber", plateNumber);
-            dic1.Add("parkId", BSYunInfo.parkId);
-            dic1.Add("parkName", BSYunInfo.parkName);
+            Dictionary<string, object> content = new Dictionary<string, object>();
+            content.Add("plateNumber", plateNumber);
+            content.Add("parkId", BSYunInfo.parkId);
+            content.Add("parkName", BSYunInfo.parkName);
             ControlInfo cInfo = new ControlInfo();
             cInfo.cIOType = 2;//收费
             PlateInfo plate = new PlateInfo();
@@ -1671,11 +1671,11 @@ namespace Park_charge.otherPay.bsyun
             parkPlate = ParkPlateDao.GetPlateInfo(cInfo, plate, "admin", true);
             if (parkPlate != null && ("计费成功".Equals(parkPlate.billMsg) || "免费车辆".Equals(parkPlate.billMsg)))
             {
-                dic1.Add("inTime", parkPlate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
-                dic1.Add("outTime", parkPlate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                content.Add("inTime", parkPlate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                content.Add("outTime", parkPlate.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
                 if (parkPlate.nowPayMoney >= decimal.Zero)
                 {
-                    dic1.Add("result", "0");
+                    content.Add("result", "0");
                     Dictionary<string, object> payDic = new Dictionary<string, object>();
                     payDic.Add("recordID", parkPlate.inParkId.ToString());
                     payDic.Add("orderNo", DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + parkPlate.inParkId);
@@ -1689,20 +1689,20 @@ namespace Park_charge.otherPay.bsyun
 
                     payDic.Add("parkId", BSYunInfo.parkId);
 
-                    dic1.Add("Pkorder", payDic);
+                    content.Add("Pkorder", payDic);
                 }
                 else
                 {
-                    dic1.Add("result", "2");
+                    content.Add("result", "2");
                 }
                 resultMsg = "成功";
             }
             else
             {
-                dic1.Add("result", "1");
+                content.Add("result", "1");
                 resultMsg = parkPlate == null ? "计费失败请检查收费标准" : parkPlate.billMsg;
             }
-            dictionary.Add("biz_content", JsonConvert.SerializeObject(dic1));
+            dictionary.Add("biz_content", JsonConvert.SerializeObject(content));
             dictionary.Add("sign", Sign_BS.CreateSign(dictionary["biz_content"].ToString(), dictionary["method"].ToString(), dictionary["timestamp"].ToString(), BSYunInfo.Secret));
             PublishAsync(JsonConvert.SerializeObject(dictionary), serverTopic);
         }
