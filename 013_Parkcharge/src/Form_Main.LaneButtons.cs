@@ -321,8 +321,7 @@ namespace Park_charge
 						else
 						{
 							Park_cameraSDK.GallaRo.QYNetSDK.T_FrameInfo pFrameInfo2 = default(Park_cameraSDK.GallaRo.QYNetSDK.T_FrameInfo);
-							int num2 = Park_cameraSDK.GallaRo.QYNetSDK.Net_ImageSnap(Form_Main.QYHandles[index], ref pFrameInfo2);
-							if (num2 == 0)
+							if (Park_cameraSDK.GallaRo.QYNetSDK.Net_ImageSnap(Form_Main.QYHandles[index], ref pFrameInfo2) == 0)
 							{
 								RunLog.Save(string.Concat(new string[]
 								{
@@ -350,11 +349,11 @@ namespace Park_charge
 					{
 						StringBuilder strCarNo = new StringBuilder(32);
 						StringBuilder strName = new StringBuilder(64);
-						uint num3 = 0u;
+						uint picLen = 0u;
 						// A 1 MiB buffer receives the triggered image. The call result is not
 						// inspected, so this path always logs as a success once the handle is set.
 						byte[] array = new byte[1048576];
-						uint num4 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Trigger(Form_Main.ICEHandles[index], strCarNo, strName, array, 1048576u, ref num3);
+						Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Trigger(Form_Main.ICEHandles[index], strCarNo, strName, array, 1048576u, ref picLen);
 						array = null;
 						strCarNo = null;
 						strName = null;
@@ -378,23 +377,23 @@ namespace Park_charge
 				{
 					if (Form_Main.VcHandles[index] > 0)
 					{
-						int num5 = -1;
+						int ret = -1;
 						// For CaltaVik cameras, zsc3 selects the SDK build: 1 uses C3, 4 uses SJ,
 						// and anything else uses the default build. A return value of 0 is
 						// success.
 						if (Form_Main.controlList[index].zsc3 == 1)
 						{
-							num5 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ForceTrigger(Form_Main.VcHandles[index]);
+							ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ForceTrigger(Form_Main.VcHandles[index]);
 						}
 						else if (Form_Main.controlList[index].zsc3 == 4)
 						{
-							num5 = Park_cameraSDK.CaltaVik.VzClientSDK_SJ.VzLPRClient_ForceTrigger(Form_Main.VcHandles[index]);
+							ret = Park_cameraSDK.CaltaVik.VzClientSDK_SJ.VzLPRClient_ForceTrigger(Form_Main.VcHandles[index]);
 						}
 						else
 						{
-							num5 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_ForceTrigger(Form_Main.VcHandles[index]);
+							ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_ForceTrigger(Form_Main.VcHandles[index]);
 						}
-						if (num5 == 0)
+						if (ret == 0)
 						{
 							RunLog.Save(string.Concat(new string[]
 							{
@@ -454,12 +453,12 @@ namespace Park_charge
 							structure2.byReserved = new byte[60];
 							structure2.nChannel = 0;
 							structure2.bySequence = "";
-							bool flag2 = false;
+							bool ok = false;
 							IntPtr intPtr2 = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
 							Marshal.StructureToPtr(structure2, intPtr2, true);
-							flag2 = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_Main.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.TRIGGER_SNAP, intPtr2, 5000);
+							ok = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_Main.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.TRIGGER_SNAP, intPtr2, 5000);
 							Marshal.FreeHGlobal(intPtr2);
-							if (flag2)
+							if (ok)
 							{
 								RunLog.Save(string.Concat(new string[]
 								{
@@ -507,8 +506,7 @@ namespace Park_charge
 							}));
 							return;
 						}
-						uint num6 = CHCNetSDK.NET_DVR_GetLastError();
-                        RunLog.Save("用户：" + Form_Main.user.userName + "|抓拍失败|CHCErrorID=" + num6);
+                        RunLog.Save("用户：" + Form_Main.user.userName + "|抓拍失败|CHCErrorID=" + CHCNetSDK.NET_DVR_GetLastError());
 						MessageBox.Show("抓拍失败！");
 						return;
 					}
@@ -521,9 +519,9 @@ namespace Park_charge
 				{
 					if (Form_Main.DAHandles[index] > 0)
 					{
-						long num7 = ZNYKTY6.LPRYYDSClient_ForceTrigger(Form_Main.DAHandles[index]);
+						long ret = ZNYKTY6.LPRYYDSClient_ForceTrigger(Form_Main.DAHandles[index]);
 						// Type 11 reports success as 1, not 0.
-						if (num7 == 1L)
+						if (ret == 1L)
 						{
 							RunLog.Save(string.Concat(new string[]
 							{
@@ -621,63 +619,63 @@ namespace Park_charge
 			// log entirely, and only send the hardware open message.
 			if (index >= 0 && Form_Main.controlList[index].controlType != 1)
 			{
-				bool flag2 = false;
+				bool connected = false;
 				// Each camera type keeps its handle in its own table with its own "connected"
 				// rule. GallaRo and Hikvision treat a negative value as disconnected, CaltaVik and
 				// type 11 need a value above zero, and the others need a non-zero pointer. A
 				// camera type not listed here is always treated as not connected.
 				if (Form_Main.controlList[index].cCameraType == 1 && !(Form_Main.QYHandles[index] < 0))
 				{
-					flag2 = true;
+					connected = true;
 				}
 				else if (Form_Main.controlList[index].cCameraType == 2 && !Form_Main.ICEHandles[index].Equals(IntPtr.Zero))
 				{
-					flag2 = true;
+					connected = true;
 				}
 				else if (Form_Main.controlList[index].cCameraType == 3 && Form_Main.VcHandles[index] > 0)
 				{
-					flag2 = true;
+					connected = true;
 				}
 				else if (Form_Main.controlList[index].cCameraType == 4 && !Form_Main.DHHandles[index].Equals(IntPtr.Zero))
 				{
-					flag2 = true;
+					connected = true;
 				}
 				else if (Form_Main.controlList[index].cCameraType == 8 && !(Form_Main.HKHandles[index] < 0))
 				{
-					flag2 = true;
+					connected = true;
 				}
 				else if (Form_Main.controlList[index].cCameraType == 11 && Form_Main.DAHandles[index] > 0)
 				{
-					flag2 = true;
+					connected = true;
 				}
 				else if (Form_Main.controlList[index].cCameraType == 12 && !(Form_Main.XLTHandles[index] == IntPtr.Zero))
 				{
-					flag2 = true;
+					connected = true;
 				}
-				if (flag2)
+				if (connected)
 				{
-					bool flag3 = true;
+					bool confirmed = true;
 					string text = "无原因";
 					// The capture runs before the reason dialog, so its path can be shown in the
 					// dialog and stored in the log even if the operator later cancels.
-					string text2 = this.ICECapture(index);
-					// With the dialog enabled, cancelling it leaves flag3 false, so nothing is
+					string capturePath = this.ICECapture(index);
+					// With the dialog enabled, cancelling it leaves confirmed false, so nothing is
 					// logged, gateType is not changed and no hardware message is sent.
 					if (ParkConfig.ParkOpenGate_ShowForm == 1)
 					{
-						flag3 = false;
-						Form_OpenGate form_OpenGate = new Form_OpenGate(text2, Form_Main.controlList[index].cName);
+						confirmed = false;
+						Form_OpenGate form_OpenGate = new Form_OpenGate(capturePath, Form_Main.controlList[index].cName);
 						if (form_OpenGate.ShowDialog() == DialogResult.OK)
 						{
 							text = form_OpenGate.comboBox_freeRemark.Text;
-							flag3 = true;
+							confirmed = true;
 						}
 						form_OpenGate.Dispose();
 					}
-					if (flag3)
+					if (confirmed)
 					{
 						RunLog.Save("操作者：" + Form_Main.user.userName + "|点击按钮：开闸|通道：" + Form_Main.controlList[index].cName + "|相机：" + Form_Main.controlList[index].cCameraIP);
-						ResultVO resultVO = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(Form_Main.controlList[index], EnumUtil.TPARK_BREAK_TYPE._远程开闸.ToString(), text, Form_Main.user.userName, text2, 1, 0, "", "");
+						ResultVO resultVO = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(Form_Main.controlList[index], EnumUtil.TPARK_BREAK_TYPE._远程开闸.ToString(), text, Form_Main.user.userName, capturePath, 1, 0, "", "");
 						// The returned record id and the current breakCount are stored on the lane
 						// only when the save reports Code 1 with data. Otherwise any earlier
 						// BrakeID is left in place.
@@ -695,7 +693,7 @@ namespace Park_charge
 						RunLog.Save(Form_Main.controlList[index].cCameraIP + " 点击开闸按钮-道闸状态：" + ((Form_Main.controlList[index].gateType == 1) ? "开闸" : "关闸"));
 						if (ParkConfig.ParkCameraListeningOpenGate == 1)
 						{
-							bool flag4 = true;
+							bool stateChanged = true;
 							// The state-change callback is posted only when the last state
 							// recorded in gateTypeList differs from the new one, or when none has
 							// been recorded yet. This avoids redundant UI updates.
@@ -704,10 +702,10 @@ namespace Park_charge
 								int num = Form_Main.gateTypeList[index];
 								if (num == Form_Main.controlList[index].gateType)
 								{
-									flag4 = false;
+									stateChanged = false;
 								}
 							}
-							if (flag4)
+							if (stateChanged)
 							{
 								// BeginInvoke queues the update on the UI thread without waiting
 								// for it to finish.
@@ -771,36 +769,36 @@ namespace Park_charge
 			// hardware message.
 			if (index >= 0 && Form_Main.controlList[index].controlType != 1 && index >= 0)
 			{
-				bool flag2 = false;
+				bool connected = false;
                     if (Form_Main.controlList[index].cCameraType == 1 && !(Form_Main.QYHandles[index] < 0))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 2 && !Form_Main.ICEHandles[index].Equals(IntPtr.Zero))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 3 && Form_Main.VcHandles[index] > 0)
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 4 && !Form_Main.DHHandles[index].Equals(IntPtr.Zero))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 8 && !(Form_Main.HKHandles[index] < 0))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 11 && Form_Main.DAHandles[index] > 0)
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 12 && !(Form_Main.XLTHandles[index] == IntPtr.Zero))
 					{
-						flag2 = true;
+						connected = true;
 					}
-				if (flag2)
+				if (connected)
 				{
 					string capturePath = this.ICECapture(index);
 					// In the close path the hardware message is sent before the operator action
@@ -809,16 +807,16 @@ namespace Park_charge
 					RunLog.Save(Form_Main.controlList[index].cCameraIP + " 点击关闸按钮-道闸状态：" + ((Form_Main.controlList[index].gateType == 1) ? "开闸" : "关闸"));
 					if (ParkConfig.ParkCameraListeningOpenGate == 1)
 					{
-						bool flag3 = true;
+						bool stateChanged = true;
 						if (Form_Main.gateTypeList != null && Form_Main.gateTypeList.ContainsKey(index))
 						{
 							int num = Form_Main.gateTypeList[index];
 							if (num == Form_Main.controlList[index].gateType)
 							{
-								flag3 = false;
+								stateChanged = false;
 							}
 						}
-						if (flag3)
+						if (stateChanged)
 						{
 							this.BeginInvoke(Form_Main.onShowGateState, new object[]
 							{
@@ -878,36 +876,36 @@ namespace Park_charge
 			{
 				if (index >= 0 && Form_Main.controlList[index].controlType != 1 && index >= 0)
 				{
-					bool flag2 = false;
+					bool connected = false;
 					if (Form_Main.controlList[index].cCameraType == 1 && !(Form_Main.QYHandles[index] < 0))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 2 && !Form_Main.ICEHandles[index].Equals(IntPtr.Zero))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 3 && Form_Main.VcHandles[index] > 0)
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 4 && !Form_Main.DHHandles[index].Equals(IntPtr.Zero))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 8 && !(Form_Main.HKHandles[index] < 0))
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 11 && Form_Main.DAHandles[index] > 0)
 					{
-						flag2 = true;
+						connected = true;
 					}
 					else if (Form_Main.controlList[index].cCameraType == 12 && !(Form_Main.XLTHandles[index] == IntPtr.Zero))
 					{
-						flag2 = true;
+						connected = true;
 					}
-					if (flag2)
+					if (connected)
 					{
 						string capturePath = this.ICECapture(index);
 						// The convoy start sends the "常开" (keep open) message, but it does not
