@@ -125,7 +125,7 @@ namespace Park_charge
 					}
 					// The path is built before the file exists, so the interface may receive it
 					// ahead of the write finishing.
-					string text = GetFileUrl(false, carnumber, dwIP);
+					string fileUrl = GetFileUrl(false, carnumber, dwIP);
 					// Interface updates go through BeginInvoke because this callback runs on an
 					// SDK thread, not the UI thread.
 					this.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
@@ -135,7 +135,7 @@ namespace Park_charge
 						dHEventInfo.PlateColor,
 						dHEventInfo.VehicleColor,
 						dHEventInfo.VehicleType,
-						text
+						fileUrl
 					});
 					// The whole event buffer, not just the close-up, is written as the full
 					// snapshot; with a zero size nothing is saved and only the plate data reaches
@@ -144,31 +144,31 @@ namespace Park_charge
 					{
 						try
 						{
-							using (FileStream fileStream = new FileStream(text, FileMode.Create, FileAccess.Write))
+							using (FileStream fileStream = new FileStream(fileUrl, FileMode.Create, FileAccess.Write))
 							{
 								fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
 							}
 						}
 						catch (Exception ex)
 						{
-							Log.Error("图片保存错误|车牌抓拍图片：" + text + "|" + ex.Message);
+							Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|" + ex.Message);
 						}
-						if (File.Exists(text))
+						if (File.Exists(fileUrl))
 						{
 							// Image slot 1 is the full snapshot; slot 2 is the plate close-up.
 							this.BeginInvoke(onShowImg, new object[]
 							{
 								controlList[hashCode].cCameraIP,
-								text,
+								fileUrl,
 								1,
 								carnumber
 							});
 						}
 						else
 						{
-							Log.Error("图片保存错误|车牌抓拍图片：" + text + "|本地找不到");
+							Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|本地找不到");
 						}
-						string text2 = GetFileUrl(true, carnumber, dwIP);
+						string plateFileUrl = GetFileUrl(true, carnumber, dwIP);
 						// Both lengths must be nonzero and the offset past the first byte before
 						// the close-up is cut out of the same buffer as the full snapshot.
 						if (dHEventInfo.FileLenth != 0U && dHEventInfo.FileLenth > 0U && dHEventInfo.OffSet > 0U)
@@ -188,23 +188,23 @@ namespace Park_charge
 									// The close-up is the FileLenth bytes that start at OffSet,
 									// written on its own as the second image.
 									Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), array2, 0L, (long)((ulong)dHEventInfo.FileLenth));
-									FileStream fileStream2 = new FileStream(text2, FileMode.Create, FileAccess.Write);
+									FileStream fileStream2 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
 									fileStream2.Write(array2, 0, array2.Length);
 									fileStream2.Close();
 									fileStream2.Dispose();
-									if (File.Exists(text2))
+									if (File.Exists(plateFileUrl))
 									{
 										this.BeginInvoke(onShowImg, new object[]
 										{
 											controlList[hashCode].cCameraIP,
-											text2,
+											plateFileUrl,
 											2,
 											carnumber
 										});
 									}
 									else
 									{
-										Log.Error("图片保存错误|车牌抓拍图片：" + text2 + "|本地找不到");
+										Log.Error("图片保存错误|车牌抓拍图片：" + plateFileUrl + "|本地找不到");
 									}
 								}
 								catch (Exception)
@@ -296,7 +296,7 @@ namespace Park_charge
 					dHEventInfo2.Buffer = new byte[dwBufSize];
 					Marshal.Copy(pBuffer, dHEventInfo2.Buffer, 0, (int)dwBufSize);
 				}
-				string text3 = GetFileUrl(false, carnumber2, dwIP2);
+				string fileUrl = GetFileUrl(false, carnumber2, dwIP2);
 				this.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 				{
 					dwIP2,
@@ -304,36 +304,36 @@ namespace Park_charge
 					dHEventInfo2.PlateColor,
 					dHEventInfo2.VehicleColor,
 					dHEventInfo2.VehicleType,
-					text3
+					fileUrl
 				});
 				if (dwBufSize != 0U)
 				{
 					try
 					{
-						using (FileStream fileStream3 = new FileStream(text3, FileMode.Create, FileAccess.Write))
+						using (FileStream fileStream3 = new FileStream(fileUrl, FileMode.Create, FileAccess.Write))
 						{
 							fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
 						}
 					}
 					catch (Exception ex)
 					{
-						Log.Error("图片保存错误|车牌抓拍图片：" + text3 + "|" + ex.Message);
+						Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|" + ex.Message);
 					}
-					if (File.Exists(text3))
+					if (File.Exists(fileUrl))
 					{
 						this.BeginInvoke(onShowImg, new object[]
 						{
 							controlList[hashCode].cCameraIP,
-							text3,
+							fileUrl,
 							1,
 							carnumber2
 						});
 					}
 					else
 					{
-						Log.Error("图片保存错误|车牌抓拍图片：" + text3 + "|本地找不到");
+						Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|本地找不到");
 					}
-					string text4 = GetFileUrl(true, carnumber2, dwIP2);
+					string plateFileUrl = GetFileUrl(true, carnumber2, dwIP2);
 					if (dHEventInfo2.FileLenth != 0U && dHEventInfo2.FileLenth > 0U && dHEventInfo2.OffSet > 0U)
 					{
 						if (dHEventInfo2.Buffer.Length >= (long)(dHEventInfo2.OffSet + dHEventInfo2.FileLenth))
@@ -344,23 +344,23 @@ namespace Park_charge
 								Array.Copy(dHEventInfo2.Buffer, 0L, array3, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1U)));
 								byte[] array4 = new byte[dHEventInfo2.FileLenth];
 								Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), array4, 0L, (long)((ulong)dHEventInfo2.FileLenth));
-								FileStream fileStream4 = new FileStream(text4, FileMode.Create, FileAccess.Write);
+								FileStream fileStream4 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
 								fileStream4.Write(array4, 0, array4.Length);
 								fileStream4.Close();
 								fileStream4.Dispose();
-								if (File.Exists(text4))
+								if (File.Exists(plateFileUrl))
 								{
 									this.BeginInvoke(onShowImg, new object[]
 									{
 										controlList[hashCode].cCameraIP,
-										text4,
+										plateFileUrl,
 										2,
 										carnumber2
 									});
 								}
 								else
 								{
-									Log.Error("图片保存错误|车牌抓拍图片：" + text4 + "|本地找不到");
+									Log.Error("图片保存错误|车牌抓拍图片：" + plateFileUrl + "|本地找不到");
 								}
 							}
 							catch (Exception)
@@ -463,7 +463,7 @@ namespace Park_charge
 						dHEventInfo.Buffer = new byte[dwBufSize];
 						Marshal.Copy(pBuffer, dHEventInfo.Buffer, 0, (int)dwBufSize);
 					}
-					string text = GetFileUrl(false, carnumber, dwIP);
+					string fileUrl = GetFileUrl(false, carnumber, dwIP);
 					base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 					{
 						dwIP,
@@ -471,36 +471,36 @@ namespace Park_charge
 						dHEventInfo.PlateColor,
 						dHEventInfo.VehicleColor,
 						dHEventInfo.VehicleType,
-						text
+						fileUrl
 					});
 					if (dwBufSize != 0U)
 					{
 						try
 						{
-							using (FileStream fileStream = new FileStream(text, FileMode.Create, FileAccess.Write))
+							using (FileStream fileStream = new FileStream(fileUrl, FileMode.Create, FileAccess.Write))
 							{
 								fileStream.Write(dHEventInfo.Buffer, 0, dHEventInfo.Buffer.Length);
 							}
 						}
 						catch (Exception ex)
 						{
-							Log.Error("图片保存错误|车牌抓拍图片：" + text + "|" + ex.Message);
+							Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|" + ex.Message);
 						}
-						if (File.Exists(text))
+						if (File.Exists(fileUrl))
 						{
 							base.BeginInvoke(Form_XJMain.onShowImg, new object[]
 							{
 								Form_XJMain.controlList[hashCode].cCameraIP,
-								text,
+								fileUrl,
 								1,
 								carnumber
 							});
 						}
 						else
 						{
-							Log.Error("图片保存错误|车牌抓拍图片：" + text + "|本地找不到");
+							Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|本地找不到");
 						}
-						string text2 = GetFileUrl(true, carnumber, dwIP);
+						string plateFileUrl = GetFileUrl(true, carnumber, dwIP);
 						if (dHEventInfo.FileLenth != 0U && dHEventInfo.FileLenth > 0U && dHEventInfo.OffSet > 0U)
 						{
 							if (dHEventInfo.Buffer.Length >= (long)(dHEventInfo.OffSet + dHEventInfo.FileLenth))
@@ -511,23 +511,23 @@ namespace Park_charge
 									Array.Copy(dHEventInfo.Buffer, 0L, array, 0L, (long)((ulong)(dHEventInfo.OffSet - 1U)));
 									byte[] array2 = new byte[dHEventInfo.FileLenth];
 									Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), array2, 0L, (long)((ulong)dHEventInfo.FileLenth));
-									FileStream fileStream2 = new FileStream(text2, FileMode.Create, FileAccess.Write);
+									FileStream fileStream2 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
 									fileStream2.Write(array2, 0, array2.Length);
 									fileStream2.Close();
 									fileStream2.Dispose();
-									if (File.Exists(text2))
+									if (File.Exists(plateFileUrl))
 									{
 										base.BeginInvoke(Form_XJMain.onShowImg, new object[]
 										{
 											Form_XJMain.controlList[hashCode].cCameraIP,
-											text2,
+											plateFileUrl,
 											2,
 											carnumber
 										});
 									}
 									else
 									{
-										Log.Error("图片保存错误|车牌抓拍图片：" + text2 + "|本地找不到");
+										Log.Error("图片保存错误|车牌抓拍图片：" + plateFileUrl + "|本地找不到");
 									}
 								}
 								catch (Exception)
@@ -617,7 +617,7 @@ namespace Park_charge
 					dHEventInfo2.Buffer = new byte[dwBufSize];
 					Marshal.Copy(pBuffer, dHEventInfo2.Buffer, 0, (int)dwBufSize);
 				}
-				string text3 = GetFileUrl(false, carnumber2, dwIP2);
+				string fileUrl = GetFileUrl(false, carnumber2, dwIP2);
 				base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 				{
 					dwIP2,
@@ -625,36 +625,36 @@ namespace Park_charge
 					dHEventInfo2.PlateColor,
 					dHEventInfo2.VehicleColor,
 					dHEventInfo2.VehicleType,
-					text3
+					fileUrl
 				});
 				if (dwBufSize != 0U)
 				{
 					try
 					{
-						using (FileStream fileStream3 = new FileStream(text3, FileMode.Create, FileAccess.Write))
+						using (FileStream fileStream3 = new FileStream(fileUrl, FileMode.Create, FileAccess.Write))
 						{
 							fileStream3.Write(dHEventInfo2.Buffer, 0, dHEventInfo2.Buffer.Length);
 						}
 					}
 					catch (Exception ex)
 					{
-						Log.Error("图片保存错误|车牌抓拍图片：" + text3 + "|" + ex.Message);
+						Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|" + ex.Message);
 					}
-					if (File.Exists(text3))
+					if (File.Exists(fileUrl))
 					{
 						base.BeginInvoke(Form_XJMain.onShowImg, new object[]
 						{
 							Form_XJMain.controlList[hashCode].cCameraIP,
-							text3,
+							fileUrl,
 							1,
 							carnumber2
 						});
 					}
 					else
 					{
-						Log.Error("图片保存错误|车牌抓拍图片：" + text3 + "|本地找不到");
+						Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|本地找不到");
 					}
-					string text4 = GetFileUrl(true, carnumber2, dwIP2);
+					string plateFileUrl = GetFileUrl(true, carnumber2, dwIP2);
 					if (dHEventInfo2.FileLenth != 0U && dHEventInfo2.FileLenth > 0U && dHEventInfo2.OffSet > 0U)
 					{
 						if (dHEventInfo2.Buffer.Length >= (long)(dHEventInfo2.OffSet + dHEventInfo2.FileLenth))
@@ -665,23 +665,23 @@ namespace Park_charge
 								Array.Copy(dHEventInfo2.Buffer, 0L, array3, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1U)));
 								byte[] array4 = new byte[dHEventInfo2.FileLenth];
 								Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), array4, 0L, (long)((ulong)dHEventInfo2.FileLenth));
-								FileStream fileStream4 = new FileStream(text4, FileMode.Create, FileAccess.Write);
+								FileStream fileStream4 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
 								fileStream4.Write(array4, 0, array4.Length);
 								fileStream4.Close();
 								fileStream4.Dispose();
-								if (File.Exists(text4))
+								if (File.Exists(plateFileUrl))
 								{
 									base.BeginInvoke(Form_XJMain.onShowImg, new object[]
 									{
 										Form_XJMain.controlList[hashCode].cCameraIP,
-										text4,
+										plateFileUrl,
 										2,
 										carnumber2
 									});
 								}
 								else
 								{
-									Log.Error("图片保存错误|车牌抓拍图片：" + text4 + "|本地找不到");
+									Log.Error("图片保存错误|车牌抓拍图片：" + plateFileUrl + "|本地找不到");
 								}
 							}
 							catch (Exception)
@@ -914,7 +914,7 @@ namespace Park_charge
 			if (flag)
 			{
 				string text = "";
-				string text2 = "";
+				string colorName = "";
 				string carDeviceip = "";
 				string fileUrl = null;
 				string fileUrl2 = null;
@@ -938,31 +938,31 @@ namespace Park_charge
 									{
 										if (num != 4)
 										{
-											text2 = "其它";
+											colorName = "其它";
 										}
 										else
 										{
-											text2 = "绿色";
+											colorName = "绿色";
 										}
 									}
 									else
 									{
-										text2 = "黑色";
+										colorName = "黑色";
 									}
 								}
 								else
 								{
-									text2 = "白色";
+									colorName = "白色";
 								}
 							}
 							else
 							{
-								text2 = "黄色";
+								colorName = "黄色";
 							}
 						}
 						else
 						{
-							text2 = "蓝色";
+							colorName = "蓝色";
 						}
 						carDeviceip = Encoding.Default.GetString(pAlarmer.sDeviceIP);
 						carDeviceip = carDeviceip.Replace("\0", "");
@@ -1017,7 +1017,7 @@ namespace Park_charge
 						{
 							carDeviceip,
 							text,
-							text2,
+							colorName,
 							fileUrl,
 							confidence
 						});
@@ -1065,7 +1065,7 @@ namespace Park_charge
 			// given text; for example 20240101120000123 with 42 and "x" gives
 			// Temp2024010112000012342_x.JPG. A new Random per call seeded in the same tick can
 			// repeat its number.
-			string text2 = string.Concat(new object[]
+			return string.Concat(new object[]
 			{
 				text,
 				"\\Temp",
@@ -1073,8 +1073,7 @@ namespace Park_charge
 				new Random().Next(10000),
 				"_",
 				str
-			});
-			return text2 + ".JPG";
+			}) + ".JPG";
 		}
 	}
 }
