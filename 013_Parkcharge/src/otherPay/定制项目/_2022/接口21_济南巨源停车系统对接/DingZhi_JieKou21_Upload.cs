@@ -119,19 +119,19 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
 
                 string tag = " [会员自动扣费] ";
                 string text = JsonConvert.SerializeObject(Dictionary);
-                string text1 = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl;
-                NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + text1 + "|请求参数：" + text);
+                string url = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl;
+                NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + url + "|请求参数：" + text);
                 // Unlike the booking calls, which post form fields, this call posts JSON.
-                string text2 = HttpUtil.PostByJson(text1, text);
-                NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + text2);
+                string response = HttpUtil.PostByJson(url, text);
+                NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + response);
                 JObject JObject = null;
                 try
                 {
-                    JObject = (JObject)JsonConvert.DeserializeObject(text2);
+                    JObject = (JObject)JsonConvert.DeserializeObject(response);
                 }
                 catch (Exception ex)
                 {
-                    NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + text2);
+                    NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (JObject != null && JObject.ContainsKey("code"))
                 {
@@ -147,7 +147,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
                         }
                         catch (Exception ex)
                         {
-                            NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + text2);
+                            NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + response);
                         }
                         if (JArray != null && JArray.Count > 0)
                         {
@@ -247,18 +247,18 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
 
                 string tag = " [小强停车预约车入场] ";
                 string text = JsonConvert.SerializeObject(Dictionary);
-                string text1 = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl2;
-                NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + text1 + "|请求参数：" + text);
-                string text2 = HttpUtil.PostForm(text1, Dictionary);
-                NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + text2);
+                string url = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl2;
+                NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + url + "|请求参数：" + text);
+                string response = HttpUtil.PostForm(url, Dictionary);
+                NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + response);
                 JObject JObject = null;
                 try
                 {
-                    JObject = (JObject)JsonConvert.DeserializeObject(text2);
+                    JObject = (JObject)JsonConvert.DeserializeObject(response);
                 }
                 catch (Exception ex)
                 {
-                    NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + text2);
+                    NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (JObject != null && JObject.ContainsKey("code"))
                 {
@@ -289,18 +289,18 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
 
             string tag = " [淘车位预约车入场] ";
             string text = JsonConvert.SerializeObject(Dictionary);
-            string text1 = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl4 + "/api/parkServer/inPark";
-            NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + text1 + "|请求参数：" + text);
-            string text2 = HttpUtil.PostForm(text1, Dictionary);
-            NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + text2);
+            string url = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl4 + "/api/parkServer/inPark";
+            NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + url + "|请求参数：" + text);
+            string response = HttpUtil.PostForm(url, Dictionary);
+            NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + response);
             JObject JObject = null;
             try
             {
-                JObject = (JObject)JsonConvert.DeserializeObject(text2);
+                JObject = (JObject)JsonConvert.DeserializeObject(response);
             }
             catch (Exception ex)
             {
-                NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + text2);
+                NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + response);
             }
             if (JObject != null && JObject.ContainsKey("errcode"))
             {
@@ -337,18 +337,18 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
 
                 string tag = " [小强停车预约车出场] ";
                 string text = JsonConvert.SerializeObject(Dictionary);
-                string text1 = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl3;
-                NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + text1 + "|请求参数：" + text);
-                string text2 = HttpUtil.PostForm(text1, Dictionary);
-                NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + text2);
+                string url = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl3;
+                NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + url + "|请求参数：" + text);
+                string response = HttpUtil.PostForm(url, Dictionary);
+                NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + response);
                 JObject JObject = null;
                 try
                 {
-                    JObject = (JObject)JsonConvert.DeserializeObject(text2);
+                    JObject = (JObject)JsonConvert.DeserializeObject(response);
                 }
                 catch (Exception ex)
                 {
-                    NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + text2);
+                    NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + response);
                 }
                 if (JObject != null && JObject.ContainsKey("code"))
                 {
@@ -372,18 +372,18 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
 
             string tag = " [淘车位预约车出场] ";
             string text = JsonConvert.SerializeObject(Dictionary);
-            string text1 = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl4 + "/api/parkServer/outPark";
-            NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + text1 + "|请求参数：" + text);
-            string text2 = HttpUtil.PostForm(text1, Dictionary);
-            NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + text2);
+            string url = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl4 + "/api/parkServer/outPark";
+            NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + url + "|请求参数：" + text);
+            string response = HttpUtil.PostForm(url, Dictionary);
+            NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + response);
             JObject JObject = null;
             try
             {
-                JObject = (JObject)JsonConvert.DeserializeObject(text2);
+                JObject = (JObject)JsonConvert.DeserializeObject(response);
             }
             catch (Exception ex)
             {
-                NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + text2);
+                NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + response);
             }
             if (JObject != null && JObject.ContainsKey("errcode"))
             {
@@ -411,18 +411,18 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
 
             string tag = " [淘车位预约车查询费用] ";
             string text = JsonConvert.SerializeObject(Dictionary);
-            string text1 = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl4 + "/api/parkServer/queryOrderMoney";
-            NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + text1 + "|请求参数：" + text);
-            string text2 = HttpUtil.PostForm(text1, Dictionary);
-            NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + text2);
+            string url = ParkConfig.ParkServer_DingZhi_JieKou21_httpUrl4 + "/api/parkServer/queryOrderMoney";
+            NetWorkLog.Save("发送服务端数据：" + tag + "|接口地址：" + url + "|请求参数：" + text);
+            string response = HttpUtil.PostForm(url, Dictionary);
+            NetWorkLog.Save("收到服务端数据：" + tag + "|返回参数：" + response);
             JObject JObject = null;
             try
             {
-                JObject = (JObject)JsonConvert.DeserializeObject(text2);
+                JObject = (JObject)JsonConvert.DeserializeObject(response);
             }
             catch (Exception ex)
             {
-                NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + text2);
+                NetWorkLog.Save("解析返回数据异常：" + ex.Message + "||数据：" + response);
             }
             if (JObject != null && JObject.ContainsKey("errcode"))
             {
