@@ -30,10 +30,10 @@ namespace Park_charge
                     Form_BFMain.DHEventInfo dHEventInfo = new Form_BFMain.DHEventInfo();
                     string cCameraIP = Form_BFMain.controlList[value].cCameraIP;
                     dHEventInfo.PlateNumber = nET_DEV_EVENT_TRAFFICJUNCTION_INFO.stTrafficCar.szPlateNumber;
-                    string text = dHEventInfo.PlateNumber;
-                    if (string.IsNullOrEmpty(text))
+                    string plate = dHEventInfo.PlateNumber;
+                    if (string.IsNullOrEmpty(plate))
                     {
-                        text = "无牌车";
+                        plate = "无牌车";
                     }
                     dHEventInfo.PlateColor = nET_DEV_EVENT_TRAFFICJUNCTION_INFO.stTrafficCar.szPlateColor;
                     string plateColor = dHEventInfo.PlateColor;
@@ -94,11 +94,11 @@ namespace Park_charge
                         dHEventInfo.Buffer = new byte[dwBufSize];
                         Marshal.Copy(pBuffer, dHEventInfo.Buffer, 0, (int)dwBufSize);
                     }
-                    string fileUrl = Form_XJMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(text), cCameraIP);
+                    string fileUrl = Form_XJMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(plate), cCameraIP);
                     base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 					{
 						cCameraIP,
-						text,
+						plate,
 						dHEventInfo.PlateColor,
 						dHEventInfo.VehicleColor,
 						dHEventInfo.VehicleType,
@@ -124,14 +124,14 @@ namespace Park_charge
 								Form_BFMain.controlList[value].cCameraIP,
 								fileUrl,
 								1,
-								text
+								plate
 							});
                         }
                         else
                         {
                             Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|本地找不到");
                         }
-                        string fileUrl2 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(text), cCameraIP);
+                        string fileUrl2 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(plate), cCameraIP);
                         if (dHEventInfo.FileLenth != 0u && dHEventInfo.FileLenth > 0u && dHEventInfo.OffSet > 0u && (ulong)((long)dHEventInfo.Buffer.Length) >= (ulong)(dHEventInfo.OffSet + dHEventInfo.FileLenth))
                         {
                             try
@@ -151,7 +151,7 @@ namespace Park_charge
 										Form_BFMain.controlList[value].cCameraIP,
 										fileUrl2,
 										2,
-										text
+										plate
 									});
                                 }
                                 else
@@ -173,10 +173,10 @@ namespace Park_charge
                 Form_BFMain.DHEventInfo dHEventInfo2 = new Form_BFMain.DHEventInfo();
                 string cCameraIP2 = Form_BFMain.controlList[value].cCameraIP;
                 dHEventInfo2.PlateNumber = nET_DEV_EVENT_TRAFFIC_MANUALSNAP_INFO.stTrafficCar.szPlateNumber;
-                string text2 = dHEventInfo2.PlateNumber;
-                if (string.IsNullOrEmpty(text2))
+                string plate = dHEventInfo2.PlateNumber;
+                if (string.IsNullOrEmpty(plate))
                 {
-                    text2 = "无牌车";
+                    plate = "无牌车";
                 }
                 dHEventInfo2.PlateColor = nET_DEV_EVENT_TRAFFIC_MANUALSNAP_INFO.stTrafficCar.szPlateColor;
                 string plateColor2 = dHEventInfo2.PlateColor;
@@ -237,11 +237,11 @@ namespace Park_charge
                     dHEventInfo2.Buffer = new byte[dwBufSize];
                     Marshal.Copy(pBuffer, dHEventInfo2.Buffer, 0, (int)dwBufSize);
                 }
-                string fileUrl3 = Form_XJMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(text2), cCameraIP2);
+                string fileUrl3 = Form_XJMain.GetFileUrl(false, Form_BFMain.ToFileNamePart(plate), cCameraIP2);
                 base.BeginInvoke(this.qyUpdatePlateInfo2, new object[]
 				{
 					cCameraIP2,
-					text2,
+					plate,
 					dHEventInfo2.PlateColor,
 					dHEventInfo2.VehicleColor,
 					dHEventInfo2.VehicleType,
@@ -267,14 +267,14 @@ namespace Park_charge
 							Form_BFMain.controlList[value].cCameraIP,
 							fileUrl3,
 							1,
-							text2
+							plate
 						});
                     }
                     else
                     {
                         Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl3 + "|本地找不到");
                     }
-                    string fileUrl4 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(text2), cCameraIP2);
+                    string fileUrl4 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(plate), cCameraIP2);
                     if (dHEventInfo2.FileLenth != 0u && dHEventInfo2.FileLenth > 0u && dHEventInfo2.OffSet > 0u && (ulong)((long)dHEventInfo2.Buffer.Length) >= (ulong)(dHEventInfo2.OffSet + dHEventInfo2.FileLenth))
                     {
                         try
@@ -294,7 +294,7 @@ namespace Park_charge
 									Form_BFMain.controlList[value].cCameraIP,
 									fileUrl4,
 									2,
-									text2
+									plate
 								});
                             }
                             else
@@ -338,7 +338,7 @@ namespace Park_charge
                 Directory.CreateDirectory(text);
             }
             Random random = new Random();
-            string text2 = string.Concat(new object[]
+            string fileName = string.Concat(new object[]
 			{
 				text,
 				"\\Temp",
@@ -347,8 +347,8 @@ namespace Park_charge
 				"_",
 				Form_BFMain.ToFileNamePart(str)
 			});
-            text2 += ".JPG";
-            return text2;
+            fileName += ".JPG";
+            return fileName;
         }
 
         private static string ToFileNamePart(string name)
@@ -394,7 +394,7 @@ namespace Park_charge
                 }
                 Random random = new Random();
                 string fileNumber = Form_BFMain.ToFileNamePart(strNumber);
-                string text2 = string.Concat(new object[]
+                string fileName = string.Concat(new object[]
 				{
 					text,
 					"\\Temp",
@@ -405,20 +405,20 @@ namespace Park_charge
 				});
                 if (bIsPlate)
                 {
-                    text2 += "_plate";
+                    fileName += "_plate";
                 }
-                text2 += ".JPG";
-                if (File.Exists(text2))
+                fileName += ".JPG";
+                if (File.Exists(fileName))
                 {
                     for (int i = 1; i <= 10; i++)
                     {
-                        text2 = text + "\\" + now.ToString("yyyyMMddHHmmss") + "_" + fileNumber;
+                        fileName = text + "\\" + now.ToString("yyyyMMddHHmmss") + "_" + fileNumber;
                         if (bIsPlate)
                         {
-                            text2 += "_plate";
+                            fileName += "_plate";
                         }
-                        text2 = text2 + "_" + i.ToString() + ".JPG";
-                        if (!File.Exists(text2))
+                        fileName = fileName + "_" + i.ToString() + ".JPG";
+                        if (!File.Exists(fileName))
                         {
                             break;
                         }
@@ -426,7 +426,7 @@ namespace Park_charge
                 }
                 try
                 {
-                    FileStream fileStream = new FileStream(text2, FileMode.Create, FileAccess.Write);
+                    FileStream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write);
                     BinaryWriter binaryWriter = new BinaryWriter(fileStream);
                     binaryWriter.Write(picData);
                     binaryWriter.Close();
@@ -436,43 +436,43 @@ namespace Park_charge
                 }
                 catch (Exception ex)
                 {
-                    Log.Error("图片保存错误|图片：" + text2 + "|异常：" + ex.Message);
+                    Log.Error("图片保存错误|图片：" + fileName + "|异常：" + ex.Message);
                 }
                 if (!bIsPlate)
                 {
-                    if (File.Exists(text2))
+                    if (File.Exists(fileName))
                     {
                         base.BeginInvoke(Form_BFMain.onShowImg, new object[]
 						{
 							strIP,
-							text2,
+							fileName,
 							1,
 							strNumber
 						});
                     }
                     else
                     {
-                        Log.Error("图片保存错误|车牌抓拍图片：" + text2 + "|本地找不到");
+                        Log.Error("图片保存错误|车牌抓拍图片：" + fileName + "|本地找不到");
                     }
                 }
                 else
                 {
-                    if (File.Exists(text2))
+                    if (File.Exists(fileName))
                     {
                         base.BeginInvoke(Form_BFMain.onShowImg, new object[]
 						{
 							strIP,
-							text2,
+							fileName,
 							2,
 							strNumber
 						});
                     }
                     else
                     {
-                        Log.Error("图片保存错误|车牌特征图片：" + text2 + "|本地找不到");
+                        Log.Error("图片保存错误|车牌特征图片：" + fileName + "|本地找不到");
                     }
                 }
-                result = text2;
+                result = fileName;
             }
             return result;
         }
@@ -644,17 +644,17 @@ namespace Park_charge
         private void InitInOutRecords()
         {
             DataTable dataTable = null;
-            string text = this.PickerStartDate.Text + " " + this.PickerStartTime.Text;
-            string text2 = this.PickerEndDate.Text + " " + this.PickerEndTime.Text;
-            string text3 = "";
+            string startTime = this.PickerStartDate.Text + " " + this.PickerStartTime.Text;
+            string endTime = this.PickerEndDate.Text + " " + this.PickerEndTime.Text;
+            string plateFilter = "";
             if (!string.IsNullOrEmpty(this.textBox_plate.Text))
             {
-                text3 = "and plateNumber like '%" + this.textBox_plate.Text.Replace("'", "''") + "%'";
+                plateFilter = "and plateNumber like '%" + this.textBox_plate.Text.Replace("'", "''") + "%'";
             }
             try
             {
-                string text4 = "select Top 10000 * from Sys_Park_CheckBfLog where checkTime>='" + text + "' and checkTime<='" + text2 + "' " + text3 + " ORDER BY checkTime desc";
-                dataTable = DBHelper.ExecuteDataTable(text4);
+                string sql = "select Top 10000 * from Sys_Park_CheckBfLog where checkTime>='" + startTime + "' and checkTime<='" + endTime + "' " + plateFilter + " ORDER BY checkTime desc";
+                dataTable = DBHelper.ExecuteDataTable(sql);
             }
             catch (Exception ex)
             {
