@@ -81,8 +81,8 @@ namespace Park_charge.inout
 				// Counts the calendar days each visit touched, for exits in the current calendar
 				// month. Entry at 23:00 and exit at 01:00 the next day gives datediff 1 + 1 = 2
 				// days.
-				int num2 = DBHelper.ExecuteScalar("select SUM(datediff(day,InParkTime,OutParkTime)+1) from Sys_Park_OutParkRecords where (blackFlag is null or blackFlag =0) and plateNumber='" + plateNumberSql + "' and datediff(month,OutParkTime,getdate())=0 ");
-				if (num2 >= ParkConfig.ParkTemp_InParkHourDayToBlack)
+				int days = DBHelper.ExecuteScalar("select SUM(datediff(day,InParkTime,OutParkTime)+1) from Sys_Park_OutParkRecords where (blackFlag is null or blackFlag =0) and plateNumber='" + plateNumberSql + "' and datediff(month,OutParkTime,getdate())=0 ");
+				if (days >= ParkConfig.ParkTemp_InParkHourDayToBlack)
 				{
 					flag = true;
 					DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
@@ -93,7 +93,7 @@ namespace Park_charge.inout
 							"insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime) values('",
 							plateNumberSql,
 							"','超时出场,当月停车超过",
-							num2,
+							days,
 							"天','系统自动',GetDate())"
 						}));
 					}
@@ -107,11 +107,11 @@ namespace Park_charge.inout
 					// Counts entries since today's midnight: vehicles still inside (InParkRecords)
 					// plus vehicles that have left (OutParkRecords).
 					string text = DateTime.Now.ToString("yyyy-MM-dd") + " 00:00:00";
-					int num3 = DBHelper.ExecuteScalar("SELECT count(1) from Sys_Park_InParkRecords where plateNumber='" + plateNumberSql + "' and  InParkTime>='" + text + "'");
-					num3 += DBHelper.ExecuteScalar("SELECT count(1) from Sys_Park_OutParkRecords where plateNumber='" + plateNumberSql + "' and  InParkTime>='" + text + "'");
+					int entries = DBHelper.ExecuteScalar("SELECT count(1) from Sys_Park_InParkRecords where plateNumber='" + plateNumberSql + "' and  InParkTime>='" + text + "'");
+					entries += DBHelper.ExecuteScalar("SELECT count(1) from Sys_Park_OutParkRecords where plateNumber='" + plateNumberSql + "' and  InParkTime>='" + text + "'");
 					// The comparison is strict, so with a limit of 3 the fourth entry of the day
 					// fires.
-					if (num3 > ParkConfig.ParkTemp_InParkHourToBlack2_Count)
+					if (entries > ParkConfig.ParkTemp_InParkHourToBlack2_Count)
 					{
 						flag = true;
 						DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
@@ -124,7 +124,7 @@ namespace Park_charge.inout
 								"','驶入的次数超过",
 								ParkConfig.ParkTemp_InParkHourToBlack2_Count,
 								"次,达到：",
-								num3,
+								entries,
 								"次','系统自动',GetDate())"
 							}));
 						}
@@ -185,17 +185,17 @@ namespace Park_charge.inout
 				{
 					DateTime dateTime = DateTime.Now;
 					dateTime = dateTime.AddDays(-30.0);
-					string text2 = dateTime.ToString("yyyy-MM-dd HH:mm:ss");
+					string since = dateTime.ToString("yyyy-MM-dd HH:mm:ss");
 					// Counts temporary-vehicle exits in the last 30 days whose stay reached
 					// Hour*60 minutes. This check uses >=, unlike the strict check above.
-					int num4 = DBHelper.ExecuteScalar(string.Concat(new object[]
+					int longStays = DBHelper.ExecuteScalar(string.Concat(new object[]
 					{
 						"select count(1) from Sys_Park_OutParkRecords where plateNumber='",
 						plateNumberSql,
 						"' and parkHourMinutes>=",
 						ParkConfig.ParkTemp_InParkHourToBlack3_Hour * 60
-					}) + " and OutParkTime>='" + text2 + "' and authType=0");
-					if (num4 >= ParkConfig.ParkTemp_InParkHourToBlack3_Count)
+					}) + " and OutParkTime>='" + since + "' and authType=0");
+					if (longStays >= ParkConfig.ParkTemp_InParkHourToBlack3_Count)
 					{
 						DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
 						if (DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'") <= 0)
@@ -208,7 +208,7 @@ namespace Park_charge.inout
 								"insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime,beginTime,endTime) values('",
 								plateNumberSql,
 								"','30天内出现超时停车,次数达到：",
-								num4,
+								longStays,
 								"次','系统自动',GetDate(),'",
 								value,
 								"','",
@@ -225,10 +225,10 @@ namespace Park_charge.inout
 			{
 				// thirdCount is a per-plate counter. Each matching exit raises it by one, and it
 				// is compared with Time3 using >=.
-				int num5 = DBHelper.ExecuteScalar("select thirdCount from Sys_Park_Plate where id=" + plateInfo.personInfo.plate.id);
-				num5++;
-				DBHelper.ExecuteNonQuery("update Sys_Park_Plate set thirdCount=" + num5 + " where id=" + plateInfo.personInfo.plate.id);
-				if (num5 >= ParkConfig.ParkServer_DingZhi_JiaZhangChe_Time3)
+				int thirdCount = DBHelper.ExecuteScalar("select thirdCount from Sys_Park_Plate where id=" + plateInfo.personInfo.plate.id);
+				thirdCount++;
+				DBHelper.ExecuteNonQuery("update Sys_Park_Plate set thirdCount=" + thirdCount + " where id=" + plateInfo.personInfo.plate.id);
+				if (thirdCount >= ParkConfig.ParkServer_DingZhi_JiaZhangChe_Time3)
 				{
 					DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
 					if (DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'") <= 0)
@@ -238,7 +238,7 @@ namespace Park_charge.inout
 							"insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime) values('",
 							plateNumberSql,
 							"','超过30分钟的次数达到",
-							num5,
+							thirdCount,
 							"次','系统自动',GetDate())"
 						}));
 					}
@@ -249,16 +249,16 @@ namespace Park_charge.inout
 				// parkHoursOver on this exit is enough by itself. With MaxCount above 1, the
 				// plate's earlier overtime exits (with no time window) plus this one also count,
 				// e.g. MaxCount 3 fires with two earlier records.
-				bool flag2 = plateInfo.parkHoursOver == 1;
+				bool overTime = plateInfo.parkHoursOver == 1;
 				if (ParkConfig.ParkServer_DingZhi_parkHour_MaxCount > 1)
 				{
-					int num6 = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where  parkHoursOver=1 and  plateNumber='" + plateNumberSql + "'");
-					if (num6 + (flag2 ? 1 : 0) >= ParkConfig.ParkServer_DingZhi_parkHour_MaxCount)
+					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where  parkHoursOver=1 and  plateNumber='" + plateNumberSql + "'");
+					if (overCount + (overTime ? 1 : 0) >= ParkConfig.ParkServer_DingZhi_parkHour_MaxCount)
 					{
-						flag2 = true;
+						overTime = true;
 					}
 				}
-				if (flag2)
+				if (overTime)
 				{
 					DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
 					if (DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'") <= 0)
@@ -308,10 +308,10 @@ namespace Park_charge.inout
 					DateTime dateTime = DateTime.Now;
 					DateTime dateTime2 = dateTime.AddMonths(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_fixMonth);
 					// Counts staff overtime exits (authType 1 to 19999) within the last fixMonth
-					// months. num7 > 0 keeps a fixCount of 0 from firing when there are no
+					// months. overCount > 0 keeps a fixCount of 0 from firing when there are no
 					// records.
-					int num7 = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where  plateNumber='" + plateNumberSql + "' and parkHoursOver=1 and authType>0 and authType<20000 and OutParkTime >='" + dateTime2.ToString("yyyy-MM-dd HH:mm:ss") + "'");
-					if (num7 > 0 && num7 >= ParkConfig.ParkServer_DingZhi_JieKou56_fixCount)
+					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where  plateNumber='" + plateNumberSql + "' and parkHoursOver=1 and authType>0 and authType<20000 and OutParkTime >='" + dateTime2.ToString("yyyy-MM-dd HH:mm:ss") + "'");
+					if (overCount > 0 && overCount >= ParkConfig.ParkServer_DingZhi_JieKou56_fixCount)
 					{
 						DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
 						if (DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'") <= 0)
@@ -321,12 +321,12 @@ namespace Park_charge.inout
 								"insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime) values('",
 								plateNumberSql,
 								"','过夜次数超时,累计次数",
-								num7,
+								overCount,
 								"次','系统自动',GetDate())"
 							}));
 						}
-						RunLog.Save(plateInfo.plateNumber + "|累计过夜次数超时,加入黑名单|目前过夜次数=" + num7);
-						DBHelper.ExecuteNonQuery("update Sys_Park_Plate set parkHourMinutes=" + num7 + " where personId=" + plateInfo.personInfo.id);
+						RunLog.Save(plateInfo.plateNumber + "|累计过夜次数超时,加入黑名单|目前过夜次数=" + overCount);
+						DBHelper.ExecuteNonQuery("update Sys_Park_Plate set parkHourMinutes=" + overCount + " where personId=" + plateInfo.personInfo.id);
 					}
 				}
 				else if (plateInfo.authType == 0 && !plateInfo.isVIP)
@@ -334,8 +334,8 @@ namespace Park_charge.inout
 					DateTime dateTime = DateTime.Now;
 					// Same check for temporary vehicles, over the last tempDay days.
 					DateTime dateTime3 = dateTime.AddDays((double)(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_tempDay));
-					int num8 = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where parkHoursOver=1  and plateNumber='" + plateNumberSql + "' and authType=0  and OutParkTime >='" + dateTime3.ToString("yyyy-MM-dd HH:mm:ss") + "'");
-					if (num8 > 0 && num8 >= ParkConfig.ParkServer_DingZhi_JieKou56_tempCount)
+					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where parkHoursOver=1  and plateNumber='" + plateNumberSql + "' and authType=0  and OutParkTime >='" + dateTime3.ToString("yyyy-MM-dd HH:mm:ss") + "'");
+					if (overCount > 0 && overCount >= ParkConfig.ParkServer_DingZhi_JieKou56_tempCount)
 					{
 						DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
 						if (DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'") <= 0)
@@ -345,11 +345,11 @@ namespace Park_charge.inout
 								"insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime) values('",
 								plateNumberSql,
 								"','停车超时",
-								num8,
+								overCount,
 								"次','系统自动',GetDate())"
 							}));
 						}
-						RunLog.Save(plateInfo.plateNumber + "|停车超时,加入黑名单|目前超时次数=" + num8);
+						RunLog.Save(plateInfo.plateNumber + "|停车超时,加入黑名单|目前超时次数=" + overCount);
 					}
 				}
 			}
