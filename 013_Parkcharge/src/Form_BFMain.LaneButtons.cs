@@ -266,8 +266,7 @@ namespace Park_charge
 				else
 				{
 					Park_cameraSDK.GallaRo.QYNetSDK.T_FrameInfo t_FrameInfo2 = default(Park_cameraSDK.GallaRo.QYNetSDK.T_FrameInfo);
-					int num2 = Park_cameraSDK.GallaRo.QYNetSDK.Net_ImageSnap(Form_BFMain.QYHandles[index], ref t_FrameInfo2);
-					if (num2 == 0)
+					if (Park_cameraSDK.GallaRo.QYNetSDK.Net_ImageSnap(Form_BFMain.QYHandles[index], ref t_FrameInfo2) == 0)
 					{
 						RunLog.Save(string.Concat(new string[]
 						{
@@ -293,9 +292,9 @@ namespace Park_charge
 				}
 				StringBuilder stringBuilder = new StringBuilder(32);
 				StringBuilder stringBuilder2 = new StringBuilder(64);
-				uint num3 = 0u;
+				uint picLen = 0u;
 				byte[] array = new byte[1048576];
-				uint num4 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Trigger(Form_BFMain.ICEHandles[index], stringBuilder, stringBuilder2, array, 1048576u, ref num3);
+				Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Trigger(Form_BFMain.ICEHandles[index], stringBuilder, stringBuilder2, array, 1048576u, ref picLen);
 				array = null;
 				stringBuilder = null;
 				stringBuilder2 = null;
@@ -317,16 +316,16 @@ namespace Park_charge
 					MessageBox.Show("相机未连接！");
 					return;
 				}
-				int num5 = -1;
+				int ret = -1;
 				if (Form_BFMain.controlList[index].zsc3 == 1)
 				{
-					num5 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ForceTrigger(Form_BFMain.VcHandles[index]);
+					ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ForceTrigger(Form_BFMain.VcHandles[index]);
 				}
 				else
 				{
-					num5 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_ForceTrigger(Form_BFMain.VcHandles[index]);
+					ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_ForceTrigger(Form_BFMain.VcHandles[index]);
 				}
-				if (num5 == 0)
+				if (ret == 0)
 				{
 					RunLog.Save(string.Concat(new string[]
 					{
@@ -386,12 +385,12 @@ namespace Park_charge
 					net_MANUAL_SNAP_PARAMETER2.byReserved = new byte[60];
 					net_MANUAL_SNAP_PARAMETER2.nChannel = 0;
 					net_MANUAL_SNAP_PARAMETER2.bySequence = "";
-					bool flag2 = false;
+					bool ok = false;
 					IntPtr intPtr2 = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
 					Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER2, intPtr2, true);
-					flag2 = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_BFMain.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.EM_CTRLTYPE_TRIGGER_SNAP, intPtr2, 5000);
+					ok = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_BFMain.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.EM_CTRLTYPE_TRIGGER_SNAP, intPtr2, 5000);
 					Marshal.FreeHGlobal(intPtr2);
-					if (flag2)
+					if (ok)
 					{
 						RunLog.Save(string.Concat(new string[]
 						{
@@ -427,21 +426,21 @@ namespace Park_charge
 				MessageBox.Show("相机未连接！");
 				return;
 			}
-			bool flag2 = true;
+			bool confirmed = true;
 			string remark = "无原因";
 			string path = this.ICECapture(index);
 			if (ParkConfig.ParkOpenGate_ShowForm == 1)
 			{
-				flag2 = false;
+				confirmed = false;
 				Form_OpenGate form_OpenGate = new Form_OpenGate(path, Form_BFMain.controlList[index].cName);
 				if (form_OpenGate.ShowDialog() == DialogResult.OK)
 				{
 					remark = form_OpenGate.comboBox_freeRemark.Text;
-					flag2 = true;
+					confirmed = true;
 				}
 				form_OpenGate.Dispose();
 			}
-			if (flag2)
+			if (confirmed)
 			{
 				RunLog.Save("操作者：" + Form_BFMain.user.userName + "|点击按钮：开闸|通道：" + Form_BFMain.controlList[index].cName + "|相机：" + Form_BFMain.controlList[index].cCameraIP);
 				Park_common.entity.unit.ResultVO resultVO = Park_charge_dao.other.OtherDao.SaveBrakeOpLog(Form_BFMain.controlList[index], EnumUtil.TPARK_BREAK_TYPE.外部开闸.ToString(), remark, Form_BFMain.user.userName, path, 1, 0, "", "");
@@ -554,22 +553,22 @@ namespace Park_charge
 					int num = -1;
 					result = Form_XJMain.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
 					IntPtr zero = IntPtr.Zero;
-					ulong num2 = 0uL;
+					ulong jpgLen = 0uL;
 					if (Form_BFMain.controlList[index].zsc3 == 3)
 					{
-						num = Park_cameraSDK.GallaRo.QYNetSDK2.Net_GetJpgBuffer(Form_BFMain.QYHandles[index], ref zero, ref num2);
+						num = Park_cameraSDK.GallaRo.QYNetSDK2.Net_GetJpgBuffer(Form_BFMain.QYHandles[index], ref zero, ref jpgLen);
 					}
 					else
 					{
-						num = Park_cameraSDK.GallaRo.QYNetSDK.Net_GetJpgBuffer(Form_BFMain.QYHandles[index], ref zero, ref num2);
+						num = Park_cameraSDK.GallaRo.QYNetSDK.Net_GetJpgBuffer(Form_BFMain.QYHandles[index], ref zero, ref jpgLen);
 					}
 					if (num == 0)
 					{
-						byte[] destination = new byte[num2];
-						Marshal.Copy(zero, destination, 0, (int)num2);
+						byte[] destination = new byte[jpgLen];
+						Marshal.Copy(zero, destination, 0, (int)jpgLen);
 						using (FileStream fileStream = new FileStream(result, FileMode.Create, FileAccess.Write, FileShare.None))
 						{
-							fileStream.Write(destination, 0, (int)num2);
+							fileStream.Write(destination, 0, (int)jpgLen);
 							fileStream.Close();
 							fileStream.Dispose();
 						}
@@ -589,12 +588,12 @@ namespace Park_charge
 			{
 				if (Form_BFMain.ICEHandles[index] != IntPtr.Zero)
 				{
-					uint num3 = 0u;
+					uint picLen = 0u;
 					byte[] array = new byte[1048576];
-					uint num4 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_BFMain.ICEHandles[index], array, 1048576u, ref num3);
-					if (1u == num4 && num3 != 0u && num3 != 0u)
+					uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_BFMain.ICEHandles[index], array, 1048576u, ref picLen);
+					if (1u == ret && picLen != 0u && picLen != 0u)
 					{
-						byte[] array2 = new byte[(int)num3];
+						byte[] array2 = new byte[(int)picLen];
 						Array.Copy(array, 0, array2, 0, array2.Length);
 						result = this.SaveImg(array2, Form_BFMain.controlList[index].cCameraIP, "ZP", false, 0u);
 						array2 = null;
@@ -616,16 +615,16 @@ namespace Park_charge
 				if (Form_BFMain.VcHandles[index] > 0 && Form_BFMain.VcRealPlayHandles[index] > 0)
 				{
 					result = Form_XJMain.GetFileUrl(false, "ZP", Form_BFMain.controlList[index].cCameraIP);
-					int num5;
+					int ret;
 					if (Form_BFMain.controlList[index].zsc3 == 1)
 					{
-						num5 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetSnapShootToJpeg2(Form_BFMain.VcRealPlayHandles[index], result, 90);
+						ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetSnapShootToJpeg2(Form_BFMain.VcRealPlayHandles[index], result, 90);
 					}
 					else
 					{
-						num5 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetSnapShootToJpeg2(Form_BFMain.VcRealPlayHandles[index], result, 90);
+						ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetSnapShootToJpeg2(Form_BFMain.VcRealPlayHandles[index], result, 90);
 					}
-					if (num5 == 0)
+					if (ret == 0)
 					{
 						RunLog.Save(string.Concat(new string[]
 						{
