@@ -295,8 +295,7 @@ namespace Park_charge
                     else
                     {
                         Park_cameraSDK.GallaRo.QYNetSDK.T_FrameInfo t_FrameInfo2 = default(Park_cameraSDK.GallaRo.QYNetSDK.T_FrameInfo);
-                        int num2 = Park_cameraSDK.GallaRo.QYNetSDK.Net_ImageSnap(Form_XJMain.QYHandles[index], ref t_FrameInfo2);
-                        if (num2 == 0)
+                        if (Park_cameraSDK.GallaRo.QYNetSDK.Net_ImageSnap(Form_XJMain.QYHandles[index], ref t_FrameInfo2) == 0)
                         {
                             Park_charge.logs.RunLog.Save(string.Concat(new string[]
 							{
@@ -322,12 +321,12 @@ namespace Park_charge
                     }
                     StringBuilder plate = new StringBuilder(32);
                     StringBuilder strRsvd = new StringBuilder(64);
-                    uint num3 = 0u;
+                    uint picLen = 0u;
                     // The buffer is 1 MiB (1048576 bytes), and the same size is passed as the
                     // buffer length. The trigger result and the returned image are not inspected,
                     // so this branch always logs success.
                     byte[] pdata_Image = new byte[1048576];
-                    uint num4 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Trigger(Form_XJMain.ICEHandles[index], plate, strRsvd, pdata_Image, 1048576u, ref num3);
+                    Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Trigger(Form_XJMain.ICEHandles[index], plate, strRsvd, pdata_Image, 1048576u, ref picLen);
                     pdata_Image = null;
                     plate = null;
                     strRsvd = null;
@@ -349,16 +348,16 @@ namespace Park_charge
                         MessageBox.Show("相机未连接！");
                         return;
                     }
-                    int num5 = -1;
+                    int ret = -1;
                     if (Form_XJMain.controlList[index].zsc3 == 1)
                     {
-                        num5 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ForceTrigger(Form_XJMain.VcHandles[index]);
+                        ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_ForceTrigger(Form_XJMain.VcHandles[index]);
                     }
                     else
                     {
-                        num5 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_ForceTrigger(Form_XJMain.VcHandles[index]);
+                        ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_ForceTrigger(Form_XJMain.VcHandles[index]);
                     }
-                    if (num5 == 0)
+                    if (ret == 0)
                     {
                         Park_charge.logs.RunLog.Save(string.Concat(new string[]
 						{
@@ -503,7 +502,7 @@ namespace Park_charge
                 }
                 if (flag)
                 {
-                    bool flag2 = true;
+                    bool confirmed = true;
                     string manualBrake = "无原因";
                     // A snapshot is taken before the optional reason dialog, so the dialog can
                     // show it. The path may be null or empty if the capture failed.
@@ -512,17 +511,17 @@ namespace Park_charge
                     // Without the dialog, the reason stays the default text.
                     if (ParkConfig.ParkOpenGate_ShowForm == 1)
                     {
-                        flag2 = false;
+                        confirmed = false;
                         using (Form_OpenGate form_OpenGate = new Form_OpenGate(text, Form_XJMain.controlList[index].cName))
                         {
                             if (form_OpenGate.ShowDialog() == DialogResult.OK)
                             {
                                 manualBrake = form_OpenGate.comboBox_freeRemark.Text;
-                                flag2 = true;
+                                confirmed = true;
                             }
                         }
                     }
-                    if (flag2)
+                    if (confirmed)
                     {
                         Park_charge.logs.RunLog.Save(string.Concat(new string[]
 						{
@@ -679,23 +678,23 @@ namespace Park_charge
                     int num = -1;
                     result = GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
                     IntPtr zero = IntPtr.Zero;
-                    ulong num2 = 0uL;
+                    ulong jpgLen = 0uL;
                     if (Form_XJMain.controlList[index].zsc3 == 3)
                     {
-                        num = Park_cameraSDK.GallaRo.QYNetSDK2.Net_GetJpgBuffer(Form_XJMain.QYHandles[index], ref zero, ref num2);
+                        num = Park_cameraSDK.GallaRo.QYNetSDK2.Net_GetJpgBuffer(Form_XJMain.QYHandles[index], ref zero, ref jpgLen);
                     }
                     else
                     {
-                        num = Park_cameraSDK.GallaRo.QYNetSDK.Net_GetJpgBuffer(Form_XJMain.QYHandles[index], ref zero, ref num2);
+                        num = Park_cameraSDK.GallaRo.QYNetSDK.Net_GetJpgBuffer(Form_XJMain.QYHandles[index], ref zero, ref jpgLen);
                     }
                     if (num == 0)
                     {
-                        byte[] array = new byte[num2];
+                        byte[] array = new byte[jpgLen];
                         // The native buffer length is a ulong cast to int. The bytes are copied
                         // out before the file is written, so the SDK pointer is read only once.
-                        Marshal.Copy(zero, array, 0, (int)num2);
+                        Marshal.Copy(zero, array, 0, (int)jpgLen);
                         FileStream fileStream = new FileStream(result, FileMode.Create, FileAccess.Write, FileShare.None);
-                        fileStream.Write(array, 0, (int)num2);
+                        fileStream.Write(array, 0, (int)jpgLen);
                         fileStream.Close();
                         fileStream.Dispose();
                         Park_charge.logs.RunLog.Save(string.Concat(new string[]
@@ -716,14 +715,14 @@ namespace Park_charge
                 {
                     return result;
                 }
-                uint num3 = 0u;
+                uint picLen = 0u;
                 byte[] array2 = new byte[1048576];
-                uint num4 = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_XJMain.ICEHandles[index], array2, 1048576u, ref num3);
+                uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_XJMain.ICEHandles[index], array2, 1048576u, ref picLen);
                 // Success is a return of 1 with a non-zero length. Only that many bytes are copied
                 // out of the 1 MiB buffer before saving.
-                if (1u == num4 && num3 != 0u && num3 != 0u)
+                if (1u == ret && picLen != 0u && picLen != 0u)
                 {
-                    byte[] array3 = new byte[num3];
+                    byte[] array3 = new byte[picLen];
                     Array.Copy(array2, 0, array3, 0, array3.Length);
                     result = SaveImg(array3, Form_XJMain.controlList[index].cCameraIP, "ZP", false, 0u);
                     array3 = null;
@@ -746,16 +745,16 @@ namespace Park_charge
                 if (Form_XJMain.VcHandles[index] > 0 && Form_XJMain.VcRealPlayHandles[index] > 0)
                 {
                     result = GetFileUrl(false, "ZP", Form_XJMain.controlList[index].cCameraIP);
-                    int num5;
+                    int ret;
                     if (Form_XJMain.controlList[index].zsc3 == 1)
                     {
-                        num5 = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetSnapShootToJpeg2(Form_XJMain.VcRealPlayHandles[index], result, 90);
+                        ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetSnapShootToJpeg2(Form_XJMain.VcRealPlayHandles[index], result, 90);
                     }
                     else
                     {
-                        num5 = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetSnapShootToJpeg2(Form_XJMain.VcRealPlayHandles[index], result, 90);
+                        ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetSnapShootToJpeg2(Form_XJMain.VcRealPlayHandles[index], result, 90);
                     }
-                    if (num5 == 0)
+                    if (ret == 0)
                     {
                         Park_charge.logs.RunLog.Save(string.Concat(new string[]
 						{
