@@ -1729,21 +1729,21 @@ namespace Park_charge
                                     else
                                     {
                                         //判断是否需要补录台账
-                                        bool flag1 = false;
+                                        bool needCarInfo = false;
                                         if (ParkConfig.ParkFix_InPark_WCarInfoColor1 == 1 && "蓝色".Equals(plate.plateColor))
                                         {
-                                            flag1 = true;
+                                            needCarInfo = true;
                                         }
                                         else if (ParkConfig.ParkFix_InPark_WCarInfoColor2 == 1 && "黄色".Equals(plate.plateColor))
                                         {
-                                            flag1 = true;
+                                            needCarInfo = true;
                                         }
                                         else if (ParkConfig.ParkFix_InPark_WCarInfoColor3 == 1)
                                         {
-                                            flag1 = true;
+                                            needCarInfo = true;
                                         }
 
-                                        if (flag1 && ParkConfig.ParkFix_OutPark_WCarInfo == 1)
+                                        if (needCarInfo && ParkConfig.ParkFix_OutPark_WCarInfo == 1)
                                         {
                                             flag = false;
                                             //如果配置开启，弹出占位信息补录
@@ -1907,8 +1907,7 @@ namespace Park_charge
                                                     //判断是否在范围时间内
                                                     DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " " + ParkConfig.ParkServer_DingZhi_JieKou56_beginTime, out DateTime time1);
                                                     DateTime.TryParse(DateTime.Now.ToString("yyyy-MM-dd") + " " + ParkConfig.ParkServer_DingZhi_JieKou56_endTime, out DateTime time2);
-                                                    bool flag3 = (DateTime.Now >= time1 && DateTime.Now <= time2);
-                                                    if (flag3 == false)
+                                                    if (!(DateTime.Now >= time1 && DateTime.Now <= time2))
                                                     { //发送显示和语音
                                                         if (ParkConfig.ParkServer_DingZhi_JieKou56_fixOutPark == 1)
                                                         {
