@@ -386,19 +386,19 @@ namespace Park_charge.plate
                                                 // DataTable. The column order produced by GetCSVByC
                                                 // is what dtToWL and dtToWL_C3 rely on.
                                                 DataTable dt = OpenCSV(csv);
-                                                int flag2 = -1;
+                                                int ret = -1;
                                                 // zsc3 1 selects the VzClientSDK_C3 structures. Any
                                                 // other value uses VzClientSDK. Both importers
                                                 // return 0 on success.
                                                 if (controlInfo.zsc3 == 1)
                                                 {
-                                                    flag2 = dtToWL_C3(dt, controlInfo);
+                                                    ret = dtToWL_C3(dt, controlInfo);
                                                 }
                                                 else
                                                 {
-                                                    flag2 = dtToWL(dt, controlInfo);
+                                                    ret = dtToWL(dt, controlInfo);
                                                 }
-                                                if (flag2 == 0)
+                                                if (ret == 0)
                                                 {
                                                     WLog.Save(controlInfo.cCameraIP + "|" + "导入白名单成功");
                                                     flag = false;
@@ -524,7 +524,7 @@ namespace Park_charge.plate
                                         // then counts as "下发失败", except a type 2 plate that is
                                         // already up to date.
                                         bool isSuccess = false;
-                                        string flag2 = "";
+                                        string status = "";
                                         if (queryType == 1)
                                         {
                                             if (controlInfo.cCameraType == 2)
@@ -1747,21 +1747,21 @@ namespace Park_charge.plate
                                             // whatever mix of edit and insert attempts it took.
                                             if (isSuccess)
                                             {
-                                                flag2 = "下发成功";
+                                                status = "下发成功";
                                                 reCount++;
                                             }
                                             else
                                             {
-                                                flag2 = "下发失败";
+                                                status = "下发失败";
                                                 recCount++;
                                             }
-                                            WLog.Save(controlInfo.cCameraIP + " |" + (i + 1) + ": " + " 车牌：" + childdt.Rows[i]["plateNumber"].ToString() + "  " + flag2);
+                                            WLog.Save(controlInfo.cCameraIP + " |" + (i + 1) + ": " + " 车牌：" + childdt.Rows[i]["plateNumber"].ToString() + "  " + status);
                                         }
                                         else
                                         {
                                             // Type 12 rows are counted as successes right away,
                                             // because nothing has been sent for them yet.
-                                            flag2 = "下发中";
+                                            status = "下发中";
                                             reCount++;
                                         }
 
