@@ -1166,9 +1166,9 @@ namespace Park_charge.otherPay.bolian
                     plate.InParkTime = date1;
                     plate.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
                     plate.InParkControlName = dataTable.Rows[i]["InParkControlName"].ToString();
-                    long num2 = 0;
-                    long.TryParse(dataTable.Rows[i]["InParkControlNumber"].ToString(), out num2);
-                    plate.InParkControlNumber = num2;
+                    long inControl = 0;
+                    long.TryParse(dataTable.Rows[i]["InParkControlNumber"].ToString(), out inControl);
+                    plate.InParkControlNumber = inControl;
                     plate.InParkUserName = dataTable.Rows[i]["InParkUserName"].ToString();
                     plate.InParkControlImageName = dataTable.Rows[i]["InParkControlImageName"].ToString();
                     // The copy image has the same name as the plate image with "Plate" replaced by
@@ -1216,9 +1216,9 @@ namespace Park_charge.otherPay.bolian
                     plate.InParkTime = date1;
                     plate.noLicenceUserId = dataTable.Rows[i]["noLicenceUserId"].ToString();
                     plate.InParkControlName = dataTable.Rows[i]["InParkControlName"].ToString();
-                    long num2 = 0;
-                    long.TryParse(dataTable.Rows[i]["InParkControlNumber"].ToString(), out num2);
-                    plate.InParkControlNumber = num2;
+                    long inControl = 0;
+                    long.TryParse(dataTable.Rows[i]["InParkControlNumber"].ToString(), out inControl);
+                    plate.InParkControlNumber = inControl;
                     plate.InParkUserName = dataTable.Rows[i]["InParkUserName"].ToString();
                     plate.InParkControlImageName = dataTable.Rows[i]["InParkControlImageName"].ToString();
                     plate.InParkControlImageNameCopy = plate.InParkControlImageName.Replace("Plate", "PlateCopy");
@@ -1241,9 +1241,9 @@ namespace Park_charge.otherPay.bolian
                     DateTime.TryParse(dataTable.Rows[i]["OutParkTime"].ToString(), out date2);
                     plate.OutParkTime = date2;
                     plate.OutParkControlName = dataTable.Rows[i]["OutParkControlName"].ToString();
-                    long num3 = 0;
-                    long.TryParse(dataTable.Rows[i]["OutParkControlNumber"].ToString(), out num3);
-                    plate.OutParkControlNumber = num3;
+                    long outControl = 0;
+                    long.TryParse(dataTable.Rows[i]["OutParkControlNumber"].ToString(), out outControl);
+                    plate.OutParkControlNumber = outControl;
                     plate.OutParkUserName = dataTable.Rows[i]["OutParkUserName"].ToString();
                     plate.OutParkControlImageName = dataTable.Rows[i]["OutParkControlImageName"].ToString();
                     plate.OutParkControlImageNameCopy = plate.OutParkControlImageName.Replace("Plate", "PlateCopy");

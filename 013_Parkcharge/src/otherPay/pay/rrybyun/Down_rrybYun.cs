@@ -583,13 +583,13 @@ namespace Park_charge.otherPay.pay.rrybyun
                     }
                     else
                     {
-                        int num3 = 0;
+                        int freeMinutes = 0;
                         // Minutes from now until the coupon ends, never below 0. For example, an
                         // EndTime 90 minutes ahead gives 90, and a past EndTime gives 0.
-                        num3 = (int)(endTime - DateTime.Now).TotalMinutes;
-                        if (num3 < 0)
+                        freeMinutes = (int)(endTime - DateTime.Now).TotalMinutes;
+                        if (freeMinutes < 0)
                         {
-                            num3 = 0;
+                            freeMinutes = 0;
                         }
                         int useFreeType = 0;
                         FreeMsg free = new FreeMsg();
@@ -663,7 +663,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                                         }
                                     }
                                     if (isFreeNext) {
-                                        ResultVO isAuthOper = ParkPlateDao.SaveFreeByPlate(parkPlateInfo, orderNumber, free.freeValue, FreeNumber, FreePlace, num3, useFreeType, Remark, OperateName, beginTime.ToString("yyyy-MM-dd HH:mm:ss"), endTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                                        ResultVO isAuthOper = ParkPlateDao.SaveFreeByPlate(parkPlateInfo, orderNumber, free.freeValue, FreeNumber, FreePlace, freeMinutes, useFreeType, Remark, OperateName, beginTime.ToString("yyyy-MM-dd HH:mm:ss"), endTime.ToString("yyyy-MM-dd HH:mm:ss"));
                                         if (isAuthOper.Code!=1)
                                         {
                                             result = "保存失败";
@@ -1935,9 +1935,9 @@ namespace Park_charge.otherPay.pay.rrybyun
                     result = "场内找不到此车牌：" + plateNumber;
                 }
                 else {
-                    int num2 = DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set locking=" + LockType + " where id="+id);
+                    int rows = DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set locking=" + LockType + " where id="+id);
                     // The reply is success only when a row was actually updated.
-                    if (num2 >0)
+                    if (rows >0)
                     {
                         result = "成功";
                     }

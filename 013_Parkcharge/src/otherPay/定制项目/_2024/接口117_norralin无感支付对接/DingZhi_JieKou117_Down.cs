@@ -284,21 +284,21 @@ namespace Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付
             {
                 str = "成功";
                 //计费成功
-                Dictionary<string, object> dic2 = new Dictionary<string, object>();
-                dic2.Add("plateNo", billInfo1.plateNumber);
-                dic2.Add("parkCode", Park_common.config.ParkConfig.ParkServer_DingZhi_JieKou117_parkCode);
-                dic2.Add("plateColor", plateColor);
-                dic2.Add("inTime", billInfo1.InParkTime.ToString("yyyy-MM-dd HH:mm:ss").Replace(" ", "T"));
+                Dictionary<string, object> orderInfo = new Dictionary<string, object>();
+                orderInfo.Add("plateNo", billInfo1.plateNumber);
+                orderInfo.Add("parkCode", Park_common.config.ParkConfig.ParkServer_DingZhi_JieKou117_parkCode);
+                orderInfo.Add("plateColor", plateColor);
+                orderInfo.Add("inTime", billInfo1.InParkTime.ToString("yyyy-MM-dd HH:mm:ss").Replace(" ", "T"));
                 string recordId1 = billInfo1.OutParkTime.ToString("yyyyMMddHHmmssfff") + Guid.NewGuid().ToString("N").Substring(0, 10);//"账单ID"
-                dic2.Add("billId", recordId1);
-                dic2.Add("billTime", billInfo1.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss").Replace(" ", "T"));
-                dic2.Add("actualPay", (int)(Math.Round(billInfo1.nowPayMoney, 2) * 100));
+                orderInfo.Add("billId", recordId1);
+                orderInfo.Add("billTime", billInfo1.OutParkTime.ToString("yyyy-MM-dd HH:mm:ss").Replace(" ", "T"));
+                orderInfo.Add("actualPay", (int)(Math.Round(billInfo1.nowPayMoney, 2) * 100));
                 if (!string.IsNullOrEmpty(recordId1))
                 {
                     recordId1 = billInfo1.parkInOutOrder;
                 }
-                dic2.Add("recordId", recordId1);
-                dic.Add("orderInfo", dic2);
+                orderInfo.Add("recordId", recordId1);
+                dic.Add("orderInfo", orderInfo);
             }
             else
             {
