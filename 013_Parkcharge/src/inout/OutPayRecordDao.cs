@@ -199,10 +199,10 @@ namespace Park_charge.inout
 			// The batch ends by selecting SCOPE_IDENTITY(), and the value returned here is what
 			// gets passed to the upload.
 			stringBuilder.Append(");select SCOPE_IDENTITY()");
-			long num2 = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
+			long id = DBHelper.ExecuteNonQuery(stringBuilder.ToString());
 			if (ParkConfig.ParkNetPay_Type == 0 || ParkConfig.ParkNetPay_Type == 2)
 			{
-				Upload_Pas.UploadOutPayData(num2);
+				Upload_Pas.UploadOutPayData(id);
 			}
 		}
 		/// <summary>

@@ -361,9 +361,9 @@ namespace Park_charge.otherEquipment.cardetail
                             info.vehicleType = vehicleType;
                             info.vehicleTypeBySide = 0;
                             info.vehicleCarriageLength = 0;
-                            int num1;
-                            int.TryParse(axleCountStr, out num1);
-                            info.axleCount = num1;
+                            int axles;
+                            int.TryParse(axleCountStr, out axles);
+                            info.axleCount = axles;
                             info.axleType = axleType;
                             info.axleTypeNew = axleTypeNew;
                             info.wheelCount = 0;
