@@ -301,14 +301,12 @@ namespace Park_charge.otherPay.定制项目.接口2_福建南安接口
             var inif = new IniFiles(Application.StartupPath + @"\Config.ini");
             if (inif != null && inif.ExistINIFile())
             {
-                string str = inif.IniReadValue("ParkMiddle", "SysUpload4_AccessToken");
-                middleConfig.SysUpload4_AccessToken = str;
-                string str1 = inif.IniReadValue("ParkMiddle", "SysUpload4_AccessToken_DateTime");
+                middleConfig.SysUpload4_AccessToken = inif.IniReadValue("ParkMiddle", "SysUpload4_AccessToken");
+                string tokenTime = inif.IniReadValue("ParkMiddle", "SysUpload4_AccessToken_DateTime");
                 DateTime tempDt;
-                DateTime.TryParse(str1, out tempDt);
+                DateTime.TryParse(tokenTime, out tempDt);
                 middleConfig.SysUpload4_AccessToken_DateTime = tempDt;
-                string str2 = inif.IniReadValue("ParkMiddle", "SysUpload4_RefreshToken");
-                middleConfig.SysUpload4_RefreshToken = str2;
+                middleConfig.SysUpload4_RefreshToken = inif.IniReadValue("ParkMiddle", "SysUpload4_RefreshToken");
             }
         }
 

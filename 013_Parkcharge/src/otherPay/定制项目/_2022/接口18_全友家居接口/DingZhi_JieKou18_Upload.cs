@@ -250,10 +250,10 @@ namespace Park_charge.otherPay.定制项目._2022.接口18_全友家居接口
                             all.Message = "成功";
                             //5=远程开闸
                             all.MsgType = 5;
-                            Dictionary<string, string> dic1 = new Dictionary<string, string>();
-                            dic1.Add("gateId", gateId + "");
-                            dic1.Add("type", oType + "");
-                            all.Data = dic1;
+                            Dictionary<string, string> gateData = new Dictionary<string, string>();
+                            gateData.Add("gateId", gateId + "");
+                            gateData.Add("type", oType + "");
+                            all.Data = gateData;
                             SocketService.SendClientList(JsonConvert.SerializeObject(all));
                         }
 

@@ -208,16 +208,16 @@ namespace Park_charge.otherPay.定制项目._2022.接口26_石家庄大车门禁
             data.Add("shdm", parameter.greenNum);
             data.Add("rlzl", parameter.fuelType);
 
-            string str26 = " [大车门禁] ";
+            string logTitle = " [大车门禁] ";
             string dataStr = JsonConvert.SerializeObject(data);
 
             //打发送数据日志
-            NetWorkLog.Save("发送服务端数据：" + str26 + "|接口地址：" + ParkConfig.ParkServer_DingZhi_JieKou26_httpUrl +"|请求参数：" + dataStr);
+            NetWorkLog.Save("发送服务端数据：" + logTitle + "|接口地址：" + ParkConfig.ParkServer_DingZhi_JieKou26_httpUrl +"|请求参数：" + dataStr);
 
             //图片上传
             string backMsg = HttpUploadFile(ParkConfig.ParkServer_DingZhi_JieKou26_httpUrl, cszt, cpzt, data,Encoding.UTF8);
             //打印返回数据日志
-            NetWorkLog.Save("收到服务端数据：" + str26 +  backMsg);
+            NetWorkLog.Save("收到服务端数据：" + logTitle +  backMsg);
         }
 
         /// <summary>

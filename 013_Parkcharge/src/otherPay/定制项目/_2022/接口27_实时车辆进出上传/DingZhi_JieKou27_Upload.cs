@@ -81,11 +81,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口27_实时车辆进出上
                 }
             }
 
-            string str28 = " [进出场接口] ";
+            string logTitle = " [进出场接口] ";
             string dataStr = JsonConvert.SerializeObject(data);
 
             //打发送数据日志
-            NetWorkLog.Save("发送服务端数据：" + str28 + dataStr);
+            NetWorkLog.Save("发送服务端数据：" + logTitle + dataStr);
 
             // Swaps the full picture back in before the real request, so the server gets the whole
             // image while the log line above holds only the first 50 characters.
@@ -94,7 +94,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口27_实时车辆进出上
 
             string backMsg = HttpUtil.PostByJson(ParkConfig.ParkServer_DingZhi_JieKou27_httpUrl, dataStr);
             //打印返回数据日志
-            NetWorkLog.Save("收到服务端数据：" + str28 + backMsg);
+            NetWorkLog.Save("收到服务端数据：" + logTitle + backMsg);
 
             JObject message = null;
             //数据解析

@@ -1507,22 +1507,22 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
 
                     for (int k = 0; k < cars.Count; k++)
                     {
-                        JObject obj2 = null;
+                        JObject car = null;
                         try
                         {
-                            obj2 = (JObject)cars[k];
+                            car = (JObject)cars[k];
                         }
                         catch (Exception) { }
-                        if (obj2 == null)
+                        if (car == null)
                         {
                             continue;
                         }
 
                         //必传，⻋牌号
                         String plateNo = "";
-                        if (obj2.ContainsKey("plateNo"))
+                        if (car.ContainsKey("plateNo"))
                         {
-                            plateNo = obj2.GetValue("plateNo").ToString();
+                            plateNo = car.GetValue("plateNo").ToString();
                         }
 
                         int person = DBHelper.ExecuteScalar("select id from Sys_Park_Person where personIdStr='" + id.Replace("'", "''") + "'");

@@ -473,7 +473,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
                 int inOut_con_index = -1;
                 ParkPlateInfo plateInfo = null;
 
-                Dictionary<int, DateTime> dic1 = new System.Collections.Generic.Dictionary<int, System.DateTime>();
+                Dictionary<int, DateTime> passTimes = new System.Collections.Generic.Dictionary<int, System.DateTime>();
 
                 if (Form_Main.InOutPlateList != null && Form_Main.InOutPlateList.Count > 0)
                 {
@@ -483,7 +483,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
                         {
                             if (item.Value.controlInfo != null)
                             {
-                                dic1.Add(item.Key, item.Value.controlInfo.cIOType == 1 ? item.Value.InParkTime : item.Value.OutParkTime);
+                                passTimes.Add(item.Key, item.Value.controlInfo.cIOType == 1 ? item.Value.InParkTime : item.Value.OutParkTime);
 
                                 inOut_con_index = item.Key;
                                 plateInfo = item.Value;
@@ -491,11 +491,11 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
                         }
                     }
 
-                    if (dic1 != null && dic1.Count > 1)
+                    if (passTimes != null && passTimes.Count > 1)
                     {
                         Park_charge.logs.NetWorkLog.Save("开始查找最近时间的车牌.....");
 
-                        var lst = new List<KeyValuePair<int, DateTime>>(dic1);
+                        var lst = new List<KeyValuePair<int, DateTime>>(passTimes);
                         lst.Sort((s1, s2) => {
                             return s2.Value.CompareTo(s1.Value);
                         });
@@ -527,7 +527,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
                             Park_charge.logs.NetWorkLog.Save("排序异常：lst=0");
                         }
                     }
-                    else if (dic1 != null && dic1.Count == 1)
+                    else if (passTimes != null && passTimes.Count == 1)
                     {
                         if (plateInfo != null)
                         {

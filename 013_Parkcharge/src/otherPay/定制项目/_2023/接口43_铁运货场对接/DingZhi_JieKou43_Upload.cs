@@ -452,12 +452,12 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
                      {
                          if (deviceSetting.device1State == 1)
                          {
-                             int num2 = containerDataInfoList[containerNumber].num;
+                             int containerCount = containerDataInfoList[containerNumber].num;
                              if (string.IsNullOrEmpty(containerDataInfoList[containerNumber].xh1))
                              {
                                  waitUpload = true;
                              }
-                             if (num2 > 1 && string.IsNullOrEmpty(containerDataInfoList[containerNumber].xh2))
+                             if (containerCount > 1 && string.IsNullOrEmpty(containerDataInfoList[containerNumber].xh2))
                              {
                                  waitUpload = true;
                              }
