@@ -1909,8 +1909,7 @@ namespace Park_charge
                         {
                             SendTuoJiTempCar(cc.index);
                             // True when the callback was registered or was never required.
-                            bool flag = (regReportMessExRetCodeState2 == 0 || ParkConfig.ParkCamera_A485Open != 1);
-                            if (flag)
+                            if (regReportMessExRetCodeState2 == 0 || ParkConfig.ParkCamera_A485Open != 1)
                             {
                                 this.BeginInvoke(loading.onAddMsg, "车牌相机 " + cc.IP + " 连接成功");
                                 cc.ResultState = 1;

@@ -40,8 +40,7 @@ namespace Park_charge.unit.copyFile
             if (ParkConfig.AutoCopyToServer == 1 && File.Exists(fileName))
             {
                 //上传主机配置正确
-                bool result2 = ((!string.IsNullOrEmpty(ParkConfig.ServerParkImgUrl) && ParkConfig.ServerParkImgUrl.Length > 2 && ("\\\\".Equals(ParkConfig.ServerParkImgUrl.Substring(0, 2)))));
-                if (result2)
+                if (!string.IsNullOrEmpty(ParkConfig.ServerParkImgUrl) && ParkConfig.ServerParkImgUrl.Length > 2 && "\\\\".Equals(ParkConfig.ServerParkImgUrl.Substring(0, 2)))
                 {
                     Copy2(fileName);
                 }
@@ -55,8 +54,7 @@ namespace Park_charge.unit.copyFile
         {
             if (ParkConfig.AutoCopyToServer == 1 && File.Exists(fileName))
             {
-                bool result2 = ((!string.IsNullOrEmpty(ParkConfig.ServerParkImgUrl) && ParkConfig.ServerParkImgUrl.Length > 2 && ("\\\\".Equals(ParkConfig.ServerParkImgUrl.Substring(0, 2)))));
-                if (result2)
+                if (!string.IsNullOrEmpty(ParkConfig.ServerParkImgUrl) && ParkConfig.ServerParkImgUrl.Length > 2 && "\\\\".Equals(ParkConfig.ServerParkImgUrl.Substring(0, 2)))
                 {
                     CopyToCarDetail(fileName);
                 }
