@@ -120,11 +120,11 @@ namespace Park_charge
                                         if (setVideoCodeRetCodeState1 == 0)
                                         {
                                             RunLog.Save("车牌相机 " + cc.IP + " 获取视频编码成功");
-                                            t_VideoCode.ucFmt = (byte)2;//码流控制 格式 1:标清D1  2:高清HD720P
-                                            t_VideoCode.ucFps = (byte)25;//帧率
-                                            t_VideoCode.ucRateControl = (byte)1;//码流控制 0:CBR 1:VBR
+                                            t_VideoCode.ucFmt = 2;//码流控制 格式 1:标清D1  2:高清HD720P
+                                            t_VideoCode.ucFps = 25;//帧率
+                                            t_VideoCode.ucRateControl = 1;//码流控制 0:CBR 1:VBR
                                             t_VideoCode.uiRate = 512;//设置码流上限 单位：kbps
-                                            t_VideoCode.ucIFPeriod = (byte)2;//设置编码器I帧间隔 值越小越清晰
+                                            t_VideoCode.ucIFPeriod = 2;//设置编码器I帧间隔 值越小越清晰
                                             setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK2.Net_VideoCodeSetup(QYHandle, ref t_VideoCode);
                                             if (setVideoCodeRetCodeState1 == 0)
                                             {
@@ -393,11 +393,11 @@ namespace Park_charge
                                         if (setVideoCodeRetCodeState1 == 0)
                                         {
                                             RunLog.Save("车牌相机 " + cc.IP + " 获取视频编码成功");
-                                            t_VideoCode.ucFmt = (byte)2;//码流控制 格式 1:标清D1  2:高清HD720P
-                                            t_VideoCode.ucFps = (byte)25;//帧率
-                                            t_VideoCode.ucRateControl = (byte)1;//码流控制 0:CBR 1:VBR
+                                            t_VideoCode.ucFmt = 2;//码流控制 格式 1:标清D1  2:高清HD720P
+                                            t_VideoCode.ucFps = 25;//帧率
+                                            t_VideoCode.ucRateControl = 1;//码流控制 0:CBR 1:VBR
                                             t_VideoCode.uiRate = 512;//设置码流上限 单位：kbps
-                                            t_VideoCode.ucIFPeriod = (byte)2;//设置编码器I帧间隔 值越小越清晰
+                                            t_VideoCode.ucIFPeriod = 2;//设置编码器I帧间隔 值越小越清晰
                                             setVideoCodeRetCodeState1 = Park_cameraSDK.GallaRo.QYNetSDK.Net_VideoCodeSetup(QYHandle, ref t_VideoCode);
                                             if (setVideoCodeRetCodeState1 == 0)
                                             {
@@ -748,7 +748,7 @@ namespace Park_charge
                                 uRT_ARG.uart_param[0].parity = 0;
                                 uRT_ARG.uart_param[0].stopBits = 0;
                                 uRT_ARG.uart_param[0].flowControl = 0;
-                                uRT_ARG.uart_param[0].uartEn = (uint)1;
+                                uRT_ARG.uart_param[0].uartEn = 1;
                                 uRT_ARG.uart_param[0].screen_mode = 1;
                                 // Here 0 means failure, the reverse of the GallaRo and CaltaVik
                                 // checks.
@@ -778,9 +778,9 @@ namespace Park_charge
                                 info.screenMode = 0;
                                 // The camera type is taken from the lane's configured IO type.
                                 info.cameraType = (uint)(controlList[cc.index].cIOType);
-                                info.ucAudioEnable = (int)(0);
-                                info.uc485ctrlEnable = (uint)(0);
-                                info.ucLeftVehPlace = (uint)(0);
+                                info.ucAudioEnable = 0;
+                                info.uc485ctrlEnable = 0;
+                                info.ucLeftVehPlace = 0;
                                 // The sub-screen arrays are allocated with 4 entries and left at
                                 // default values. They are presumably sized to match the
                                 // marshalled struct layout.
@@ -1553,7 +1553,7 @@ namespace Park_charge
                                 }
                                 // The real-play type is parsed from 0, i.e. the enum member with
                                 // value 0.
-                                DHRealHandle = Park_cameraSDK.DaHua.OEM.NETClient.RealPlay(DHHandle, nChannel, cc.Handle, (EM_RealPlayType)Enum.Parse(typeof(EM_RealPlayType), ((int)0).ToString()));
+                                DHRealHandle = Park_cameraSDK.DaHua.OEM.NETClient.RealPlay(DHHandle, nChannel, cc.Handle, (EM_RealPlayType)Enum.Parse(typeof(EM_RealPlayType), 0.ToString()));
                                 if (IntPtr.Zero == DHRealHandle)
                                 {
                                     error = Park_cameraSDK.DaHua.OEM.NETClient.GetLastError();
@@ -1618,7 +1618,7 @@ namespace Park_charge
                                     stuOSDTime.stuCustomTitle[0].szText = controlList[cc.index].cName;
 
                                     object oSTimeSST = stuOSDTime;
-                                    bResult = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(DHHandle, EM_CFG_OSD_TYPE.CUSTOM_TITLE, (int)nChannel, oSTimeSST);
+                                    bResult = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(DHHandle, EM_CFG_OSD_TYPE.CUSTOM_TITLE, nChannel, oSTimeSST);
                                     if (!bResult)
                                     {
                                         error = "通道标题创建失败：" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError();
@@ -1632,8 +1632,8 @@ namespace Park_charge
                                     // entry 0 is used.
                                     aaa.emTextAlign = new EM_TITLE_TEXT_ALIGNTYPE[8];
                                     aaa.emTextAlign[0] = EM_TITLE_TEXT_ALIGNTYPE.LEFT;
-                                    object mmmm = (object)aaa;
-                                    bResult = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(DHHandle, EM_CFG_OSD_TYPE.CUSTOM_TITLE_TEXT_ALIGN, (int)nChannel, mmmm);
+                                    object mmmm = aaa;
+                                    bResult = Park_cameraSDK.DaHua.OEM.NETClient.SetOSDConfig(DHHandle, EM_CFG_OSD_TYPE.CUSTOM_TITLE_TEXT_ALIGN, nChannel, mmmm);
                                     if (!bResult)
                                     {
                                         error = "通道标题对齐方式设置失败：" + Park_cameraSDK.DaHua.OEM.NETClient.GetLastError();
@@ -1747,7 +1747,7 @@ namespace Park_charge
                                         }
                                     }
                                 }
-                                DHRealHandle = Park_cameraSDK.DaHua.NETClient.RealPlay(DHHandle, nChannel, cc.Handle, (Park_cameraSDK.DaHua.EM_RealPlayType)Enum.Parse(typeof(Park_cameraSDK.DaHua.EM_RealPlayType), ((int)0).ToString()));
+                                DHRealHandle = Park_cameraSDK.DaHua.NETClient.RealPlay(DHHandle, nChannel, cc.Handle, (Park_cameraSDK.DaHua.EM_RealPlayType)Enum.Parse(typeof(Park_cameraSDK.DaHua.EM_RealPlayType), 0.ToString()));
                                 if (IntPtr.Zero == DHRealHandle)
                                 {
                                     error = Park_cameraSDK.DaHua.NETClient.GetLastError();
@@ -1803,7 +1803,7 @@ namespace Park_charge
                                     stuOSDTime.stuCustomTitle[0].szText = controlList[cc.index].cName.Replace("\r\n", "|");
 
                                     object oSTimeSST = stuOSDTime;
-                                    bResult = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(DHHandle, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.CUSTOM_TITLE, (int)nChannel, oSTimeSST);
+                                    bResult = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(DHHandle, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.CUSTOM_TITLE, nChannel, oSTimeSST);
                                     if (!bResult)
                                     {
                                         error = "通道标题创建失败：" + Park_cameraSDK.DaHua.NETClient.GetLastError();
@@ -1815,8 +1815,8 @@ namespace Park_charge
                                     aaa.nCustomTitleNum = 1;
                                     aaa.emTextAlign = new Park_cameraSDK.DaHua.EM_TITLE_TEXT_ALIGNTYPE[8];
                                     aaa.emTextAlign[0] = Park_cameraSDK.DaHua.EM_TITLE_TEXT_ALIGNTYPE.LEFT;
-                                    object mmmm = (object)aaa;
-                                    bResult = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(DHHandle, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.CUSTOM_TITLE_TEXT_ALIGN, (int)nChannel, mmmm);
+                                    object mmmm = aaa;
+                                    bResult = Park_cameraSDK.DaHua.NETClient.SetOSDConfig(DHHandle, Park_cameraSDK.DaHua.EM_CFG_OSD_TYPE.CUSTOM_TITLE_TEXT_ALIGN, nChannel, mmmm);
                                     if (!bResult)
                                     {
                                         error = "通道标题对齐方式设置失败：" + Park_cameraSDK.DaHua.NETClient.GetLastError();

@@ -132,7 +132,7 @@ namespace Park_charge
                             Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl + "|本地找不到");
                         }
                         string fileUrl2 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(plate), cCameraIP);
-                        if (dHEventInfo.FileLenth != 0u && dHEventInfo.FileLenth > 0u && dHEventInfo.OffSet > 0u && (ulong)((long)dHEventInfo.Buffer.Length) >= (ulong)(dHEventInfo.OffSet + dHEventInfo.FileLenth))
+                        if (dHEventInfo.FileLenth != 0u && dHEventInfo.FileLenth > 0u && dHEventInfo.OffSet > 0u && (ulong)((long)dHEventInfo.Buffer.Length) >= dHEventInfo.OffSet + dHEventInfo.FileLenth)
                         {
                             try
                             {
@@ -275,7 +275,7 @@ namespace Park_charge
                         Log.Error("图片保存错误|车牌抓拍图片：" + fileUrl3 + "|本地找不到");
                     }
                     string fileUrl4 = Form_XJMain.GetFileUrl(true, Form_BFMain.ToFileNamePart(plate), cCameraIP2);
-                    if (dHEventInfo2.FileLenth != 0u && dHEventInfo2.FileLenth > 0u && dHEventInfo2.OffSet > 0u && (ulong)((long)dHEventInfo2.Buffer.Length) >= (ulong)(dHEventInfo2.OffSet + dHEventInfo2.FileLenth))
+                    if (dHEventInfo2.FileLenth != 0u && dHEventInfo2.FileLenth > 0u && dHEventInfo2.OffSet > 0u && (ulong)((long)dHEventInfo2.Buffer.Length) >= dHEventInfo2.OffSet + dHEventInfo2.FileLenth)
                     {
                         try
                         {
@@ -385,7 +385,7 @@ namespace Park_charge
                 }
                 else
                 {
-                    now = DateTime.Parse("1970-01-01 08:00:00").AddSeconds((double)nCapTime);
+                    now = DateTime.Parse("1970-01-01 08:00:00").AddSeconds(nCapTime);
                 }
                 string text = ParkConfig.ParkImgUrl + "\\TempImage\\" + now.ToString("yyyy-MM-dd");
                 if (!Directory.Exists(text))

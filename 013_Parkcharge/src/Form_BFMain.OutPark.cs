@@ -999,7 +999,7 @@ namespace Park_charge
                                 // The maximum is set in hours and compared in minutes. For
                                 // example, a maximum of 24 means 1440 minutes or more counts as
                                 // over.
-                                if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && ((decimal)plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
+                                if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && (plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
                                 {
                                     plate.parkHoursOver = 1;
                                     // With overtime mode 1, the operator must confirm an overtime
@@ -1136,7 +1136,7 @@ namespace Park_charge
                                             if (plate.nowPayMoney <= 0 && ParkConfig.ParkTemp_charge_0 == 1)
                                             {
                                                 //停车超时出场
-                                                if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && ((decimal)plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
+                                                if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && (plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
                                                 {
                                                     plate.parkHoursOver = 1;
                                                     if (ParkConfig.ParkServer_DingZhi_parkHour_outWay == 1)
@@ -1282,7 +1282,7 @@ namespace Park_charge
                                                 if (plate.nowPayMoney <= 0 && ParkConfig.ParkTemp_charge_0 == 1)
                                                 {
                                                     //停车超时出场
-                                                    if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && ((decimal)plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
+                                                    if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && (plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
                                                     {
                                                         plate.parkHoursOver = 1;
                                                         if (ParkConfig.ParkServer_DingZhi_parkHour_outWay == 1)
@@ -1356,7 +1356,7 @@ namespace Park_charge
                                             break;
                                         case 2:
                                             //停车超时出场
-                                            if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && ((decimal)plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
+                                            if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && (plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
                                             {
                                                 plate.parkHoursOver = 1;
                                                 if (ParkConfig.ParkServer_DingZhi_parkHour_outWay == 1)
@@ -1693,7 +1693,7 @@ namespace Park_charge
                                                 if (plate.nowPayMoney <= 0 && ParkConfig.ParkTemp_charge_0 == 1)
                                                 {
                                                     //停车超时出场
-                                                    if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && ((decimal)plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
+                                                    if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && (plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
                                                     {
                                                         plate.parkHoursOver = 1;
                                                         if (ParkConfig.ParkServer_DingZhi_parkHour_outWay == 1)
@@ -1773,7 +1773,7 @@ namespace Park_charge
                                             else
                                             {
                                                 //停车超时出场
-                                                if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && ((decimal)plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
+                                                if (ParkConfig.ParkServer_DingZhi_parkHour_Open == 1 && (plate.parkHourMinutes >= (ParkConfig.ParkServer_DingZhi_parkHour_maxValue * 60)))
                                                 {
                                                     plate.parkHoursOver = 1;
                                                     if (ParkConfig.ParkServer_DingZhi_parkHour_outWay == 1)

@@ -228,7 +228,7 @@ namespace Park_charge
                             // The overdraft mode allows the balance to go down to minus
                             // ParkFix_ChuZhiQianFeiMoney. Example: balance 5, allowance 10 and fee
                             // 12 give a limit of 15, so 12 is deducted and the new balance is -7.
-                            decimal fzzb = plate.personInfo.plate.balance + (decimal)ParkConfig.ParkFix_ChuZhiQianFeiMoney;
+                            decimal fzzb = plate.personInfo.plate.balance + ParkConfig.ParkFix_ChuZhiQianFeiMoney;
                             // If the balance is already at or beyond the allowance, fzzb is not
                             // positive, nothing is deducted and the full fee stays due.
                             if (fzzb > 0)

@@ -98,7 +98,7 @@ namespace Park_charge
                                 // Values above 28 are left as they are.
                                 if (info.nConfidence <= 28)
                                 {
-                                    info.nConfidence = (int)((decimal)100 * Math.Round((decimal)info.nConfidence / 28, 2));
+                                    info.nConfidence = (int)(100 * Math.Round((decimal)info.nConfidence / 28, 2));
                                 }
                             }
 

@@ -318,7 +318,7 @@ namespace Park_charge
                                     {
                                         picPath = "";
                                     }
-                                    var ss = otherPay.定制项目._2023.接口82_安阳市台账上传.DingZhi_JieKou82_Upload.UploadInOutData2(picUrlId, picPath, controlList[index].cNumber + "", (int)controlList[index].cIOType, 0);
+                                    var ss = otherPay.定制项目._2023.接口82_安阳市台账上传.DingZhi_JieKou82_Upload.UploadInOutData2(picUrlId, picPath, controlList[index].cNumber + "", controlList[index].cIOType, 0);
                                 }
                             }
                         }
@@ -763,7 +763,7 @@ namespace Park_charge
                                             {
                                                 picPath = "";
                                             }
-                                            var ss = otherPay.定制项目._2023.接口82_安阳市台账上传.DingZhi_JieKou82_Upload.UploadInOutData2(picUrlId, picPath, controlList[index].cNumber + "", (int)controlList[index].cIOType, 0);
+                                            var ss = otherPay.定制项目._2023.接口82_安阳市台账上传.DingZhi_JieKou82_Upload.UploadInOutData2(picUrlId, picPath, controlList[index].cNumber + "", controlList[index].cIOType, 0);
                                         }
                                     }
                                 }

@@ -108,7 +108,7 @@ namespace Park_charge
                                     // cannot call into this form with a handle that is being
                                     // closed.
                                     VzClientSDK_C3.VzLPRClient_SetPlateInfoCallBack(VcHandles[index],
-                                        (VzClientSDK_C3.VZLPRC_PLATE_INFO_CALLBACK)null, IntPtr.Zero, 0);
+                                        null, IntPtr.Zero, 0);
                                     VzClientSDK_C3.VzLPRClient_Close(VcHandles[index]);
                                     VcHandles[index] = 0;
                                 }
@@ -128,7 +128,7 @@ namespace Park_charge
                                 if (VcHandles[index] > 0)
                                 {
                                     VzClientSDK_SJ.VzLPRClient_SetPlateInfoCallBack(VcHandles[index],
-                                        (VzClientSDK_SJ.VzLPRRecvImageCallback)null, IntPtr.Zero, 0);
+                                        null, IntPtr.Zero, 0);
                                     VzClientSDK_SJ.VzLPRClient_Close(VcHandles[index]);
                                     VcHandles[index] = 0;
                                 }
@@ -148,7 +148,7 @@ namespace Park_charge
                                 if (VcHandles[index] > 0)
                                 {
                                     VzClientSDK.VzLPRClient_SetPlateInfoCallBack(VcHandles[index],
-                                        (VzClientSDK.VZLPRC_PLATE_INFO_CALLBACK)null, IntPtr.Zero, 0);
+                                        null, IntPtr.Zero, 0);
                                     VzClientSDK.VzLPRClient_Close(VcHandles[index]);
                                     VcHandles[index] = 0;
                                 }

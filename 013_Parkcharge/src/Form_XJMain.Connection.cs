@@ -143,7 +143,7 @@ namespace Park_charge
 									    // The returned video handle is kept only in a local and is
 									    // not stored with the other handles at the end of the
 									    // method.
-									    hand_qy_video = Park_cameraSDK.GallaRo.QYNetSDK2.Net_StartVideo(hand_qy, 0, (IntPtr)cameraCInfo.Handle);
+									    hand_qy_video = Park_cameraSDK.GallaRo.QYNetSDK2.Net_StartVideo(hand_qy, 0, cameraCInfo.Handle);
 									}
 									// controlType 0 lanes get the full setup: encryption, report
 									// callbacks, subtitle, serial port and offline records. Other
@@ -454,7 +454,7 @@ namespace Park_charge
 												RunLog.Save("车牌相机 " + cameraCInfo.IP + " 获取视频编码失败");
 											}
 										}
-										hand_qy_video = Park_cameraSDK.GallaRo.QYNetSDK.Net_StartVideo(hand_qy, 0, (IntPtr)cameraCInfo.Handle);
+										hand_qy_video = Park_cameraSDK.GallaRo.QYNetSDK.Net_StartVideo(hand_qy, 0, cameraCInfo.Handle);
 									}
 									if (cameraCInfo.controlType == 0)
 									{

@@ -176,7 +176,7 @@ namespace Park_charge
 							// The close-up must lie wholly inside the copied buffer; for example
 							// OffSet 50000 with FileLenth 8000 needs a buffer of at least 58000
 							// bytes, otherwise the close-up is not written.
-							if (dHEventInfo.Buffer.Length >= (long)(dHEventInfo.OffSet + dHEventInfo.FileLenth))
+							if (dHEventInfo.Buffer.Length >= dHEventInfo.OffSet + dHEventInfo.FileLenth)
 							{
 								// Any failure while cutting or writing the close-up is swallowed,
 								// so the full snapshot already shown still stands.
@@ -336,7 +336,7 @@ namespace Park_charge
 					string plateFileUrl = GetFileUrl(true, carnumber2, dwIP2);
 					if (dHEventInfo2.FileLenth != 0U && dHEventInfo2.FileLenth > 0U && dHEventInfo2.OffSet > 0U)
 					{
-						if (dHEventInfo2.Buffer.Length >= (long)(dHEventInfo2.OffSet + dHEventInfo2.FileLenth))
+						if (dHEventInfo2.Buffer.Length >= dHEventInfo2.OffSet + dHEventInfo2.FileLenth)
 						{
 							try
 							{
@@ -503,7 +503,7 @@ namespace Park_charge
 						string plateFileUrl = GetFileUrl(true, carnumber, dwIP);
 						if (dHEventInfo.FileLenth != 0U && dHEventInfo.FileLenth > 0U && dHEventInfo.OffSet > 0U)
 						{
-							if (dHEventInfo.Buffer.Length >= (long)(dHEventInfo.OffSet + dHEventInfo.FileLenth))
+							if (dHEventInfo.Buffer.Length >= dHEventInfo.OffSet + dHEventInfo.FileLenth)
 							{
 								try
 								{
@@ -657,7 +657,7 @@ namespace Park_charge
 					string plateFileUrl = GetFileUrl(true, carnumber2, dwIP2);
 					if (dHEventInfo2.FileLenth != 0U && dHEventInfo2.FileLenth > 0U && dHEventInfo2.OffSet > 0U)
 					{
-						if (dHEventInfo2.Buffer.Length >= (long)(dHEventInfo2.OffSet + dHEventInfo2.FileLenth))
+						if (dHEventInfo2.Buffer.Length >= dHEventInfo2.OffSet + dHEventInfo2.FileLenth)
 						{
 							try
 							{

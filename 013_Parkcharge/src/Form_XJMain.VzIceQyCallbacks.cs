@@ -910,7 +910,7 @@ namespace Park_charge
 
                         // The score byte is used directly as the confidence, so it falls in the
                         // range 0 to 255.
-                        int nConfidence = (int)tImageInfo.ucScore;
+                        int nConfidence = tImageInfo.ucScore;
 
                         // The plate is queued before the images. Both BeginInvoke calls run in
                         // posting order on the UI thread.
@@ -1024,7 +1024,7 @@ namespace Park_charge
                             catch (Exception) { }
                         }
 
-                        int nConfidence = (int)tImageInfo.ucScore;
+                        int nConfidence = tImageInfo.ucScore;
 
                         this.BeginInvoke(qyUpdatePlateInfo, new object[] { controlList[portIndex].cCameraIP, license, color, imgurl1, nConfidence });
 
