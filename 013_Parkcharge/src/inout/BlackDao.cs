@@ -161,7 +161,7 @@ namespace Park_charge.inout
 						string beginTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 						DateTime dateTime = DateTime.Now;
 						// The ban runs from now for Day days and is stored in beginTime/endTime.
-						dateTime = dateTime.AddDays((double)ParkConfig.ParkTemp_InParkHourToBlack3_Day);
+						dateTime = dateTime.AddDays(ParkConfig.ParkTemp_InParkHourToBlack3_Day);
 						string endTime = dateTime.ToString("yyyy-MM-dd HH:mm:ss");
 						DBHelper.ExecuteNonQuery(string.Concat(new object[]
 						{
@@ -333,7 +333,7 @@ namespace Park_charge.inout
 				{
 					DateTime dateTime = DateTime.Now;
 					// Same check for temporary vehicles, over the last tempDay days.
-					DateTime dateTime3 = dateTime.AddDays((double)(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_tempDay));
+					DateTime dateTime3 = dateTime.AddDays(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_tempDay);
 					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where parkHoursOver=1  and plateNumber='" + plateNumberSql + "' and authType=0  and OutParkTime >='" + dateTime3.ToString("yyyy-MM-dd HH:mm:ss") + "'");
 					if (overCount > 0 && overCount >= ParkConfig.ParkServer_DingZhi_JieKou56_tempCount)
 					{

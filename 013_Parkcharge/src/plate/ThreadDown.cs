@@ -1127,7 +1127,7 @@ namespace Park_charge.plate
                                                         trafficListRecord.stAuthrityTypes = new NET_AUTHORITY_TYPE[16];
                                                         for (int j = 0; j < 16; j++)
                                                         {
-                                                            trafficListRecord.stAuthrityTypes[(int)j].dwSize = (uint)(Marshal.SizeOf(typeof(NET_AUTHORITY_TYPE)));
+                                                            trafficListRecord.stAuthrityTypes[j].dwSize = (uint)(Marshal.SizeOf(typeof(NET_AUTHORITY_TYPE)));
                                                         }
 
                                                         // Only the first of the 16 authority entries is
@@ -1206,7 +1206,7 @@ namespace Park_charge.plate
                                                         trafficListRecord.stAuthrityTypes = new NET_AUTHORITY_TYPE[16];
                                                         for (int j = 0; j < 16; j++)
                                                         {
-                                                            trafficListRecord.stAuthrityTypes[(int)j].dwSize = (uint)(Marshal.SizeOf(typeof(NET_AUTHORITY_TYPE)));
+                                                            trafficListRecord.stAuthrityTypes[j].dwSize = (uint)(Marshal.SizeOf(typeof(NET_AUTHORITY_TYPE)));
                                                         }
 
                                                         trafficListRecord.nAuthrityNum = 1;
@@ -1268,7 +1268,7 @@ namespace Park_charge.plate
                                                         trafficListRecord.stAuthrityTypes = new Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE[16];
                                                         for (int j = 0; j < 16; j++)
                                                         {
-                                                            trafficListRecord.stAuthrityTypes[(int)j].dwSize = (uint)(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE)));
+                                                            trafficListRecord.stAuthrityTypes[j].dwSize = (uint)(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE)));
                                                         }
 
                                                         trafficListRecord.nAuthrityNum = 1;
@@ -1322,7 +1322,7 @@ namespace Park_charge.plate
                                                         trafficListRecord.stAuthrityTypes = new Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE[16];
                                                         for (int j = 0; j < 16; j++)
                                                         {
-                                                            trafficListRecord.stAuthrityTypes[(int)j].dwSize = (uint)(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE)));
+                                                            trafficListRecord.stAuthrityTypes[j].dwSize = (uint)(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE)));
                                                         }
 
                                                         trafficListRecord.nAuthrityNum = 1;
@@ -2626,7 +2626,7 @@ namespace Park_charge.plate
                         trafficListRecord.stAuthrityTypes = new NET_AUTHORITY_TYPE[16];
                         for (int j = 0; j < 16; j++)
                         {
-                            trafficListRecord.stAuthrityTypes[(int)j].dwSize = (uint)(Marshal.SizeOf(typeof(NET_AUTHORITY_TYPE)));
+                            trafficListRecord.stAuthrityTypes[j].dwSize = (uint)(Marshal.SizeOf(typeof(NET_AUTHORITY_TYPE)));
                         }
                         recordList.Add(trafficListRecord);
                     }
@@ -2664,7 +2664,7 @@ namespace Park_charge.plate
                         trafficListRecord.stAuthrityTypes = new Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE[16];
                         for (int j = 0; j < 16; j++)
                         {
-                            trafficListRecord.stAuthrityTypes[(int)j].dwSize = (uint)(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE)));
+                            trafficListRecord.stAuthrityTypes[j].dwSize = (uint)(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_AUTHORITY_TYPE)));
                         }
                         recordList.Add(trafficListRecord);
                     }

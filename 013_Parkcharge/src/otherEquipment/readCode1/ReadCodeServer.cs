@@ -442,7 +442,7 @@ namespace Park_charge.otherEquipment.readCode1
                                     // as the code stands.
                                     Color = Align;
                                     int TextMode = 1;
-                                    DisText = Park_cameraSDK.ControlPanel.Panel_A.LED_DisText((byte)j, Content, Color, Bold, Align, VolumeSet, StopTimeSet, TextMode, (byte)0);
+                                    DisText = Park_cameraSDK.ControlPanel.Panel_A.LED_DisText((byte)j, Content, Color, Bold, Align, VolumeSet, StopTimeSet, TextMode, 0);
 
                                     byteArray = new byte[DisText.Length];
                                     Array.Copy(DisText, 0, byteArray, 0, DisText.Length);
