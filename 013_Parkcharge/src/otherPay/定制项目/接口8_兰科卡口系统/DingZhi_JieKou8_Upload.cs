@@ -446,7 +446,7 @@ namespace Park_charge.otherPay.定制项目.接口8_兰科卡口系统
             string str = "";
             if (json.ContainsKey(key))
             {
-                str = ((object)json.GetValue(key)).ToString();
+                str = json.GetValue(key).ToString();
             }
             return str;
         }

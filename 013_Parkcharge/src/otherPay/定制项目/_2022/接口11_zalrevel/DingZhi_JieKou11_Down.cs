@@ -245,7 +245,7 @@ namespace Park_charge.otherPay.定制项目._2022.接口11_zalrevel
                             AllMsg sendMsg = new AllMsg();
                             sendMsg.Code = 1;
                             sendMsg.Message = "成功";
-                            sendMsg.MsgType = (int)Park_common.unit.EnumUtil.TPARK_PushMsgType.NOTIFY_payOrder;
+                            sendMsg.MsgType = Park_common.unit.EnumUtil.TPARK_PushMsgType.NOTIFY_payOrder;
                             sendMsg.Data = myMessMsgVo;
 
                             Park_charge.otherPay.myServer.SocketService.SendClientList(JsonConvert.SerializeObject(sendMsg));

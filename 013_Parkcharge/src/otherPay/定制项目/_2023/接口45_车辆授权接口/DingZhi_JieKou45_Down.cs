@@ -159,7 +159,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                         byte1.AddRange(new ArraySegment<byte>(buffer, 0, count));
 
                     } while (count != 0);
-                    str = Encoding.UTF8.GetString(byte1.ToArray(), 0, (int)len)
+                    str = Encoding.UTF8.GetString(byte1.ToArray(), 0, len)
                         .Trim();
                     String remoteIPAddress = request.RemoteEndPoint.Address.ToString();
                     String remotePort = request.RemoteEndPoint.Port.ToString();

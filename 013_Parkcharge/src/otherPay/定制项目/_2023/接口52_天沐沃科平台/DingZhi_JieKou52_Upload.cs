@@ -707,7 +707,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
 
             for (int i = 0; i < len; i++)
             {
-                crc ^= ((int)bytes[i] & 0xff);
+                crc ^= (bytes[i] & 0xff);
                 for (int j = 0; j < 8; j++)
                 {
                     if ((crc & 0x0001) != 0)

@@ -295,7 +295,7 @@ namespace Park_charge.otherPay.定制项目._2023.接口58_20230725局域网接�
                             }
                             if (ret > 0)
                             {
-                                long personId = (long)DBHelper.ExecuteScalar("select personId from Sys_Park_Plate where id=" + ret);
+                                long personId = DBHelper.ExecuteScalar("select personId from Sys_Park_Plate where id=" + ret);
                                 DataTable dt = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where plateId=" + ret);
                                 if (dt != null && dt.Rows.Count > 0)
                                 {

@@ -99,7 +99,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口96_兴国智安小区平
                 }
             }
 
-            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject((object)reqMap);
+            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject(reqMap);
 
             string sendDataStr = " [上传进出记录] ";
 

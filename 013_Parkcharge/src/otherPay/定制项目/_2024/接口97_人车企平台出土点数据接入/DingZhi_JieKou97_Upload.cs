@@ -50,7 +50,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口97_人车企平台出土
             reqMap.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
             reqMap.Add("deviceSn", (ioType == 1 ? (plate.InParkControlNumber) : (plate.OutParkControlNumber)).ToString());
             reqMap.Add("deviceName", ioType == 1 ? (plate.InParkControlName) : (plate.OutParkControlName));
-            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject((object)reqMap);
+            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject(reqMap);
 
             string sendDataStr = " [上传进出记录] ";
 
@@ -140,7 +140,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口97_人车企平台出土
             }
             reqMap.Add("timestamp", DateUtil.GetTimeSpan(DateTime.Now));
 
-            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject((object)reqMap);
+            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject(reqMap);
 
             string sendDataStr = " [上传图片] ";
 

@@ -168,7 +168,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口98_威高平台数据接
             List<Dictionary<String, Object>> reqMap = new List<Dictionary<string, object>>();
             reqMap.Add(mainMap);
 
-            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject((object)reqMap);
+            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject(reqMap);
 
             string sendDataStr = " [上传进出记录] ";
 

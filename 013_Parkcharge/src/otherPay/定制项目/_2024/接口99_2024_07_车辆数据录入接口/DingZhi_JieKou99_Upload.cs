@@ -78,7 +78,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口99_2024_07_车辆数据�
                 reqMap.Add("checkImg", base64Str);
             }
 
-            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject((object)reqMap);
+            string reqParams = Newtonsoft.Json.JsonConvert.SerializeObject(reqMap);
 
             string sendDataStr = " [上传进出记录] ";
 
