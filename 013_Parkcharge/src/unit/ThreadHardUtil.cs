@@ -2560,10 +2560,10 @@ namespace Park_charge.unit
                                             }
                                             // The spoken class is only monthly or VIP. authTypeStr
                                             // is not used on these panels.
-                                            string text4 = "月租车";
+                                            string carClass = "月租车";
                                             if (msgInfo.isVIP)
                                             {
-                                                text4 = "贵宾车";
+                                                carClass = "贵宾车";
                                             }
                                             if (ParkConfig.ParkVoice_InPark_BalanceVoice == 1 && (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车 || msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车))
                                             {
@@ -2580,21 +2580,21 @@ namespace Park_charge.unit
                                             }
                                             else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                             {
-                                                voiceText = voiceText + text4 + ",有效期至" + msgInfo.vaildTimeStr;
+                                                voiceText = voiceText + carClass + ",有效期至" + msgInfo.vaildTimeStr;
                                             }
                                             else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                             {
-                                                voiceText = voiceText + text4 + "剩余" + msgInfo.vaildDay + "天,请尽快延期";
+                                                voiceText = voiceText + carClass + "剩余" + msgInfo.vaildDay + "天,请尽快延期";
                                             }
                                             else
                                             {
                                                 if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                                 {
-                                                    voiceText = voiceText + text4 + ",欢迎光临";
+                                                    voiceText = voiceText + carClass + ",欢迎光临";
                                                 }
                                                 else
                                                 {
-                                                    voiceText += text4;
+                                                    voiceText += carClass;
                                                 }
                                             }
                                             if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
@@ -2978,25 +2978,25 @@ namespace Park_charge.unit
                                             {
                                                 voiceText = voiceText + msgInfo.plateNumber.Replace("卡", "") + ",";
                                             }
-                                            string text4 = "月租车";
+                                            string carClass = "月租车";
                                             if (msgInfo.isVIP)
                                             {
-                                                text4 = "贵宾车";
+                                                carClass = "贵宾车";
                                             }
                                             // For fixed cars, validity is always spoken on exit
                                             // when that setting is on; there is no balance branch
                                             // here.
                                             if (ParkConfig.ParkVoice_FixValidTime == 1)
                                             {
-                                                voiceText = voiceText + text4 + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安";
+                                                voiceText = voiceText + carClass + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安";
                                             }
                                             else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                             {
-                                                voiceText = voiceText + text4 + "剩余" + msgInfo.vaildDay + "天,请尽快延期,一路平安";
+                                                voiceText = voiceText + carClass + "剩余" + msgInfo.vaildDay + "天,请尽快延期,一路平安";
                                             }
                                             else
                                             {
-                                                voiceText = voiceText + text4 + ",一路平安";
+                                                voiceText = voiceText + carClass + ",一路平安";
                                             }
                                             if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                             {
