@@ -756,7 +756,7 @@ namespace Park_manage
 				{
 					if (excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0)
 					{
-						string[] array4 = new string[]
+						string[] columns = new string[]
 						{
 							"车牌号码",
 							"车牌颜色",
@@ -780,7 +780,7 @@ namespace Park_manage
 							"货物名称"
 						};
 						bool allRowsValid = true;
-						ResultVO resultVO4 = null;
+						ResultVO cellResult = null;
 						base.BeginInvoke(this.msgDelegate, new object[]
 						{
 							"开始检测文件是否合格："
@@ -793,10 +793,10 @@ namespace Park_manage
 							rowResult.Code = 0;
 							rowResult.Message = "数据校验不通过";
 							ParameterInfo parameterInfo = new ParameterInfo();
-							for (int m = 0; m < array4.Length; m++)
+							for (int m = 0; m < columns.Length; m++)
 							{
-								resultVO4 = this.GetDataByRows(excelTableByOleDB.Rows[l], array4[m]);
-								if (resultVO4.Code != 1)
+								cellResult = this.GetDataByRows(excelTableByOleDB.Rows[l], columns[m]);
+								if (cellResult.Code != 1)
 								{
 									rowValid = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -806,9 +806,9 @@ namespace Park_manage
 											"第",
 											l + 1,
 											"行|列：",
-											array4[m],
+											columns[m],
 											"|",
-											resultVO4.Message
+											cellResult.Message
 										})
 									});
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -817,8 +817,8 @@ namespace Park_manage
 									});
 									break;
 								}
-								resultVO4.Code = 0;
-								string column = array4[m];
+								cellResult.Code = 0;
+								string column = columns[m];
 								if (column != null)
 								{
 									if (!(column == "货物名称"))
@@ -861,60 +861,60 @@ namespace Park_manage
 																											{
 																												if (column == "发动机号")
 																												{
-																													parameterInfo.engineNum = resultVO4.Message;
-																													resultVO4.Code = 1;
+																													parameterInfo.engineNum = cellResult.Message;
+																													cellResult.Code = 1;
 																												}
 																											}
 																											else
 																											{
-																												parameterInfo.paiFangDuan = resultVO4.Message;
-																												resultVO4.Code = 1;
+																												parameterInfo.paiFangDuan = cellResult.Message;
+																												cellResult.Code = 1;
 																											}
 																										}
 																										else
 																										{
 																											decimal tons;
-																											if (!decimal.TryParse(resultVO4.Message, out tons) && !string.IsNullOrWhiteSpace(resultVO4.Message))
+																											if (!decimal.TryParse(cellResult.Message, out tons) && !string.IsNullOrWhiteSpace(cellResult.Message))
 																											{
-																												resultVO4.Message = array4[m] + ":" + resultVO4.Message + "|数据格式不合格";
+																												cellResult.Message = columns[m] + ":" + cellResult.Message + "|数据格式不合格";
 																											}
 																											else if (tons < 0m)
 																											{
-																												resultVO4.Message = string.Concat(new string[]
+																												cellResult.Message = string.Concat(new string[]
 																												{
-																													array4[m],
+																													columns[m],
 																													":",
-																													resultVO4.Message,
+																													cellResult.Message,
 																													"|数据必须大于0"
 																												});
 																											}
 																											else
 																											{
 																												parameterInfo.yunShuLiang = tons;
-																												resultVO4.Code = 1;
+																												cellResult.Code = 1;
 																											}
 																										}
 																									}
 																									else
 																									{
-																										parameterInfo.plateColor = resultVO4.Message;
-																										resultVO4.Code = 1;
+																										parameterInfo.plateColor = cellResult.Message;
+																										cellResult.Code = 1;
 																									}
 																								}
 																								else
 																								{
-																									if (!string.IsNullOrEmpty(resultVO4.Message))
+																									if (!string.IsNullOrEmpty(cellResult.Message))
 																									{
-																										parameterInfo.plateNumber = resultVO4.Message;
-																										resultVO4.Code = 1;
+																										parameterInfo.plateNumber = cellResult.Message;
+																										cellResult.Code = 1;
 																									}
 																									else
 																									{
-																										resultVO4.Message = string.Concat(new string[]
+																										cellResult.Message = string.Concat(new string[]
 																										{
-																											array4[m],
+																											columns[m],
 																											":",
-																											resultVO4.Message,
+																											cellResult.Message,
 																											"|数据为空"
 																										});
 																									}
@@ -922,137 +922,137 @@ namespace Park_manage
 																							}
 																							else
 																							{
-																								parameterInfo.driverNum = resultVO4.Message;
-																								resultVO4.Code = 1;
+																								parameterInfo.driverNum = cellResult.Message;
+																								cellResult.Code = 1;
 																							}
 																						}
 																						else
 																						{
-																							parameterInfo.carVinNum = resultVO4.Message;
-																							resultVO4.Code = 1;
+																							parameterInfo.carVinNum = cellResult.Message;
+																							cellResult.Code = 1;
 																						}
 																					}
 																					else
 																					{
-																						parameterInfo.registeredTime = resultVO4.Message;
-																						if (!string.IsNullOrEmpty(resultVO4.Message))
+																						parameterInfo.registeredTime = cellResult.Message;
+																						if (!string.IsNullOrEmpty(cellResult.Message))
 																						{
 																							DateTime registeredTime = default(DateTime);
-																							if (!DateTime.TryParse(resultVO4.Message, out registeredTime))
+																							if (!DateTime.TryParse(cellResult.Message, out registeredTime))
 																							{
-																								resultVO4.Message = string.Concat(new string[]
+																								cellResult.Message = string.Concat(new string[]
 																								{
-																									array4[m],
+																									columns[m],
 																									":",
-																									resultVO4.Message,
+																									cellResult.Message,
 																									"|时间格式不合格"
 																								});
 																							}
 																							else
 																							{
-																								resultVO4.Code = 1;
+																								cellResult.Code = 1;
 																							}
 																						}
 																						else
 																						{
-																							resultVO4.Code = 1;
+																							cellResult.Code = 1;
 																						}
 																					}
 																				}
 																				else
 																				{
-																					parameterInfo.goodsName = resultVO4.Message;
-																					resultVO4.Code = 1;
+																					parameterInfo.goodsName = cellResult.Message;
+																					cellResult.Code = 1;
 																				}
 																			}
 																			else
 																			{
-																				parameterInfo.driverCardImage = resultVO4.Message;
-																				resultVO4.Code = 1;
+																				parameterInfo.driverCardImage = cellResult.Message;
+																				cellResult.Code = 1;
 																			}
 																		}
 																		else
 																		{
-																			parameterInfo.engineImgUrl = resultVO4.Message;
-																			resultVO4.Code = 1;
+																			parameterInfo.engineImgUrl = cellResult.Message;
+																			cellResult.Code = 1;
 																		}
 																	}
 																	else
 																	{
-																		parameterInfo.driverCardImage2 = resultVO4.Message;
-																		resultVO4.Code = 1;
+																		parameterInfo.driverCardImage2 = cellResult.Message;
+																		cellResult.Code = 1;
 																	}
 																}
 																else
 																{
-																	parameterInfo.fuelType = resultVO4.Message;
-																	resultVO4.Code = 1;
+																	parameterInfo.fuelType = cellResult.Message;
+																	cellResult.Code = 1;
 																}
 															}
 															else
 															{
-																parameterInfo.greenNum = resultVO4.Message;
-																resultVO4.Code = 1;
+																parameterInfo.greenNum = cellResult.Message;
+																cellResult.Code = 1;
 															}
 														}
 														else
 														{
-															parameterInfo.issueDate = resultVO4.Message;
-															if (!string.IsNullOrEmpty(resultVO4.Message))
+															parameterInfo.issueDate = cellResult.Message;
+															if (!string.IsNullOrEmpty(cellResult.Message))
 															{
 																DateTime issueDate = default(DateTime);
-																if (!DateTime.TryParse(resultVO4.Message, out issueDate))
+																if (!DateTime.TryParse(cellResult.Message, out issueDate))
 																{
-																	resultVO4.Message = string.Concat(new string[]
+																	cellResult.Message = string.Concat(new string[]
 																	{
-																		array4[m],
+																		columns[m],
 																		":",
-																		resultVO4.Message,
+																		cellResult.Message,
 																		"|时间格式不合格"
 																	});
 																}
 																else
 																{
-																	resultVO4.Code = 1;
+																	cellResult.Code = 1;
 																}
 															}
 															else
 															{
-																resultVO4.Code = 1;
+																cellResult.Code = 1;
 															}
 														}
 													}
 													else
 													{
-														parameterInfo.vehicleModel = resultVO4.Message;
-														resultVO4.Code = 1;
+														parameterInfo.vehicleModel = cellResult.Message;
+														cellResult.Code = 1;
 													}
 												}
 												else
 												{
-													parameterInfo.userAddress = resultVO4.Message;
-													resultVO4.Code = 1;
+													parameterInfo.userAddress = cellResult.Message;
+													cellResult.Code = 1;
 												}
 											}
 											else
 											{
-												parameterInfo.ownerName = resultVO4.Message;
-												resultVO4.Code = 1;
+												parameterInfo.ownerName = cellResult.Message;
+												cellResult.Code = 1;
 											}
 										}
 										else
 										{
-											parameterInfo.useCharacter = resultVO4.Message;
-											resultVO4.Code = 1;
+											parameterInfo.useCharacter = cellResult.Message;
+											cellResult.Code = 1;
 										}
 									}
 									else
 									{
-										parameterInfo.huowuName = resultVO4.Message;
-										resultVO4.Code = 1;
+										parameterInfo.huowuName = cellResult.Message;
+										cellResult.Code = 1;
 									}
 								}
-								if (resultVO4.Code != 1)
+								if (cellResult.Code != 1)
 								{
 									rowValid = false;
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -1062,9 +1062,9 @@ namespace Park_manage
 											"第",
 											l + 1,
 											"行|列：",
-											array4[m],
+											columns[m],
 											"|数据异常：",
-											resultVO4.Message
+											cellResult.Message
 										})
 									});
 									base.BeginInvoke(this.msgDelegate, new object[]
@@ -1153,7 +1153,7 @@ namespace Park_manage
 					{
 						if (excelTableByOleDB != null && excelTableByOleDB.Rows.Count > 0)
 						{
-							string[] array6 = new string[]
+							string[] columns = new string[]
 							{
 								"人员姓名",
 								"区域名称",
@@ -1164,7 +1164,7 @@ namespace Park_manage
 								"车位地址"
 							};
 							bool allRowsValid = true;
-							ResultVO resultVO7 = null;
+							ResultVO cellResult = null;
 							base.BeginInvoke(this.msgDelegate, new object[]
 							{
 								"开始检测文件是否合格："
@@ -1177,10 +1177,10 @@ namespace Park_manage
 								rowResult.Code = 0;
 								rowResult.Message = "数据校验不通过";
 								AreaSpaceInfo areaSpaceInfo = new AreaSpaceInfo();
-								for (int col = 0; col < array6.Length; col++)
+								for (int col = 0; col < columns.Length; col++)
 								{
-									resultVO7 = this.GetDataByRows(excelTableByOleDB.Rows[row], array6[col]);
-									if (resultVO7.Code != 1)
+									cellResult = this.GetDataByRows(excelTableByOleDB.Rows[row], columns[col]);
+									if (cellResult.Code != 1)
 									{
 										rowValid = false;
 										base.BeginInvoke(this.msgDelegate, new object[]
@@ -1190,9 +1190,9 @@ namespace Park_manage
 												"第",
 												row + 1,
 												"行|列：",
-												array6[col],
+												columns[col],
 												"|",
-												resultVO7.Message
+												cellResult.Message
 											})
 										});
 										base.BeginInvoke(this.msgDelegate, new object[]
@@ -1201,8 +1201,8 @@ namespace Park_manage
 										});
 										break;
 									}
-									resultVO7.Code = 0;
-									string column = array6[col];
+									cellResult.Code = 0;
+									string column = columns[col];
 									if (column != null)
 									{
 										if (!(column == "人员姓名"))
@@ -1220,116 +1220,116 @@ namespace Park_manage
 																if (column == "车位数量")
 																{
 																	int spaceCount;
-																	int.TryParse(resultVO7.Message, out spaceCount);
+																	int.TryParse(cellResult.Message, out spaceCount);
 																	if (spaceCount <= 0)
 																	{
-																		resultVO7.Message = string.Concat(new string[]
+																		cellResult.Message = string.Concat(new string[]
 																		{
-																			array6[col],
+																			columns[col],
 																			":",
-																			resultVO7.Message,
+																			cellResult.Message,
 																			"|数据必须大于0"
 																		});
 																	}
 																	else
 																	{
 																		areaSpaceInfo.spaceCount = spaceCount;
-																		resultVO7.Code = 1;
+																		cellResult.Code = 1;
 																	}
 																}
 															}
 															else
 															{
-																areaSpaceInfo.houseName = resultVO7.Message;
-																resultVO7.Code = 1;
+																areaSpaceInfo.houseName = cellResult.Message;
+																cellResult.Code = 1;
 															}
 														}
 														else
 														{
-															areaSpaceInfo.spaceName = resultVO7.Message;
-															resultVO7.Code = 1;
+															areaSpaceInfo.spaceName = cellResult.Message;
+															cellResult.Code = 1;
 														}
 													}
 													else
 													{
-														areaSpaceInfo.endTime = resultVO7.Message;
-														if (!string.IsNullOrEmpty(resultVO7.Message))
+														areaSpaceInfo.endTime = cellResult.Message;
+														if (!string.IsNullOrEmpty(cellResult.Message))
 														{
 															DateTime endTime = default(DateTime);
-															if (!DateTime.TryParse(resultVO7.Message, out endTime))
+															if (!DateTime.TryParse(cellResult.Message, out endTime))
 															{
-																resultVO7.Message = string.Concat(new string[]
+																cellResult.Message = string.Concat(new string[]
 																{
-																	array6[col],
+																	columns[col],
 																	":",
-																	resultVO7.Message,
+																	cellResult.Message,
 																	"|时间格式不合格"
 																});
 															}
 															else
 															{
-																resultVO7.Code = 1;
+																cellResult.Code = 1;
 															}
 														}
 														else
 														{
-															resultVO7.Code = 1;
+															cellResult.Code = 1;
 														}
 													}
 												}
 												else
 												{
-													areaSpaceInfo.beginTime = resultVO7.Message;
-													if (!string.IsNullOrEmpty(resultVO7.Message))
+													areaSpaceInfo.beginTime = cellResult.Message;
+													if (!string.IsNullOrEmpty(cellResult.Message))
 													{
 														DateTime beginTime = default(DateTime);
-														if (!DateTime.TryParse(resultVO7.Message, out beginTime))
+														if (!DateTime.TryParse(cellResult.Message, out beginTime))
 														{
-															resultVO7.Message = string.Concat(new string[]
+															cellResult.Message = string.Concat(new string[]
 															{
-																array6[col],
+																columns[col],
 																":",
-																resultVO7.Message,
+																cellResult.Message,
 																"|时间格式不合格"
 															});
 														}
 														else
 														{
-															resultVO7.Code = 1;
+															cellResult.Code = 1;
 														}
 													}
 													else
 													{
-														resultVO7.Code = 1;
+														cellResult.Code = 1;
 													}
 												}
 											}
 											else
 											{
-												if (!string.IsNullOrEmpty(resultVO7.Message))
+												if (!string.IsNullOrEmpty(cellResult.Message))
 												{
-													areaSpaceInfo.cParkAreaName = resultVO7.Message.Trim();
-													resultVO7.Code = 1;
+													areaSpaceInfo.cParkAreaName = cellResult.Message.Trim();
+													cellResult.Code = 1;
 													areaSpaceInfo.cParkAreaId = DBHelper.ExecuteScalar("select id from Sys_Park_Area where parkName='" + Form_ImportExcel.SqlText(areaSpaceInfo.cParkAreaName) + "'");
 													if (areaSpaceInfo.cParkAreaId <= 0)
 													{
-														resultVO7.Code = 0;
-														resultVO7.Message = string.Concat(new string[]
+														cellResult.Code = 0;
+														cellResult.Message = string.Concat(new string[]
 														{
-															array6[col],
+															columns[col],
 															":",
-															resultVO7.Message,
+															cellResult.Message,
 															"|区域名称不存在"
 														});
 													}
 												}
 												else
 												{
-													resultVO7.Message = string.Concat(new string[]
+													cellResult.Message = string.Concat(new string[]
 													{
-														array6[col],
+														columns[col],
 														":",
-														resultVO7.Message,
+														cellResult.Message,
 														"|数据为空"
 													});
 												}
@@ -1337,36 +1337,36 @@ namespace Park_manage
 										}
 										else
 										{
-											if (!string.IsNullOrEmpty(resultVO7.Message))
+											if (!string.IsNullOrEmpty(cellResult.Message))
 											{
-												areaSpaceInfo.personName = resultVO7.Message.Trim();
-												resultVO7.Code = 1;
+												areaSpaceInfo.personName = cellResult.Message.Trim();
+												cellResult.Code = 1;
 												areaSpaceInfo.personId = DBHelper.ExecuteLongValue("select personId from V_Park_PlateList where pName='" + Form_ImportExcel.SqlText(areaSpaceInfo.personName) + "'");
 												if (areaSpaceInfo.personId <= 0L)
 												{
-													resultVO7.Code = 0;
-													resultVO7.Message = string.Concat(new string[]
+													cellResult.Code = 0;
+													cellResult.Message = string.Concat(new string[]
 													{
-														array6[col],
+														columns[col],
 														":",
-														resultVO7.Message,
+														cellResult.Message,
 														"|人员姓名不存在"
 													});
 												}
 											}
 											else
 											{
-												resultVO7.Message = string.Concat(new string[]
+												cellResult.Message = string.Concat(new string[]
 												{
-													array6[col],
+													columns[col],
 													":",
-													resultVO7.Message,
+													cellResult.Message,
 													"|数据为空"
 												});
 											}
 										}
 									}
-									if (resultVO7.Code != 1)
+									if (cellResult.Code != 1)
 									{
 										rowValid = false;
 										base.BeginInvoke(this.msgDelegate, new object[]
@@ -1376,9 +1376,9 @@ namespace Park_manage
 												"第",
 												row + 1,
 												"行|列：",
-												array6[col],
+												columns[col],
 												"|数据异常：",
-												resultVO7.Message
+												cellResult.Message
 											})
 										});
 										base.BeginInvoke(this.msgDelegate, new object[]
@@ -1878,8 +1878,8 @@ namespace Park_manage
 							DateTime.TryParse(person.plate.endTime, out endTime);
 							if (endTime > beginTime)
 							{
-								int[] array2 = DateUtil.toResult(beginTime, endTime, DateUtil.diffResultFormat.month);
-								plateCharge.payCount = array2[0];
+								int[] diff = DateUtil.toResult(beginTime, endTime, DateUtil.diffResultFormat.month);
+								plateCharge.payCount = diff[0];
 							}
 							else
 							{
