@@ -319,64 +319,62 @@ namespace Park_charge_dao.plate
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
-                DateTime dateTime = DateTime.MinValue;
-                DateTime dateTime2 = DateTime.MinValue;
+                DateTime firstOpenTime = DateTime.MinValue;
+                DateTime lastRowTime = DateTime.MinValue;
                 AreasPass areasPass2 = null;
                 int parkSeconds = 0;
-                DateTime dateTime3 = DateTime.MinValue;
-                DateTime dateTime4 = DateTime.MinValue;
+                DateTime openTime = DateTime.MinValue;
+                DateTime closeTime = DateTime.MinValue;
                 for (int i = 0; i < dataTable.Rows.Count; i++)
                 {
-                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result);
+                    DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime rowTime);
                     string channelName = dataTable.Rows[i]["InOutControlName"].ToString();
-                    int.TryParse(dataTable.Rows[i]["cParkAreaId"].ToString(), out int result2);
+                    int.TryParse(dataTable.Rows[i]["cParkAreaId"].ToString(), out int areaId);
                     // Rows tagged with the main area get their area re-read from V_Park_Control by
                     // channel name, so a segment can be billed under a different area.
-                    if (result2 == areasPassMoneyInfo.AreaId)
+                    if (areaId == areasPassMoneyInfo.AreaId)
                     {
-                        result2 = DBHelper.ExecuteScalar("select cParkAreaId from V_Park_Control where cName='" + channelName.Replace("'", "''") + "'");
+                        areaId = DBHelper.ExecuteScalar("select cParkAreaId from V_Park_Control where cName='" + channelName.Replace("'", "''") + "'");
                     }
-                    int.TryParse(dataTable.Rows[i]["cIOType"].ToString(), out int result3);
-                    if (result3 == 1)
+                    int.TryParse(dataTable.Rows[i]["cIOType"].ToString(), out int ioType);
+                    if (ioType == 1)
                     {
-                        dateTime3 = result;
+                        openTime = rowTime;
                         // The gap between a type-other row and the next type-1 row goes to the
                         // main area. It counts only when ParkTemp_ChargeByAreas_overTime is
                         // positive and the gap is at least that many seconds.
-                        if (dateTime4 > DateTime.MinValue && dateTime3 > dateTime4)
+                        if (closeTime > DateTime.MinValue && openTime > closeTime)
                         {
-                            int gapSeconds = (int)(dateTime3 - dateTime4).TotalSeconds;
+                            int gapSeconds = (int)(openTime - closeTime).TotalSeconds;
                             if (gapSeconds >= ParkConfig.ParkTemp_ChargeByAreas_overTime && ParkConfig.ParkTemp_ChargeByAreas_overTime > 0)
                             {
                                 parkSeconds += gapSeconds;
                             }
-                            dateTime4 = DateTime.MinValue;
-                            dateTime3 = DateTime.MinValue;
+                            closeTime = DateTime.MinValue;
+                            openTime = DateTime.MinValue;
                         }
                         // A type-1 row opens a segment only when none is open. Repeated type-1
                         // rows keep the first opening time.
                         if (areasPass2 == null)
                         {
-                            if (dateTime == DateTime.MinValue)
+                            if (firstOpenTime == DateTime.MinValue)
                             {
-                                DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out dateTime);
+                                DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out firstOpenTime);
                             }
                             areasPass2 = new AreasPass();
                             areasPass2.inControlName = dataTable.Rows[i]["InOutControlName"].ToString();
-                            areasPass2.inTime = result;
-                            areasPass2.in_cParkAreaId = result2;
+                            areasPass2.inTime = rowTime;
+                            areasPass2.in_cParkAreaId = areaId;
                         }
                         if (i == dataTable.Rows.Count - 1)
                         {
-                            DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result4);
-                            dateTime2 = result4;
+                            DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out lastRowTime);
                         }
                     }
                     else
                     {
-                        dateTime4 = result;
-                        DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out DateTime result5);
-                        dateTime2 = result5;
+                        closeTime = rowTime;
+                        DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out lastRowTime);
                         // A closing row with no open segment is skipped, but it still updates the
                         // last-row time used for the tail.
                         if (areasPass2 == null)
@@ -384,10 +382,10 @@ namespace Park_charge_dao.plate
                             continue;
                         }
                         areasPass2.outControlName = dataTable.Rows[i]["InOutControlName"].ToString();
-                        areasPass2.outTime = result;
-                        areasPass2.out_cParkAreaId = result2;
+                        areasPass2.outTime = rowTime;
+                        areasPass2.out_cParkAreaId = areaId;
                         AreasPassMoneyInfo areasPassMoneyInfo2 = new AreasPassMoneyInfo();
-                        areasPassMoneyInfo2.AreaId = result2;
+                        areasPassMoneyInfo2.AreaId = areaId;
                         areasPassMoneyInfo2.ChargeStandardId = (AreasList.ContainsKey(areasPassMoneyInfo2.AreaId) ? AreasList[areasPassMoneyInfo2.AreaId].ChargeStandardId : 0);
                         // Despite its name, parkHours holds seconds here.
                         areasPassMoneyInfo2.parkHours = (int)(areasPass2.outTime - areasPass2.inTime).TotalSeconds;
@@ -400,15 +398,15 @@ namespace Park_charge_dao.plate
                 // row to exit. For example, in at 08:00, first opening at 09:00, last row at 11:00
                 // and out at 12:00 give 3600 + 3600 = 7200 s, plus any gaps. If the first opening
                 // is not after the entry, the whole stay is used instead.
-                if (dateTime > park.InParkTime && dateTime2 > park.InParkTime)
+                if (firstOpenTime > park.InParkTime && lastRowTime > park.InParkTime)
                 {
-                    if (dateTime > park.InParkTime)
+                    if (firstOpenTime > park.InParkTime)
                     {
-                        parkSeconds += (int)(dateTime - park.InParkTime).TotalSeconds;
+                        parkSeconds += (int)(firstOpenTime - park.InParkTime).TotalSeconds;
                     }
-                    if (dateTime2 > park.InParkTime && dateTime2 < park.OutParkTime)
+                    if (lastRowTime > park.InParkTime && lastRowTime < park.OutParkTime)
                     {
-                        parkSeconds += (int)(park.OutParkTime - dateTime2).TotalSeconds;
+                        parkSeconds += (int)(park.OutParkTime - lastRowTime).TotalSeconds;
                     }
                 }
                 else
@@ -444,18 +442,16 @@ namespace Park_charge_dao.plate
             }
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
-                int.TryParse(dataTable.Rows[0]["plateState"].ToString(), out int result);
-                park.plateState_In = (EnumUtil.TPARK_PLATE_STATE)result;
+                int.TryParse(dataTable.Rows[0]["plateState"].ToString(), out int plateState);
+                park.plateState_In = (EnumUtil.TPARK_PLATE_STATE)plateState;
                 try
                 {
-                    DateTime.TryParse(dataTable.Rows[0]["stopTime"].ToString(), out DateTime result2);
-                    park.stopTime = result2;
+                    DateTime.TryParse(dataTable.Rows[0]["stopTime"].ToString(), out park.stopTime);
                 }
                 catch (Exception)
                 {
                 }
-                DateTime.TryParse(dataTable.Rows[0]["InParkTime"].ToString(), out DateTime result3);
-                park.InParkTime = result3;
+                DateTime.TryParse(dataTable.Rows[0]["InParkTime"].ToString(), out park.InParkTime);
                 park.parkInOutOrder = dataTable.Rows[0]["parkInOutOrder"].ToString();
                 park.plateColor = dataTable.Rows[0]["plateColor"].ToString();
                 park.cardNumber = dataTable.Rows[0]["cardNumber"].ToString();
@@ -464,98 +460,79 @@ namespace Park_charge_dao.plate
                 park.chassisNumber = dataTable.Rows[0]["chassisNumber"].ToString();
                 park.personPhone = dataTable.Rows[0]["personPhone"].ToString();
                 park.personName = dataTable.Rows[0]["personName"].ToString();
-                int.TryParse(dataTable.Rows[0]["cardType"].ToString(), out int result4);
-                park.cardType = result4;
-                int.TryParse(dataTable.Rows[0]["autopay"].ToString(), out int result5);
-                park.autopay = result5;
-                long.TryParse(dataTable.Rows[0]["auto_limitTime"].ToString(), out long result6);
-                park.auto_limitTime = result6;
-                long.TryParse(dataTable.Rows[0]["CarDetailId"].ToString(), out long result7);
-                park.CarDetailId = result7;
-                int.TryParse(dataTable.Rows[0]["pay_model"].ToString(), out int result8);
-                park.pay_model = result8;
-                decimal.TryParse(dataTable.Rows[0]["autopaylimit"].ToString(), out decimal result9);
-                park.autopaylimit = result9;
+                int.TryParse(dataTable.Rows[0]["cardType"].ToString(), out park.cardType);
+                int.TryParse(dataTable.Rows[0]["autopay"].ToString(), out park.autopay);
+                long.TryParse(dataTable.Rows[0]["auto_limitTime"].ToString(), out park.auto_limitTime);
+                long.TryParse(dataTable.Rows[0]["CarDetailId"].ToString(), out park.CarDetailId);
+                int.TryParse(dataTable.Rows[0]["pay_model"].ToString(), out park.pay_model);
+                decimal.TryParse(dataTable.Rows[0]["autopaylimit"].ToString(), out park.autopaylimit);
                 park.noLicenceUserId = dataTable.Rows[0]["noLicenceUserId"].ToString();
                 park.InParkControlName = dataTable.Rows[0]["InParkControlName"].ToString();
-                long.TryParse(dataTable.Rows[0]["InParkControlNumber"].ToString(), out long result10);
-                park.InParkControlNumber = result10;
+                long.TryParse(dataTable.Rows[0]["InParkControlNumber"].ToString(), out park.InParkControlNumber);
                 park.InParkUserName = dataTable.Rows[0]["InParkUserName"].ToString();
                 park.InParkControlImageName = dataTable.Rows[0]["InParkControlImageName"].ToString();
                 park.InParkControlImageNameCopy = park.InParkControlImageName.Replace("Plate", "PlateCopy");
                 park.monitoringInPic = dataTable.Rows[0]["monitoringInPic"].ToString();
-                int.TryParse(dataTable.Rows[0]["ChargeStandardId"].ToString(), out int result11);
-                park.ChargeStandardId = result11;
+                int.TryParse(dataTable.Rows[0]["ChargeStandardId"].ToString(), out park.ChargeStandardId);
                 park.InParkRemark = dataTable.Rows[0]["InParkRemark"].ToString();
                 park.freeRemark = dataTable.Rows[0]["freeRemark"].ToString();
-                int.TryParse(dataTable.Rows[0]["locking"].ToString(), out int result12);
-                park.locking = result12;
+                int.TryParse(dataTable.Rows[0]["locking"].ToString(), out park.locking);
                 park.lockingKey = dataTable.Rows[0]["lockingKey"].ToString();
-                decimal.TryParse(dataTable.Rows[0]["creditsMoney"].ToString(), out decimal result13);
-                park.creditsMoney = result13;
+                decimal.TryParse(dataTable.Rows[0]["creditsMoney"].ToString(), out park.creditsMoney);
                 park.credits_origin_desc = dataTable.Rows[0]["credits_origin_desc"].ToString();
-                DateTime.TryParse(dataTable.Rows[0]["chargeTime"].ToString(), out DateTime result14);
-                park.chargeTime = result14;
-                DateTime.TryParse(dataTable.Rows[0]["SpaceTo1Time"].ToString(), out DateTime result15);
-                park.SpaceTo1Time = result15;
-                int.TryParse(dataTable.Rows[0]["SpaceTo1State"].ToString(), out int result16);
-                park.SpaceTo1State = result16;
-                decimal.TryParse(dataTable.Rows[0]["freeMoney"].ToString(), out decimal result17);
-                park.freeMoney = result17;
-                DateTime.TryParse(dataTable.Rows[0]["InParkTime2"].ToString(), out DateTime result18);
-                park.InParkTime2 = result18;
+                DateTime.TryParse(dataTable.Rows[0]["chargeTime"].ToString(), out park.chargeTime);
+                DateTime.TryParse(dataTable.Rows[0]["SpaceTo1Time"].ToString(), out park.SpaceTo1Time);
+                int.TryParse(dataTable.Rows[0]["SpaceTo1State"].ToString(), out park.SpaceTo1State);
+                decimal.TryParse(dataTable.Rows[0]["freeMoney"].ToString(), out park.freeMoney);
+                DateTime.TryParse(dataTable.Rows[0]["InParkTime2"].ToString(), out park.InParkTime2);
                 park.InParkControlName2 = dataTable.Rows[0]["InParkControlName2"].ToString();
-                long.TryParse(dataTable.Rows[0]["InParkControlNumber2"].ToString(), out long result19);
-                park.InParkControlNumber2 = result19;
+                long.TryParse(dataTable.Rows[0]["InParkControlNumber2"].ToString(), out park.InParkControlNumber2);
                 park.InParkUserName2 = dataTable.Rows[0]["InParkUserName2"].ToString();
                 park.InParkControlImageName2 = dataTable.Rows[0]["InParkControlImageName2"].ToString();
-                int.TryParse(dataTable.Rows[0]["ChargeStandardId2"].ToString(), out int result20);
-                park.ChargeStandardId2 = result20;
-                DateTime.TryParse(dataTable.Rows[0]["OutParkTime2"].ToString(), out DateTime result21);
-                park.OutParkTime2 = result21;
+                int.TryParse(dataTable.Rows[0]["ChargeStandardId2"].ToString(), out park.ChargeStandardId2);
+                DateTime.TryParse(dataTable.Rows[0]["OutParkTime2"].ToString(), out park.OutParkTime2);
                 park.OutParkControlName2 = dataTable.Rows[0]["OutParkControlName2"].ToString();
-                long.TryParse(dataTable.Rows[0]["OutParkControlNumber2"].ToString(), out long result22);
-                park.OutParkControlNumber2 = result22;
+                long.TryParse(dataTable.Rows[0]["OutParkControlNumber2"].ToString(), out park.OutParkControlNumber2);
                 park.OutParkUserName2 = dataTable.Rows[0]["OutParkUserName2"].ToString();
                 park.OutParkControlImageName2 = dataTable.Rows[0]["OutParkControlImageName2"].ToString();
-                DataTable dataTable2 = null;
+                DataTable detailTable = null;
                 try
                 {
-                    dataTable2 = DBHelper.ExecuteDataTable("select * from V_Park_InParkRecords_payDetail where InParkID=" + park.inParkId + " order by ChargeTime desc");
+                    detailTable = DBHelper.ExecuteDataTable("select * from V_Park_InParkRecords_payDetail where InParkID=" + park.inParkId + " order by ChargeTime desc");
                 }
                 catch (Exception)
                 {
                 }
-                if (dataTable2 != null && dataTable2.Rows.Count > 0)
+                if (detailTable != null && detailTable.Rows.Count > 0)
                 {
                     park.payDetailList = new List<PayDetail>();
-                    for (int i = 0; i < dataTable2.Rows.Count; i++)
+                    for (int i = 0; i < detailTable.Rows.Count; i++)
                     {
                         PayDetail payDetail = new PayDetail();
-                        int.TryParse(dataTable2.Rows[i]["id"].ToString(), out int result23);
-                        payDetail.id = result23;
+                        int.TryParse(detailTable.Rows[i]["id"].ToString(), out int id);
+                        payDetail.id = id;
                         payDetail.InParkID = park.inParkId;
-                        payDetail.plateNumber = dataTable2.Rows[i]["plateNumber"].ToString();
-                        payDetail.InParkTime = dataTable2.Rows[i]["InParkTime"].ToString();
-                        int.TryParse(dataTable2.Rows[i]["prepayType"].ToString(), out int result24);
-                        payDetail.prepayType = result24;
-                        decimal.TryParse(dataTable2.Rows[i]["prePayMoney"].ToString(), out decimal result25);
-                        payDetail.prePayMoney = result25;
-                        payDetail.prepayTypeStr = dataTable2.Rows[i]["prepayTypeStr"].ToString();
-                        payDetail.ChargeName = dataTable2.Rows[i]["ChargeName"].ToString();
-                        payDetail.ChargeTime = dataTable2.Rows[i]["ChargeTime"].ToString();
+                        payDetail.plateNumber = detailTable.Rows[i]["plateNumber"].ToString();
+                        payDetail.InParkTime = detailTable.Rows[i]["InParkTime"].ToString();
+                        int.TryParse(detailTable.Rows[i]["prepayType"].ToString(), out int prepayType);
+                        payDetail.prepayType = prepayType;
+                        decimal.TryParse(detailTable.Rows[i]["prePayMoney"].ToString(), out decimal prePayMoney);
+                        payDetail.prePayMoney = prePayMoney;
+                        payDetail.prepayTypeStr = detailTable.Rows[i]["prepayTypeStr"].ToString();
+                        payDetail.ChargeName = detailTable.Rows[i]["ChargeName"].ToString();
+                        payDetail.ChargeTime = detailTable.Rows[i]["ChargeTime"].ToString();
                         // Payments are sorted newest first, so row 0 is the latest. chargeTime
                         // only moves later, up to that payment's time.
                         if (i == 0)
                         {
-                            DateTime.TryParse(payDetail.ChargeTime, out DateTime result26);
-                            if (park.chargeTime <= DateTime.MinValue || park.chargeTime < result26)
+                            DateTime.TryParse(payDetail.ChargeTime, out DateTime chargeTime);
+                            if (park.chargeTime <= DateTime.MinValue || park.chargeTime < chargeTime)
                             {
-                                park.chargeTime = result26;
+                                park.chargeTime = chargeTime;
                             }
                         }
-                        payDetail.yunOrderNumber = dataTable2.Rows[i]["yunOrderNumber"].ToString();
-                        payDetail.orderNumber = dataTable2.Rows[i]["orderNumber"].ToString();
+                        payDetail.yunOrderNumber = detailTable.Rows[i]["yunOrderNumber"].ToString();
+                        payDetail.orderNumber = detailTable.Rows[i]["orderNumber"].ToString();
                         park.payDetailList.Add(payDetail);
                     }
                 }
@@ -563,61 +540,61 @@ namespace Park_charge_dao.plate
                 {
                     park.payDetailList = null;
                 }
-                dataTable2 = null;
+                detailTable = null;
                 try
                 {
-                    dataTable2 = DBHelper.ExecuteDataTable("select * from V_Park_InParkRecords_freeDetail where InParkID=" + park.inParkId + " order by ChargeTime desc");
+                    detailTable = DBHelper.ExecuteDataTable("select * from V_Park_InParkRecords_freeDetail where InParkID=" + park.inParkId + " order by ChargeTime desc");
                 }
                 catch (Exception)
                 {
                 }
-                if (dataTable2 != null && dataTable2.Rows.Count > 0)
+                if (detailTable != null && detailTable.Rows.Count > 0)
                 {
                     park.freeInfoList = new List<FreeInfo>();
                     decimal freeMoney = 0m;
                     int freeTime = 0;
                     int freeDiscount = 0;
-                    for (int i = 0; i < dataTable2.Rows.Count; i++)
+                    for (int i = 0; i < detailTable.Rows.Count; i++)
                     {
                         FreeInfo freeInfo = new FreeInfo();
-                        int.TryParse(dataTable2.Rows[i]["id"].ToString(), out int result27);
-                        freeInfo.id = result27;
+                        int.TryParse(detailTable.Rows[i]["id"].ToString(), out int id);
+                        freeInfo.id = id;
                         freeInfo.InParkID = park.inParkId;
-                        freeInfo.plateNumber = dataTable2.Rows[i]["plateNumber"].ToString();
-                        freeInfo.InParkTime = dataTable2.Rows[i]["InParkTime"].ToString();
-                        int.TryParse(dataTable2.Rows[i]["freeType"].ToString(), out int result28);
-                        freeInfo.freeType = result28;
-                        decimal.TryParse(dataTable2.Rows[i]["freeAMoney"].ToString(), out decimal result29);
-                        freeInfo.freeAMoney = result29;
-                        decimal.TryParse(dataTable2.Rows[i]["freeMoney"].ToString(), out decimal result30);
-                        freeInfo.freeMoney = result30;
-                        int.TryParse(dataTable2.Rows[i]["freeDiscount"].ToString(), out int result31);
-                        freeInfo.freeDiscount = result31;
-                        int.TryParse(dataTable2.Rows[i]["freeTime"].ToString(), out int result32);
-                        freeInfo.freeTime = result32;
-                        freeInfo.freeTypeStr = dataTable2.Rows[i]["freeTypeStr"].ToString();
-                        freeInfo.ChargeName = dataTable2.Rows[i]["ChargeName"].ToString();
-                        freeInfo.ChargeTime = dataTable2.Rows[i]["ChargeTime"].ToString();
-                        DateTime.TryParse(freeInfo.ChargeTime, out DateTime result33);
+                        freeInfo.plateNumber = detailTable.Rows[i]["plateNumber"].ToString();
+                        freeInfo.InParkTime = detailTable.Rows[i]["InParkTime"].ToString();
+                        int.TryParse(detailTable.Rows[i]["freeType"].ToString(), out int freeType);
+                        freeInfo.freeType = freeType;
+                        decimal.TryParse(detailTable.Rows[i]["freeAMoney"].ToString(), out decimal freeAMoney);
+                        freeInfo.freeAMoney = freeAMoney;
+                        decimal.TryParse(detailTable.Rows[i]["freeMoney"].ToString(), out decimal rowFreeMoney);
+                        freeInfo.freeMoney = rowFreeMoney;
+                        int.TryParse(detailTable.Rows[i]["freeDiscount"].ToString(), out int rowFreeDiscount);
+                        freeInfo.freeDiscount = rowFreeDiscount;
+                        int.TryParse(detailTable.Rows[i]["freeTime"].ToString(), out int rowFreeTime);
+                        freeInfo.freeTime = rowFreeTime;
+                        freeInfo.freeTypeStr = detailTable.Rows[i]["freeTypeStr"].ToString();
+                        freeInfo.ChargeName = detailTable.Rows[i]["ChargeName"].ToString();
+                        freeInfo.ChargeTime = detailTable.Rows[i]["ChargeTime"].ToString();
+                        DateTime.TryParse(freeInfo.ChargeTime, out DateTime chargeTime);
                         // Discounts are also sorted newest first, so chargeTime2 is the time of
                         // the latest discount.
                         if (i == 0)
                         {
-                            park.chargeTime2 = result33;
+                            park.chargeTime2 = chargeTime;
                         }
-                        freeInfo.orderNumber = dataTable2.Rows[i]["orderNumber"].ToString();
-                        freeInfo.freeTitle = dataTable2.Rows[i]["freeTitle"].ToString();
-                        freeInfo.freeNum = dataTable2.Rows[i]["freeNum"].ToString();
-                        freeInfo.freeRemark = dataTable2.Rows[i]["freeRemark"].ToString();
-                        int.TryParse(dataTable2.Rows[i]["limitTime"].ToString(), out int result34);
-                        freeInfo.limitTime = result34;
-                        int.TryParse(dataTable2.Rows[i]["orderState"].ToString(), out int result35);
-                        freeInfo.orderState = result35;
+                        freeInfo.orderNumber = detailTable.Rows[i]["orderNumber"].ToString();
+                        freeInfo.freeTitle = detailTable.Rows[i]["freeTitle"].ToString();
+                        freeInfo.freeNum = detailTable.Rows[i]["freeNum"].ToString();
+                        freeInfo.freeRemark = detailTable.Rows[i]["freeRemark"].ToString();
+                        int.TryParse(detailTable.Rows[i]["limitTime"].ToString(), out int limitTime);
+                        freeInfo.limitTime = limitTime;
+                        int.TryParse(detailTable.Rows[i]["orderState"].ToString(), out int orderState);
+                        freeInfo.orderState = orderState;
                         // A discount adds to the totals only when notAddDiscounts is 0 and it is
                         // still valid. A limitTime of 0 or less, or 999999, means no expiry.
                         // Otherwise the discount lapses limitTime minutes after ChargeTime; for
                         // example, 10:00 with 30 minutes is valid until 10:30.
-                        if (ParkConfig.notAddDiscounts == 0 && (freeInfo.limitTime <= 0 || freeInfo.limitTime == 999999 || !(DateTime.Now > result33.AddMinutes(freeInfo.limitTime))))
+                        if (ParkConfig.notAddDiscounts == 0 && (freeInfo.limitTime <= 0 || freeInfo.limitTime == 999999 || !(DateTime.Now > chargeTime.AddMinutes(freeInfo.limitTime))))
                         {
                             switch (freeInfo.freeType)
                             {
@@ -648,8 +625,8 @@ namespace Park_charge_dao.plate
                         // passes.
                         for (int i = 0; i < park.freeInfoList.Count; i++)
                         {
-                            DateTime.TryParse(park.freeInfoList[i].ChargeTime, out DateTime result36);
-                            if (park.freeInfoList[i].limitTime <= 0 || park.freeInfoList[i].limitTime == 999999 || !(DateTime.Now > result36.AddMinutes(park.freeInfoList[i].limitTime)))
+                            DateTime.TryParse(park.freeInfoList[i].ChargeTime, out DateTime chargeTime);
+                            if (park.freeInfoList[i].limitTime <= 0 || park.freeInfoList[i].limitTime == 999999 || !(DateTime.Now > chargeTime.AddMinutes(park.freeInfoList[i].limitTime)))
                             {
                                 switch (park.freeInfoList[i].freeType)
                                 {
