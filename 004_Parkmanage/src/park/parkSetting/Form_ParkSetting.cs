@@ -116,13 +116,13 @@ namespace Park_manage.park.parkSetting
             // Each combo box gets its own copy of the table. Sharing one DataTable would share its
             // currency manager, so changing the selection in one bound control would move the grid
             // and the other controls too.
-            DataTable dt1 = (DataTable)SysUtil.CloneObject(dt);
-            comboBox_ParkOneChannelOneCarInByAreaId.DataSource = dt1;
+            DataTable oneCarInAreas = (DataTable)SysUtil.CloneObject(dt);
+            comboBox_ParkOneChannelOneCarInByAreaId.DataSource = oneCarInAreas;
             comboBox_ParkOneChannelOneCarInByAreaId.DisplayMember = "parkName";
             comboBox_ParkOneChannelOneCarInByAreaId.ValueMember = "id";
             // With no rows, setting SelectedIndex to 0 would throw, so the first entry is only
             // selected when the table has rows.
-            if (dt1 != null && dt1.Rows.Count > 0)
+            if (oneCarInAreas != null && oneCarInAreas.Rows.Count > 0)
             {
                 comboBox_ParkOneChannelOneCarInByAreaId.SelectedIndex = 0;
             }
@@ -235,31 +235,30 @@ namespace Park_manage.park.parkSetting
                 // first entry selected.
                 comboBox_Fix_OverTime_ChargeStands.SelectedIndex = 0;
 
-                DataTable dt1 = (DataTable)SysUtil.CloneObject(dt);
+                DataTable spaceTo1ChargeStands = (DataTable)SysUtil.CloneObject(dt);
                 comboBox_Fix_SpaceTo1_ChargeStands.DataSource = null;
-                comboBox_Fix_SpaceTo1_ChargeStands.DataSource = dt1;
+                comboBox_Fix_SpaceTo1_ChargeStands.DataSource = spaceTo1ChargeStands;
                 comboBox_Fix_SpaceTo1_ChargeStands.DisplayMember = "cName";
                 comboBox_Fix_SpaceTo1_ChargeStands.ValueMember = "id";
                 comboBox_Fix_SpaceTo1_ChargeStands.SelectedIndex = 0;
 
-                DataTable dt2 = (DataTable)SysUtil.CloneObject(dt);
+                DataTable failStopChargeStands = (DataTable)SysUtil.CloneObject(dt);
                 comboBox_Fix_SmallPark_FailStop_ChargeStands.DataSource = null;
-                comboBox_Fix_SmallPark_FailStop_ChargeStands.DataSource = dt2;
+                comboBox_Fix_SmallPark_FailStop_ChargeStands.DataSource = failStopChargeStands;
                 comboBox_Fix_SmallPark_FailStop_ChargeStands.DisplayMember = "cName";
                 comboBox_Fix_SmallPark_FailStop_ChargeStands.ValueMember = "id";
                 comboBox_Fix_SmallPark_FailStop_ChargeStands.SelectedIndex = 0;
 
 
-                DataTable dt3 = (DataTable)SysUtil.CloneObject(dt);
+                DataTable noAuthChargeStands = (DataTable)SysUtil.CloneObject(dt);
                 comboBox_Fix_ParkNoAuth_ChargeStands.DataSource = null;
-                comboBox_Fix_ParkNoAuth_ChargeStands.DataSource = dt3;
+                comboBox_Fix_ParkNoAuth_ChargeStands.DataSource = noAuthChargeStands;
                 comboBox_Fix_ParkNoAuth_ChargeStands.DisplayMember = "cName";
                 comboBox_Fix_ParkNoAuth_ChargeStands.ValueMember = "id";
                 comboBox_Fix_ParkNoAuth_ChargeStands.SelectedIndex = 0;
 
 
-                DataTable dt4 = (DataTable)SysUtil.CloneObject(dt);
-                comboBox_SpecialPlate_YellowChargeId.DataSource = dt4;
+                comboBox_SpecialPlate_YellowChargeId.DataSource = (DataTable)SysUtil.CloneObject(dt);
                 comboBox_SpecialPlate_YellowChargeId.DisplayMember = "cName";
                 comboBox_SpecialPlate_YellowChargeId.ValueMember = "id";
                 comboBox_SpecialPlate_YellowChargeId.SelectedIndex = 0;
@@ -364,8 +363,7 @@ namespace Park_manage.park.parkSetting
                 }
 
 
-                DataTable dt6 = (DataTable)SysUtil.CloneObject(dt);
-                comboBox_DiscountUpdateChargeStand.DataSource = dt6;
+                comboBox_DiscountUpdateChargeStand.DataSource = (DataTable)SysUtil.CloneObject(dt);
                 comboBox_DiscountUpdateChargeStand.DisplayMember = "cName";
                 comboBox_DiscountUpdateChargeStand.ValueMember = "id";
                 comboBox_DiscountUpdateChargeStand.SelectedIndex = 0;
@@ -376,8 +374,7 @@ namespace Park_manage.park.parkSetting
                 }
 
 
-                DataTable dt7 = (DataTable)SysUtil.CloneObject(dt);
-                comboBox_Dingzhi07_newsCarCid.DataSource = dt7;
+                comboBox_Dingzhi07_newsCarCid.DataSource = (DataTable)SysUtil.CloneObject(dt);
                 comboBox_Dingzhi07_newsCarCid.DisplayMember = "cName";
                 comboBox_Dingzhi07_newsCarCid.ValueMember = "id";
                 comboBox_Dingzhi07_newsCarCid.SelectedIndex = 0;
@@ -437,8 +434,7 @@ namespace Park_manage.park.parkSetting
 
 
                     this.comboBox_FixLimitByHourCar1AuthType.Items.Clear();
-                    DataTable dt11 = (DataTable)SysUtil.CloneObject(dt);
-                    comboBox_FixLimitByHourCar1AuthType.DataSource = dt11;
+                    comboBox_FixLimitByHourCar1AuthType.DataSource = (DataTable)SysUtil.CloneObject(dt);
                     comboBox_FixLimitByHourCar1AuthType.DisplayMember = "cName";
                     comboBox_FixLimitByHourCar1AuthType.ValueMember = "id";
                     // The four single-select permit boxes follow the same pattern as the tariff
@@ -452,8 +448,7 @@ namespace Park_manage.park.parkSetting
                     }
 
                     this.comboBox_FixLimitByHourCar2AuthType.Items.Clear();
-                    DataTable dt22 = (DataTable)SysUtil.CloneObject(dt);
-                    comboBox_FixLimitByHourCar2AuthType.DataSource = dt22;
+                    comboBox_FixLimitByHourCar2AuthType.DataSource = (DataTable)SysUtil.CloneObject(dt);
                     comboBox_FixLimitByHourCar2AuthType.DisplayMember = "cName";
                     comboBox_FixLimitByHourCar2AuthType.ValueMember = "id";
                     comboBox_FixLimitByHourCar2AuthType.SelectedIndex = 0;
@@ -465,8 +460,7 @@ namespace Park_manage.park.parkSetting
 
 
                     this.comboBox_authType1.Items.Clear();
-                    DataTable dt1 = (DataTable)SysUtil.CloneObject(dt);
-                    comboBox_authType1.DataSource = dt1;
+                    comboBox_authType1.DataSource = (DataTable)SysUtil.CloneObject(dt);
                     comboBox_authType1.DisplayMember = "cName";
                     comboBox_authType1.ValueMember = "id";
                     comboBox_authType1.SelectedIndex = 0;
@@ -478,8 +472,7 @@ namespace Park_manage.park.parkSetting
 
 
                     this.comboBox_authType2.Items.Clear();
-                    DataTable dt2 = (DataTable)SysUtil.CloneObject(dt);
-                    comboBox_authType2.DataSource = dt2;
+                    comboBox_authType2.DataSource = (DataTable)SysUtil.CloneObject(dt);
                     comboBox_authType2.DisplayMember = "cName";
                     comboBox_authType2.ValueMember = "id";
                     comboBox_authType2.SelectedIndex = 0;
