@@ -73,32 +73,32 @@ namespace Park_manage
             }
             string ids = this.cbo_authGroupKeys.EditValue.ToString();
             StringBuilder stringBuilder = new StringBuilder();
-            string[] array;
+            string[] groupIds;
             if (ids.Contains(","))
             {
-                array = ids.Split(new char[]
+                groupIds = ids.Split(new char[]
                 {
                     ','
                 });
             }
             else
             {
-                array = new string[]
+                groupIds = new string[]
                 {
                     ids
                 };
             }
-            string[] array2;
+            string[] personIds;
             if (this.keys.Contains(","))
             {
-                array2 = this.keys.Split(new char[]
+                personIds = this.keys.Split(new char[]
                 {
                     ','
                 });
             }
             else
             {
-                array2 = new string[]
+                personIds = new string[]
                 {
                     this.keys
                 };
@@ -106,19 +106,19 @@ namespace Park_manage
             // Both raw strings are pasted into the IN lists below, so they must pass IsIdList
             // first. If either fails, nothing is written, and the dialog reports failure and stays
             // open.
-            if (array != null && array.Length != 0 && array2 != null && array2.Length != 0 && IsIdList(ids) && IsIdList(this.keys))
+            if (groupIds != null && groupIds.Length != 0 && personIds != null && personIds.Length != 0 && IsIdList(ids) && IsIdList(this.keys))
             {
                 // Deleting every existing link first makes this a replace rather than a merge.
                 // Each person ends with exactly the selected groups.
                 DBHelper.ExecuteNonQuery("delete from Sys_Park_PersonAndAuthGroup where personId in(" + this.keys + ")");
                 // Inserts one row per person and group pair. For example, 3 people and 2 groups
                 // give 6 inserts, each run as its own statement.
-                for (int i = 0; i < array2.Length; i++)
+                for (int i = 0; i < personIds.Length; i++)
                 {
-                    for (int j = 0; j < array.Length; j++)
+                    for (int j = 0; j < groupIds.Length; j++)
                     {
                         stringBuilder.Clear();
-                        stringBuilder.Append("insert into Sys_Park_PersonAndAuthGroup(personId,authGroupId) values(" + array2[i] + "," + array[j] + ")");
+                        stringBuilder.Append("insert into Sys_Park_PersonAndAuthGroup(personId,authGroupId) values(" + personIds[i] + "," + groupIds[j] + ")");
                         DBHelper.ExecuteNonQuery(stringBuilder.ToString());
                     }
                 }
