@@ -161,7 +161,7 @@ namespace Park_manage
                     bool isOk = true;//记录是否检测合格
                     ResultVO vo2 = null;
                     this.BeginInvoke(msgDelegate, new object[] { "开始检测文件是否合格：" });
-                    List<ResultVO> list1 = new List<ResultVO>();
+                    List<ResultVO> rowResults = new List<ResultVO>();
                     // Validation stops at the first row that fails, and isOk then blocks the whole
                     // database stage. Either every row is imported or none is. Rows after the bad
                     // one are never checked, so only the first error shows in the log.
@@ -443,9 +443,9 @@ namespace Park_manage
                         }
 
                         // Only rows that passed reach the list, because a failing row breaks out
-                        // before this line. Every entry in list1 therefore carries a ParameterInfo
+                        // before this line. Every entry in rowResults therefore carries a ParameterInfo
                         // in data.
-                        list1.Add(vo);
+                        rowResults.Add(vo);
                     }
 
                     if (isOk)
@@ -453,16 +453,16 @@ namespace Park_manage
                         this.BeginInvoke(msgDelegate, new object[] { "开始导入数据库：" });
                         int successNum = 0;
                         int failNum = 0;
-                        for (int i = 0; i < list1.Count; i++)
+                        for (int i = 0; i < rowResults.Count; i++)
                         {
                             // The progress bar is reconfigured through Invoke on every row with
                             // the same maximum. Control properties may only be set on the UI
                             // thread.
                             ProgressChanger pc = new ProgressChanger(this.setProgressCount);
                             //调用控件的委托
-                            this.Invoke(pc, list1.Count);
+                            this.Invoke(pc, rowResults.Count);
                             string msg = "";
-                            ParameterInfo info = list1[i].data as ParameterInfo;
+                            ParameterInfo info = rowResults[i].data as ParameterInfo;
 
                             // Rows are saved one at a time in sheet order. A failed save is
                             // counted and logged, but the loop continues with the next row.
@@ -517,7 +517,7 @@ namespace Park_manage
                     bool isOk = true;//记录是否检测合格
                     ResultVO vo2 = null;
                     this.BeginInvoke(msgDelegate, new object[] { "开始检测文件是否合格：" });
-                    List<ResultVO> list1 = new List<ResultVO>();
+                    List<ResultVO> rowResults = new List<ResultVO>();
                     // The loop runs the same rules as type 0: it stops at the first failing row,
                     // and nothing is saved unless every row passes.
                     for (int i = 0; i < myTable.Rows.Count; i++)
@@ -776,7 +776,7 @@ namespace Park_manage
                             break;
                         }
 
-                        list1.Add(vo);
+                        rowResults.Add(vo);
                     }
 
                     // The database stage is identical to type 0. Each row is saved in order, and
@@ -786,13 +786,13 @@ namespace Park_manage
                         this.BeginInvoke(msgDelegate, new object[] { "开始导入数据库：" });
                         int successNum = 0;
                         int failNum = 0;
-                        for (int i = 0; i < list1.Count; i++)
+                        for (int i = 0; i < rowResults.Count; i++)
                         {
                             ProgressChanger pc = new ProgressChanger(this.setProgressCount);
                             //调用控件的委托
-                            this.Invoke(pc, list1.Count);
+                            this.Invoke(pc, rowResults.Count);
                             string msg = "";
-                            ParameterInfo info = list1[i].data as ParameterInfo;
+                            ParameterInfo info = rowResults[i].data as ParameterInfo;
 
                             ResultVO vo3 = SaveParameterInfo(info);
                             if (vo3.Code == 1)
