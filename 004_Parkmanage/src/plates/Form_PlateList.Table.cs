@@ -677,10 +677,10 @@ namespace Park_manage.plates
 			// limit, an account can hold exactly the limit and no more.
 			if (ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Open == 1 && !string.IsNullOrEmpty(ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName) && ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_UserName.Equals(Form_Main.user.userName))
 			{
-				int result = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList where createName='" + EscapeSql(Form_Main.user.userName) + "'");
-				if (result >= ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Count)
+				int plateCount = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList where createName='" + EscapeSql(Form_Main.user.userName) + "'");
+				if (plateCount >= ParkConfig.ParkServer_DingZhi_LimitUserAddPlate_Count)
 				{
-					MessageBox.Show("此账号已经录入了" + result + "个车牌,不能再录入了！");
+					MessageBox.Show("此账号已经录入了" + plateCount + "个车牌,不能再录入了！");
 					return;
 				}
 			}
@@ -691,10 +691,10 @@ namespace Park_manage.plates
 			{
 				// This cap counts rows in V_Park_PlateList_Query, while the check above counts
 				// V_Park_PlateList.
-				int result2 = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList_Query where createName='" + EscapeSql(Form_Main.user.userName) + "'");
-				if (result2 >= dingzhiLimitCarCount)
+				int plateCount = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList_Query where createName='" + EscapeSql(Form_Main.user.userName) + "'");
+				if (plateCount >= dingzhiLimitCarCount)
 				{
-					MessageBox.Show("此账号已经录入了" + result2 + "个车牌,不能再录入了！");
+					MessageBox.Show("此账号已经录入了" + plateCount + "个车牌,不能再录入了！");
 					return;
 				}
 			}
