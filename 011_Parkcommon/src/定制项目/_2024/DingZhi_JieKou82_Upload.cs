@@ -276,19 +276,19 @@ namespace Park_manage.定制项目._2024
                 todatas.Add("access_token", GetToken());
                 //发送参数
 
-                List<Dictionary<string, Object>> value1 = new List<Dictionary<string, object>>();
+                List<Dictionary<string, Object>> cameraStates = new List<Dictionary<string, object>>();
                 for (int j = 0; j < tmp_dt.Rows.Count; j++)
                 {
                     string cNumberj = tmp_dt.Rows[j]["cNumber"].ToString();
 
-                    Dictionary<string, Object> data1 = new Dictionary<string, Object>();
-                    data1.Add("dzbh", cNumberj.ToString().PadLeft(2, '0'));
-                    data1.Add("bgzt", "0"); //摄像机连线状态  0：正常 1：离线
-                    data1.Add("vlpzt", "0");//摄像机识别状态   1：工作 2：异常
-                    value1.Add(data1);
+                    Dictionary<string, Object> cameraState = new Dictionary<string, Object>();
+                    cameraState.Add("dzbh", cNumberj.ToString().PadLeft(2, '0'));
+                    cameraState.Add("bgzt", "0"); //摄像机连线状态  0：正常 1：离线
+                    cameraState.Add("vlpzt", "0");//摄像机识别状态   1：工作 2：异常
+                    cameraStates.Add(cameraState);
                 }
 
-                todatas.Add("value", value1);
+                todatas.Add("value", cameraStates);
 
 
                 string json_DaiMa1 = Newtonsoft.Json.JsonConvert.SerializeObject(todatas);
