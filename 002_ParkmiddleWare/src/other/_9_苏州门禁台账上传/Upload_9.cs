@@ -150,17 +150,17 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                                 }
                                 if (jObject != null && jObject.ContainsKey("code"))
                                 {
-                                    string meg1 = "";
+                                    string replyMessage = "";
                                     if (jObject.ContainsKey("data"))
                                     {
-                                        meg1 = jObject.GetValue("data").ToString();
+                                        replyMessage = jObject.GetValue("data").ToString();
                                     }
                                     string code = jObject.GetValue("code").ToString();
                                     // A pass counts as accepted when code is "0" or when data
                                     // contains the "already added" text. A resend of a pass the
                                     // platform already holds is therefore still treated as a
                                     // success.
-                                    if ("0".Equals(code) || meg1.Contains("过车数据添加完成"))
+                                    if ("0".Equals(code) || replyMessage.Contains("过车数据添加完成"))
                                     {
                                         upres = true;
                                         //标志为已经上传
@@ -363,16 +363,16 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                                 }
                                 if (jObject != null && jObject.ContainsKey("code"))
                                 {
-                                    string meg1 = "";
+                                    string replyMessage = "";
                                     if (jObject.ContainsKey("data"))
                                     {
-                                        meg1 = jObject.GetValue("data").ToString();
+                                        replyMessage = jObject.GetValue("data").ToString();
                                     }
                                     string code = jObject.GetValue("code").ToString();
                                     // Same acceptance rule as for entry passes. After an accepted
                                     // exit, the vehicle is also removed from the platform's
                                     // on-site list.
-                                    if ("0".Equals(code) || meg1.Contains("过车数据添加完成"))
+                                    if ("0".Equals(code) || replyMessage.Contains("过车数据添加完成"))
                                     {
                                         upres = true;
                                         //标志为已经上传
@@ -588,16 +588,16 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                             }
                             if (jObject != null && jObject.ContainsKey("code"))
                             {
-                                string meg1 = "";
+                                string replyMessage = "";
                                 // This reply is read from "meg", not "data". A reply saying the
                                 // vehicle already exists counts as a success, so the vehicle is
                                 // marked uploaded either way.
                                 if (jObject.ContainsKey("meg"))
                                 {
-                                    meg1 = jObject.GetValue("meg").ToString();
+                                    replyMessage = jObject.GetValue("meg").ToString();
                                 }
                                 string code = jObject.GetValue("code").ToString();
-                                if ("0".Equals(code) || meg1.Contains("该车辆已存在"))
+                                if ("0".Equals(code) || replyMessage.Contains("该车辆已存在"))
                                 {
                                     upres = true;
                                     // A vehicle that is rejected keeps upload_yun at 0 and is
@@ -744,19 +744,19 @@ namespace Park_middleWare.other._9_苏州门禁台账上传
                 }
                 if (jObject != null && jObject.ContainsKey("AccessCode"))
                 {
-                    string code2 = jObject.GetValue("AccessCode").ToString();
+                    string accessCode = jObject.GetValue("AccessCode").ToString();
 
                     Dictionary<string, string> param = new Dictionary<string, string>();
                     param.Add("UserName", middleConfig.SysUpload9_User);
-                    param.Add("AccessCode", code2);
-                    string code3 = "";
+                    param.Add("AccessCode", accessCode);
+                    string loginSignature = "";
                     byte[] b = Encoding.UTF8.GetBytes(middleConfig.SysUpload9_User);
                     // The signature is the lowercase UserMd5 of three parts joined together: the
                     // Base64 of the user name's UTF-8 bytes, the AccessCode, and UserMd5 of the
                     // password. The AccessCode from the first step must be the one signed, so both
                     // steps must stay in this order.
-                    code3 = SignUtil.UserMd5(Convert.ToBase64String(b) + code2 + SignUtil.UserMd5(middleConfig.SysUpload9_Pwd)).ToLower();
-                    param.Add("LoginSignature", code3);
+                    loginSignature = SignUtil.UserMd5(Convert.ToBase64String(b) + accessCode + SignUtil.UserMd5(middleConfig.SysUpload9_Pwd)).ToLower();
+                    param.Add("LoginSignature", loginSignature);
                     result = HttpUtil.PostByJson(middleConfig.SysUpload9_HttpUrl + "/GCSJ/login", JsonConvert.SerializeObject(param));
 
                     if (!string.IsNullOrEmpty(result))
