@@ -121,10 +121,10 @@ namespace Park_middleWare.other._5
                 {
                     for (int i = 0; i < inDT.Rows.Count; i++)
                     {
-                        long id3 = 0;
-                        long.TryParse(inDT.Rows[i]["id"].ToString(), out id3);
-                        int plateType3 = 0;
-                        int.TryParse(inDT.Rows[i]["plateType"].ToString(), out plateType3);
+                        long recordId = 0;
+                        long.TryParse(inDT.Rows[i]["id"].ToString(), out recordId);
+                        int plateType = 0;
+                        int.TryParse(inDT.Rows[i]["plateType"].ToString(), out plateType);
                         #region  判断该车牌是否有第三方通行证
                         // Plates keyed "<plate>_5" in ThirdByPlateList are tagged as done without
                         // being sent, so they are not selected again.
@@ -133,7 +133,7 @@ namespace Park_middleWare.other._5
                         {
                             // ISNULL keeps a null column from turning the appended result into
                             // null, which would lose the tag.
-                            DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id3);
+                            DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + recordId);
                             continue;
                         }
                         #endregion
@@ -154,7 +154,7 @@ namespace Park_middleWare.other._5
                             // characters throws here.
                             parkCode = middleConfig.SysUpload5_parkCode.Substring(5);
                         }
-                        passIn.Add("unid", parkCode + id3.ToString());//序列号
+                        passIn.Add("unid", parkCode + recordId.ToString());//序列号
                         passIn.Add("parkCode", middleConfig.SysUpload5_parkCode);
                         // direct 0 marks an entry; the exit request sends 1.
                         passIn.Add("direct", 0);
@@ -188,7 +188,7 @@ namespace Park_middleWare.other._5
                         // still goes into imageId.
                         DateTime.TryParse(inDT.Rows[i]["InParkTime"].ToString(), out inTime);
                         passIn.Add("plateType", 0);//1个人  2单位 0普通
-                        switch (plateType3)
+                        switch (plateType)
                         {
                             case 1://小型1 
                                 passIn.Add("carType",1);
@@ -211,7 +211,7 @@ namespace Park_middleWare.other._5
                         // imageId links this record to the photo sent just before it, e.g. "In" +
                         // timestamp + "ID" + 77; exit ids start with "Out", so the two never
                         // collide for the same row.
-                        string imageId = "In" + DateUtil.GetTimeSpan(inTime) + "ID" + id3;
+                        string imageId = "In" + DateUtil.GetTimeSpan(inTime) + "ID" + recordId;
                         passIn.Add("imageId", imageId);
                         passIn.Add("openUuid","");
                         pass.Add(passIn);
@@ -248,7 +248,7 @@ namespace Park_middleWare.other._5
                                     isSet = true;
                                     // Only a "success" result tags the row; every other outcome
                                     // counts as a failure and leaves the row to be retried.
-                                    DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id3);
+                                    DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + recordId);
                                 }
                             }
                         }
@@ -281,15 +281,15 @@ namespace Park_middleWare.other._5
                 {
                     for (int i = 0; i < outDT.Rows.Count; i++)
                     {
-                        long id3 = 0;
-                        long.TryParse(outDT.Rows[i]["id"].ToString(), out id3);
-                        int plateType3 = 0;
-                        int.TryParse(outDT.Rows[i]["plateType"].ToString(), out plateType3);
+                        long recordId = 0;
+                        long.TryParse(outDT.Rows[i]["id"].ToString(), out recordId);
+                        int plateType = 0;
+                        int.TryParse(outDT.Rows[i]["plateType"].ToString(), out plateType);
                         #region  判断该车牌是否有第三方通行证
                         if (middleConfig.ThirdByPlateList != null &&
                             middleConfig.ThirdByPlateList.ContainsKey(outDT.Rows[i]["plateNumber"].ToString()+"_5"))
                         {
-                            DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id3);
+                            DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + recordId);
                             continue;
                         }
                         #endregion
@@ -307,7 +307,7 @@ namespace Park_middleWare.other._5
                             // throws here as well.
                             parkCode = middleConfig.SysUpload5_parkCode.Substring(5);
                         }
-                        passOut.Add("unid", parkCode + id3.ToString());
+                        passOut.Add("unid", parkCode + recordId.ToString());
                         passOut.Add("parkCode", middleConfig.SysUpload5_parkCode);
                         // direct 1 marks an exit.
                         passOut.Add("direct", 1);
@@ -335,7 +335,7 @@ namespace Park_middleWare.other._5
                                 break;
                         }
                         passOut.Add("plateType", 0);//1个人  2单位 0普通
-                        switch (plateType3)
+                        switch (plateType)
                         {
                             case 1://小型1 
                                 passOut.Add("carType", 1);
@@ -356,7 +356,7 @@ namespace Park_middleWare.other._5
                         DateTime outTime;
                         DateTime.TryParse(outDT.Rows[i]["OutParkTime"].ToString(), out outTime);
                         // Exit image ids use the "Out" prefix and the exit time.
-                        string imageId = "Out" + DateUtil.GetTimeSpan(outTime) + "ID" + id3;
+                        string imageId = "Out" + DateUtil.GetTimeSpan(outTime) + "ID" + recordId;
                         passOut.Add("imageId", imageId);
                         passOut.Add("openUuid", "");
                         pass2.Add(passOut);
@@ -371,7 +371,7 @@ namespace Park_middleWare.other._5
                         {
                             Form_Main.uploadResult.result_5 = new Park_middleWare.other.result.Result_Count();
                         }
-                        bool isSet2 = false;
+                        bool isSet = false;
                         if (!String.IsNullOrEmpty(resultOut))
                         {
                             JObject jsonObj = null;
@@ -388,14 +388,14 @@ namespace Park_middleWare.other._5
                                 String result_code = jsonObj.GetValue("result").ToString();
                                 if ("success".Equals(result_code))
                                 {
-                                    isSet2 = true;
+                                    isSet = true;
                                     // Only an accepted exit is tagged; any other outcome leaves it
                                     // to be sent again by a later call.
-                                    DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id3);
+                                    DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + recordId);
                                 }
                             }
                         }
-                        if (isSet2)
+                        if (isSet)
                         {
                             Form_Main.uploadResult.result_5.SuccessCount++;
                         }
