@@ -614,17 +614,17 @@ namespace Park_middleWare.other
                         {
                             if (toEnlength - splLength > MAX_ENCRYPT_BLOCK)
                             {
-                                byte[] tmp = new byte[MAX_ENCRYPT_BLOCK];
-                                msInput.Read(tmp, 0, MAX_ENCRYPT_BLOCK);
-                                byte[] tmp2 = rSA.Encrypt(tmp, false);
-                                msOutput.Write(tmp2, 0, tmp2.Length);
+                                byte[] chunk = new byte[MAX_ENCRYPT_BLOCK];
+                                msInput.Read(chunk, 0, MAX_ENCRYPT_BLOCK);
+                                byte[] encryptedChunk = rSA.Encrypt(chunk, false);
+                                msOutput.Write(encryptedChunk, 0, encryptedChunk.Length);
                             }
                             else
                             {
-                                byte[] tmp = new byte[toEnlength - splLength];
-                                msInput.Read(tmp, 0, toEnlength - splLength);
-                                byte[] tmp2 = rSA.Encrypt(tmp, false);
-                                msOutput.Write(tmp2, 0, tmp2.Length);
+                                byte[] chunk = new byte[toEnlength - splLength];
+                                msInput.Read(chunk, 0, toEnlength - splLength);
+                                byte[] encryptedChunk = rSA.Encrypt(chunk, false);
+                                msOutput.Write(encryptedChunk, 0, encryptedChunk.Length);
                             }
                             j++;
                             splLength = j * MAX_ENCRYPT_BLOCK;
