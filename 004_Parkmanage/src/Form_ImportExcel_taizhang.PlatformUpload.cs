@@ -1978,16 +1978,16 @@ namespace Park_manage
                     data106.Add("vehLicense", "");
                     // The owner key is spelled "owerName".
                     data106.Add("owerName", person.ownerName);
-                    string postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(data106);
-                    Log.Debug("发送平台数据：[车辆信息同步接口] |数据：" + postData93);
+                    string postData106 = Newtonsoft.Json.JsonConvert.SerializeObject(data106);
+                    Log.Debug("发送平台数据：[车辆信息同步接口] |数据：" + postData106);
                     // vehLicense takes driverCardImage and accomList takes driverCardImage2.
                     data106["vehLicense"] = driverCardImgBase64_2;
                     data106["accomList"] = driverCardImgBase64_1;
 
                     string url106 = ParkConfig.ParkServer_DingZhi_JieKou106_httpUrl + "/monitor/vehupdate";
 
-                    postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(data106);
-                    String res106 = HttpUtil.PostByJson(url106, postData93);
+                    postData106 = Newtonsoft.Json.JsonConvert.SerializeObject(data106);
+                    String res106 = HttpUtil.PostByJson(url106, postData106);
                     Log.Debug("收到平台数据：[车辆信息同步接口]  | 返回结果：" + res106);
                     JObject jsonData = null;
                     try
@@ -2137,20 +2137,20 @@ namespace Park_manage
                     }
                     // Only the inner record is logged, so neither the token nor the images appear
                     // in the log.
-                    string postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(mainData112);
-                    Log.Debug("发送平台数据：[8.3 上报车辆备案信息接口] |数据：" + postData93);
+                    string postData112 = Newtonsoft.Json.JsonConvert.SerializeObject(mainData112);
+                    Log.Debug("发送平台数据：[8.3 上报车辆备案信息接口] |数据：" + postData112);
                     parameter112.Add("drivingLicenseImg", driverCardImgBase64_2);
                     parameter112.Add("envLicenseImg", driverCardImgBase64_1);
 
                     // The encrypted record has to be built from the same JSON that was logged,
                     // before the envelope is serialized.
-                    var json = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(postData93, DingZhi_JieKou112_Upload.publicKey);
+                    var json = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(postData112, DingZhi_JieKou112_Upload.publicKey);
                     parameter112.Add("value", json);
 
                     string url112 = ParkConfig.ParkServer_DingZhi_JieKou112_httpUrl + "/api/v1/vehicleInfo/putRegisterVehicleInfo";
 
-                    postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(parameter112);
-                    String res112 = HttpUtil.PostByJson(url112, postData93);
+                    postData112 = Newtonsoft.Json.JsonConvert.SerializeObject(parameter112);
+                    String res112 = HttpUtil.PostByJson(url112, postData112);
                     Log.Debug("收到平台数据：[8.3 上报车辆备案信息接口]  | 返回结果：" + res112);
                     JObject jsonData = null;
                     try
@@ -2253,18 +2253,18 @@ namespace Park_manage
                         driverCardImgBase64_2 = ImageUtil.GetThumImageToBase64_LimitSize(driverCardImgUrl2, 300);
                         driverCardImgBase64_2 = driverCardImgBase64_2.Replace("data:image/jpg;base64,", "");
                     }
-                    string postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(mainData112);
-                    Log.Debug("发送平台数据：[8.5 上报厂内运输车辆信息接口] |数据：" + postData93);
+                    string postData112 = Newtonsoft.Json.JsonConvert.SerializeObject(mainData112);
+                    Log.Debug("发送平台数据：[8.5 上报厂内运输车辆信息接口] |数据：" + postData112);
                     parameter112.Add("drivingLicenseImg", driverCardImgBase64_2);
                     parameter112.Add("envLicenseImg", driverCardImgBase64_1);
 
-                    var json = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(postData93, DingZhi_JieKou112_Upload.publicKey);
+                    var json = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(postData112, DingZhi_JieKou112_Upload.publicKey);
                     parameter112.Add("value", json);
 
                     string url112 = ParkConfig.ParkServer_DingZhi_JieKou112_httpUrl + "/api/v1/innerVehicle/putVehicleInfo";
 
-                    postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(parameter112);
-                    String res112 = HttpUtil.PostByJson(url112, postData93);
+                    postData112 = Newtonsoft.Json.JsonConvert.SerializeObject(parameter112);
+                    String res112 = HttpUtil.PostByJson(url112, postData112);
                     Log.Debug("收到平台数据：[8.5 上报厂内运输车辆信息接口]  | 返回结果：" + res112);
                     JObject jsonData = null;
                     try
@@ -2378,21 +2378,21 @@ namespace Park_manage
                         driverCardImgBase64_3 = driverCardImgBase64_3.Replace("data:image/jpg;base64,", "");
                     }
 
-                    string postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(mainData112);
-                    Log.Debug("发送平台数据：[8.6 上报非道路移动机械信息接口] |数据：" + postData93);
+                    string postData112 = Newtonsoft.Json.JsonConvert.SerializeObject(mainData112);
+                    Log.Debug("发送平台数据：[8.6 上报非道路移动机械信息接口] |数据：" + postData112);
                     // nameplateImg takes driverCardImage, engineNameplateImg takes the engine
                     // photo, and mechineEnvLabelImg takes driverCardImage2.
                     parameter112.Add("nameplateImg", driverCardImgBase64_2);
                     parameter112.Add("engineNameplateImg", engineImgBase64);
                     parameter112.Add("mechineEnvLabelImg", driverCardImgBase64_3);
 
-                    var json = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(postData93, DingZhi_JieKou112_Upload.publicKey);
+                    var json = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(postData112, DingZhi_JieKou112_Upload.publicKey);
                     parameter112.Add("value", json);
 
                     string url112 = ParkConfig.ParkServer_DingZhi_JieKou112_httpUrl + "/api/v1/nrmm/putRegisterNRMM";
 
-                    postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(parameter112);
-                    String res112 = HttpUtil.PostByJson(url112, postData93);
+                    postData112 = Newtonsoft.Json.JsonConvert.SerializeObject(parameter112);
+                    String res112 = HttpUtil.PostByJson(url112, postData112);
                     Log.Debug("收到平台数据：[8.6 上报非道路移动机械信息接口]  | 返回结果：" + res112);
                     JObject jsonData = null;
                     try
@@ -3094,7 +3094,7 @@ namespace Park_manage
                     // The upload time is the local clock formatted as yyyyMMddHHmmss, giving 14
                     // digits.
                     param120.Add("uploadDateTime", System.DateTime.Now.ToString("yyyyMMddHHmmss"));
-                    string postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
+                    string postData120 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
                     string desc = " [4.1 新增车辆台账信息接口] ";
                     // "sync" adds the record and "modify" updates it, depending on whether
                     // parameterId is positive.
@@ -3104,15 +3104,15 @@ namespace Park_manage
                         uploadType = "modify";
                         desc = " [4.2 更新车辆台账信息接口] ";
                     }
-                    Log.Debug("发送平台数据：" + desc + "|数据：" + postData93);
+                    Log.Debug("发送平台数据：" + desc + "|数据：" + postData120);
                     // Full photo bodies replace the shortened log copies only after the log line.
                     param120["carImage"] = img1base64;
                     param120["onboardListImage"] = img2base64;
                     param120["drivingLicenseImage"] = img3base64;
-                    postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
+                    postData120 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
                     // The second argument names the record kind: "vehicle", "inVehicle" or
                     // "nonRoadVehicle".
-                    String res120 = DingZhi_JieKou120_Upload.postData(postData93, "vehicle", uploadType);
+                    String res120 = DingZhi_JieKou120_Upload.postData(postData120, "vehicle", uploadType);
                     Log.Debug("收到平台数据：" + desc + res120);
                     JObject jsonData = null;
                     try
@@ -3235,7 +3235,7 @@ namespace Park_manage
                     }
                     param120.Add("onboardListImage", onboardListImage);
                     param120.Add("drivingLicenseImage", drivingLicenseImage);
-                    string postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
+                    string postData120 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
                     string desc = " [2.1 新增厂内运输车辆电子台账] ";
                     string uploadType = "sync";
                     if (parameterId > 0)
@@ -3244,11 +3244,11 @@ namespace Park_manage
                         desc = " [2.2 更新厂内运输车辆电子台账] ";
                     }
 
-                    Log.Debug("发送平台数据：" + desc + "：|数据：" + postData93);
+                    Log.Debug("发送平台数据：" + desc + "：|数据：" + postData120);
                     param120["onboardListImage"] = img1base64;
                     param120["drivingLicenseImage"] = img2base64;
-                    postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
-                    var res120 = DingZhi_JieKou120_Upload.postData(postData93, "inVehicle", uploadType);
+                    postData120 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
+                    var res120 = DingZhi_JieKou120_Upload.postData(postData120, "inVehicle", uploadType);
                     Log.Debug("收到平台数据：" + desc + res120);
                     JObject jsonData = null;
                     try
@@ -3389,7 +3389,7 @@ namespace Park_manage
                     param120.Add("carNameplate", carNameplate);
                     param120.Add("vehicleLable", vehicleLable);
 
-                    string postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
+                    string postData120 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
                     String desc = " [3.1 新增非道路移动机械电子台账] ";
                     String uploadType = "sync";
                     if (parameterId > 0)
@@ -3397,12 +3397,12 @@ namespace Park_manage
                         uploadType = "modify";
                         desc = " [3.2 更新非道路移动机械电子台账] ";
                     }
-                    Log.Debug("发送平台数据：" + desc + "：|数据：" + postData93);
+                    Log.Debug("发送平台数据：" + desc + "：|数据：" + postData120);
                     param120["engineNameplate"] = img1base64;
                     param120["carNameplate"] = img2base64;
                     param120["vehicleLable"] = img3base64;
-                    postData93 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
-                    String res120 = DingZhi_JieKou120_Upload.postData(postData93, "nonRoadVehicle", uploadType);
+                    postData120 = Newtonsoft.Json.JsonConvert.SerializeObject(param120);
+                    String res120 = DingZhi_JieKou120_Upload.postData(postData120, "nonRoadVehicle", uploadType);
                     Log.Debug("收到平台数据：" + desc + res120);
                     JObject jsonData = null;
                     try
