@@ -67,10 +67,10 @@ namespace Park_charge_dao.other
                         foreach (var item in ReadCardDetailList)
                         {
                             //key = laneTypeNew + "_" + plateNo;
-                            string[] arrstr1 = item.Key.Split('_');
+                            string[] itemKeyParts = item.Key.Split('_');
                             int itemLaneType = 0;
-                            int.TryParse(arrstr1[0], out itemLaneType);
-                            string itemPlateNumber = arrstr1[1];
+                            int.TryParse(itemKeyParts[0], out itemLaneType);
+                            string itemPlateNumber = itemKeyParts[1];
                             //判断车牌号是否匹配，并且车道类型相同
                             string itemQueryKey = itemPlateNumber.Substring(ParkConfig.ParkPlateStartIndex);
                             //检测时间差，如果时间差超过60分钟，就跳过，在处理InOutCarList中的车辆的时候已经清理过了，不会发生的，如果发生时间差超过60分钟，则不自动更改以免造成错误
@@ -233,10 +233,10 @@ namespace Park_charge_dao.other
                             {
 
                                 //key = laneTypeNew + "_" + plateNo;
-                                string[] arrstr1 = item.Key.Split('_');
+                                string[] itemKeyParts = item.Key.Split('_');
                                 int itemLaneType = 0;
-                                int.TryParse(arrstr1[0], out itemLaneType);
-                                string itemPlateNumber = arrstr1[1];
+                                int.TryParse(itemKeyParts[0], out itemLaneType);
+                                string itemPlateNumber = itemKeyParts[1];
                                 //判断车牌号是否匹配，并且车道类型相同
                                 string itemQueryKey = itemPlateNumber.Substring(ParkConfig.ParkPlateStartIndex);
                                 //检测时间差，如果时间差超过60分钟，就跳过，在处理InOutCarList中的车辆的时候已经清理过了，不会发生的，如果发生时间差超过60分钟，则不自动更改以免造成错误
