@@ -1654,11 +1654,11 @@ namespace Park_manage
 						return result;
 					}
 				}
-				string commonValue = CommonDao.getCommonValue("limitCarCountOpen", 51000, Form_Main.user.id.ToString());
-				string commonValue2 = CommonDao.getCommonValue("limitCarCount", 51000, Form_Main.user.id.ToString());
+				string limitCarCountOpen = CommonDao.getCommonValue("limitCarCountOpen", 51000, Form_Main.user.id.ToString());
+				string limitCarCountValue = CommonDao.getCommonValue("limitCarCount", 51000, Form_Main.user.id.ToString());
 				int limitCarCount;
-				int.TryParse(commonValue2, out limitCarCount);
-				if ("1".Equals(commonValue) && limitCarCount > 0)
+				int.TryParse(limitCarCountValue, out limitCarCount);
+				if ("1".Equals(limitCarCountOpen) && limitCarCount > 0)
 				{
 					int plateCount = DBHelper.ExecuteScalar("select count(1) from V_Park_PlateList_Query where createName='" + Form_ImportExcel.SqlText(Form_Main.user.userName) + "'");
 					if (plateCount >= limitCarCount)
@@ -1670,14 +1670,14 @@ namespace Park_manage
 				}
 				DateTime plateEndTime;
 				DateTime.TryParse(person.plate.endTime, out plateEndTime);
-				string commonValue3 = CommonDao.getCommonValue("limitCarTimeOpen", 51000, Form_Main.user.id.ToString());
-				string commonValue4 = CommonDao.getCommonValue("limitCarTime", 51000, Form_Main.user.id.ToString());
+				string limitCarTimeOpen = CommonDao.getCommonValue("limitCarTimeOpen", 51000, Form_Main.user.id.ToString());
+				string limitCarTimeValue = CommonDao.getCommonValue("limitCarTime", 51000, Form_Main.user.id.ToString());
 				int limitCarTime;
-				int.TryParse(commonValue4, out limitCarTime);
-				string commonValue5 = CommonDao.getCommonValue("limitCarTimeUnit", 51000, Form_Main.user.id.ToString());
+				int.TryParse(limitCarTimeValue, out limitCarTime);
+				string limitCarTimeUnitValue = CommonDao.getCommonValue("limitCarTimeUnit", 51000, Form_Main.user.id.ToString());
 				int limitCarTimeUnit;
-				int.TryParse(commonValue5, out limitCarTimeUnit);
-				if ("1".Equals(commonValue3) && limitCarTime > 0)
+				int.TryParse(limitCarTimeUnitValue, out limitCarTimeUnit);
+				if ("1".Equals(limitCarTimeOpen) && limitCarTime > 0)
 				{
 					string limitText = "";
 					DateTime dateTime = DateTime.Now;
