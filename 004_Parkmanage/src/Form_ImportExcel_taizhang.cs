@@ -167,7 +167,7 @@ namespace Park_manage
                     // one are never checked, so only the first error shows in the log.
                     for (int i = 0; i < myTable.Rows.Count; i++)
                     {
-                        bool isOk2 = true;
+                        bool rowValid = true;
                        
                         ResultVO vo = new ResultVO();
                         vo.Code = 0;
@@ -184,7 +184,7 @@ namespace Park_manage
                             vo2 = GetDataByRows(myTable.Rows[i], ExcelHead[j]);
                             if (vo2.Code != 1)
                             {
-                                isOk2 = false;
+                                rowValid = false;
                                 this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|" + vo2.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
@@ -422,14 +422,14 @@ namespace Park_manage
                             // reports the row as i + 1, counting from the first data row.
                             if (vo2.Code != 1)
                             {
-                                isOk2 = false;
+                                rowValid = false;
                                 this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|数据异常：" + vo2.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
                             }
                         }
 
-                        if (isOk2)
+                        if (rowValid)
                         {
                             this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|经检测数据合格！" });
                             vo.Code = 1;
@@ -522,7 +522,7 @@ namespace Park_manage
                     // and nothing is saved unless every row passes.
                     for (int i = 0; i < myTable.Rows.Count; i++)
                     {
-                        bool isOk2 = true;
+                        bool rowValid = true;
                        
                         ResultVO vo = new ResultVO();
                         vo.Code = 0;
@@ -536,7 +536,7 @@ namespace Park_manage
                             vo2 = GetDataByRows(myTable.Rows[i], ExcelHead[j]);
                             if (vo2.Code != 1)
                             {
-                                isOk2 = false;
+                                rowValid = false;
                                 this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|" + vo2.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
@@ -756,14 +756,14 @@ namespace Park_manage
 
                             if (vo2.Code != 1)
                             {
-                                isOk2 = false;
+                                rowValid = false;
                                 this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|数据异常：" + vo2.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
                             }
                         }
 
-                        if (isOk2)
+                        if (rowValid)
                         {
                             this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|经检测数据合格！" });
                             vo.Code = 1;
