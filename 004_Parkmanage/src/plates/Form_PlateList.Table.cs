@@ -579,49 +579,49 @@ namespace Park_manage.plates
 				}
 				else
 				{
-					DataTable plateOprRecorddt2 = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where  (plateNumber is not null and plateNumber <>'') and  personId in (" + ids + ")");
-					if (plateOprRecorddt2 != null && plateOprRecorddt2.Rows.Count > 0)
+					DataTable plateOprRecorddt = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where  (plateNumber is not null and plateNumber <>'') and  personId in (" + ids + ")");
+					if (plateOprRecorddt != null && plateOprRecorddt.Rows.Count > 0)
 					{
-						for (int k = 0; k < plateOprRecorddt2.Rows.Count; k++)
+						for (int k = 0; k < plateOprRecorddt.Rows.Count; k++)
 						{
 							try
 							{
-								PlateOperationRecord plateOperationRecord2 = new PlateOperationRecord();
-								plateOperationRecord2.personName = plateOprRecorddt2.Rows[k]["pName"].ToString();
-								plateOperationRecord2.personPhone = plateOprRecorddt2.Rows[k]["pPhone"].ToString();
-								plateOperationRecord2.personAddress = plateOprRecorddt2.Rows[k]["pAddress"].ToString();
-								plateOperationRecord2.plateNumber = plateOprRecorddt2.Rows[k]["plateNumber"].ToString();
-								plateOperationRecord2.beginTime = plateOprRecorddt2.Rows[k]["beginTime"].ToString();
-								plateOperationRecord2.endTime = plateOprRecorddt2.Rows[k]["endTime"].ToString();
-								plateOperationRecord2.OpName = Form_Main.user.userName;
-								plateOperationRecord2.OpType = 6;
-								plateOperationRecord2.OpContent = "车辆登记列表-人员删除";
-								long.TryParse(plateOprRecorddt2.Rows[k]["personId"].ToString(), out long personId2);
-								plateOperationRecord2.personId = personId2;
-								long.TryParse(plateOprRecorddt2.Rows[k]["plateId"].ToString(), out long plateId2);
-								plateOperationRecord2.plateId = plateId2;
-								plateOperationRecord2.pSex = plateOprRecorddt2.Rows[k]["pSex"].ToString();
-								int.TryParse(plateOprRecorddt2.Rows[k]["departId"].ToString(), out int departId2);
-								plateOperationRecord2.departId = departId2;
-								int.TryParse(plateOprRecorddt2.Rows[k]["pParkSpaceCount"].ToString(), out int pParkSpaceCount2);
-								plateOperationRecord2.pParkSpaceCount = pParkSpaceCount2;
-								plateOperationRecord2.pNumber = plateOprRecorddt2.Rows[k]["pNumber"].ToString();
-								int.TryParse(plateOprRecorddt2.Rows[k]["plateType"].ToString(), out int plateType2);
-								plateOperationRecord2.plateType = plateType2;
-								plateOperationRecord2.plateParkingSpaceName = plateOprRecorddt2.Rows[k]["plateParkingSpaceName"].ToString();
-								int.TryParse(plateOprRecorddt2.Rows[k]["authType"].ToString(), out int authType2);
-								plateOperationRecord2.authType = authType2;
-								int.TryParse(plateOprRecorddt2.Rows[k]["pChargeId"].ToString(), out int pChargeId2);
-								plateOperationRecord2.pChargeId = pChargeId2;
-								int.TryParse(plateOprRecorddt2.Rows[k]["plateStandard"].ToString(), out int plateStandard2);
-								plateOperationRecord2.plateStandard = plateStandard2;
-								decimal.TryParse(plateOprRecorddt2.Rows[k]["balance"].ToString(), out decimal balance2);
-								plateOperationRecord2.balance = balance2;
-								plateOperationRecord2.cNumber = plateOprRecorddt2.Rows[k]["cNumber"].ToString();
-								plateOperationRecord2.pRemark = plateOprRecorddt2.Rows[k]["pRemark"].ToString();
-								plateOperationRecord2.cardNumber = plateOprRecorddt2.Rows[k]["cardNumber"].ToString();
-								plateOperationRecord2.groupName = plateOprRecorddt2.Rows[k]["groupName"].ToString();
-								PlateOperationRecordDao.Save(plateOperationRecord2);
+								PlateOperationRecord plateOperationRecord = new PlateOperationRecord();
+								plateOperationRecord.personName = plateOprRecorddt.Rows[k]["pName"].ToString();
+								plateOperationRecord.personPhone = plateOprRecorddt.Rows[k]["pPhone"].ToString();
+								plateOperationRecord.personAddress = plateOprRecorddt.Rows[k]["pAddress"].ToString();
+								plateOperationRecord.plateNumber = plateOprRecorddt.Rows[k]["plateNumber"].ToString();
+								plateOperationRecord.beginTime = plateOprRecorddt.Rows[k]["beginTime"].ToString();
+								plateOperationRecord.endTime = plateOprRecorddt.Rows[k]["endTime"].ToString();
+								plateOperationRecord.OpName = Form_Main.user.userName;
+								plateOperationRecord.OpType = 6;
+								plateOperationRecord.OpContent = "车辆登记列表-人员删除";
+								long.TryParse(plateOprRecorddt.Rows[k]["personId"].ToString(), out long personId);
+								plateOperationRecord.personId = personId;
+								long.TryParse(plateOprRecorddt.Rows[k]["plateId"].ToString(), out long plateId);
+								plateOperationRecord.plateId = plateId;
+								plateOperationRecord.pSex = plateOprRecorddt.Rows[k]["pSex"].ToString();
+								int.TryParse(plateOprRecorddt.Rows[k]["departId"].ToString(), out int departId);
+								plateOperationRecord.departId = departId;
+								int.TryParse(plateOprRecorddt.Rows[k]["pParkSpaceCount"].ToString(), out int pParkSpaceCount);
+								plateOperationRecord.pParkSpaceCount = pParkSpaceCount;
+								plateOperationRecord.pNumber = plateOprRecorddt.Rows[k]["pNumber"].ToString();
+								int.TryParse(plateOprRecorddt.Rows[k]["plateType"].ToString(), out int plateType);
+								plateOperationRecord.plateType = plateType;
+								plateOperationRecord.plateParkingSpaceName = plateOprRecorddt.Rows[k]["plateParkingSpaceName"].ToString();
+								int.TryParse(plateOprRecorddt.Rows[k]["authType"].ToString(), out int authType);
+								plateOperationRecord.authType = authType;
+								int.TryParse(plateOprRecorddt.Rows[k]["pChargeId"].ToString(), out int pChargeId);
+								plateOperationRecord.pChargeId = pChargeId;
+								int.TryParse(plateOprRecorddt.Rows[k]["plateStandard"].ToString(), out int plateStandard);
+								plateOperationRecord.plateStandard = plateStandard;
+								decimal.TryParse(plateOprRecorddt.Rows[k]["balance"].ToString(), out decimal balance);
+								plateOperationRecord.balance = balance;
+								plateOperationRecord.cNumber = plateOprRecorddt.Rows[k]["cNumber"].ToString();
+								plateOperationRecord.pRemark = plateOprRecorddt.Rows[k]["pRemark"].ToString();
+								plateOperationRecord.cardNumber = plateOprRecorddt.Rows[k]["cardNumber"].ToString();
+								plateOperationRecord.groupName = plateOprRecorddt.Rows[k]["groupName"].ToString();
+								PlateOperationRecordDao.Save(plateOperationRecord);
 							}
 							catch (Exception)
 							{
