@@ -154,11 +154,11 @@ namespace Park_manage.park.parkSetting
             // string sort would reverse. The comparer never returns 0, so entries with equal tags
             // keep no fixed order.
             menus.Sort(delegate (string a, string b) {
-                int i1 = 0;
-                int.TryParse(a.Substring(0, a.IndexOf('.')), out i1);
-                int i2 = 0;
-                int.TryParse(b.Substring(0, b.IndexOf('.')), out i2);
-                if (i1 < i2) return -1;
+                int tagA = 0;
+                int.TryParse(a.Substring(0, a.IndexOf('.')), out tagA);
+                int tagB = 0;
+                int.TryParse(b.Substring(0, b.IndexOf('.')), out tagB);
+                if (tagA < tagB) return -1;
                 return 1;
             });
 
