@@ -514,14 +514,12 @@ namespace Park_manage.park.chargeStandard
                     this.shortcut.Text = dt.Rows[0]["shortcut"].ToString();
                     this.textBox_fileUrl.Text = dt.Rows[0]["fileUrl"].ToString();
 
-                    int chargeType1 = 0;
+                    int storedChargeType = 0;
                     // A chargeType that is missing or not numeric reads as 0, because TryParse
                     // assigns 0 on failure.
-                    int.TryParse(dt.Rows[0]["chargeType"].ToString(), out chargeType1);  //计费方式 1计时收费 2计次收费 3 月卡收费 4按时间段收费
-                    this.chargeType = chargeType1;
-                    int plateType1 = 0;
-                    int.TryParse(dt.Rows[0]["plateType"].ToString(), out plateType1);
-                    this.plateType = plateType1;
+                    int.TryParse(dt.Rows[0]["chargeType"].ToString(), out storedChargeType);  //计费方式 1计时收费 2计次收费 3 月卡收费 4按时间段收费
+                    this.chargeType = storedChargeType;
+                    int.TryParse(dt.Rows[0]["plateType"].ToString(), out this.plateType);
 
                     int IsFreeDiscount = 0;
                     int.TryParse(dt.Rows[0]["IsFreeDiscount"].ToString(), out IsFreeDiscount);
@@ -533,7 +531,7 @@ namespace Park_manage.park.chargeStandard
                     // The pages for the stored type are shown here, before InitData binds the
                     // combo boxes. InitData then selects the stored type without calling ShowTab
                     // again.
-                    ShowTab(chargeType1);
+                    ShowTab(storedChargeType);
                 }
             }
             else
