@@ -29,15 +29,15 @@ namespace Park_charge_dao.dingzhi.chargeStandard
                 // The holiday cache is loaded lazily on first use and shared through HolidayDao.
                 Park_charge_dao.plate.holiday.HolidayDao.init();
             }
-            decimal money2 = 0;
+            decimal prePayMoneyAll = 0;
             // The paid check runs only when entry and exit fall on the same calendar day, and it
             // counts only records whose entry and exit control numbers match.
             if (beginTime.ToString("yyyy-MM-dd").Equals(endTime.ToString("yyyy-MM-dd")))
             {
-                money2 = DBHelper.ExecuteDecimal("select SUM(nowPayMoney+prePayMoney) from Sys_Park_OutParkRecords  where plateNumber='" + EscapeSql(plateNumber) + "' and InParkControlNumber=OutParkControlNumber   and OutParkTime>='" + beginTime.ToString("yyyy-MM-dd") + " 00:00:00'  and OutParkTime<='" + beginTime.ToString("yyyy-MM-dd") + " 23:59:59'");
+                prePayMoneyAll = DBHelper.ExecuteDecimal("select SUM(nowPayMoney+prePayMoney) from Sys_Park_OutParkRecords  where plateNumber='" + EscapeSql(plateNumber) + "' and InParkControlNumber=OutParkControlNumber   and OutParkTime>='" + beginTime.ToString("yyyy-MM-dd") + " 00:00:00'  and OutParkTime<='" + beginTime.ToString("yyyy-MM-dd") + " 23:59:59'");
             }
 
-            if (money2 > 0)
+            if (prePayMoneyAll > 0)
             {
                 money = 0;
                 Log.Debug(plateNumber + "|入口扫码缴费后，当天0点前都可以自由进出");
@@ -48,7 +48,7 @@ namespace Park_charge_dao.dingzhi.chargeStandard
 
                 // Holidays are looked up under the id of the charge standard named 按天收费; without
                 // that row, or without holidays for it, only weekday rules apply.
-                int chargeStandardId2 = DBHelper.ExecuteScalar("select id from Sys_Park_ChargeStandard where cName='按天收费'");
+                int standard = DBHelper.ExecuteScalar("select id from Sys_Park_ChargeStandard where cName='按天收费'");
 
                 if (ioType == 1)
                 {
@@ -71,10 +71,10 @@ namespace Park_charge_dao.dingzhi.chargeStandard
 
                     // A holiday entry overrides the weekday fee with the Friday-to-Sunday fee of
                     // 30.
-                    if (Park_charge_dao.plate.holiday.HolidayDao.holidayList != null && Park_charge_dao.plate.holiday.HolidayDao.holidayList.ContainsKey(chargeStandardId2))
+                    if (Park_charge_dao.plate.holiday.HolidayDao.holidayList != null && Park_charge_dao.plate.holiday.HolidayDao.holidayList.ContainsKey(standard))
                     {
 
-                        Park_charge_dao.plate.holiday.HoliDayInfo vo = (Park_charge_dao.plate.holiday.HoliDayInfo)SysUtil.CloneObject(Park_charge_dao.plate.holiday.HolidayDao.holidayList[chargeStandardId2]);
+                        Park_charge_dao.plate.holiday.HoliDayInfo vo = (Park_charge_dao.plate.holiday.HoliDayInfo)SysUtil.CloneObject(Park_charge_dao.plate.holiday.HolidayDao.holidayList[standard]);
                         bool rs = Park_charge_dao.plate.holiday.HolidayDao.TimeDayExec(beginTime, vo.timeInfos);
                         if (rs)
                         {
@@ -135,10 +135,10 @@ namespace Park_charge_dao.dingzhi.chargeStandard
                     }
 
                     // A holiday exit day falls back to the lower weekend top-up of 25.
-                    if (Park_charge_dao.plate.holiday.HolidayDao.holidayList != null && Park_charge_dao.plate.holiday.HolidayDao.holidayList.ContainsKey(chargeStandardId2))
+                    if (Park_charge_dao.plate.holiday.HolidayDao.holidayList != null && Park_charge_dao.plate.holiday.HolidayDao.holidayList.ContainsKey(standard))
                     {
 
-                        Park_charge_dao.plate.holiday.HoliDayInfo vo = (Park_charge_dao.plate.holiday.HoliDayInfo)SysUtil.CloneObject(Park_charge_dao.plate.holiday.HolidayDao.holidayList[chargeStandardId2]);
+                        Park_charge_dao.plate.holiday.HoliDayInfo vo = (Park_charge_dao.plate.holiday.HoliDayInfo)SysUtil.CloneObject(Park_charge_dao.plate.holiday.HolidayDao.holidayList[standard]);
                         bool rs = Park_charge_dao.plate.holiday.HolidayDao.TimeDayExec(endTime, vo.timeInfos);
                         if (rs)
                         {
@@ -188,10 +188,10 @@ namespace Park_charge_dao.dingzhi.chargeStandard
                     }
 
                     //看看beginTime是否为节假日
-                    if (Park_charge_dao.plate.holiday.HolidayDao.holidayList != null && Park_charge_dao.plate.holiday.HolidayDao.holidayList.ContainsKey(chargeStandardId2))
+                    if (Park_charge_dao.plate.holiday.HolidayDao.holidayList != null && Park_charge_dao.plate.holiday.HolidayDao.holidayList.ContainsKey(standard))
                     {
 
-                        Park_charge_dao.plate.holiday.HoliDayInfo vo = (Park_charge_dao.plate.holiday.HoliDayInfo)SysUtil.CloneObject(Park_charge_dao.plate.holiday.HolidayDao.holidayList[chargeStandardId2]);
+                        Park_charge_dao.plate.holiday.HoliDayInfo vo = (Park_charge_dao.plate.holiday.HoliDayInfo)SysUtil.CloneObject(Park_charge_dao.plate.holiday.HolidayDao.holidayList[standard]);
                         bool rs = Park_charge_dao.plate.holiday.HolidayDao.TimeDayExec(beginTime, vo.timeInfos);
                         // Holiday entry with a Monday-to-Thursday exit uses the 25 rate; otherwise
                         // a Monday-to-Thursday entry with a holiday exit uses 30.
