@@ -94,11 +94,11 @@ namespace Park_manage.定制项目._2024
                     }
 
                     if (jsonData != null) {
-                        var apiToken1 = "";
+                        var apiToken = "";
                         if (jsonData.ContainsKey("token")) {
-                            apiToken1 = jsonData.GetValue("token").ToString();
+                            apiToken = jsonData.GetValue("token").ToString();
                         }
-                        token1 = apiToken1;
+                        token1 = apiToken;
                         // The key is cleared before it is read, so a success reply without
                         // "secretKey" disables all later calls until the next refresh.
                         secretKey = "";
