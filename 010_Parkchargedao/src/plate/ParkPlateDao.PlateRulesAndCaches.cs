@@ -486,9 +486,9 @@ namespace Park_charge_dao.plate
                         string[] arr = plateEndStr.Split(',');
                         for (int i = 0; i < arr.Length; i++)
                         {
-                            int plateTem2 = -1;
+                            int listedDigit = -1;
                             // Blank or non-numeric entries are skipped and never match.
-                            if (int.TryParse(arr[i], out plateTem2) && plateTem == plateTem2)
+                            if (int.TryParse(arr[i], out listedDigit) && plateTem == listedDigit)
                             {
                                 result = true;
                                 break;
