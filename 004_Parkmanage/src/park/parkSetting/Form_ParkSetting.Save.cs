@@ -42,20 +42,20 @@ namespace Park_manage.park.parkSetting
 
                 // Starts at 1, so if none of the three radio buttons is checked, option 1 is
                 // stored.
-                int type = 1;
+                int inLimit = 1;
                 if (radioButton_ParkSpaceFull_InLimit1.Checked)
                 {
-                    type = 1;
+                    inLimit = 1;
                 }
                 else if (radioButton_ParkSpaceFull_InLimit2.Checked)
                 {
-                    type = 2;
+                    inLimit = 2;
                 }
                 else if (radioButton_ParkSpaceFull_InLimit3.Checked)
                 {
-                    type = 3;
+                    inLimit = 3;
                 }
-                iniFiles.IniWriteValue("ParkConfig", "ParkSpaceFull_InLimit", type.ToString());
+                iniFiles.IniWriteValue("ParkConfig", "ParkSpaceFull_InLimit", inLimit.ToString());
                 iniFiles.IniWriteValue("ParkConfig", "ParkSpaceFull_InCar1", CheckBox_ParkSpaceFull_InCar1.Checked ? "1" : "0");
                 iniFiles.IniWriteValue("ParkConfig", "ParkSpaceFull_InCar2", CheckBox_ParkSpaceFull_InCar2.Checked ? "1" : "0");
                 iniFiles.IniWriteValue("ParkConfig", "ParkSpaceFull_InCar3", CheckBox_ParkSpaceFull_InCar3.Checked ? "1" : "0");
@@ -68,16 +68,16 @@ namespace Park_manage.park.parkSetting
                 iniFiles.IniWriteValue("ParkConfig", "ParkAreaDingZhiNoAuthByChuZhi", this.checkBox_ParkAreaDingZhiNoAuthByChuZhi.Checked?"1":"0");
                 // Starts at 2, so the second option is stored when neither radio button is
                 // checked.
-                int type2 = 2;
+                int noInWay = 2;
                 if (radioButton_ParkSpaceFull_NoInWay1.Checked)
                 {
-                    type2 = 1;
+                    noInWay = 1;
                 }
                 else if (radioButton_ParkSpaceFull_NoInWay2.Checked)
                 {
-                    type2 = 2;
+                    noInWay = 2;
                 }
-                iniFiles.IniWriteValue("ParkConfig", "ParkSpaceFull_NoInWay", type2.ToString());
+                iniFiles.IniWriteValue("ParkConfig", "ParkSpaceFull_NoInWay", noInWay.ToString());
                 iniFiles.IniWriteValue("ParkConfig", "ParkSpace_FixCountJS_Open", this.checkBox_ParkSpace_FixCountJS_Open.Checked ? "1" : "0");
                 iniFiles.IniWriteValue("ParkConfig", "ParkSpace_TempCountJS_Open", this.checkBox_ParkSpace_TempCountJS_Open.Checked ? "1" : "0");
                 // SelectedIndex is stored as-is, so it is -1 when nothing is selected. The stored
