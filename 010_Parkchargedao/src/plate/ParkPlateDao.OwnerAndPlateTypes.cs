@@ -845,18 +845,18 @@ namespace Park_charge_dao.plate
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         int.TryParse(dt.Rows[i]["id"].ToString(), out int firstInFreeId);
-                        int.TryParse(dt.Rows[i]["freeType"].ToString(), out int freeType2);
+                        int.TryParse(dt.Rows[i]["freeType"].ToString(), out int firstInFreeType);
                         int.TryParse(dt.Rows[i]["freeTime"].ToString(), out int freeTime);
                         int.TryParse(dt.Rows[i]["freeDiscount"].ToString(), out int freeDiscount);
                         decimal.TryParse(dt.Rows[i]["freeMoney"].ToString(), out decimal freeMoney);
                         if (string.IsNullOrEmpty(orderNumber))
                         {
-                            orderNumber = plate.plateNumber + "_" + freeType2 + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+                            orderNumber = plate.plateNumber + "_" + firstInFreeType + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                         }
                         insertsql.Append("insert into Sys_Park_OutParkRecords_FreeDetails(plateNumber,InParkTime,freeAMoney,freeType,");
                         insertsql.Append("ChargeTime,ChargeName,orderNumber,InParkID,freeMoney,freeTime,freeDiscount,freeTitle,freeNum,limitTime,freeRemark");
                         insertsql.Append(") values('" + EscapeSql(plate.plateNumber) + "','" + plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss") + "',");
-                        insertsql.Append(0 + "," + freeType2 + ",GetDate(),'" + EscapeSql(userName) + "','" + EscapeSql(orderNumber) + "'," + plate.inParkId + ",");
+                        insertsql.Append(0 + "," + firstInFreeType + ",GetDate(),'" + EscapeSql(userName) + "','" + EscapeSql(orderNumber) + "'," + plate.inParkId + ",");
                         // Stored discounts record freeAMoney as 0 and the discount's own money,
                         // time and discount values. limitTime 999999 is written as a fixed value
                         // and freeNum holds the discount id.
@@ -963,18 +963,18 @@ namespace Park_charge_dao.plate
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         int.TryParse(dt.Rows[i]["id"].ToString(), out int firstInFreeId);
-                        int.TryParse(dt.Rows[i]["freeType"].ToString(), out int freeType2);
+                        int.TryParse(dt.Rows[i]["freeType"].ToString(), out int firstInFreeType);
                         int.TryParse(dt.Rows[i]["freeTime"].ToString(), out int freeTime);
                         int.TryParse(dt.Rows[i]["freeDiscount"].ToString(), out int freeDiscount);
                         decimal.TryParse(dt.Rows[i]["freeMoney"].ToString(), out decimal freeMoney);
                         if (string.IsNullOrEmpty(orderNumber))
                         {
-                            orderNumber = plate.plateNumber + "_" + freeType2 + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
+                            orderNumber = plate.plateNumber + "_" + firstInFreeType + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
                         }
                         insertsql.Append("insert into Sys_Park_OutParkRecords_FreeDetails(plateNumber,InParkTime,freeAMoney,freeType,");
                         insertsql.Append("ChargeTime,ChargeName,orderNumber,InParkID,freeMoney,freeTime,freeDiscount,freeTitle,freeNum,limitTime,freeRemark,orderState");
                         insertsql.Append(") values('" + EscapeSql(plate.plateNumber) + "','" + plate.InParkTime.ToString("yyyy-MM-dd HH:mm:ss") + "',");
-                        insertsql.Append(0 + "," + freeType2 + ",GetDate(),'" + EscapeSql(userName) + "','" + EscapeSql(orderNumber) + "'," + plate.inParkId + ",");
+                        insertsql.Append(0 + "," + firstInFreeType + ",GetDate(),'" + EscapeSql(userName) + "','" + EscapeSql(orderNumber) + "'," + plate.inParkId + ",");
                         // This mirrors the first overload but also writes orderState 0.
                         insertsql.Append(freeMoney + "," + freeTime + "," + freeDiscount + ",'优惠打折','" + firstInFreeId + "'," + 999999 + ",'" + EscapeSql(freeRemark) + "',0)");
 
