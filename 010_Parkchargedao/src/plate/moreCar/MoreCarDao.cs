@@ -778,11 +778,11 @@ namespace Park_charge_dao.plate.moreCar
                    // time. The latest inner-garage exit event for this record takes over when one
                    // exists.
                    TimeSpan ts = park.OutParkTime - park.OutParkTime2;
-                   string sql2 = DBHelper.ExecuteValue("Select Top 1 InOutTime from Sys_Park_InParkRecords_small  where InParkRecordId=" + park.inParkId+" and cIOType=2 order by InOutTime desc ");
+                   string innerExitTimeText = DBHelper.ExecuteValue("Select Top 1 InOutTime from Sys_Park_InParkRecords_small  where InParkRecordId=" + park.inParkId+" and cIOType=2 order by InOutTime desc ");
                    DateTime OutParkTime2;
                    // If the value fails to parse or is empty, the result is MinValue, and the
                    // in-memory OutParkTime2 is used instead.
-                   DateTime.TryParse(sql2, out OutParkTime2);
+                   DateTime.TryParse(innerExitTimeText, out OutParkTime2);
                    if (OutParkTime2 > DateTime.MinValue)
                    {
                        ts = park.OutParkTime - OutParkTime2;
