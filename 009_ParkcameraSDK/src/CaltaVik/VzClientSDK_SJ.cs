@@ -216,10 +216,10 @@ namespace Park_cameraSDK.CaltaVik
             // 设置DLL搜索路径（指向SDK\ZSSJ子目录）
             var dllDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SDK", "TALMEVEL"));
             AddEnvironmentPaths(new[] { dllDir });
-            string dllDir1 = AppDomain.CurrentDomain.BaseDirectory;
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
 
             // 尝试加载VzLPRSDK.dll
-            var dllUrl = Path.Combine(dllDir1, "SDK", "TALMEVEL", "VzLPRSDK.dll");
+            var dllUrl = Path.Combine(baseDir, "SDK", "TALMEVEL", "VzLPRSDK.dll");
             string ahardwareDir = Path.GetDirectoryName(dllUrl);
             // 加载dll来设置依赖项搜索路径          
             IntPtr hModule = LoadLibraryEx(dllUrl, IntPtr.Zero, LOAD_WITH_ALTERED_SEARCH_PATH);
