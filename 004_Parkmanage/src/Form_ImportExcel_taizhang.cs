@@ -159,7 +159,7 @@ namespace Park_manage
                     }
 
                     bool isOk = true;//记录是否检测合格
-                    ResultVO vo2 = null;
+                    ResultVO cellResult = null;
                     this.BeginInvoke(msgDelegate, new object[] { "开始检测文件是否合格：" });
                     List<ResultVO> rowResults = new List<ResultVO>();
                     // Validation stops at the first row that fails, and isOk then blocks the whole
@@ -169,9 +169,9 @@ namespace Park_manage
                     {
                         bool rowValid = true;
                        
-                        ResultVO vo = new ResultVO();
-                        vo.Code = 0;
-                        vo.Message = "数据校验不通过";
+                        ResultVO rowResult = new ResultVO();
+                        rowResult.Code = 0;
+                        rowResult.Message = "数据校验不通过";
 
                         //创建车辆信息实例
                         ParameterInfo info = new ParameterInfo();
@@ -181,99 +181,99 @@ namespace Park_manage
                             // GetDataByRows must return Code 1 for the column to be read at all. A
                             // non-1 code, such as a header missing from the sheet, fails the row
                             // before any per-column rule runs.
-                            vo2 = GetDataByRows(myTable.Rows[i], ExcelHead[j]);
-                            if (vo2.Code != 1)
+                            cellResult = GetDataByRows(myTable.Rows[i], ExcelHead[j]);
+                            if (cellResult.Code != 1)
                             {
                                 rowValid = false;
-                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|" + vo2.Message });
+                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|" + cellResult.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
                             }
                             // Code is reset to 0 here, so a header with no matching branch below
                             // fails the row. Every name added to ExcelHead needs its own branch
                             // that sets Code to 1.
-                            vo2.Code = 0;
+                            cellResult.Code = 0;
 
                             if (ExcelHead[j] == "货物名称")
                             {
-                                info.huowuName = vo2.Message;
-                                vo2.Code = 1;
+                                info.huowuName = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "使用性质")
                             {
-                                info.useCharacter = vo2.Message;
-                                vo2.Code = 1;
+                                info.useCharacter = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "所有人")
                             {
-                                info.ownerName = vo2.Message;
-                                vo2.Code = 1;
+                                info.ownerName = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "住址")
                             {
-                                info.userAddress = vo2.Message;
-                                vo2.Code = 1;
+                                info.userAddress = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "品牌型号")
                             {
-                                info.vehicleModel = vo2.Message;
-                                vo2.Code = 1;
+                                info.vehicleModel = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "发证日期")
                             {
-                                info.issueDate = vo2.Message;
+                                info.issueDate = cellResult.Message;
 
                                 // An empty issue date is accepted and stored as empty. A non-empty
                                 // value must parse with DateTime.TryParse under the current
                                 // culture, but the original text is stored, not the parsed date.
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
                                     DateTime temp;
-                                    if (!DateTime.TryParse(vo2.Message, out temp))
+                                    if (!DateTime.TryParse(cellResult.Message, out temp))
                                     {
-                                        vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|时间格式不合格";
+                                        cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|时间格式不合格";
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
 
                             if (ExcelHead[j] == "环保编号")
                             {
-                                info.greenNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.greenNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "燃油类型")
                             {
-                                info.fuelType = vo2.Message;
-                                vo2.Code = 1;
+                                info.fuelType = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "随车清单照片地址")
                             {
                                 // A photo path only fills the field when the file exists under
                                 // ParkImgUrl. A missing file still passes validation, but the
                                 // field stays unset, so that row is saved with no image.
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + vo2.Message))
+                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + cellResult.Message))
                                     {
-                                        info.driverCardImage2 = vo2.Message;
-                                        vo2.Code = 1;
+                                        info.driverCardImage2 = cellResult.Message;
+                                        cellResult.Code = 1;
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             // In type 0 both the vehicle photo and the engine plate photo write
@@ -281,100 +281,100 @@ namespace Park_manage
                             // chosen by the 113/120 switches, so they never overwrite each other.
                             if (ExcelHead[j] == "车辆照片地址" || ExcelHead[j] == "发动机铭牌照片地址")
                             {
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + vo2.Message))
+                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + cellResult.Message))
                                     {
-                                        info.engineImgUrl = vo2.Message;
-                                        vo2.Code = 1;
+                                        info.engineImgUrl = cellResult.Message;
+                                        cellResult.Code = 1;
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
 
                             if (ExcelHead[j] == "行驶证照片地址")
                             {
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + vo2.Message))
+                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + cellResult.Message))
                                     {
-                                        info.driverCardImage = vo2.Message;
-                                        vo2.Code = 1;
+                                        info.driverCardImage = cellResult.Message;
+                                        cellResult.Code = 1;
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             if (ExcelHead[j] == "车队名称")
                             {
-                                info.goodsName = vo2.Message;
-                                vo2.Code = 1;
+                                info.goodsName = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "注册时间")
                             {
-                                info.registeredTime = vo2.Message;
+                                info.registeredTime = cellResult.Message;
 
                                 // The registration time follows the same rule as the issue date.
                                 // Empty passes, non-empty must parse, and the raw text is kept.
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
                                     DateTime temp;
-                                    if (!DateTime.TryParse(vo2.Message, out temp))
+                                    if (!DateTime.TryParse(cellResult.Message, out temp))
                                     {
-                                        vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|时间格式不合格";
+                                        cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|时间格式不合格";
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             if (ExcelHead[j] == "车辆识别代码")
                             {
-                                info.carVinNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.carVinNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "行驶证号")
                             {
-                                info.driverNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.driverNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "车牌号码")
                             {
                                 // The plate number is the only column that may not be empty.
                                 // SaveParameterInfo uses it as the key to choose between update
                                 // and insert.
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    info.plateNumber = vo2.Message;
-                                    vo2.Code = 1;
+                                    info.plateNumber = cellResult.Message;
+                                    cellResult.Code = 1;
                                 }
                                 else
                                 {
-                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据为空";
+                                    cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|数据为空";
                                 }
                             }
                             if (ExcelHead[j] == "车牌颜色")
                             {
-                                info.plateColor = vo2.Message;
-                                vo2.Code = 1;
+                                info.plateColor = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "运输量(吨)")
                             {
@@ -382,48 +382,48 @@ namespace Park_manage
                                 // imported as 0. Non-numeric text or a parsed negative value,
                                 // e.g. "-5", fails the row.
                                 decimal temp = 0;
-                                if (!decimal.TryParse(vo2.Message, out temp) && !string.IsNullOrWhiteSpace(vo2.Message))
+                                if (!decimal.TryParse(cellResult.Message, out temp) && !string.IsNullOrWhiteSpace(cellResult.Message))
                                 {
-                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据格式不合格";
+                                    cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|数据格式不合格";
                                 }
                                 else if (temp < 0)
                                 {
-                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据必须大于0";
+                                    cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|数据必须大于0";
                                 }
                                 else
                                 {
                                     info.yunShuLiang = temp;
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             if (ExcelHead[j] == "排放阶段")
                             {
-                                info.paiFangDuan = vo2.Message;
-                                vo2.Code = 1;
+                                info.paiFangDuan = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "发动机号")
                             {
-                                info.engineNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.engineNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "车辆类型")
                             {
-                                info.plateType = vo2.Message;
-                                vo2.Code = 1;
+                                info.plateType = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "车辆种类")
                             {
-                                info.clzl = vo2.Message;
-                                vo2.Code = 1;
+                                info.clzl = cellResult.Message;
+                                cellResult.Code = 1;
                             }
 
                             // This check catches every branch that left Code at 0: a bad date, an
                             // empty plate, a negative tonnage or an unknown header. The message
                             // reports the row as i + 1, counting from the first data row.
-                            if (vo2.Code != 1)
+                            if (cellResult.Code != 1)
                             {
                                 rowValid = false;
-                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|数据异常：" + vo2.Message });
+                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|数据异常：" + cellResult.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
                             }
@@ -432,9 +432,9 @@ namespace Park_manage
                         if (rowValid)
                         {
                             this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|经检测数据合格！" });
-                            vo.Code = 1;
-                            vo.Message = "校验成功";
-                            vo.data = info;
+                            rowResult.Code = 1;
+                            rowResult.Message = "校验成功";
+                            rowResult.data = info;
                         }
                         else
                         {
@@ -445,7 +445,7 @@ namespace Park_manage
                         // Only rows that passed reach the list, because a failing row breaks out
                         // before this line. Every entry in rowResults therefore carries a ParameterInfo
                         // in data.
-                        rowResults.Add(vo);
+                        rowResults.Add(rowResult);
                     }
 
                     if (isOk)
@@ -466,16 +466,16 @@ namespace Park_manage
 
                             // Rows are saved one at a time in sheet order. A failed save is
                             // counted and logged, but the loop continues with the next row.
-                            ResultVO vo3 = SaveParameterInfo(info);
-                            if (vo3.Code == 1)
+                            ResultVO saveResult = SaveParameterInfo(info);
+                            if (saveResult.Code == 1)
                             {
                                 successNum++;
-                                msg = "|车牌台账：" + info.plateNumber + "|" + "添加成功|" + vo3.Message;
+                                msg = "|车牌台账：" + info.plateNumber + "|" + "添加成功|" + saveResult.Message;
                             }
                             else
                             {
                                 failNum++;
-                                msg = "|车牌台账：" + info.plateNumber + "|" + vo3.Message;
+                                msg = "|车牌台账：" + info.plateNumber + "|" + saveResult.Message;
                             }
 
                             // The value reported is the zero-based index, so after the last row
@@ -515,7 +515,7 @@ namespace Park_manage
                         ExcelHead = new string[] { "车牌号码", "车牌颜色", "运输量(吨)", "排放阶段", "发动机号", "行驶证号", "车辆识别代码", "注册时间", "车队名称", "行驶证照片地址", "随车清单照片地址", "发动机铭牌照片地址", "燃油类型", "环保编号", "使用性质", "所有人", "住址", "品牌型号", "发证日期", "货物名称", "车辆类型", "天津市登记编码" };
                     }
                     bool isOk = true;//记录是否检测合格
-                    ResultVO vo2 = null;
+                    ResultVO cellResult = null;
                     this.BeginInvoke(msgDelegate, new object[] { "开始检测文件是否合格：" });
                     List<ResultVO> rowResults = new List<ResultVO>();
                     // The loop runs the same rules as type 0: it stops at the first failing row,
@@ -524,240 +524,240 @@ namespace Park_manage
                     {
                         bool rowValid = true;
                        
-                        ResultVO vo = new ResultVO();
-                        vo.Code = 0;
-                        vo.Message = "数据校验不通过";
+                        ResultVO rowResult = new ResultVO();
+                        rowResult.Code = 0;
+                        rowResult.Message = "数据校验不通过";
 
                         //创建车辆信息实例
                         ParameterInfo info = new ParameterInfo();
 
                         for (int j = 0; j < ExcelHead.Length; j++)
                         {
-                            vo2 = GetDataByRows(myTable.Rows[i], ExcelHead[j]);
-                            if (vo2.Code != 1)
+                            cellResult = GetDataByRows(myTable.Rows[i], ExcelHead[j]);
+                            if (cellResult.Code != 1)
                             {
                                 rowValid = false;
-                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|" + vo2.Message });
+                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|" + cellResult.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
                             }
-                            vo2.Code = 0;
+                            cellResult.Code = 0;
 
                             if (ExcelHead[j] == "货物名称")
                             {
-                                info.huowuName = vo2.Message;
-                                vo2.Code = 1;
+                                info.huowuName = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "使用性质")
                             {
-                                info.useCharacter = vo2.Message;
-                                vo2.Code = 1;
+                                info.useCharacter = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "所有人")
                             {
-                                info.ownerName = vo2.Message;
-                                vo2.Code = 1;
+                                info.ownerName = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "住址")
                             {
-                                info.userAddress = vo2.Message;
-                                vo2.Code = 1;
+                                info.userAddress = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "品牌型号")
                             {
-                                info.vehicleModel = vo2.Message;
-                                vo2.Code = 1;
+                                info.vehicleModel = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "发证日期")
                             {
-                                info.issueDate = vo2.Message;
+                                info.issueDate = cellResult.Message;
 
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
                                     DateTime temp;
-                                    if (!DateTime.TryParse(vo2.Message, out temp))
+                                    if (!DateTime.TryParse(cellResult.Message, out temp))
                                     {
-                                        vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|时间格式不合格";
+                                        cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|时间格式不合格";
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
 
                             if (ExcelHead[j] == "环保编号")
                             {
-                                info.greenNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.greenNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "燃油类型")
                             {
-                                info.fuelType = vo2.Message;
-                                vo2.Code = 1;
+                                info.fuelType = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "随车清单照片地址")
                             {
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + vo2.Message))
+                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + cellResult.Message))
                                     {
-                                        info.driverCardImage2 = vo2.Message;
-                                        vo2.Code = 1;
+                                        info.driverCardImage2 = cellResult.Message;
+                                        cellResult.Code = 1;
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             // Types 1 and 2 always read the engine plate photo column into
                             // engineImgUrl. There is no vehicle photo column in this list.
                             if (ExcelHead[j] == "发动机铭牌照片地址")
                             {
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + vo2.Message))
+                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + cellResult.Message))
                                     {
-                                        info.engineImgUrl = vo2.Message;
-                                        vo2.Code = 1;
+                                        info.engineImgUrl = cellResult.Message;
+                                        cellResult.Code = 1;
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
 
                             if (ExcelHead[j] == "行驶证照片地址")
                             {
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + vo2.Message))
+                                    if (System.IO.File.Exists(ParkConfig.ParkImgUrl + cellResult.Message))
                                     {
-                                        info.driverCardImage = vo2.Message;
-                                        vo2.Code = 1;
+                                        info.driverCardImage = cellResult.Message;
+                                        cellResult.Code = 1;
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             if (ExcelHead[j] == "车队名称")
                             {
-                                info.goodsName = vo2.Message;
-                                vo2.Code = 1;
+                                info.goodsName = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "注册时间")
                             {
-                                info.registeredTime = vo2.Message;
+                                info.registeredTime = cellResult.Message;
 
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
                                     DateTime temp;
-                                    if (!DateTime.TryParse(vo2.Message, out temp))
+                                    if (!DateTime.TryParse(cellResult.Message, out temp))
                                     {
-                                        vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|时间格式不合格";
+                                        cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|时间格式不合格";
                                     }
                                     else
                                     {
-                                        vo2.Code = 1;
+                                        cellResult.Code = 1;
                                     }
                                 }
                                 else
                                 {
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             if (ExcelHead[j] == "车辆识别代码")
                             {
-                                info.carVinNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.carVinNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "行驶证号")
                             {
-                                info.driverNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.driverNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "车牌号码")
                             {
-                                if (!string.IsNullOrEmpty(vo2.Message))
+                                if (!string.IsNullOrEmpty(cellResult.Message))
                                 {
-                                    info.plateNumber = vo2.Message;
-                                    vo2.Code = 1;
+                                    info.plateNumber = cellResult.Message;
+                                    cellResult.Code = 1;
                                 }
                                 else
                                 {
-                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据为空";
+                                    cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|数据为空";
                                 }
                             }
                             if (ExcelHead[j] == "车牌颜色")
                             {
-                                info.plateColor = vo2.Message;
-                                vo2.Code = 1;
+                                info.plateColor = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "运输量(吨)")
                             {
                                 decimal temp = 0;
-                                if (!decimal.TryParse(vo2.Message, out temp) && !string.IsNullOrWhiteSpace(vo2.Message))
+                                if (!decimal.TryParse(cellResult.Message, out temp) && !string.IsNullOrWhiteSpace(cellResult.Message))
                                 {
-                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据格式不合格";
+                                    cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|数据格式不合格";
                                 }
                                 else if (temp < 0)
                                 {
-                                    vo2.Message = ExcelHead[j] + ":" + vo2.Message + "|数据必须大于0";
+                                    cellResult.Message = ExcelHead[j] + ":" + cellResult.Message + "|数据必须大于0";
                                 }
                                 else
                                 {
                                     info.yunShuLiang = temp;
-                                    vo2.Code = 1;
+                                    cellResult.Code = 1;
                                 }
                             }
                             if (ExcelHead[j] == "排放阶段")
                             {
-                                info.paiFangDuan = vo2.Message;
-                                vo2.Code = 1;
+                                info.paiFangDuan = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             if (ExcelHead[j] == "发动机号")
                             {
-                                info.engineNum = vo2.Message;
-                                vo2.Code = 1;
+                                info.engineNum = cellResult.Message;
+                                cellResult.Code = 1;
                             }
 
                             if (ExcelHead[j] == "车辆类型")
                             {
-                                info.plateType = vo2.Message;
-                                vo2.Code = 1;
+                                info.plateType = cellResult.Message;
+                                cellResult.Code = 1;
                             }
                             // This branch only matters when switch 112 put this header into
                             // ExcelHead. Otherwise it is never reached.
                             if (ExcelHead[j] == "天津市登记编码")
                             {
-                                info.provRegisterCode = vo2.Message;
-                                vo2.Code = 1;
+                                info.provRegisterCode = cellResult.Message;
+                                cellResult.Code = 1;
                             }
 
-                            if (vo2.Code != 1)
+                            if (cellResult.Code != 1)
                             {
                                 rowValid = false;
-                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|数据异常：" + vo2.Message });
+                                this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|列：" + ExcelHead[j] + "|数据异常：" + cellResult.Message });
                                 this.BeginInvoke(msgDelegate, new object[] { "哪行报错，就检测哪行的数据是否合格！！！" });
                                 break;
                             }
@@ -766,9 +766,9 @@ namespace Park_manage
                         if (rowValid)
                         {
                             this.BeginInvoke(msgDelegate, new object[] { "第" + (i + 1) + "行|经检测数据合格！" });
-                            vo.Code = 1;
-                            vo.Message = "校验成功";
-                            vo.data = info;
+                            rowResult.Code = 1;
+                            rowResult.Message = "校验成功";
+                            rowResult.data = info;
                         }
                         else
                         {
@@ -776,7 +776,7 @@ namespace Park_manage
                             break;
                         }
 
-                        rowResults.Add(vo);
+                        rowResults.Add(rowResult);
                     }
 
                     // The database stage is identical to type 0. Each row is saved in order, and
@@ -794,16 +794,16 @@ namespace Park_manage
                             string msg = "";
                             ParameterInfo info = rowResults[i].data as ParameterInfo;
 
-                            ResultVO vo3 = SaveParameterInfo(info);
-                            if (vo3.Code == 1)
+                            ResultVO saveResult = SaveParameterInfo(info);
+                            if (saveResult.Code == 1)
                             {
                                 successNum++;
-                                msg = "|车牌台账：" + info.plateNumber + "|" + "添加成功 |" + vo3.Message;
+                                msg = "|车牌台账：" + info.plateNumber + "|" + "添加成功 |" + saveResult.Message;
                             }
                             else
                             {
                                 failNum++;
-                                msg = "|车牌台账：" + info.plateNumber + "|" + vo3.Message;
+                                msg = "|车牌台账：" + info.plateNumber + "|" + saveResult.Message;
                             }
 
                             worker.ReportProgress(i);
@@ -864,8 +864,8 @@ namespace Park_manage
                     // The upload runs before the SQL. When it does not return Code 1, the database
                     // is left untouched and the upload's message is passed back as the row's
                     // result.
-                    ResultVO vo2 = uploadData(plateId, person);
-                    if (vo2.Code == 1)
+                    ResultVO uploadResult = uploadData(plateId, person);
+                    if (uploadResult.Code == 1)
                     {
                         // The tonnage is a decimal written without quotes, so its text form
                         // becomes a numeric literal.
@@ -913,15 +913,15 @@ namespace Park_manage
                     else
                     {
                         vo.Code = 0;
-                        vo.Message = vo2.Message;
+                        vo.Message = uploadResult.Message;
                     }
                 }
                 else
                 {
                     // Here plateId is not above zero, so the upload receives that value rather
                     // than an existing id.
-                    ResultVO vo2 = uploadData(plateId, person);
-                    if (vo2.Code == 1)
+                    ResultVO uploadResult = uploadData(plateId, person);
+                    if (uploadResult.Code == 1)
                     {
                         //添加
                         sb.Append("insert into Sys_Park_Plate_Parameter(dataType,plateNumber,yunShuLiang,paiFangDuan,engineNum,");
@@ -972,7 +972,7 @@ namespace Park_manage
                     else
                     {
                         vo.Code = 0;
-                        vo.Message = vo2.Message;
+                        vo.Message = uploadResult.Message;
                     }
                 }
 
