@@ -321,7 +321,7 @@ namespace Park_charge_dao.plate
             {
                 DateTime firstOpenTime = DateTime.MinValue;
                 DateTime lastRowTime = DateTime.MinValue;
-                AreasPass areasPass2 = null;
+                AreasPass segment = null;
                 int parkSeconds = 0;
                 DateTime openTime = DateTime.MinValue;
                 DateTime closeTime = DateTime.MinValue;
@@ -355,16 +355,16 @@ namespace Park_charge_dao.plate
                         }
                         // A type-1 row opens a segment only when none is open. Repeated type-1
                         // rows keep the first opening time.
-                        if (areasPass2 == null)
+                        if (segment == null)
                         {
                             if (firstOpenTime == DateTime.MinValue)
                             {
                                 DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out firstOpenTime);
                             }
-                            areasPass2 = new AreasPass();
-                            areasPass2.inControlName = dataTable.Rows[i]["InOutControlName"].ToString();
-                            areasPass2.inTime = rowTime;
-                            areasPass2.in_cParkAreaId = areaId;
+                            segment = new AreasPass();
+                            segment.inControlName = dataTable.Rows[i]["InOutControlName"].ToString();
+                            segment.inTime = rowTime;
+                            segment.in_cParkAreaId = areaId;
                         }
                         if (i == dataTable.Rows.Count - 1)
                         {
@@ -377,21 +377,21 @@ namespace Park_charge_dao.plate
                         DateTime.TryParse(dataTable.Rows[i]["InOutTime"].ToString(), out lastRowTime);
                         // A closing row with no open segment is skipped, but it still updates the
                         // last-row time used for the tail.
-                        if (areasPass2 == null)
+                        if (segment == null)
                         {
                             continue;
                         }
-                        areasPass2.outControlName = dataTable.Rows[i]["InOutControlName"].ToString();
-                        areasPass2.outTime = rowTime;
-                        areasPass2.out_cParkAreaId = areaId;
-                        AreasPassMoneyInfo areasPassMoneyInfo2 = new AreasPassMoneyInfo();
-                        areasPassMoneyInfo2.AreaId = areaId;
-                        areasPassMoneyInfo2.ChargeStandardId = (AreasList.ContainsKey(areasPassMoneyInfo2.AreaId) ? AreasList[areasPassMoneyInfo2.AreaId].ChargeStandardId : 0);
+                        segment.outControlName = dataTable.Rows[i]["InOutControlName"].ToString();
+                        segment.outTime = rowTime;
+                        segment.out_cParkAreaId = areaId;
+                        AreasPassMoneyInfo segmentMoneyInfo = new AreasPassMoneyInfo();
+                        segmentMoneyInfo.AreaId = areaId;
+                        segmentMoneyInfo.ChargeStandardId = (AreasList.ContainsKey(segmentMoneyInfo.AreaId) ? AreasList[segmentMoneyInfo.AreaId].ChargeStandardId : 0);
                         // Despite its name, parkHours holds seconds here.
-                        areasPassMoneyInfo2.parkHours = (int)(areasPass2.outTime - areasPass2.inTime).TotalSeconds;
-                        areasPassMoneyInfo2.areasPass = areasPass2;
-                        park.areasPassesList.Add(areasPassMoneyInfo2);
-                        areasPass2 = null;
+                        segmentMoneyInfo.parkHours = (int)(segment.outTime - segment.inTime).TotalSeconds;
+                        segmentMoneyInfo.areasPass = segment;
+                        park.areasPassesList.Add(segmentMoneyInfo);
+                        segment = null;
                     }
                 }
                 // The main area gets the time before the first opening plus the time from the last
