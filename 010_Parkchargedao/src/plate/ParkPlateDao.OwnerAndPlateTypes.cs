@@ -274,13 +274,13 @@ namespace Park_charge_dao.plate
                             info.controlId = controlId;
                             info.plateColor = dt.Rows[i]["plateColor"].ToString();
 
-                            InAuthTimeInfo info2 = new InAuthTimeInfo();
-                            info2.timeName = dt.Rows[i]["inAuthStr"].ToString();
-                            info2.timeList = null;
+                            InAuthTimeInfo inAuthTimeInfo = new InAuthTimeInfo();
+                            inAuthTimeInfo.timeName = dt.Rows[i]["inAuthStr"].ToString();
+                            inAuthTimeInfo.timeList = null;
                             string timeStr = dt.Rows[i]["timeStr"].ToString();
                             if (!string.IsNullOrEmpty(timeStr))
                             {
-                                info2.timeList = new Dictionary<int, List<TimeInfo>>();
+                                inAuthTimeInfo.timeList = new Dictionary<int, List<TimeInfo>>();
                                 // timeStr holds groups separated by "|", each group holding
                                 // "begin-end" ranges separated by "&". The key is the group's
                                 // 1-based position, so "08:00-12:00&13:00-18:00|00:00-00:00" gives
@@ -290,7 +290,7 @@ namespace Park_charge_dao.plate
                                 {
                                     // j + 1 is unique within one Split, so this check is always
                                     // true and every group is added.
-                                    if (!info2.timeList.ContainsKey(j + 1))
+                                    if (!inAuthTimeInfo.timeList.ContainsKey(j + 1))
                                     {
                                         List<TimeInfo> timeInfos = new List<TimeInfo>();
                                         string[] timeArr = timeArrList[j].Split('&');
@@ -315,12 +315,12 @@ namespace Park_charge_dao.plate
                                                 timeInfos.Add(tInfo);
                                             }
                                         }
-                                        info2.timeList.Add(j + 1, timeInfos);
+                                        inAuthTimeInfo.timeList.Add(j + 1, timeInfos);
                                     }
                                 }
                             }
 
-                            info.inAuthTimeInfo = info2;
+                            info.inAuthTimeInfo = inAuthTimeInfo;
 
                             AuthTimeList.Add(info);
                         }
