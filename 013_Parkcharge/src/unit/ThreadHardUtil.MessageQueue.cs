@@ -12,7 +12,7 @@ using Park_common.unit;
 namespace Park_charge.unit
 {
     /// <summary>
-    /// 硬件消息线程：显示屏、语音、道闸的命令放进队列，由cc.vy()发往通道的相机（RS485）
+    /// 硬件消息线程：显示屏、语音、道闸的命令放进队列，由HardMsgTask.vy()发往通道的相机（RS485）
     /// </summary>
     public partial class ThreadHardUtil
     {
@@ -104,7 +104,7 @@ namespace Park_charge.unit
         /// </summary>
         public static void SendHardMsg(MSG_TYPE msgType, ControlInfo control, MsgInfo msgInfo)
         {
-            cc task = new cc() { MsgType = msgType, control = control, msgInfo = msgInfo };
+            HardMsgTask task = new HardMsgTask() { MsgType = msgType, control = control, msgInfo = msgInfo };
             asyncTaskQueue.Run(task.vy);
         }
 
@@ -194,7 +194,7 @@ namespace Park_charge.unit
             public static Action<ParkPlateInfo, int, MsgInfo> onReceiveInPayCharge => BF ? Form_BFMain.onReceiveInPayCharge.Invoke : XJ ? Form_XJMain.onReceiveInPayCharge.Invoke : Form_Main.onReceiveInPayCharge.Invoke;
         }
 
-        private sealed partial class cc
+        private sealed partial class HardMsgTask
         {
             public MSG_TYPE MsgType;
             public ControlInfo control;

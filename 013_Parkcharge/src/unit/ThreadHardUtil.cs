@@ -16,7 +16,7 @@ namespace Park_charge.unit
 {
     public partial class ThreadHardUtil
     {
-        private sealed partial class cc
+        private sealed partial class HardMsgTask
         {
             internal int vy()
             {
