@@ -12,7 +12,7 @@ using Park_common.unit;
 namespace Park_charge.unit
 {
     /// <summary>
-    /// 硬件消息线程：显示屏、语音、道闸的命令放进队列，由HardMsgTask.vy()发往通道的相机（RS485）
+    /// 硬件消息线程：显示屏、语音、道闸的命令放进队列，由HardMsgTask.Send()发往通道的相机（RS485）
     /// </summary>
     public partial class ThreadHardUtil
     {
@@ -105,7 +105,7 @@ namespace Park_charge.unit
         public static void SendHardMsg(MSG_TYPE msgType, ControlInfo control, MsgInfo msgInfo)
         {
             HardMsgTask task = new HardMsgTask() { MsgType = msgType, control = control, msgInfo = msgInfo };
-            asyncTaskQueue.Run(task.vy);
+            asyncTaskQueue.Run(task.Send);
         }
 
         /// <summary>

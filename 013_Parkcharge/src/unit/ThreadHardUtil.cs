@@ -18,7 +18,7 @@ namespace Park_charge.unit
     {
         private sealed partial class HardMsgTask
         {
-            internal int vy()
+            internal int Send()
             {
                 try
                 {
