@@ -3326,7 +3326,7 @@ namespace Park_bill
                             {
                                 //是否可以计第二段时间
                                 int irv = 0;
-                                decimal bool_1 = result.receiveMoney;
+                                decimal moneyBeforeSegment = result.receiveMoney;
                                 bool doisdaytoen = false;
                                 // This mirrors the day branch. With the day-to-night rule on and
                                 // the day segment entered first, the first night period is skipped
@@ -3403,10 +3403,10 @@ namespace Park_bill
                                 if (TotalMinutes <= 0)
                                 {
                                     TotalMinutes = 0;
-                                    decimal cha2 = result.receiveMoney - bool_1;
+                                    decimal cha2 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha2 > info.night_4_money3 && info.night_4_money3 > 0)
                                     {
-                                        result.receiveMoney = bool_1 + info.night_4_money3;
+                                        result.receiveMoney = moneyBeforeSegment + info.night_4_money3;
                                     }
                                 }
                                 else
@@ -3653,10 +3653,10 @@ namespace Park_bill
                                         }
                                         m_time2 = night_4_endTime_0_TotalMinutes - beginTime_0_TotalMinutes;
                                     }
-                                    decimal cha1 = result.receiveMoney - bool_1;
+                                    decimal cha1 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha1 > info.night_4_money3 && info.night_4_money3 > 0)
                                     {
-                                        result.receiveMoney = bool_1 + info.night_4_money3;
+                                        result.receiveMoney = moneyBeforeSegment + info.night_4_money3;
                                     }
                                     if (TotalMinutes > 0)
                                     {
