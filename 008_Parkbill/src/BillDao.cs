@@ -2695,7 +2695,7 @@ namespace Park_bill
                             if (m_time2 > 0)
                             {
                                 //是否可以计第二段时间
-                                decimal aaa111 = 0;
+                                decimal moneyBeforeSegment = 0;
                                 //判断是否有跨天时间
                                 bool doisdaytoen = false;
                                 // With the night-to-day rule on, re-entering the day after a night
@@ -2718,7 +2718,7 @@ namespace Park_bill
                                 }
                                 if (!doisdaytoen)
                                 {
-                                    aaa111 = result.receiveMoney;
+                                    moneyBeforeSegment = result.receiveMoney;
                                     //首时段计费
                                     int tutu = 0;
                                     // In chargeTimeMode 0 the first period is cut off at the day
@@ -2790,13 +2790,13 @@ namespace Park_bill
                                 {
                                     TotalMinutes = 0;
                                     // The per-segment cap day_4_money3 applies only to money added
-                                    // within this call. aaa111 holds the amount charged before
+                                    // within this call. moneyBeforeSegment holds the amount charged before
                                     // this segment, for example 10 before, 25 added, cap 20 gives
                                     // 30.
-                                    decimal cha2 = result.receiveMoney - aaa111;
+                                    decimal cha2 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha2 > info.day_4_money3 && info.day_4_money3 > 0)
                                     {
-                                        result.receiveMoney = info.day_4_money3 + aaa111;
+                                        result.receiveMoney = info.day_4_money3 + moneyBeforeSegment;
                                     }
                                 }
                                 else
@@ -3022,10 +3022,10 @@ namespace Park_bill
                                         m_time2 = day_4_endTime_0_TotalMinutes - beginTime_0_TotalMinutes;
                                     }
 
-                                    decimal cha1 = result.receiveMoney - aaa111;
+                                    decimal cha1 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha1 > info.day_4_money3 && info.day_4_money3 > 0)
                                     {
-                                        result.receiveMoney = info.day_4_money3 + aaa111;
+                                        result.receiveMoney = info.day_4_money3 + moneyBeforeSegment;
                                     }
                                     if (TotalMinutes > 0)
                                     {
@@ -3150,7 +3150,7 @@ namespace Park_bill
                         {
                             if (TotalMinutes > 0)
                             {
-                                decimal aaa111 = result.receiveMoney;
+                                decimal moneyBeforeSegment = result.receiveMoney;
                                 int ttmp1 = 0;
                                 // Mode 3 bills a3_time1 blocks until a3_hour minutes are used,
                                 // then a3_time2 blocks. A partial block is charged in full. For
@@ -3176,10 +3176,10 @@ namespace Park_bill
                                 if (TotalMinutes <= 0)
                                 {
                                     TotalMinutes = 0;
-                                    decimal cha2 = result.receiveMoney - aaa111;
+                                    decimal cha2 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha2 > info.day_4_money3 && info.day_4_money3 > 0)
                                     {
-                                        result.receiveMoney = info.day_4_money3 + aaa111;
+                                        result.receiveMoney = info.day_4_money3 + moneyBeforeSegment;
                                     }
                                 }
                                 else
@@ -3237,10 +3237,10 @@ namespace Park_bill
                                         }
                                         m_time2 = day_4_endTime_0_TotalMinutes - beginTime_0_TotalMinutes;
                                     }
-                                    decimal cha1 = result.receiveMoney - aaa111;
+                                    decimal cha1 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha1 > info.day_4_money3 && info.day_4_money3 > 0)
                                     {
-                                        result.receiveMoney = info.day_4_money3 + aaa111;
+                                        result.receiveMoney = info.day_4_money3 + moneyBeforeSegment;
                                     }
                                     if (TotalMinutes > 0)
                                     {
@@ -3792,7 +3792,7 @@ namespace Park_bill
                         {
                             if (m_time2 > 0)
                             {
-                                decimal aaa111 = result.receiveMoney;
+                                decimal moneyBeforeSegment = result.receiveMoney;
                                 int ttmp1 = 0;
                                 while (ttmp1 < info.night_4_a3_hour && TotalMinutes > 0 && info.night_4_a3_time1 > 0)
                                 {
@@ -3814,10 +3814,10 @@ namespace Park_bill
                                 if (TotalMinutes <= 0)
                                 {
                                     TotalMinutes = 0;
-                                    decimal cha2 = result.receiveMoney - aaa111;
+                                    decimal cha2 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha2 > info.night_4_money3 && info.night_4_money3 > 0)
                                     {
-                                        result.receiveMoney = aaa111 + info.night_4_money3;
+                                        result.receiveMoney = moneyBeforeSegment + info.night_4_money3;
                                     }
                                 }
                                 else
@@ -3857,10 +3857,10 @@ namespace Park_bill
                                         }
                                         m_time2 = night_4_endTime_0_TotalMinutes - beginTime_0_TotalMinutes;
                                     }
-                                    decimal cha1 = result.receiveMoney - aaa111;
+                                    decimal cha1 = result.receiveMoney - moneyBeforeSegment;
                                     if (cha1 > info.night_4_money3 && info.night_4_money3 > 0)
                                     {
-                                        result.receiveMoney = aaa111 + info.night_4_money3;
+                                        result.receiveMoney = moneyBeforeSegment + info.night_4_money3;
                                     }
                                     if (TotalMinutes > 0)
                                     {
