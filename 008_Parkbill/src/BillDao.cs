@@ -2720,21 +2720,21 @@ namespace Park_bill
                                 {
                                     moneyBeforeSegment = result.receiveMoney;
                                     //首时段计费
-                                    int tutu = 0;
+                                    int firstPeriodUsed = 0;
                                     // In chargeTimeMode 0 the first period is cut off at the day
                                     // end, so only the minutes left in the day are consumed. It is
                                     // still charged the full day_4_money1. In mode 1 the whole
                                     // first period is consumed even if it runs past the day end.
                                     if (info.day_4_time1 > m_time2 && info.chargeTimeMode == 0)
                                     {
-                                        tutu = m_time2;
+                                        firstPeriodUsed = m_time2;
                                         TotalMinutes = TotalMinutes - m_time2;
                                         result.receiveMoney = result.receiveMoney + info.day_4_money1;
                                         beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + m_time2;
                                     }
                                     else
                                     {
-                                        tutu = info.day_4_time1;
+                                        firstPeriodUsed = info.day_4_time1;
                                         TotalMinutes = TotalMinutes - info.day_4_time1;
                                         result.receiveMoney = result.receiveMoney + info.day_4_money1;
                                         beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + info.day_4_time1;
@@ -2750,8 +2750,8 @@ namespace Park_bill
                                         if (!(m_time2 > 0))
                                         {
                                             info.day_4_KuaDuanOnlyFirstMoney = 0;
-                                            TotalMinutes = TotalMinutes - (info.day_4_time1 - tutu);
-                                            beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.day_4_time1 - tutu);
+                                            TotalMinutes = TotalMinutes - (info.day_4_time1 - firstPeriodUsed);
+                                            beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.day_4_time1 - firstPeriodUsed);
                                             if (TotalMinutes < 0)
                                             {
                                                 TotalMinutes = 0;
@@ -2763,13 +2763,13 @@ namespace Park_bill
                                             // after the day end, the first-period price is charged
                                             // a second time and those minutes are consumed. The
                                             // flag is then cleared.
-                                            int aaa = beginTime_0_TotalMinutes + (info.day_4_time1 - tutu);
+                                            int aaa = beginTime_0_TotalMinutes + (info.day_4_time1 - firstPeriodUsed);
                                             if (aaa > day_4_endTime_0_TotalMinutes)
                                             {
                                                 info.day_4_KuaDuanOnlyFirstMoney = 0;
-                                                TotalMinutes = TotalMinutes - (info.day_4_time1 - tutu);
+                                                TotalMinutes = TotalMinutes - (info.day_4_time1 - firstPeriodUsed);
                                                 result.receiveMoney = result.receiveMoney + info.day_4_money1;
-                                                beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.day_4_time1 - tutu);
+                                                beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.day_4_time1 - firstPeriodUsed);
                                                 if (TotalMinutes < 0)
                                                 {
                                                     TotalMinutes = 0;
