@@ -3325,7 +3325,7 @@ namespace Park_bill
                             if (m_time2 > 0)
                             {
                                 //是否可以计第二段时间
-                                int irv = 0;
+                                int firstPeriodUsed = 0;
                                 decimal moneyBeforeSegment = result.receiveMoney;
                                 bool doisdaytoen = false;
                                 // This mirrors the day branch. With the day-to-night rule on and
@@ -3348,14 +3348,14 @@ namespace Park_bill
                                     //首时段计费
                                     if (info.night_4_time1 > m_time2 && info.chargeTimeMode == 0)
                                     {
-                                        irv = m_time2;
+                                        firstPeriodUsed = m_time2;
                                         TotalMinutes = TotalMinutes - m_time2;
                                         result.receiveMoney = result.receiveMoney + info.night_4_money1;
                                         beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + m_time2;
                                     }
                                     else
                                     {
-                                        irv = info.night_4_time1;
+                                        firstPeriodUsed = info.night_4_time1;
                                         TotalMinutes = TotalMinutes - info.night_4_time1;
                                         result.receiveMoney = result.receiveMoney + info.night_4_money1;
                                         beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + info.night_4_time1;
@@ -3369,8 +3369,8 @@ namespace Park_bill
                                         if (!(m_time2 > 0))
                                         {
                                             info.day_4_KuaDuanOnlyFirstMoney = 0;
-                                            TotalMinutes = TotalMinutes - (info.night_4_time1 - irv);
-                                            beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.night_4_time1 - irv);
+                                            TotalMinutes = TotalMinutes - (info.night_4_time1 - firstPeriodUsed);
+                                            beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.night_4_time1 - firstPeriodUsed);
                                             if (TotalMinutes < 0)
                                             {
                                                 TotalMinutes = 0;
@@ -3378,13 +3378,13 @@ namespace Park_bill
                                         }
                                         else
                                         {
-                                            int giril = beginTime_0_TotalMinutes + (info.night_4_time1 - irv);
+                                            int giril = beginTime_0_TotalMinutes + (info.night_4_time1 - firstPeriodUsed);
                                             if (giril > night_4_endTime_0_TotalMinutes)
                                             {
                                                 info.day_4_KuaDuanOnlyFirstMoney = 0;
-                                                TotalMinutes = TotalMinutes - (info.night_4_time1 - irv);
+                                                TotalMinutes = TotalMinutes - (info.night_4_time1 - firstPeriodUsed);
                                                 result.receiveMoney = result.receiveMoney + info.night_4_money1;
-                                                beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.night_4_time1 - irv);
+                                                beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + (info.night_4_time1 - firstPeriodUsed);
                                                 if (TotalMinutes < 0)
                                                 {
                                                     TotalMinutes = 0;
@@ -3450,7 +3450,7 @@ namespace Park_bill
                                                     else
                                                     {
                                                         TotalMinutes = TotalMinutes - m_time2;
-                                                        irv = m_time2;
+                                                        firstPeriodUsed = m_time2;
                                                         m_time3 = m_time3 + m_time2;
                                                         beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + m_time2;
                                                         if (TotalMinutes < 0)
@@ -3522,7 +3522,7 @@ namespace Park_bill
                                                     else
                                                     {
                                                         TotalMinutes = TotalMinutes - m_time2;
-                                                        irv = m_time2;
+                                                        firstPeriodUsed = m_time2;
                                                         m_time3 = m_time3 + m_time2;
                                                         beginTime_0_TotalMinutes = beginTime_0_TotalMinutes + m_time2;
                                                         if (TotalMinutes < 0)
