@@ -2763,8 +2763,8 @@ namespace Park_bill
                                             // after the day end, the first-period price is charged
                                             // a second time and those minutes are consumed. The
                                             // flag is then cleared.
-                                            int aaa = beginTime_0_TotalMinutes + (info.day_4_time1 - firstPeriodUsed);
-                                            if (aaa > day_4_endTime_0_TotalMinutes)
+                                            int firstPeriodEnd = beginTime_0_TotalMinutes + (info.day_4_time1 - firstPeriodUsed);
+                                            if (firstPeriodEnd > day_4_endTime_0_TotalMinutes)
                                             {
                                                 info.day_4_KuaDuanOnlyFirstMoney = 0;
                                                 TotalMinutes = TotalMinutes - (info.day_4_time1 - firstPeriodUsed);
