@@ -3378,8 +3378,8 @@ namespace Park_bill
                                         }
                                         else
                                         {
-                                            int giril = beginTime_0_TotalMinutes + (info.night_4_time1 - firstPeriodUsed);
-                                            if (giril > night_4_endTime_0_TotalMinutes)
+                                            int firstPeriodEnd = beginTime_0_TotalMinutes + (info.night_4_time1 - firstPeriodUsed);
+                                            if (firstPeriodEnd > night_4_endTime_0_TotalMinutes)
                                             {
                                                 info.day_4_KuaDuanOnlyFirstMoney = 0;
                                                 TotalMinutes = TotalMinutes - (info.night_4_time1 - firstPeriodUsed);
