@@ -61,7 +61,7 @@ namespace Park_charge.handTake
         private decimal nowPayMoney = 0;
         private decimal freeMoney = 0;
         private decimal prePayMoney = 0;
-        private int c = 0;
+        private int recordCount = 0;
         private bool queryFailed = false;
         private IContainer components = null;
 
@@ -144,14 +144,14 @@ namespace Park_charge.handTake
                 decimal.TryParse(dt.Rows[0]["nowPayMoney"].ToString(), out nowPayMoney);
                 decimal.TryParse(dt.Rows[0]["freeMoney"].ToString(), out freeMoney);
                 decimal.TryParse(dt.Rows[0]["prePayMoney"].ToString(), out prePayMoney);
-                int.TryParse(dt.Rows[0]["c"].ToString(), out c);
+                int.TryParse(dt.Rows[0]["c"].ToString(), out recordCount);
                 // Only the labels are rounded. The fields keep full precision, so 12.345 shows as
                 // 12.34 with the default to-even rounding while 12.345 is saved.
                 label_receiveMoney.Text = Math.Round(receiveMoney, 2).ToString();
                 label_nowpayMoney.Text = Math.Round(nowPayMoney, 2).ToString();
                 label_freeMoney.Text = Math.Round(freeMoney, 2).ToString();
                 label_prepayMoney.Text = Math.Round(prePayMoney, 2).ToString();
-                label_count.Text = c.ToString();
+                label_count.Text = recordCount.ToString();
             }
         }
 
@@ -209,7 +209,7 @@ namespace Park_charge.handTake
             strSql.Append("'" + EscapeSql(Form_Main.user.userName) + "','" + EscapeSql(beginTime) + "','" + EscapeSql(label_endTime.Text) + "','" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "',");
             // The unrounded fields are written here, so the record can differ from the displayed
             // labels in later decimal places.
-            strSql.Append(nowPayMoney + "," + receiveMoney + "," + freeMoney + "," +prePayMoney + "," + c + ",'"+EscapeSql(textBox1.Text)+"')");
+            strSql.Append(nowPayMoney + "," + receiveMoney + "," + freeMoney + "," +prePayMoney + "," + recordCount + ",'"+EscapeSql(textBox1.Text)+"')");
             int insert = DBHelper.ExecuteNonQuery(strSql.ToString());
             if (insert > 0)
             {
