@@ -513,7 +513,7 @@ namespace Park_charge
                     {
                         viewPanel.LabelTitle = viewPanel.labelName.Tag.ToString() + "|识别:" + VNumber;
                     }
-                    if (this.Is2)
+                    if (this.showSnapPanels)
                     {
                         Park_ViewPanel.ViewPanel viewPanel2 = this.tableLayoutPanel.Controls[i + 2] as Park_ViewPanel.ViewPanel;
                         viewPanel2.panel_View.BackgroundImageLayout = ImageLayout.Stretch;

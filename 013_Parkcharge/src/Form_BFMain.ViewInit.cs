@@ -53,7 +53,7 @@ namespace Park_charge
             else if (num <= 2)
             {
                 column = 2;
-                Is2 = true;
+                showSnapPanels = true;
             }
             else if (num <= 4 && num > 2)
             {
@@ -215,12 +215,12 @@ namespace Park_charge
             //定制需求域名2和域名6
             if (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 1)
             {
-                Is2 = true;
+                showSnapPanels = true;
             }
 
-            // When Is2 is set, the slot count is forced to 4 whatever num gave. From here on,
+            // When showSnapPanels is set, the slot count is forced to 4 whatever num gave. From here on,
             // column counts down the free slots.
-            if (Is2)
+            if (showSnapPanels)
             {
                 column = 4;
             }
@@ -387,12 +387,12 @@ namespace Park_charge
                         tableLayoutPanel.Controls.Add(vp2);
                         // Once a monitor tile takes a slot, the snapshot tiles are dropped unless
                         // the custom configuration asks for them.
-                        if (Is2)
+                        if (showSnapPanels)
                         {
                             //如果是两个门规则，且摄像头设置为4个，则将委托打开设置为false
                             if (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0)
                             {//需求变更
-                                Is2 = false;
+                                showSnapPanels = false;
                             }
                         }
                     }
@@ -551,12 +551,12 @@ namespace Park_charge
 
                         tableLayoutPanel.Controls.Add(vp2);
 
-                        if (Is2)
+                        if (showSnapPanels)
                         {
                             //如果是两个门规则，且摄像头设置为4个，则将委托打开设置为false
                             if (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0 && ParkConfig.ParkServer_DingZhi_JieKou26_Open == 0)
                             {//需求变更
-                                Is2 = false;
+                                showSnapPanels = false;
                             }
                         }
                     }
@@ -567,7 +567,7 @@ namespace Park_charge
             #region 根据摄像头数量，动态排布
             // Adds one snapshot tile per controller, plus a second when either custom flag is on.
             // These take the free slots counted by column.
-            if (Is2)
+            if (showSnapPanels)
             {
                 //如果有两个门，则预留拍照处
                 foreach (KeyValuePair<int, ControlInfo> kv in controlList)

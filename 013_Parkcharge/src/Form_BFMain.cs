@@ -448,7 +448,7 @@ namespace Park_charge
         private readonly object syncRootByShowImg = new object();
         # endregion
 
-        private bool Is2 = false;
+        private bool showSnapPanels = false;
 
         private PYun.PYunAPI instance = null;
 

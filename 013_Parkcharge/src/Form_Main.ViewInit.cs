@@ -68,9 +68,9 @@ namespace Park_charge
 			else if (controlLong <= 2)
 			{
 				types = 2;
-				// With at most two panels, Is2 turns on the extra snapshot-photo panels added
+				// With at most two panels, showSnapPanels turns on the extra snapshot-photo panels added
 				// after the lane loop.
-				Is2 = true;
+				showSnapPanels = true;
 			}
 			else if (controlLong > 2 && controlLong <= 4)
 			{
@@ -99,7 +99,7 @@ namespace Park_charge
 			switch (types)
 			{
 				case 2:
-					// Two panels still use a 2×2 grid, because Is2 later fills the spare cells
+					// Two panels still use a 2×2 grid, because showSnapPanels later fills the spare cells
 					// with snapshot panels.
 					this.tableLayoutPanel.ColumnCount = 2;
 					this.tableLayoutPanel.RowCount = 2;
@@ -222,9 +222,9 @@ namespace Park_charge
 
 			// When DorveVanOpen is on, the snapshot panels are always added, whatever the camera
 			// count.
-			if (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 1) { Is2 = true; }
+			if (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 1) { showSnapPanels = true; }
 
-			if (Is2 && types > 0 && types < 4)
+			if (showSnapPanels && types > 0 && types < 4)
 			{
 				// Snapshot mode fills the spare cells of the 2×2 grid used for two panels.
 				types = 4;
@@ -386,9 +386,9 @@ namespace Park_charge
 
 						// A monitor panel uses the cell that the snapshot panels would need, so
 						// snapshot mode is dropped unless DorveVanOpen forces it.
-						if (Is2 && ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0)
+						if (showSnapPanels && ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0)
 						{
-							Is2 = false;
+							showSnapPanels = false;
 						}
 					}
 
@@ -544,10 +544,10 @@ namespace Park_charge
 
 						// Here snapshot mode is kept when either DorveVanOpen or JieKou26_Open is
 						// set.
-						if (Is2 && ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0
+						if (showSnapPanels && ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0
 								&& ParkConfig.ParkServer_DingZhi_JieKou26_Open == 0)
 						{
-							Is2 = false;
+							showSnapPanels = false;
 						}
 					}
 					infos.Add(entity3);
@@ -558,7 +558,7 @@ namespace Park_charge
 
 			// Adds one "抓拍照片" panel per lane, plus a second "B-" panel when a roof or body camera
 			// is configured. These panels are not counted in controlLong.
-			if (Is2)
+			if (showSnapPanels)
 			{
 				foreach (KeyValuePair<int, ControlInfo> kv in controlList)
 				{

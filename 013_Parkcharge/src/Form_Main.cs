@@ -487,7 +487,7 @@ namespace Park_charge
 
         private readonly Object syncRootByShowGate = new Object();
         #endregion
-        private bool Is2 = false;
+        private bool showSnapPanels = false;
 
         /// <summary>
         /// Button captions in display order. Code that picks a caption by its position in this

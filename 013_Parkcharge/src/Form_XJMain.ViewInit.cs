@@ -67,7 +67,7 @@ namespace Park_charge
                 // Up to two slots also turn on the snapshot-panel mode. With it on, row is later
                 // raised to 4 and each lane gets a photo panel under its video.
                 row = 2;
-                Is2 = true;
+                showSnapPanels = true;
             }
             else if (controlNumber <= 4 && controlNumber > 2)
             {
@@ -229,11 +229,11 @@ namespace Park_charge
             // equal group boxes.
             if (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 1)
             {
-                Is2 = true;
+                showSnapPanels = true;
             }
             else if (ParkConfig.ParkServer_DingZhi_XingJiangOpen == 1)
             {
-                Is2 = false;
+                showSnapPanels = false;
 
                 row = 2;
                 this.tableLayoutPanel.ColumnCount = 1;
@@ -247,7 +247,7 @@ namespace Park_charge
                 skinTabControl2.Height = (this.panel_Table.Height - panel_middle.Height) / 2;
             }
             // In snapshot mode the capacity is fixed at 4 cells, whatever the computed grid was.
-            if (Is2)
+            if (showSnapPanels)
             {
                 row = 4;
             }
@@ -416,9 +416,9 @@ namespace Park_charge
                         this.tableLayoutPanel.Controls.Add(viewPanel2);
                         // A monitoring panel already fills the second slot, so snapshot mode turns
                         // off unless DorveVan forces it.
-                        if (Is2 && ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0)
+                        if (showSnapPanels && ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0)
                         {
-                            Is2 = false;
+                            showSnapPanels = false;
                         }
                     }
 
@@ -581,9 +581,9 @@ namespace Park_charge
                         this.tableLayoutPanel.Controls.Add(viewPanel2);
                         // Here snapshot mode is kept if DorveVan or JieKou26 is on. In those
                         // setups the snapshot panels are added after the monitoring panel.
-                        if (Is2 && (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0 && ParkConfig.ParkServer_DingZhi_JieKou26_Open == 0))
+                        if (showSnapPanels && (ParkConfig.ParkServer_DingZhi_DorveVanOpen == 0 && ParkConfig.ParkServer_DingZhi_JieKou26_Open == 0))
                         {
-                            Is2 = false;
+                            showSnapPanels = false;
                         }
                     }
 
@@ -593,7 +593,7 @@ namespace Park_charge
             // In snapshot mode each lane in controlList gets a photo panel tagged "A-" plus its
             // key. This includes type 1 lanes, which have no camera. With DorveVan or JieKou26 on,
             // each lane also gets a second roof or body camera photo panel tagged "B-".
-            if (Is2)
+            if (showSnapPanels)
             {
                 foreach (KeyValuePair<int, ControlInfo> keyValue in controlList)
                 {

@@ -152,7 +152,7 @@ namespace Park_charge
         private Dictionary<int, IntPtr> Panels = new Dictionary<int, IntPtr>();
         private bool isFirst = true;
         private readonly object syncRootByShowImg = new object();
-        private bool Is2 = false;
+        private bool showSnapPanels = false;
         private string[] btnNames = new string[] { "手工入场", "手工出场", "内部车辆", "车牌下载", "场内车辆", "进出记录", "系统注册", "交班操作", "退出系统" };
         private PYun.PYunAPI instance = null;
         private bool SetAppStateF = true;
