@@ -49,7 +49,7 @@ namespace Park_manage
         /// Stays true until a poll sees rows; setProgress reads it at maxCount to choose between
         /// success and failure.
         /// </summary>
-        private bool f = true;
+        private bool notConnected = true;
 
         private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Label label1;
@@ -520,7 +520,7 @@ namespace Park_manage
                 int.TryParse(tableCount, out number);
                 if (number > 0)
                 {
-                    f = false;
+                    notConnected = false;
                     // Jumping straight to maxCount makes setProgress take its finished branch on
                     // this same update.
                     count = maxCount;
@@ -554,7 +554,7 @@ namespace Park_manage
 
                 if (index >= maxCount)
                 {
-                    if (!f)
+                    if (!notConnected)
                     {
                         label1.Text = "数据库连接成功,请登录系统";
                         DialogResult = DialogResult.OK;

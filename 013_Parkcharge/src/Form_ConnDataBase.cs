@@ -20,7 +20,7 @@ namespace Park_charge
         public DProgress onProgress;
         private System.Threading.Timer timer1;
         private int count = 0;
-        private bool f = true;
+        private bool notConnected = true;
         const int maxCount = 120;
 
         readonly object syncRoot = new object();
@@ -482,7 +482,7 @@ namespace Park_charge
                 int.TryParse(result, out sacc);
                 if (sacc > 0)
                 {
-                    f = false;
+                    notConnected = false;
                     // Jumping count to maxCount stops further re-arming and tells setProgress to
                     // close with OK.
                     count = maxCount;
@@ -515,10 +515,10 @@ namespace Park_charge
                 progressBar1.Update();
 
                 // Reached either by success (count forced to maxCount) or by running out of
-                // attempts; f tells the two apart.
+                // attempts; notConnected tells the two apart.
                 if (index >= maxCount)
                 {
-                    if (f == false)
+                    if (notConnected == false)
                     {
                         label1.Text = "数据库连接成功,请登录系统";
                         DialogResult = DialogResult.OK;
@@ -572,7 +572,7 @@ namespace Park_charge
 
             progressBar1.Maximum = maxCount;
             progressBar1.Value = 0;
-            // count is reset but f is not, so after a success f stays false.
+            // count is reset but notConnected is not, so after a success notConnected stays false.
             count = 0;
             labelPro.Text = "0/" + maxCount;
             label1.Text = "数据库连接中,请稍等...";
