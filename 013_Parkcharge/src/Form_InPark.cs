@@ -33,7 +33,7 @@ namespace Park_charge
             InitializeComponent();
             this.plateInfo = plateInfo;
         }
-        private bool f = true;
+        private bool awaitingGateSignal = true;
         private void Form_InPark_Load(object sender, EventArgs e)
         {
             Btn1.Enabled = true;
@@ -197,13 +197,13 @@ namespace Park_charge
         {
             try
             {
-                // The flag f makes the remote gate signal trigger confirmation at most once during
+                // The flag awaitingGateSignal makes the remote gate signal trigger confirmation at most once during
                 // this dialog's life.
-                if (f && plateInfo.controlInfo.index == index)//监听到对应设备
+                if (awaitingGateSignal && plateInfo.controlInfo.index == index)//监听到对应设备
                 {
                     if (Btn1.Enabled)//确认入场
                     {
-                        f = false;
+                        awaitingGateSignal = false;
                         RunLog.Save(textBox_plateNumber.Text + "|监听到遥控开闸，触发确认入场按钮");
                         Btn1.PerformClick();
                     }
