@@ -402,33 +402,33 @@ namespace Park_manage.park.parkSetting
 
         private void checkBox_ParkCameraEncryption_CheckedChanged(object sender, EventArgs e)
         {
-            // f records that the password has already been accepted, so the prompt appears only
+            // cameraPwdAccepted records that the password has already been accepted, so the prompt appears only
             // the first time the box is checked.
-            if (checkBox_ParkCameraEncryption.Checked && !f)
+            if (checkBox_ParkCameraEncryption.Checked && !cameraPwdAccepted)
             {
-                f = false;
+                cameraPwdAccepted = false;
                 // Unchecking here fires this handler again, and that call returns at once because
                 // Checked is now false. The box stays clear unless the password is right.
-                checkBox_ParkCameraEncryption.Checked = f;
+                checkBox_ParkCameraEncryption.Checked = cameraPwdAccepted;
                 Form_Pwd frmPwd = new Form_Pwd();
                 if (frmPwd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // The comparison ignores case because both sides are upper-cased.
                     if (frmPwd.textBox1.Text.ToUpper() == Park_common.config.MyConst.ParkCameraEncryptionPwd.ToUpper())
                     {
-                        f = true;
+                        cameraPwdAccepted = true;
                     }
                     else
                     {
-                        f = false;
+                        cameraPwdAccepted = false;
                         MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 frmPwd.Close();
                 frmPwd.Dispose();
                 // Setting Checked to true fires this handler again, which skips the prompt because
-                // f is already true. Cancelling the prompt leaves f false, so the box stays clear.
-                checkBox_ParkCameraEncryption.Checked = f;
+                // cameraPwdAccepted is already true. Cancelling the prompt leaves cameraPwdAccepted false, so the box stays clear.
+                checkBox_ParkCameraEncryption.Checked = cameraPwdAccepted;
             }
         }
 

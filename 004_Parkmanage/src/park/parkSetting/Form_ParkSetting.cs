@@ -37,7 +37,7 @@ namespace Park_manage.park.parkSetting
             }
         }
 
-        private bool f = false;
+        private bool cameraPwdAccepted = false;
         private bool f2 = false;
 
         /// <summary>
