@@ -556,31 +556,31 @@ namespace Park_manage.park.parkSetting
         }
 
         /// <summary>
-        /// Same guarded unlock as the camera option, with f2 as the flag. It checks the same
+        /// Same guarded unlock as the camera option, with panelPwdAccepted as the flag. It checks the same
         /// ParkCameraEncryptionPwd constant.
         /// </summary>
         private void checkBox_ParkPanelEncryption_CheckedChanged(object sender, EventArgs e)
         {
-            if (checkBox_ParkPanelEncryption.Checked && !f2)
+            if (checkBox_ParkPanelEncryption.Checked && !panelPwdAccepted)
             {
-                f2 = false;
-                checkBox_ParkPanelEncryption.Checked = f2;
+                panelPwdAccepted = false;
+                checkBox_ParkPanelEncryption.Checked = panelPwdAccepted;
                 Form_Pwd frmPwd = new Form_Pwd();
                 if (frmPwd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     if (frmPwd.textBox1.Text.ToUpper() == Park_common.config.MyConst.ParkCameraEncryptionPwd.ToUpper())
                     {
-                        f2 = true;
+                        panelPwdAccepted = true;
                     }
                     else
                     {
-                        f2 = false;
+                        panelPwdAccepted = false;
                         MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 frmPwd.Close();
                 frmPwd.Dispose();
-                checkBox_ParkPanelEncryption.Checked = f2;
+                checkBox_ParkPanelEncryption.Checked = panelPwdAccepted;
             }
         }
 

@@ -38,7 +38,7 @@ namespace Park_manage.park.parkSetting
         }
 
         private bool cameraPwdAccepted = false;
-        private bool f2 = false;
+        private bool panelPwdAccepted = false;
 
         /// <summary>
         /// The order matters. InitParkArea and InitSelect fill the lists that the later steps and
