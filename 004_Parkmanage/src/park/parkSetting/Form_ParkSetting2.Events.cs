@@ -685,32 +685,32 @@ namespace Park_manage.park.parkSetting
             // The handler re-enters itself each time it assigns Checked. It first forces the box
             // back to unchecked so that a cancelled or wrong password leaves it off. The unchecked
             // pass fails the Checked test and does nothing, and the final assignment below
-            // re-enters with f already true, so the prompt is not shown twice.
-            if (this.checkBox_ParkServer_DingZhi_JieKou79_Open.Checked == true && f == false)
+            // re-enters with pwdAccepted already true, so the prompt is not shown twice.
+            if (this.checkBox_ParkServer_DingZhi_JieKou79_Open.Checked == true && pwdAccepted == false)
             {
-                // f is a single field shared by the JieKou79, JieKou82 and JieKou116 checkboxes.
+                // pwdAccepted is a single field shared by the JieKou79, JieKou82 and JieKou116 checkboxes.
                 // Once any of them has been unlocked, ticking another one no longer asks for a
                 // password.
-                f = false;
-                this.checkBox_ParkServer_DingZhi_JieKou79_Open.Checked = f;
+                pwdAccepted = false;
+                this.checkBox_ParkServer_DingZhi_JieKou79_Open.Checked = pwdAccepted;
                 Form_Pwd pwd = new Form_Pwd();
                 if (pwd.ShowDialog() == DialogResult.OK)
                 {
                     if (pwd.textBox1.Text.ToUpper() == "<JIEKOU79_PASSWORD>")
                     {
-                        f = true;
+                        pwdAccepted = true;
                     }
                     else
                     {
-                        f = false;
+                        pwdAccepted = false;
                         MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 pwd.Close();
                 pwd.Dispose();
-                // This assignment re-raises CheckedChanged. With f true it is skipped by the
-                // guard; with f false the box is already unchecked, so nothing changes.
-                this.checkBox_ParkServer_DingZhi_JieKou79_Open.Checked = f;
+                // This assignment re-raises CheckedChanged. With pwdAccepted true it is skipped by the
+                // guard; with pwdAccepted false the box is already unchecked, so nothing changes.
+                this.checkBox_ParkServer_DingZhi_JieKou79_Open.Checked = pwdAccepted;
             }
         }
 
@@ -770,28 +770,28 @@ namespace Park_manage.park.parkSetting
 
         private void checkBox_ParkServer_DingZhi_JieKou82_Open_CheckedChanged(object sender, EventArgs e)
         {
-            // This is the same re-entrant unlock pattern as JieKou79, and it shares the same f
+            // This is the same re-entrant unlock pattern as JieKou79, and it shares the same pwdAccepted
             // flag.
-            if (this.checkBox_ParkServer_DingZhi_JieKou82_Open.Checked == true && f == false)
+            if (this.checkBox_ParkServer_DingZhi_JieKou82_Open.Checked == true && pwdAccepted == false)
             {
-                f = false;
-                this.checkBox_ParkServer_DingZhi_JieKou82_Open.Checked = f;
+                pwdAccepted = false;
+                this.checkBox_ParkServer_DingZhi_JieKou82_Open.Checked = pwdAccepted;
                 Form_Pwd pwd = new Form_Pwd();
                 if (pwd.ShowDialog() == DialogResult.OK)
                 {
                     if (pwd.textBox1.Text.ToUpper() == "<JIEKOU82_PASSWORD>")
                     {
-                        f = true;
+                        pwdAccepted = true;
                     }
                     else
                     {
-                        f = false;
+                        pwdAccepted = false;
                         MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 pwd.Close();
                 pwd.Dispose();
-                this.checkBox_ParkServer_DingZhi_JieKou82_Open.Checked = f;
+                this.checkBox_ParkServer_DingZhi_JieKou82_Open.Checked = pwdAccepted;
             }
         }
 
@@ -799,26 +799,26 @@ namespace Park_manage.park.parkSetting
         {
             // This is the same unlock pattern again; here both sides are upper-cased, so the
             // entered text is compared case-insensitively.
-            if (this.checkBox_ParkServer_DingZhi_JieKou116_Open.Checked == true && f == false)
+            if (this.checkBox_ParkServer_DingZhi_JieKou116_Open.Checked == true && pwdAccepted == false)
             {
-                f = false;
-                this.checkBox_ParkServer_DingZhi_JieKou116_Open.Checked = f;
+                pwdAccepted = false;
+                this.checkBox_ParkServer_DingZhi_JieKou116_Open.Checked = pwdAccepted;
                 Form_Pwd pwd = new Form_Pwd();
                 if (pwd.ShowDialog() == DialogResult.OK)
                 {
                     if (pwd.textBox1.Text.ToUpper() == "<JIEKOU116_PASSWORD>".ToUpper())
                     {
-                        f = true;
+                        pwdAccepted = true;
                     }
                     else
                     {
-                        f = false;
+                        pwdAccepted = false;
                         MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 pwd.Close();
                 pwd.Dispose();
-                this.checkBox_ParkServer_DingZhi_JieKou116_Open.Checked = f;
+                this.checkBox_ParkServer_DingZhi_JieKou116_Open.Checked = pwdAccepted;
             }
         }
     }

@@ -126,27 +126,27 @@ namespace Park_manage.park.parkSetting {
 
         private void checkBox_ParkServer_DingZhi_JieKou119_Open_CheckedChanged(object sender, EventArgs e) {
             // Setting Checked below raises this handler again. The reset to false fails the
-            // Checked test, and the final assignment of true happens with f already true, so
+            // Checked test, and the final assignment of true happens with pwdAccepted already true, so
             // neither nested call reopens the password dialog.
-            if (checkBox_ParkServer_DingZhi_JieKou119_Open.Checked && !f) {
+            if (checkBox_ParkServer_DingZhi_JieKou119_Open.Checked && !pwdAccepted) {
                 // Untick first so the option stays off while the dialog is open, and if it is
                 // cancelled or the password is wrong.
-                f = false;
-                checkBox_ParkServer_DingZhi_JieKou119_Open.Checked = f;
+                pwdAccepted = false;
+                checkBox_ParkServer_DingZhi_JieKou119_Open.Checked = pwdAccepted;
                 Form_Pwd form_Pwd = new Form_Pwd();
                 if (form_Pwd.ShowDialog() == DialogResult.OK) {
                     if (form_Pwd.textBox1.Text.ToUpper() == "AYDZ20231223") {
-                        f = true;
+                        pwdAccepted = true;
                     } else {
-                        f = false;
+                        pwdAccepted = false;
                         MessageBox.Show("密码错误！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
                 form_Pwd.Close();
                 form_Pwd.Dispose();
-                // Only a confirmed, matching entry leaves f true here; every other path writes
+                // Only a confirmed, matching entry leaves pwdAccepted true here; every other path writes
                 // false back to the checkbox.
-                checkBox_ParkServer_DingZhi_JieKou119_Open.Checked = f;
+                checkBox_ParkServer_DingZhi_JieKou119_Open.Checked = pwdAccepted;
             }
         }
 

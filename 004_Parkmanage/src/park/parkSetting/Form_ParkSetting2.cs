@@ -18,7 +18,7 @@ namespace Park_manage.park.parkSetting
         private List<string> TagList = new List<string>();
         private List<string> menus = new List<string>();
         private GroupBox oldGroupBox = null;
-        private bool f = false;
+        private bool pwdAccepted = false;
         private System.ComponentModel.IContainer components = null;
 
         public Form_ParkSetting2()
@@ -170,7 +170,7 @@ namespace Park_manage.park.parkSetting
                 {
                     var key = item.Key;
                     GroupBox wgb = item.Value;
-                    // This local shadows the field of the same name; it only records whether this
+                    // This local only records whether this
                     // group box has at least one checked CheckBox.
                     bool f = false;
                     {
