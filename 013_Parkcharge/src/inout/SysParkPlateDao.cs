@@ -725,7 +725,7 @@ namespace Park_charge.inout
                             isAppInPay = plateInfo.arrearsInfo.isInPay;
                         }
 
-                        if ((ParkConfig.ParkTemp_ChargeByInAndOut == 1 || isAppInPay) && (control.cIOType == 1 && control.controlOther.inControlPayCharge == 1))//收费方式为 多次进出计一次费用
+                        if ((ParkConfig.ParkTemp_ChargeByInAndOut == 1 || isAppInPay) && (control.cIOType == (int)EnumUtil.TIO_TYPE.IN && control.controlOther.inControlPayCharge == 1))//收费方式为 多次进出计一次费用
                         {
                             plateInfo.parkInOutOrder = Guid.NewGuid().ToString("N");
                         }
@@ -1109,7 +1109,7 @@ namespace Park_charge.inout
 
                                 #region 出口缴费完成，重新生成新的入场记录
 
-                                if ((ParkConfig.ParkTemp_ChargeByInAndOut == 1 || isAppInPay) && (control.cIOType == 1 && control.controlOther.inControlPayCharge == 1))//收费方式为 多次进出计一次费用
+                                if ((ParkConfig.ParkTemp_ChargeByInAndOut == 1 || isAppInPay) && (control.cIOType == (int)EnumUtil.TIO_TYPE.IN && control.controlOther.inControlPayCharge == 1))//收费方式为 多次进出计一次费用
                                 {
                                     plateInfo.parkInOutOrder = Guid.NewGuid().ToString("N");
                                     plateInfo.inWay = 1;
@@ -1126,7 +1126,7 @@ namespace Park_charge.inout
                     else
                     {
                         int areaId = control.cParkAreaId;
-                        if (control.cIOType == 2 && control.cParkLevel > 1)
+                        if (control.cIOType == (int)EnumUtil.TIO_TYPE.OUT && control.cParkLevel > 1)
                         {
                             int li = control.cParkLevel - 1;
                             if (li < 0)
