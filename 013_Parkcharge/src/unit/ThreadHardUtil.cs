@@ -93,14 +93,14 @@ namespace Park_charge.unit
                     // The enum member name is used as the bracketed tag in every log line of this
                     // method, so renaming a MSG_TYPE member changes the log text.
                     string str = MsgType.ToString();
-                    List<string> list = new List<string>();
-                    List<string> list2 = new List<string>();
-                    List<string> list3 = new List<string>();
+                    List<string> lines = new List<string>();
+                    List<string> modes = new List<string>();
+                    List<string> colors = new List<string>();
                     string voiceText = "";
                     byte[] bytes = null;
-                    byte[] bytes2 = null;
-                    // Each case builds voice bytes in bytes/voiceText and display lines in list, list2
-                    // and list3. The three lists are passed together to SendLED and are filled in
+                    byte[] plateBytes = null;
+                    // Each case builds voice bytes in bytes/voiceText and the display in lines, modes
+                    // and colors. The three lists are passed together to SendLED and are filled in
                     // step, so line n, mode n and colour n stay aligned.
                     switch (MsgType)
                     {
@@ -504,20 +504,20 @@ namespace Park_charge.unit
                                     // is still not retried on the next refresh unless something
                                     // else resets the flag.
                                     MainWindow.controlList[control.index].isDefaultSend = 1;
-                                    list.Add(control.led.text1);
-                                    list.Add(control.led.text2);
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    for (int j = 0; j < list.Count; j++)
+                                    lines.Add(control.led.text1);
+                                    lines.Add(control.led.text2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    for (int j = 0; j < lines.Count; j++)
                                     {
-                                        HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{list[j]}");
+                                        HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{lines[j]}");
                                     }
                                     // isDefault is set on the shared cameraInfo only for this
                                     // once-only text send.
                                     cameraInfo.isDefault = 1;
-                                    HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                    HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                     HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 }
                                 break;
@@ -533,18 +533,18 @@ namespace Park_charge.unit
                                 if (MainWindow.controlList[control.index].isDefaultSend == 0)
                                 {
                                     MainWindow.controlList[control.index].isDefaultSend = 1;
-                                    list.Add(control.led.text1);
-                                    list.Add(control.led.text2);
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    for (int j = 0; j < list.Count; j++)
+                                    lines.Add(control.led.text1);
+                                    lines.Add(control.led.text2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    for (int j = 0; j < lines.Count; j++)
                                     {
-                                        HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{list[j]}");
+                                        HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{lines[j]}");
                                     }
                                     cameraInfo.isDefault = 1;
-                                    HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                    HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                     HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 }
                                 break;
@@ -559,24 +559,24 @@ namespace Park_charge.unit
                                     {
                                         // Example: text1 "Welcome" with 12 free spaces shows
                                         // "Welcome余位12".
-                                        list.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
+                                        lines.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
                                     }
                                     else
                                     {
-                                        list.Add(control.led.text1);
+                                        lines.Add(control.led.text1);
                                     }
                                 }
                                 else
                                 {
-                                    list.Add(control.led.text1 + control.led.text2);
+                                    lines.Add(control.led.text1 + control.led.text2);
                                 }
-                                list3.Add(control.led.color1);
-                                list2.Add(control.led.disMode1);
-                                for (int j = 0; j < list.Count; j++)
+                                colors.Add(control.led.color1);
+                                modes.Add(control.led.disMode1);
+                                for (int j = 0; j < lines.Count; j++)
                                 {
-                                    HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{list[j]}");
+                                    HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{lines[j]}");
                                 }
-                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 break;
                             }
@@ -586,24 +586,24 @@ namespace Park_charge.unit
                                 {
                                     if (ParkConfig.ParkLED_showSpaceCount == 1)
                                     {
-                                        list.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
+                                        lines.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
                                     }
                                     else
                                     {
-                                        list.Add(control.led.text1);
+                                        lines.Add(control.led.text1);
                                     }
                                 }
                                 else
                                 {
-                                    list.Add(control.led.text1 + control.led.text2);
+                                    lines.Add(control.led.text1 + control.led.text2);
                                 }
-                                list3.Add(control.led.color1);
-                                list2.Add(control.led.disMode1);
-                                for (int j = 0; j < list.Count; j++)
+                                colors.Add(control.led.color1);
+                                modes.Add(control.led.disMode1);
+                                for (int j = 0; j < lines.Count; j++)
                                 {
-                                    HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{list[j]}");
+                                    HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{lines[j]}");
                                 }
-                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 break;
                             }
@@ -624,11 +624,11 @@ namespace Park_charge.unit
                                             case 1:
                                             case 4:
                                             case 5:
-                                                list.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
+                                                lines.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
                                                 break;
                                             default:
                                                 HandWare.HandUtil.SendShowTime(cameraInfo, control.controlAddress, control.cPanelType, 1, control.led.color1, 6, ref array);
-                                                list.Add("");
+                                                lines.Add("");
                                                 break;
                                         }
                                     }
@@ -636,16 +636,16 @@ namespace Park_charge.unit
                                     {
                                         if (ParkConfig.ParkLED_showSpaceCount == 1)
                                         {
-                                            list.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
+                                            lines.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
                                         }
                                         else
                                         {
-                                            list.Add(control.led.text1);
+                                            lines.Add(control.led.text1);
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(control.led.text1);
+                                        lines.Add(control.led.text1);
                                     }
                                     if (control.led.showTime2 == 1)
                                     {
@@ -654,32 +654,32 @@ namespace Park_charge.unit
                                             case 1:
                                             case 4:
                                             case 5:
-                                                list.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
+                                                lines.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
                                                 break;
                                             default:
                                                 // The second line's clock command also uses colour
                                                 // 1, not colour 2.
                                                 HandWare.HandUtil.SendShowTime(cameraInfo, control.controlAddress, control.cPanelType, 2, control.led.color1, 6, ref array);
-                                                list.Add("");
+                                                lines.Add("");
                                                 break;
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(control.led.text2);
+                                        lines.Add(control.led.text2);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 5:
-                                    list.Add(control.led.text1);
-                                    list.Add(control.led.text2);
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    lines.Add(control.led.text1);
+                                    lines.Add(control.led.text2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 4:
                                     // With relation 1, the space count replaces text1 outright
@@ -693,11 +693,11 @@ namespace Park_charge.unit
                                                 case 1:
                                                 case 4:
                                                 case 5:
-                                                    list.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
+                                                    lines.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
                                                     break;
                                                 default:
                                                     HandWare.HandUtil.SendShowTime(cameraInfo, control.controlAddress, control.cPanelType, 1, control.led.color1, 6, ref array);
-                                                    list.Add("");
+                                                    lines.Add("");
                                                     break;
                                             }
                                         }
@@ -705,16 +705,16 @@ namespace Park_charge.unit
                                         {
                                             if (ParkConfig.ParkLED_showSpaceCount == 1)
                                             {
-                                                list.Add("余位" + msgInfo.blankSpaceNumber);
+                                                lines.Add("余位" + msgInfo.blankSpaceNumber);
                                             }
                                             else
                                             {
-                                                list.Add(control.led.text1);
+                                                lines.Add(control.led.text1);
                                             }
                                         }
                                         else
                                         {
-                                            list.Add(control.led.text1);
+                                            lines.Add(control.led.text1);
                                         }
                                     }
                                     else
@@ -726,12 +726,12 @@ namespace Park_charge.unit
                                                 case 1:
                                                 case 4:
                                                 case 5:
-                                                    list.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
+                                                    lines.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
                                                     break;
                                                 default:
                                                     HandWare.HandUtil.SendShowTime(cameraInfo, control.controlAddress, control.cPanelType, 1, control.led.color1, 6, ref array);
                                                     HLog.Save(control.cName + "[显示时间]:" + HandWare.HandUtil.ByteToHexStr(array));
-                                                    list.Add("");
+                                                    lines.Add("");
                                                     break;
                                             }
                                         }
@@ -739,16 +739,16 @@ namespace Park_charge.unit
                                         {
                                             if (ParkConfig.ParkLED_showSpaceCount == 1)
                                             {
-                                                list.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
+                                                lines.Add(control.led.text1 + "余位" + msgInfo.blankSpaceNumber);
                                             }
                                             else
                                             {
-                                                list.Add(control.led.text1);
+                                                lines.Add(control.led.text1);
                                             }
                                         }
                                         else
                                         {
-                                            list.Add(control.led.text1);
+                                            lines.Add(control.led.text1);
                                         }
                                     }
                                     if (control.led.showTime2 == 1)
@@ -758,18 +758,18 @@ namespace Park_charge.unit
                                             case 1:
                                             case 4:
                                             case 5:
-                                                list.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
+                                                lines.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
                                                 break;
                                             default:
                                                 HandWare.HandUtil.SendShowTime(cameraInfo, control.controlAddress, control.cPanelType, 2, control.led.color1, 6, ref array);
                                                 HLog.Save(control.cName + "[显示时间]:" + HandWare.HandUtil.ByteToHexStr(array));
-                                                list.Add("");
+                                                lines.Add("");
                                                 break;
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(control.led.text2);
+                                        lines.Add(control.led.text2);
                                     }
                                     if (control.led.showTime3 == 1)
                                     {
@@ -778,18 +778,18 @@ namespace Park_charge.unit
                                             case 1:
                                             case 4:
                                             case 5:
-                                                list.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
+                                                lines.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
                                                 break;
                                             default:
                                                 HandWare.HandUtil.SendShowTime(cameraInfo, control.controlAddress, control.cPanelType, 3, control.led.color1, 6, ref array);
                                                 HLog.Save(control.cName + "[显示时间]:" + HandWare.HandUtil.ByteToHexStr(array));
-                                                list.Add("");
+                                                lines.Add("");
                                                 break;
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(control.led.text3);
+                                        lines.Add(control.led.text3);
                                     }
                                     if (control.led.showTime4 == 1)
                                     {
@@ -798,51 +798,51 @@ namespace Park_charge.unit
                                             case 1:
                                             case 4:
                                             case 5:
-                                                list.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
+                                                lines.Add("20`Y 年`M 月`D 日 `H:`N:`S 星期`V");
                                                 break;
                                             default:
                                                 HandWare.HandUtil.SendShowTime(cameraInfo, control.controlAddress, control.cPanelType, 4, control.led.color1, 6, ref array);
                                                 HLog.Save(control.cName + "[显示时间]:" + HandWare.HandUtil.ByteToHexStr(array));
-                                                list.Add("");
+                                                lines.Add("");
                                                 break;
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(control.led.text4);
+                                        lines.Add(control.led.text4);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     // A small type-8 panel with relation 0 receives four extra
                                     // lines, giving 8 lines in total. The extra lines reuse
                                     // display modes 1 to 4, while colours 5 to 8 come from their
                                     // own slots.
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                     break;
                             }
-                            for (int j = 0; j < list.Count; j++)
+                            for (int j = 0; j < lines.Count; j++)
                             {
-                                HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{list[j]}");
+                                HLog.Save($"{control.cName}[{str}]:第{j + 1}行:{lines[j]}");
                             }
                             // On panel 4, a QR code older than ParkLED_QrCodeShowTime seconds is
                             // cleared before the default text goes out. For example, with a 60 s
@@ -853,16 +853,16 @@ namespace Park_charge.unit
                                 MainWindow.controlList[control.index].showQrCodeTime = DateTime.MinValue;
                                 HandWare.HandUtil.ClearQrCode(cameraInfo, control.controlAddress, control.cPanelType, "1", "", 0, ref array);
                             }
-                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "]:" + HandWare.HandUtil.ByteToHexStr(array));
                             // When the read-code device is enabled, it also receives its own two
                             // configured lines on every default refresh.
                             if (ParkConfig.ParkPlate_ControlReadCode_Open == 1)
                             {
-                                List<string> list5 = new List<string>();
-                                list5.Add(ParkConfig.ParkPlate_ControlReadCode_XS_Text1);
-                                list5.Add(ParkConfig.ParkPlate_ControlReadCode_XS_Text2);
-                                otherEquipment.readCode1.ReadCodeServer.SendLedMsg(control.id, list5, "");
+                                List<string> textList = new List<string>();
+                                textList.Add(ParkConfig.ParkPlate_ControlReadCode_XS_Text1);
+                                textList.Add(ParkConfig.ParkPlate_ControlReadCode_XS_Text2);
+                                otherEquipment.readCode1.ReadCodeServer.SendLedMsg(control.id, textList, "");
                                 break;
                             }
                             break;
@@ -873,14 +873,14 @@ namespace Park_charge.unit
                                 // when plate announcement is on, followed by play mode 8. The "卡"
                                 // marker is removed from the plate first.
                                 LcdRTAudioPlayInfo lcdRTAudioPlayInfo = new LcdRTAudioPlayInfo();
-                                List<byte> list4 = new List<byte>();
+                                List<byte> playMode = new List<byte>();
                                 if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                 {
-                                    list4.Add(1);
+                                    playMode.Add(1);
                                     lcdRTAudioPlayInfo.plateNumber = msgInfo.plateNumber.Replace("卡", "");
                                 }
-                                list4.Add(8);
-                                lcdRTAudioPlayInfo.ucPlayMode = list4.ToArray();
+                                playMode.Add(8);
+                                lcdRTAudioPlayInfo.ucPlayMode = playMode.ToArray();
                                 QYLCDUtil.SendLcdRTAudioPlay(cameraInfo, lcdRTAudioPlayInfo);
                             }
                             // cVoiceType 1 uses the free-text path in the else branch. Other voice
@@ -985,75 +985,75 @@ namespace Park_charge.unit
                                     case 2:
                                     case 3:
                                         {
-                                            List<byte> list4 = new List<byte>();
+                                            List<byte> voiceBytes = new List<byte>();
                                             if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                             {
                                                 // The plate is sent as raw text bytes ahead of the
                                                 // voice codes. Here the "卡" marker is not removed,
                                                 // unlike the text panels.
-                                                bytes2 = Encoding.Default.GetBytes(msgInfo.plateNumber);
-                                                for (int j = 0; j < bytes2.Length; j++)
+                                                plateBytes = Encoding.Default.GetBytes(msgInfo.plateNumber);
+                                                for (int j = 0; j < plateBytes.Length; j++)
                                                 {
-                                                    list4.Add(bytes2[j]);
+                                                    voiceBytes.Add(plateBytes[j]);
                                                 }
                                             }
                                             if (ParkConfig.ParkVoice_InPark_BalanceVoice == 1 && msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
-                                                list4.Add(35);
-                                                list4.Add(61);
+                                                voiceBytes.Add(35);
+                                                voiceBytes.Add(61);
                                                 byte[] fixVoiceMoneyByFK = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m);
                                                 // The first byte returned by GetFixVoiceMoneyByFK is
                                                 // skipped in this path. The fee path in the charge
                                                 // case copies from index 0.
                                                 for (int j = 1; j < fixVoiceMoneyByFK.Length; j++)
                                                 {
-                                                    list4.Add(fixVoiceMoneyByFK[j]);
+                                                    voiceBytes.Add(fixVoiceMoneyByFK[j]);
                                                 }
                                             }
                                             else if (msgInfo.authType > 0)
                                             {
                                                 if (ParkConfig.ParkVoice_FixValidTime == 1)
                                                 {
-                                                    list4.Add(34);
-                                                    list4.Add(18);
-                                                    byte[] bytes6 = Encoding.Default.GetBytes(msgInfo.vaildTimeStr);
-                                                    for (int j = 0; j < bytes6.Length; j++)
+                                                    voiceBytes.Add(34);
+                                                    voiceBytes.Add(18);
+                                                    byte[] validTimeBytes = Encoding.Default.GetBytes(msgInfo.vaildTimeStr);
+                                                    for (int j = 0; j < validTimeBytes.Length; j++)
                                                     {
-                                                        list4.Add(bytes6[j]);
+                                                        voiceBytes.Add(validTimeBytes[j]);
                                                     }
                                                 }
                                                 else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                                 {
-                                                    list4.Add(34);
-                                                    list4.Add(18);
-                                                    list4.Add(61);
+                                                    voiceBytes.Add(34);
+                                                    voiceBytes.Add(18);
+                                                    voiceBytes.Add(61);
                                                     byte[] fixVoiceDayByFK = HandWare.HandUtil.GetFixVoiceDayByFK(msgInfo.vaildDay);
                                                     for (int j = 0; j < fixVoiceDayByFK.Length; j++)
                                                     {
-                                                        list4.Add(fixVoiceDayByFK[j]);
+                                                        voiceBytes.Add(fixVoiceDayByFK[j]);
                                                     }
                                                 }
                                             }
                                             else if (msgInfo.authType == 0)
                                             {
-                                                list4.Add(33);
+                                                voiceBytes.Add(33);
                                             }
                                             if (msgInfo.content != "请等待确认")
                                             {
                                                 if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                                 {
-                                                    list4.Add(1);
+                                                    voiceBytes.Add(1);
                                                 }
                                                 else
                                                 {
-                                                    list4.Add(30);
+                                                    voiceBytes.Add(30);
                                                 }
                                             }
                                             else
                                             {
-                                                list4.Add(3);
+                                                voiceBytes.Add(3);
                                             }
-                                            bytes = list4.ToArray();
+                                            bytes = voiceBytes.ToArray();
                                             break;
                                         }
                                 }
@@ -1167,43 +1167,43 @@ namespace Park_charge.unit
                                 {
                                     text = "入场时间:" + msgInfo.inTime;
                                 }
-                                list.Add(msgInfo.plateNumber);
-                                list.Add(msgInfo.authTypeStr);
+                                lines.Add(msgInfo.plateNumber);
+                                lines.Add(msgInfo.authTypeStr);
                                 if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                 {
-                                    list.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
-                                    list.Add(text);
+                                    lines.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                    lines.Add(text);
                                 }
                                 else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                 {
-                                    list.Add("剩余时长:" + msgInfo.freeTime + "分钟");
-                                    list.Add(text);
+                                    lines.Add("剩余时长:" + msgInfo.freeTime + "分钟");
+                                    lines.Add(text);
                                 }
                                 else if (msgInfo.authType > 0)
                                 {
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add("有效期至" + msgInfo.vaildTimeStr);
-                                        list.Add(text);
+                                        lines.Add("有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(text);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add("有效期剩余" + msgInfo.vaildDay + "天");
-                                        list.Add(text);
+                                        lines.Add("有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(text);
                                     }
                                     else
                                     {
                                         // For a fixed car with plenty of days left, the content
                                         // moves up one line and configured LCD text 4 fills the
                                         // fourth line.
-                                        list.Add(text);
-                                        list.Add(control.lcd.text4);
+                                        lines.Add(text);
+                                        lines.Add(control.lcd.text4);
                                     }
                                 }
                                 else
                                 {
-                                    list.Add(text);
-                                    list.Add(control.lcd.text4);
+                                    lines.Add(text);
+                                    lines.Add(control.lcd.text4);
                                 }
                                 // Only the fifth LCD line accepts the current-time marker in this
                                 // case. Lines 1 to 4 are always built from the message.
@@ -1211,29 +1211,29 @@ namespace Park_charge.unit
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(nowText);
+                                        lines.Add(nowText);
                                         break;
                                     default:
-                                        list.Add(control.lcd.text5);
+                                        lines.Add(control.lcd.text5);
                                         break;
                                 }
-                                List<string> list7 = new List<string>();
-                                list7.Add(control.lcd.color1);
-                                list7.Add(control.lcd.color2);
-                                list7.Add(control.lcd.color3);
-                                list7.Add(control.lcd.color4);
-                                list7.Add(control.lcd.color5);
-                                List<string> list8 = new List<string>();
-                                list8.Add(control.lcd.disMode1);
-                                list8.Add(control.lcd.disMode2);
-                                list8.Add(control.lcd.disMode3);
-                                list8.Add(control.lcd.disMode4);
-                                list8.Add(control.lcd.disMode5);
-                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, list, list7, list8, false);
-                                // list is cleared so the LED section below starts empty. The LCD
+                                List<string> fontColors = new List<string>();
+                                fontColors.Add(control.lcd.color1);
+                                fontColors.Add(control.lcd.color2);
+                                fontColors.Add(control.lcd.color3);
+                                fontColors.Add(control.lcd.color4);
+                                fontColors.Add(control.lcd.color5);
+                                List<string> fontSizes = new List<string>();
+                                fontSizes.Add(control.lcd.disMode1);
+                                fontSizes.Add(control.lcd.disMode2);
+                                fontSizes.Add(control.lcd.disMode3);
+                                fontSizes.Add(control.lcd.disMode4);
+                                fontSizes.Add(control.lcd.disMode5);
+                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, lines, fontColors, fontSizes, false);
+                                // lines are cleared so the LED section below starts empty. The LCD
                                 // and Android LCD are alternatives, so only one of them receives
                                 // this message.
-                                list.Clear();
+                                lines.Clear();
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
@@ -1253,17 +1253,17 @@ namespace Park_charge.unit
                                 {
                                     sysText += msgInfo.content;
                                 }
-                                List<string> list6 = new List<string>();
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
-                                Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(list6, control.controlOther.lcdDeviceMac, control.cName);
+                                List<string> lcdLines = new List<string>();
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
+                                Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(lcdLines, control.controlOther.lcdDeviceMac, control.cName);
                             }
-                            // list is cleared again because only the QY LCD branch clears it
+                            // lines are cleared again because only the QY LCD branch clears it
                             // itself.
-                            list.Clear();
+                            lines.Clear();
                             switch (control.cLedType)
                             {
                                 case 2:
@@ -1274,44 +1274,44 @@ namespace Park_charge.unit
                                         // the entry-time text.
                                         msgInfo.content = "入场时间:" + msgInfo.inTime;
                                     }
-                                    list.Add(msgInfo.plateNumber + " " + msgInfo.authTypeStr);
+                                    lines.Add(msgInfo.plateNumber + " " + msgInfo.authTypeStr);
                                     // On LED type 2, the accumulated-hours line takes priority
                                     // over balance, package and validity lines.
                                     if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                     {
-                                        list.Add("剩余累计时长" + msgInfo.plateHourStr);
+                                        lines.Add("剩余累计时长" + msgInfo.plateHourStr);
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                     {
-                                        list.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元," + msgInfo.content);
+                                        lines.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元," + msgInfo.content);
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                     {
-                                        list.Add("剩余时长:" + msgInfo.freeTime + "分钟," + msgInfo.content);
+                                        lines.Add("剩余时长:" + msgInfo.freeTime + "分钟," + msgInfo.content);
                                     }
                                     else if (msgInfo.authType > 0)
                                     {
                                         if (ParkConfig.ParkVoice_FixValidTime == 1)
                                         {
-                                            list.Add("有效期至" + msgInfo.vaildTimeStr);
+                                            lines.Add("有效期至" + msgInfo.vaildTimeStr);
                                         }
                                         else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                         {
-                                            list.Add("有效期剩余" + msgInfo.vaildDay + "天");
+                                            lines.Add("有效期剩余" + msgInfo.vaildDay + "天");
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.content);
+                                            lines.Add(msgInfo.content);
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.content);
+                                        lines.Add(msgInfo.content);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 5:
                                     if (string.IsNullOrEmpty(msgInfo.content))
@@ -1321,56 +1321,56 @@ namespace Park_charge.unit
                                         // line.
                                         msgInfo.content = msgInfo.authTypeStr;
                                     }
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                     {
-                                        list.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元," + msgInfo.content);
+                                        lines.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元," + msgInfo.content);
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                     {
-                                        list.Add("剩余时长:" + msgInfo.freeTime + "分钟," + msgInfo.content);
+                                        lines.Add("剩余时长:" + msgInfo.freeTime + "分钟," + msgInfo.content);
                                     }
                                     else if (msgInfo.authType > 0)
                                     {
                                         if (ParkConfig.ParkVoice_FixValidTime == 1)
                                         {
-                                            list.Add("有效期至" + msgInfo.vaildTimeStr);
+                                            lines.Add("有效期至" + msgInfo.vaildTimeStr);
                                         }
                                         else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                         {
-                                            list.Add("有效期剩余" + msgInfo.vaildDay + "天");
+                                            lines.Add("有效期剩余" + msgInfo.vaildDay + "天");
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.content);
+                                            lines.Add(msgInfo.content);
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.content);
+                                        lines.Add(msgInfo.content);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 6:
                                     if (string.IsNullOrEmpty(msgInfo.content))
                                     {
                                         msgInfo.content = "欢迎光临";
                                     }
-                                    list.Add(msgInfo.plateNumber + msgInfo.content);
-                                    list3.Add(control.led.color1);
-                                    list2.Add(control.led.disMode1);
+                                    lines.Add(msgInfo.plateNumber + msgInfo.content);
+                                    colors.Add(control.led.color1);
+                                    modes.Add(control.led.disMode1);
                                     break;
                                 case 7:
                                     if (string.IsNullOrEmpty(msgInfo.content))
                                     {
                                         msgInfo.content = "欢迎光临";
                                     }
-                                    list.Add(msgInfo.plateNumber + msgInfo.content);
-                                    list3.Add(control.led.color1);
-                                    list2.Add(control.led.disMode1);
+                                    lines.Add(msgInfo.plateNumber + msgInfo.content);
+                                    colors.Add(control.led.color1);
+                                    modes.Add(control.led.disMode1);
                                     break;
                                 case 4:
                                     if (string.IsNullOrEmpty(msgInfo.content))
@@ -1381,87 +1381,87 @@ namespace Park_charge.unit
                                     // and configured text 4, with no balance or validity line.
                                     if (control.cLEDRelation == 1)
                                     {
-                                        list.Add(msgInfo.plateNumber);
-                                        list.Add(msgInfo.authTypeStr);
-                                        list.Add(msgInfo.content);
-                                        list.Add(control.led.text4);
+                                        lines.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.content);
+                                        lines.Add(control.led.text4);
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber);
-                                        list.Add(msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.authTypeStr);
                                         if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                         {
-                                            list.Add("剩余累计时长" + msgInfo.plateHourStr);
-                                            list.Add(msgInfo.content);
+                                            lines.Add("剩余累计时长" + msgInfo.plateHourStr);
+                                            lines.Add(msgInfo.content);
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                         {
-                                            list.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
-                                            list.Add(msgInfo.content);
+                                            lines.Add("余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                            lines.Add(msgInfo.content);
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                         {
-                                            list.Add("剩余时长:" + msgInfo.freeTime + "分钟");
-                                            list.Add(msgInfo.content);
+                                            lines.Add("剩余时长:" + msgInfo.freeTime + "分钟");
+                                            lines.Add(msgInfo.content);
                                         }
                                         else if (msgInfo.authType > 0)
                                         {
                                             if (ParkConfig.ParkVoice_FixValidTime == 1)
                                             {
-                                                list.Add("有效期至" + msgInfo.vaildTimeStr);
-                                                list.Add(msgInfo.content);
+                                                lines.Add("有效期至" + msgInfo.vaildTimeStr);
+                                                lines.Add(msgInfo.content);
                                             }
                                             else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                             {
-                                                list.Add("有效期剩余" + msgInfo.vaildDay + "天");
-                                                list.Add(msgInfo.content);
+                                                lines.Add("有效期剩余" + msgInfo.vaildDay + "天");
+                                                lines.Add(msgInfo.content);
                                             }
                                             else
                                             {
-                                                list.Add(msgInfo.content);
-                                                list.Add(control.led.text4);
+                                                lines.Add(msgInfo.content);
+                                                lines.Add(control.led.text4);
                                             }
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.content);
-                                            list.Add(control.led.text4);
+                                            lines.Add(msgInfo.content);
+                                            lines.Add(control.led.text4);
                                         }
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                     break;
                             }
                             // DisplayFreeTime is stamped before and after the LED send, so it
                             // records the end of a slow send.
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
-                            for (int i = 0; i < list.Count; i++)
+                            for (int i = 0; i < lines.Count; i++)
                             {
-                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                             }
-                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
@@ -1526,23 +1526,23 @@ namespace Park_charge.unit
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
                                 LcdRTAudioPlayInfo lcdRTAudioPlayInfo = new LcdRTAudioPlayInfo();
-                                List<byte> list4 = new List<byte>();
+                                List<byte> playMode = new List<byte>();
                                 if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                 {
-                                    list4.Add(1);
+                                    playMode.Add(1);
                                     lcdRTAudioPlayInfo.plateNumber = msgInfo.plateNumber.Replace("卡", "");
                                 }
                                 if (msgInfo.payCharge)
                                 {
-                                    list4.Add(2);
+                                    playMode.Add(2);
                                     // The amount is sent in tenths and cut to an integer. For
                                     // example, 12.35 becomes 123.5 and is sent as 123. parkHour is
                                     // also cut, not rounded.
                                     lcdRTAudioPlayInfo.money = (int)(Math.Round(msgInfo.money, 2) * 10m);
-                                    list4.Add(16);
+                                    playMode.Add(16);
                                     lcdRTAudioPlayInfo.totaltime = (int)msgInfo.parkHour;
                                 }
-                                lcdRTAudioPlayInfo.ucPlayMode = list4.ToArray();
+                                lcdRTAudioPlayInfo.ucPlayMode = playMode.ToArray();
                                 QYLCDUtil.SendLcdRTAudioPlay(cameraInfo, lcdRTAudioPlayInfo);
                             }
                             if (control.cVoiceType != 1)
@@ -1630,15 +1630,15 @@ namespace Park_charge.unit
                                     case 2:
                                     case 3:
                                         {
-                                            List<byte> list4 = new List<byte>();
+                                            List<byte> voiceBytes = new List<byte>();
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                // bytes2 is only filled when plate announcement is
+                                                // plateBytes is only filled when plate announcement is
                                                 // on, and the loop below is guarded by the same
                                                 // flag.
-                                                bytes2 = Encoding.Default.GetBytes(msgInfo.plateNumber);
+                                                plateBytes = Encoding.Default.GetBytes(msgInfo.plateNumber);
                                             }
-                                            byte[] array2 = null;
+                                            byte[] fixVoiceFeeByFK = null;
                                             byte[] fixVoiceMoneyByFK = null;
                                             if (ParkConfig.ParkVoice_OutPark_BalanceVoice == 1 && msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
@@ -1649,18 +1649,18 @@ namespace Park_charge.unit
                                                 // The fee bytes are computed for any charge, but
                                                 // they are appended only when the zero-fee
                                                 // suppression does not apply.
-                                                array2 = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m);
+                                                fixVoiceFeeByFK = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m);
                                             }
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                for (int j = 0; j < bytes2.Length; j++)
+                                                for (int j = 0; j < plateBytes.Length; j++)
                                                 {
-                                                    list4.Add(bytes2[j]);
+                                                    voiceBytes.Add(plateBytes[j]);
                                                 }
                                             }
                                             if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                             {
-                                                list4.Add(6);
+                                                voiceBytes.Add(6);
                                             }
                                             else
                                             {
@@ -1668,33 +1668,33 @@ namespace Park_charge.unit
                                                 {
                                                     if (msgInfo.authType == 0)
                                                     {
-                                                        list4.Add(33);
+                                                        voiceBytes.Add(33);
                                                     }
                                                     else
                                                     {
-                                                        list4.Add(34);
+                                                        voiceBytes.Add(34);
                                                     }
                                                 }
                                                 if (ParkConfig.ParkVoice_OutPark_BalanceVoice == 1 && msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                                 {
-                                                    list4.Add(61);
+                                                    voiceBytes.Add(61);
                                                     for (int j = 1; j < fixVoiceMoneyByFK.Length; j++)
                                                     {
-                                                        list4.Add(fixVoiceMoneyByFK[j]);
+                                                        voiceBytes.Add(fixVoiceMoneyByFK[j]);
                                                     }
                                                 }
                                                 if (msgInfo.payCharge)
                                                 {
                                                     if (!(ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m))
                                                     {
-                                                        for (int j = 0; j < array2.Length; j++)
+                                                        for (int j = 0; j < fixVoiceFeeByFK.Length; j++)
                                                         {
-                                                            list4.Add(array2[j]);
+                                                            voiceBytes.Add(fixVoiceFeeByFK[j]);
                                                         }
                                                     }
                                                 }
                                             }
-                                            bytes = list4.ToArray();
+                                            bytes = voiceBytes.ToArray();
                                             // Only panels 2 and 3 wait an extra 300 ms before
                                             // sending the exit voice.
                                             DateUtil.Delay(300);
@@ -1785,56 +1785,56 @@ namespace Park_charge.unit
                             DateUtil.Delay(200);
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
-                                list.Add(msgInfo.plateNumber);
+                                lines.Add(msgInfo.plateNumber);
                                 if (msgInfo.payCharge)
                                 {
                                     if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                     {
-                                        list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                        lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                     }
                                     else
                                     {
-                                        list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                        lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                     }
                                 }
                                 else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                 {
-                                    list.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                    lines.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                 }
                                 else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                 {
-                                    list.Add("未入场车");
+                                    lines.Add("未入场车");
                                 }
                                 else
                                 {
-                                    list.Add(msgInfo.authTypeStr);
+                                    lines.Add(msgInfo.authTypeStr);
                                 }
-                                list.Add("停车时长:" + msgInfo.parkHourStr);
-                                list.Add("出场时间:" + msgInfo.outTime);
+                                lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                lines.Add("出场时间:" + msgInfo.outTime);
                                 string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(nowText);
+                                        lines.Add(nowText);
                                         break;
                                     default:
-                                        list.Add(control.lcd.text5);
+                                        lines.Add(control.lcd.text5);
                                         break;
                                 }
-                                List<string> list7 = new List<string>();
-                                list7.Add(control.lcd.color1);
-                                list7.Add(control.lcd.color2);
-                                list7.Add(control.lcd.color3);
-                                list7.Add(control.lcd.color4);
-                                list7.Add(control.lcd.color5);
-                                List<string> list8 = new List<string>();
-                                list8.Add(control.lcd.disMode1);
-                                list8.Add(control.lcd.disMode2);
-                                list8.Add(control.lcd.disMode3);
-                                list8.Add(control.lcd.disMode4);
-                                list8.Add(control.lcd.disMode5);
-                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, list, list7, list8, false);
-                                list.Clear();
+                                List<string> fontColors = new List<string>();
+                                fontColors.Add(control.lcd.color1);
+                                fontColors.Add(control.lcd.color2);
+                                fontColors.Add(control.lcd.color3);
+                                fontColors.Add(control.lcd.color4);
+                                fontColors.Add(control.lcd.color5);
+                                List<string> fontSizes = new List<string>();
+                                fontSizes.Add(control.lcd.disMode1);
+                                fontSizes.Add(control.lcd.disMode2);
+                                fontSizes.Add(control.lcd.disMode3);
+                                fontSizes.Add(control.lcd.disMode4);
+                                fontSizes.Add(control.lcd.disMode5);
+                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, lines, fontColors, fontSizes, false);
+                                lines.Clear();
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
@@ -1854,118 +1854,118 @@ namespace Park_charge.unit
                                 case 2:
                                     // On a payment-due exit, the LED line pairs the fee with the
                                     // balance or package minutes so the driver sees both.
-                                    list.Add(msgInfo.plateNumber + " 停车时长:" + msgInfo.parkHourStr);
+                                    lines.Add(msgInfo.plateNumber + " 停车时长:" + msgInfo.parkHourStr);
                                     if (msgInfo.payCharge)
                                     {
                                         if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                         {
                                             if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
-                                                list.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                                lines.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                             }
                                             else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                             {
-                                                list.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
+                                                lines.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
                                             }
                                             else
                                             {
-                                                list.Add("缴费完成或未产生费用");
+                                                lines.Add("缴费完成或未产生费用");
                                             }
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
                                         }
                                         else
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                         }
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                        lines.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
+                                        lines.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                     {
-                                        list.Add("未入场车");
+                                        lines.Add("未入场车");
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.占车位)
                                     {
-                                        list.Add(msgInfo.content);
+                                        lines.Add(msgInfo.content);
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.authTypeStr);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 5:
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     if (msgInfo.payCharge)
                                     {
                                         if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                         {
                                             if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
-                                                list.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                                lines.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                             }
                                             else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                             {
-                                                list.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
+                                                lines.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
                                             }
                                             else
                                             {
-                                                list.Add("缴费完成或未产生费用");
+                                                lines.Add("缴费完成或未产生费用");
                                             }
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
                                         }
                                         else
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                         }
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                        lines.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
+                                        lines.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                     {
-                                        list.Add("未入场车");
+                                        lines.Add("未入场车");
                                     }
                                     else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.占车位)
                                     {
-                                        list.Add(msgInfo.content);
+                                        lines.Add(msgInfo.content);
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.authTypeStr);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 6:
                                     {
@@ -1979,9 +1979,9 @@ namespace Park_charge.unit
                                         {
                                             item += "无需缴费";
                                         }
-                                        list.Add(item);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(item);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     }
                                 case 7:
@@ -1996,149 +1996,149 @@ namespace Park_charge.unit
                                         {
                                             item += "无需缴费";
                                         }
-                                        list.Add(item);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(item);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     }
                                 case 4:
                                     if (control.cLEDRelation == 1)
                                     {
-                                        list.Add(control.led.text1);
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
-                                        list.Add(msgInfo.plateNumber);
+                                        lines.Add(control.led.text1);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add(msgInfo.plateNumber);
                                         if (msgInfo.payCharge)
                                         {
                                             if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                             {
                                                 if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                                 {
-                                                    list.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                                    lines.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                                 }
                                                 else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                                 {
-                                                    list.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
+                                                    lines.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
                                                 }
                                                 else
                                                 {
-                                                    list.Add("缴费完成或未产生费用");
+                                                    lines.Add("缴费完成或未产生费用");
                                                 }
                                             }
                                             else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
-                                                list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                                lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                             }
                                             else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                             {
-                                                list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
+                                                lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
                                             }
                                             else
                                             {
-                                                list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                                lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                             }
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                            lines.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
+                                            lines.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                         {
-                                            list.Add("未入场车");
+                                            lines.Add("未入场车");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.占车位)
                                         {
                                             // Relation-1 layouts show a fixed overtime-parent-car
                                             // text for the occupied-space state. The relation-0
                                             // layout shows the content instead.
-                                            list.Add("家长车超时出场");
+                                            lines.Add("家长车超时出场");
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.authTypeStr);
+                                            lines.Add(msgInfo.authTypeStr);
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.plateNumber);
                                         if (msgInfo.payCharge)
                                         {
                                             if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                             {
                                                 if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                                 {
-                                                    list.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                                    lines.Add("缴费完成或未产生费用,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                                 }
                                                 else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                                 {
-                                                    list.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
+                                                    lines.Add("缴费完成或未产生费用,免费时间:" + msgInfo.freeTime + "分钟");
                                                 }
                                                 else
                                                 {
-                                                    list.Add("缴费完成或未产生费用");
+                                                    lines.Add("缴费完成或未产生费用");
                                                 }
                                             }
                                             else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
-                                                list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                                lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                             }
                                             else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                             {
-                                                list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
+                                                lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元,免费时间:" + msgInfo.freeTime + "分钟");
                                             }
                                             else
                                             {
-                                                list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                                lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                             }
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
+                                            lines.Add(msgInfo.authTypeStr + ",余额:" + ((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m) + "元");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.套餐车)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
+                                            lines.Add(msgInfo.authTypeStr + ",免费时间:" + msgInfo.freeTime + "分钟");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.未入场车)
                                         {
-                                            list.Add("未入场车");
+                                            lines.Add("未入场车");
                                         }
                                         else if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.占车位)
                                         {
-                                            list.Add(msgInfo.content);
+                                            lines.Add(msgInfo.content);
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.authTypeStr);
+                                            lines.Add(msgInfo.authTypeStr);
                                         }
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
-                                        list.Add("出场时间:" + msgInfo.outTime);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add("出场时间:" + msgInfo.outTime);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                     break;
                             }
@@ -2147,11 +2147,11 @@ namespace Park_charge.unit
                             if (CheckQrCode(control.index))
                             {
                                 MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
-                                for (int i = 0; i < list.Count; i++)
+                                for (int i = 0; i < lines.Count; i++)
                                 {
-                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                                 }
-                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             }
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
@@ -2168,9 +2168,9 @@ namespace Park_charge.unit
                                     QYLCDUtil.SendLcdShowQRCode(cameraInfo, "https://www.baidu.com/", 1, 0);
                                 }
                                 LcdRTAudioPlayInfo lcdRTAudioPlayInfo = new LcdRTAudioPlayInfo();
-                                List<byte> list4 = new List<byte>();
-                                list4.Add(4);
-                                lcdRTAudioPlayInfo.ucPlayMode = list4.ToArray();
+                                List<byte> playMode = new List<byte>();
+                                playMode.Add(4);
+                                lcdRTAudioPlayInfo.ucPlayMode = playMode.ToArray();
                                 QYLCDUtil.SendLcdRTAudioPlay(cameraInfo, lcdRTAudioPlayInfo);
                                 DateUtil.Delay(300);
                             }
@@ -2193,40 +2193,40 @@ namespace Park_charge.unit
                                     case 2:
                                     case 3:
                                         {
-                                            List<byte> list4 = new List<byte>();
+                                            List<byte> voiceBytes = new List<byte>();
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                bytes2 = Encoding.Default.GetBytes(msgInfo.plateNumber);
-                                                for (int j = 0; j < bytes2.Length; j++)
+                                                plateBytes = Encoding.Default.GetBytes(msgInfo.plateNumber);
+                                                for (int j = 0; j < plateBytes.Length; j++)
                                                 {
-                                                    list4.Add(bytes2[j]);
+                                                    voiceBytes.Add(plateBytes[j]);
                                                 }
                                             }
-                                            byte[] array2 = null;
+                                            byte[] fixVoiceFeeByFK = null;
                                             if (msgInfo.payCharge)
                                             {
                                                 if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                                 {
-                                                    list4.Add(2);
+                                                    voiceBytes.Add(2);
                                                 }
                                                 else
                                                 {
-                                                    array2 = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m);
-                                                    list4.Add(2);
-                                                    list4.Add(106);
+                                                    fixVoiceFeeByFK = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m);
+                                                    voiceBytes.Add(2);
+                                                    voiceBytes.Add(106);
                                                     // The 2 and 106 codes lead the fee, and the amount
                                                     // bytes from index 1 onward follow.
-                                                    for (int j = 1; j < array2.Length; j++)
+                                                    for (int j = 1; j < fixVoiceFeeByFK.Length; j++)
                                                     {
-                                                        list4.Add(array2[j]);
+                                                        voiceBytes.Add(fixVoiceFeeByFK[j]);
                                                     }
                                                 }
                                             }
                                             else
                                             {
-                                                list4.Add(2);
+                                                voiceBytes.Add(2);
                                             }
-                                            bytes = list4.ToArray();
+                                            bytes = voiceBytes.ToArray();
                                             break;
                                         }
                                 }
@@ -2274,43 +2274,43 @@ namespace Park_charge.unit
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
                                 DateUtil.Delay(200);
-                                list.Add(msgInfo.plateNumber);
+                                lines.Add(msgInfo.plateNumber);
                                 if (msgInfo.payCharge)
                                 {
-                                    list.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                    lines.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                 }
                                 else
                                 {
-                                    list.Add("缴费完成或未产生费用");
+                                    lines.Add("缴费完成或未产生费用");
                                 }
-                                list.Add("停车时长:" + msgInfo.parkHourStr);
-                                list.Add("出场时间:" + msgInfo.outTime);
+                                lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                lines.Add("出场时间:" + msgInfo.outTime);
                                 string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(nowText);
+                                        lines.Add(nowText);
                                         break;
                                     default:
-                                        list.Add(control.lcd.text5);
+                                        lines.Add(control.lcd.text5);
                                         break;
                                 }
-                                List<string> list7 = new List<string>();
-                                list7.Add(control.lcd.color1);
-                                list7.Add(control.lcd.color2);
-                                list7.Add(control.lcd.color3);
-                                list7.Add(control.lcd.color4);
-                                list7.Add(control.lcd.color5);
-                                List<string> list8 = new List<string>();
-                                list8.Add(control.lcd.disMode1);
-                                list8.Add(control.lcd.disMode2);
-                                list8.Add(control.lcd.disMode3);
-                                list8.Add(control.lcd.disMode4);
-                                list8.Add(control.lcd.disMode5);
+                                List<string> fontColors = new List<string>();
+                                fontColors.Add(control.lcd.color1);
+                                fontColors.Add(control.lcd.color2);
+                                fontColors.Add(control.lcd.color3);
+                                fontColors.Add(control.lcd.color4);
+                                fontColors.Add(control.lcd.color5);
+                                List<string> fontSizes = new List<string>();
+                                fontSizes.Add(control.lcd.disMode1);
+                                fontSizes.Add(control.lcd.disMode2);
+                                fontSizes.Add(control.lcd.disMode3);
+                                fontSizes.Add(control.lcd.disMode4);
+                                fontSizes.Add(control.lcd.disMode5);
                                 // The farewell LCD uses a fixed show time of 5 instead of
                                 // ParkLCD_QYLCD_Time.
-                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, 5, list, list7, list8, false);
-                                list.Clear();
+                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, 5, lines, fontColors, fontSizes, false);
+                                lines.Clear();
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
@@ -2345,7 +2345,7 @@ namespace Park_charge.unit
                             switch (control.cLedType)
                             {
                                 case 2:
-                                    list.Add(msgInfo.plateNumber + " 停车时长:" + msgInfo.parkHourStr);
+                                    lines.Add(msgInfo.plateNumber + " 停车时长:" + msgInfo.parkHourStr);
                                     if (ParkConfig.ParkVoice_OutPark_BalanceVoice == 1)
                                     {
                                         if (msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
@@ -2361,25 +2361,25 @@ namespace Park_charge.unit
                                     {
                                         if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                         {
-                                            list.Add("祝您一路平安" + pleaseContactInformation);
+                                            lines.Add("祝您一路平安" + pleaseContactInformation);
                                         }
                                         else
                                         {
-                                            list.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元" + pleaseContactInformation);
+                                            lines.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元" + pleaseContactInformation);
                                         }
                                     }
                                     else if (msgInfo.preMoney > 0m)
                                     {
-                                        list.Add("已支付" + ((msgInfo.preMoney > 0m) ? Math.Round(msgInfo.preMoney, 2) : 0m) + "元" + pleaseContactInformation);
+                                        lines.Add("已支付" + ((msgInfo.preMoney > 0m) ? Math.Round(msgInfo.preMoney, 2) : 0m) + "元" + pleaseContactInformation);
                                     }
                                     else
                                     {
-                                        list.Add("祝您一路平安" + pleaseContactInformation);
+                                        lines.Add("祝您一路平安" + pleaseContactInformation);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 6:
                                     {
@@ -2394,9 +2394,9 @@ namespace Park_charge.unit
                                         {
                                             item += "一路平安";
                                         }
-                                        list.Add(item);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(item);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     }
                                 case 7:
@@ -2410,25 +2410,25 @@ namespace Park_charge.unit
                                         {
                                             item += "一路平安";
                                         }
-                                        list.Add(item);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(item);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     }
                                 case 5:
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     if (msgInfo.payCharge)
                                     {
-                                        list.Add("一路平安");
+                                        lines.Add("一路平安");
                                     }
                                     else
                                     {
-                                        list.Add("一路平安");
+                                        lines.Add("一路平安");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 4:
                                     if (ParkConfig.ParkVoice_OutPark_BalanceVoice == 1)
@@ -2444,72 +2444,72 @@ namespace Park_charge.unit
                                     }
                                     if (control.cLEDRelation == 1)
                                     {
-                                        list.Add(control.led.text1);
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
-                                        list.Add(msgInfo.plateNumber);
+                                        lines.Add(control.led.text1);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add(msgInfo.plateNumber);
                                         if (msgInfo.payCharge)
                                         {
                                             if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                             {
-                                                list.Add("祝您一路平安");
+                                                lines.Add("祝您一路平安");
                                             }
                                             else
                                             {
-                                                list.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                                lines.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                             }
                                         }
                                         else
                                         {
-                                            list.Add("祝您一路平安");
+                                            lines.Add("祝您一路平安");
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber + " " + msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.plateNumber + " " + msgInfo.authTypeStr);
                                         if (msgInfo.payCharge)
                                         {
                                             if (ParkConfig.ParkVoice_Park_0Yuan == 0 && msgInfo.money == 0m)
                                             {
-                                                list.Add("缴费完成或未产生费用");
+                                                lines.Add("缴费完成或未产生费用");
                                             }
                                             else
                                             {
-                                                list.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                                lines.Add("已支付" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                             }
                                         }
                                         else if (msgInfo.preMoney > 0m)
                                         {
-                                            list.Add("已支付" + ((msgInfo.preMoney > 0m) ? Math.Round(msgInfo.preMoney, 2) : 0m) + "元");
+                                            lines.Add("已支付" + ((msgInfo.preMoney > 0m) ? Math.Round(msgInfo.preMoney, 2) : 0m) + "元");
                                         }
                                         else
                                         {
-                                            list.Add("缴费完成或未产生费用");
+                                            lines.Add("缴费完成或未产生费用");
                                         }
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
-                                        list.Add("祝您一路平安" + pleaseContactInformation);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add("祝您一路平安" + pleaseContactInformation);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                     break;
                             }
@@ -2521,11 +2521,11 @@ namespace Park_charge.unit
                                 HandWare.HandUtil.ClearQrCode(cameraInfo, control.controlAddress, control.cPanelType, "1", "", 0, ref array);
                             }
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
-                            for (int i = 0; i < list.Count; i++)
+                            for (int i = 0; i < lines.Count; i++)
                             {
-                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                             }
-                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
@@ -2533,14 +2533,14 @@ namespace Park_charge.unit
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
                                 LcdRTAudioPlayInfo lcdRTAudioPlayInfo = new LcdRTAudioPlayInfo();
-                                List<byte> list4 = new List<byte>();
+                                List<byte> playMode = new List<byte>();
                                 if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                 {
-                                    list4.Add(1);
+                                    playMode.Add(1);
                                     lcdRTAudioPlayInfo.plateNumber = msgInfo.plateNumber.Replace("卡", "");
                                 }
-                                list4.Add(8);
-                                lcdRTAudioPlayInfo.ucPlayMode = list4.ToArray();
+                                playMode.Add(8);
+                                lcdRTAudioPlayInfo.ucPlayMode = playMode.ToArray();
                                 QYLCDUtil.SendLcdRTAudioPlay(cameraInfo, lcdRTAudioPlayInfo);
                             }
                             if (control.cVoiceType != 1)
@@ -2607,46 +2607,46 @@ namespace Park_charge.unit
                                     case 2:
                                     case 3:
                                         {
-                                            List<byte> list4 = new List<byte>();
+                                            List<byte> voiceBytes = new List<byte>();
                                             if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                             {
-                                                bytes2 = Encoding.Default.GetBytes(msgInfo.plateNumber);
-                                                for (int j = 0; j < bytes2.Length; j++)
+                                                plateBytes = Encoding.Default.GetBytes(msgInfo.plateNumber);
+                                                for (int j = 0; j < plateBytes.Length; j++)
                                                 {
-                                                    list4.Add(bytes2[j]);
+                                                    voiceBytes.Add(plateBytes[j]);
                                                 }
                                             }
                                             if (ParkConfig.ParkVoice_InPark_BalanceVoice == 1 && msgInfo.plateState == EnumUtil.TPARK_PLATE_STATE.储值车)
                                             {
-                                                list4.Add(35);
-                                                list4.Add(61);
+                                                voiceBytes.Add(35);
+                                                voiceBytes.Add(61);
                                                 byte[] fixVoiceMoneyByFK = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.balance > 0m || ParkConfig.ParkServer_DingZhi_202211Open == 1) ? Math.Round(msgInfo.balance, 2) : 0m);
                                                 for (int j = 1; j < fixVoiceMoneyByFK.Length; j++)
                                                 {
-                                                    list4.Add(fixVoiceMoneyByFK[j]);
+                                                    voiceBytes.Add(fixVoiceMoneyByFK[j]);
                                                 }
                                             }
                                             else
                                             {
                                                 if (ParkConfig.ParkVoice_FixValidTime == 1)
                                                 {
-                                                    list4.Add(34);
-                                                    list4.Add(18);
-                                                    byte[] bytes6 = Encoding.Default.GetBytes(msgInfo.vaildTimeStr);
-                                                    for (int j = 0; j < bytes6.Length; j++)
+                                                    voiceBytes.Add(34);
+                                                    voiceBytes.Add(18);
+                                                    byte[] validTimeBytes = Encoding.Default.GetBytes(msgInfo.vaildTimeStr);
+                                                    for (int j = 0; j < validTimeBytes.Length; j++)
                                                     {
-                                                        list4.Add(bytes6[j]);
+                                                        voiceBytes.Add(validTimeBytes[j]);
                                                     }
                                                 }
                                                 else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                                 {
-                                                    list4.Add(34);
-                                                    list4.Add(18);
-                                                    list4.Add(61);
+                                                    voiceBytes.Add(34);
+                                                    voiceBytes.Add(18);
+                                                    voiceBytes.Add(61);
                                                     byte[] fixVoiceDayByFK = HandWare.HandUtil.GetFixVoiceDayByFK(msgInfo.vaildDay);
                                                     for (int j = 0; j < fixVoiceDayByFK.Length; j++)
                                                     {
-                                                        list4.Add(fixVoiceDayByFK[j]);
+                                                        voiceBytes.Add(fixVoiceDayByFK[j]);
                                                     }
                                                 }
                                                 else
@@ -2654,18 +2654,18 @@ namespace Park_charge.unit
                                                     // The fixed-class code is always sent; what follows
                                                     // is the greeting code or the alternate code,
                                                     // depending on the no-greeting setting.
-                                                    list4.Add(34);
+                                                    voiceBytes.Add(34);
                                                     if (ParkConfig.ParkVoice_InPark_NoHYGL != 1)
                                                     {
-                                                        list4.Add(1);
+                                                        voiceBytes.Add(1);
                                                     }
                                                     else
                                                     {
-                                                        list4.Add(40);
+                                                        voiceBytes.Add(40);
                                                     }
                                                 }
                                             }
-                                            bytes = list4.ToArray();
+                                            bytes = voiceBytes.ToArray();
                                             break;
                                         }
                                 }
@@ -2739,214 +2739,214 @@ namespace Park_charge.unit
                             DateUtil.Delay(200);
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
-                                list.Add(msgInfo.plateNumber);
+                                lines.Add(msgInfo.plateNumber);
                                 // A validity line is only added when one applies, so the plate,
                                 // type and prompt lines shift up by one otherwise.
                                 if (ParkConfig.ParkVoice_FixValidTime == 1)
                                 {
-                                    list.Add("有效期至" + msgInfo.vaildTimeStr);
+                                    lines.Add("有效期至" + msgInfo.vaildTimeStr);
                                 }
                                 else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                 {
-                                    list.Add("有效期剩余" + msgInfo.vaildDay + "天");
+                                    lines.Add("有效期剩余" + msgInfo.vaildDay + "天");
                                 }
-                                list.Add(msgInfo.authTypeStr);
-                                list.Add("请入场停车");
+                                lines.Add(msgInfo.authTypeStr);
+                                lines.Add("请入场停车");
                                 string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(nowText);
+                                        lines.Add(nowText);
                                         break;
                                     default:
-                                        list.Add(control.lcd.text5);
+                                        lines.Add(control.lcd.text5);
                                         break;
                                 }
-                                List<string> list7 = new List<string>();
-                                list7.Add(control.lcd.color1);
-                                list7.Add(control.lcd.color2);
-                                list7.Add(control.lcd.color3);
-                                list7.Add(control.lcd.color4);
-                                list7.Add(control.lcd.color5);
-                                List<string> list8 = new List<string>();
-                                list8.Add(control.lcd.disMode1);
-                                list8.Add(control.lcd.disMode2);
-                                list8.Add(control.lcd.disMode3);
-                                list8.Add(control.lcd.disMode4);
-                                list8.Add(control.lcd.disMode5);
-                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, list, list7, list8, false);
-                                list.Clear();
+                                List<string> fontColors = new List<string>();
+                                fontColors.Add(control.lcd.color1);
+                                fontColors.Add(control.lcd.color2);
+                                fontColors.Add(control.lcd.color3);
+                                fontColors.Add(control.lcd.color4);
+                                fontColors.Add(control.lcd.color5);
+                                List<string> fontSizes = new List<string>();
+                                fontSizes.Add(control.lcd.disMode1);
+                                fontSizes.Add(control.lcd.disMode2);
+                                fontSizes.Add(control.lcd.disMode3);
+                                fontSizes.Add(control.lcd.disMode4);
+                                fontSizes.Add(control.lcd.disMode5);
+                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, lines, fontColors, fontSizes, false);
+                                lines.Clear();
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
                                 // The fixed-car entry prompt on the Android LCD is always "please
                                 // park".
                                 string sysText = "请入场停车";
-                                List<string> list6 = new List<string>();
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
-                                Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(list6, control.controlOther.lcdDeviceMac, control.cName);
+                                List<string> lcdLines = new List<string>();
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
+                                Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(lcdLines, control.controlOther.lcdDeviceMac, control.cName);
                             }
                             switch (control.cLedType)
                             {
                                 case 2:
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     // Only LED type 2 and type 4 show accumulated hours; types 5,
                                     // 6 and 7 go straight to validity.
                                     if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr);
+                                        lines.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr);
                                     }
                                     else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",请入场停车");
+                                        lines.Add(msgInfo.authTypeStr + ",请入场停车");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 5:
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",请入场停车");
+                                        lines.Add(msgInfo.authTypeStr + ",请入场停车");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 6:
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber + ",请入场停车");
+                                        lines.Add(msgInfo.plateNumber + ",请入场停车");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list2.Add(control.led.disMode1);
+                                    colors.Add(control.led.color1);
+                                    modes.Add(control.led.disMode1);
                                     break;
                                 case 7:
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber + ",请入场停车");
+                                        lines.Add(msgInfo.plateNumber + ",请入场停车");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list2.Add(control.led.disMode1);
+                                    colors.Add(control.led.color1);
+                                    modes.Add(control.led.disMode1);
                                     break;
                                 case 4:
                                     if (control.cLEDRelation == 1)
                                     {
-                                        list.Add(control.led.text1);
-                                        list.Add(msgInfo.plateNumber);
-                                        list.Add(msgInfo.authTypeStr);
+                                        lines.Add(control.led.text1);
+                                        lines.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.authTypeStr);
                                         if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                         {
-                                            list.Add("剩余累计时长" + msgInfo.plateHourStr);
+                                            lines.Add("剩余累计时长" + msgInfo.plateHourStr);
                                         }
                                         else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                         {
-                                            list.Add("有效期至" + msgInfo.vaildTimeStr);
+                                            lines.Add("有效期至" + msgInfo.vaildTimeStr);
                                         }
                                         else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                         {
-                                            list.Add("有效期剩余" + msgInfo.vaildDay + "天,请入场停车");
+                                            lines.Add("有效期剩余" + msgInfo.vaildDay + "天,请入场停车");
                                         }
                                         else
                                         {
-                                            list.Add("请入场停车");
+                                            lines.Add("请入场停车");
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber);
-                                        list.Add(msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.authTypeStr);
                                         if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                         {
-                                            list.Add("剩余累计时长" + msgInfo.plateHourStr);
-                                            list.Add("请入场停车");
+                                            lines.Add("剩余累计时长" + msgInfo.plateHourStr);
+                                            lines.Add("请入场停车");
                                         }
                                         else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                         {
-                                            list.Add("有效期至" + msgInfo.vaildTimeStr);
-                                            list.Add("请入场停车");
+                                            lines.Add("有效期至" + msgInfo.vaildTimeStr);
+                                            lines.Add("请入场停车");
                                         }
                                         else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                         {
-                                            list.Add("有效期剩余" + msgInfo.vaildDay + "天");
-                                            list.Add("请入场停车");
+                                            lines.Add("有效期剩余" + msgInfo.vaildDay + "天");
+                                            lines.Add("请入场停车");
                                         }
                                         else
                                         {
-                                            list.Add("请入场停车");
-                                            list.Add(control.led.text4);
+                                            lines.Add("请入场停车");
+                                            lines.Add(control.led.text4);
                                         }
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                     break;
                             }
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
-                            for (int i = 0; i < list.Count; i++)
+                            for (int i = 0; i < lines.Count; i++)
                             {
-                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                             }
-                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
@@ -2954,16 +2954,16 @@ namespace Park_charge.unit
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
                                 LcdRTAudioPlayInfo lcdRTAudioPlayInfo = new LcdRTAudioPlayInfo();
-                                List<byte> list4 = new List<byte>();
+                                List<byte> playMode = new List<byte>();
                                 // The fixed-car exit voice on the LCD uses the entry-side plate
                                 // flag and play mode 4.
                                 if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                 {
-                                    list4.Add(1);
+                                    playMode.Add(1);
                                     lcdRTAudioPlayInfo.plateNumber = msgInfo.plateNumber.Replace("卡", "");
                                 }
-                                list4.Add(4);
-                                lcdRTAudioPlayInfo.ucPlayMode = list4.ToArray();
+                                playMode.Add(4);
+                                lcdRTAudioPlayInfo.ucPlayMode = playMode.ToArray();
                                 QYLCDUtil.SendLcdRTAudioPlay(cameraInfo, lcdRTAudioPlayInfo);
                             }
                             if (control.cVoiceType != 1)
@@ -3008,48 +3008,48 @@ namespace Park_charge.unit
                                     case 2:
                                     case 3:
                                         {
-                                            List<byte> list4 = new List<byte>();
+                                            List<byte> voiceBytes = new List<byte>();
                                             // Panels 2 and 3 use the entry-side plate flag, while
                                             // the text panels above use the exit-side one.
                                             if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                             {
-                                                bytes2 = Encoding.Default.GetBytes(msgInfo.plateNumber);
-                                                for (int j = 0; j < bytes2.Length; j++)
+                                                plateBytes = Encoding.Default.GetBytes(msgInfo.plateNumber);
+                                                for (int j = 0; j < plateBytes.Length; j++)
                                                 {
-                                                    list4.Add(bytes2[j]);
+                                                    voiceBytes.Add(plateBytes[j]);
                                                 }
                                             }
                                             if (ParkConfig.ParkVoice_FixValidTime == 1)
                                             {
-                                                list4.Add(34);
-                                                list4.Add(18);
-                                                byte[] bytes6 = Encoding.Default.GetBytes(msgInfo.vaildTimeStr);
-                                                for (int j = 0; j < bytes6.Length; j++)
+                                                voiceBytes.Add(34);
+                                                voiceBytes.Add(18);
+                                                byte[] validTimeBytes = Encoding.Default.GetBytes(msgInfo.vaildTimeStr);
+                                                for (int j = 0; j < validTimeBytes.Length; j++)
                                                 {
-                                                    list4.Add(bytes6[j]);
+                                                    voiceBytes.Add(validTimeBytes[j]);
                                                 }
                                                 // Each validity variant ends with the same code 2
                                                 // that the plain exit uses.
-                                                list4.Add(2);
+                                                voiceBytes.Add(2);
                                             }
                                             else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                             {
-                                                list4.Add(34);
-                                                list4.Add(18);
-                                                list4.Add(61);
+                                                voiceBytes.Add(34);
+                                                voiceBytes.Add(18);
+                                                voiceBytes.Add(61);
                                                 byte[] fixVoiceDayByFK = HandWare.HandUtil.GetFixVoiceDayByFK(msgInfo.vaildDay);
                                                 for (int j = 0; j < fixVoiceDayByFK.Length; j++)
                                                 {
-                                                    list4.Add(fixVoiceDayByFK[j]);
+                                                    voiceBytes.Add(fixVoiceDayByFK[j]);
                                                 }
-                                                list4.Add(2);
+                                                voiceBytes.Add(2);
                                             }
                                             else
                                             {
-                                                list4.Add(34);
-                                                list4.Add(2);
+                                                voiceBytes.Add(34);
+                                                voiceBytes.Add(2);
                                             }
-                                            bytes = list4.ToArray();
+                                            bytes = voiceBytes.ToArray();
                                             break;
                                         }
                                 }
@@ -3116,43 +3116,43 @@ namespace Park_charge.unit
                             DateUtil.Delay(200);
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
-                                list.Add(msgInfo.plateNumber + " " + msgInfo.authTypeStr);
+                                lines.Add(msgInfo.plateNumber + " " + msgInfo.authTypeStr);
                                 if (ParkConfig.ParkVoice_FixValidTime == 1)
                                 {
-                                    list.Add("有效期至" + msgInfo.vaildTimeStr);
+                                    lines.Add("有效期至" + msgInfo.vaildTimeStr);
                                 }
                                 else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                 {
-                                    list.Add("有效期剩余" + msgInfo.vaildDay + "天");
+                                    lines.Add("有效期剩余" + msgInfo.vaildDay + "天");
                                 }
-                                list.Add("停车时长:" + msgInfo.parkHourStr);
-                                list.Add("出场时间:" + msgInfo.outTime);
+                                lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                lines.Add("出场时间:" + msgInfo.outTime);
                                 string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(nowText);
+                                        lines.Add(nowText);
                                         break;
                                     default:
-                                        list.Add(control.lcd.text5);
+                                        lines.Add(control.lcd.text5);
                                         break;
                                 }
-                                List<string> list7 = new List<string>();
-                                list7.Add(control.lcd.color1);
-                                list7.Add(control.lcd.color2);
-                                list7.Add(control.lcd.color3);
-                                list7.Add(control.lcd.color4);
-                                list7.Add(control.lcd.color5);
-                                List<string> list8 = new List<string>();
-                                list8.Add(control.lcd.disMode1);
-                                list8.Add(control.lcd.disMode2);
-                                list8.Add(control.lcd.disMode3);
-                                list8.Add(control.lcd.disMode4);
-                                list8.Add(control.lcd.disMode5);
+                                List<string> fontColors = new List<string>();
+                                fontColors.Add(control.lcd.color1);
+                                fontColors.Add(control.lcd.color2);
+                                fontColors.Add(control.lcd.color3);
+                                fontColors.Add(control.lcd.color4);
+                                fontColors.Add(control.lcd.color5);
+                                List<string> fontSizes = new List<string>();
+                                fontSizes.Add(control.lcd.disMode1);
+                                fontSizes.Add(control.lcd.disMode2);
+                                fontSizes.Add(control.lcd.disMode3);
+                                fontSizes.Add(control.lcd.disMode4);
+                                fontSizes.Add(control.lcd.disMode5);
                                 // Like the general exit, the fixed-car exit LCD uses a fixed show
                                 // time of 5.
-                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, 5, list, list7, list8, false);
-                                list.Clear();
+                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, 5, lines, fontColors, fontSizes, false);
+                                lines.Clear();
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
@@ -3168,155 +3168,155 @@ namespace Park_charge.unit
                             switch (control.cLedType)
                             {
                                 case 2:
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr);
+                                        lines.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr);
                                     }
                                     else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",一路平安");
+                                        lines.Add(msgInfo.authTypeStr + ",一路平安");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 5:
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr + ",一路平安");
+                                        lines.Add(msgInfo.authTypeStr + ",一路平安");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 6:
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber + ",一路平安");
+                                        lines.Add(msgInfo.plateNumber + ",一路平安");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list2.Add(control.led.disMode1);
+                                    colors.Add(control.led.color1);
+                                    modes.Add(control.led.disMode1);
                                     break;
                                 case 7:
                                     if (ParkConfig.ParkVoice_FixValidTime == 1)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
+                                        lines.Add(msgInfo.plateNumber + ",有效期至" + msgInfo.vaildTimeStr);
                                     }
                                     else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                     {
-                                        list.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
+                                        lines.Add(msgInfo.plateNumber + ",有效期剩余" + msgInfo.vaildDay + "天");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber + ",一路平安");
+                                        lines.Add(msgInfo.plateNumber + ",一路平安");
                                     }
-                                    list3.Add(control.led.color1);
-                                    list2.Add(control.led.disMode1);
+                                    colors.Add(control.led.color1);
+                                    modes.Add(control.led.disMode1);
                                     break;
                                 case 4:
                                     if (control.cLEDRelation == 1)
                                     {
-                                        list.Add(control.led.text1);
-                                        list.Add(msgInfo.plateNumber);
+                                        lines.Add(control.led.text1);
+                                        lines.Add(msgInfo.plateNumber);
                                         if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr + ",一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr + ",一路平安");
                                         }
                                         else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安");
                                         }
                                         else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天,一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天,一路平安");
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",一路平安");
                                         }
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.plateNumber);
                                         if (ParkConfig.ParkServer_DingZhi_parkAddHour_Open == 1 && msgInfo.authType > 0 && !msgInfo.isVIP)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr + ",一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",剩余累计时长" + msgInfo.plateHourStr + ",一路平安");
                                         }
                                         else if (ParkConfig.ParkVoice_FixValidTime == 1)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",有效期至" + msgInfo.vaildTimeStr + ",一路平安");
                                         }
                                         else if (msgInfo.vaildDay <= ParkConfig.ParkFix_remainDay)
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天,一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",有效期剩余" + msgInfo.vaildDay + "天,一路平安");
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.authTypeStr + ",一路平安");
+                                            lines.Add(msgInfo.authTypeStr + ",一路平安");
                                         }
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
-                                        list.Add("出场时间:" + msgInfo.outTime);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add("出场时间:" + msgInfo.outTime);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                     break;
                             }
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
-                            for (int i = 0; i < list.Count; i++)
+                            for (int i = 0; i < lines.Count; i++)
                             {
-                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                             }
-                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                            HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                             HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                             break;
@@ -3325,20 +3325,20 @@ namespace Park_charge.unit
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
                                 LcdRTAudioPlayInfo lcdRTAudioPlayInfo = new LcdRTAudioPlayInfo();
-                                List<byte> list4 = new List<byte>();
+                                List<byte> playMode = new List<byte>();
                                 if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                 {
-                                    list4.Add(1);
+                                    playMode.Add(1);
                                     lcdRTAudioPlayInfo.plateNumber = msgInfo.plateNumber.Replace("卡", "");
                                 }
                                 if (msgInfo.payCharge)
                                 {
-                                    list4.Add(2);
+                                    playMode.Add(2);
                                     lcdRTAudioPlayInfo.money = (int)(Math.Round(msgInfo.money, 2) * 10m);
-                                    list4.Add(16);
+                                    playMode.Add(16);
                                     lcdRTAudioPlayInfo.totaltime = (int)msgInfo.parkHour;
                                 }
-                                lcdRTAudioPlayInfo.ucPlayMode = list4.ToArray();
+                                lcdRTAudioPlayInfo.ucPlayMode = playMode.ToArray();
                                 QYLCDUtil.SendLcdRTAudioPlay(cameraInfo, lcdRTAudioPlayInfo);
                             }
                             if (control.cVoiceType != 1)
@@ -3382,32 +3382,32 @@ namespace Park_charge.unit
                                     case 2:
                                     case 3:
                                         {
-                                            List<byte> list4 = new List<byte>();
+                                            List<byte> voiceBytes = new List<byte>();
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                bytes2 = Encoding.Default.GetBytes(msgInfo.plateNumber);
+                                                plateBytes = Encoding.Default.GetBytes(msgInfo.plateNumber);
                                             }
-                                            byte[] array2 = null;
+                                            byte[] fixVoiceFeeByFK = null;
                                             if (msgInfo.payCharge)
                                             {
-                                                array2 = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m);
+                                                fixVoiceFeeByFK = HandWare.HandUtil.GetFixVoiceMoneyByFK((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m);
                                             }
                                             if (ParkConfig.ParkVoice_OutPark_NoPlate != 1)
                                             {
-                                                for (int j = 0; j < bytes2.Length; j++)
+                                                for (int j = 0; j < plateBytes.Length; j++)
                                                 {
-                                                    list4.Add(bytes2[j]);
+                                                    voiceBytes.Add(plateBytes[j]);
                                                 }
                                             }
                                             if (ParkConfig.ParkVoice_Park_AuthName == 1)
                                             {
                                                 if (msgInfo.authType == 0)
                                                 {
-                                                    list4.Add(33);
+                                                    voiceBytes.Add(33);
                                                 }
                                                 else
                                                 {
-                                                    list4.Add(34);
+                                                    voiceBytes.Add(34);
                                                 }
                                             }
                                             if (msgInfo.payCharge)
@@ -3415,12 +3415,12 @@ namespace Park_charge.unit
                                                 // Here the fee bytes are copied from index 0, unlike
                                                 // the balance bytes elsewhere, which skip the first
                                                 // byte.
-                                                for (int j = 0; j < array2.Length; j++)
+                                                for (int j = 0; j < fixVoiceFeeByFK.Length; j++)
                                                 {
-                                                    list4.Add(array2[j]);
+                                                    voiceBytes.Add(fixVoiceFeeByFK[j]);
                                                 }
                                             }
-                                            bytes = list4.ToArray();
+                                            bytes = voiceBytes.ToArray();
                                             break;
                                         }
                                 }
@@ -3449,41 +3449,41 @@ namespace Park_charge.unit
                             DateUtil.Delay(200);
                             if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                             {
-                                list.Add(msgInfo.plateNumber);
+                                lines.Add(msgInfo.plateNumber);
                                 if (msgInfo.payCharge)
                                 {
-                                    list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                    lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                 }
                                 else
                                 {
-                                    list.Add(msgInfo.authTypeStr);
+                                    lines.Add(msgInfo.authTypeStr);
                                 }
-                                list.Add("停车时长:" + msgInfo.parkHourStr);
-                                list.Add("出场时间:" + msgInfo.outTime);
+                                lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                lines.Add("出场时间:" + msgInfo.outTime);
                                 string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                 switch (control.lcd.text5)
                                 {
                                     case "当前时间":
-                                        list.Add(nowText);
+                                        lines.Add(nowText);
                                         break;
                                     default:
-                                        list.Add(control.lcd.text5);
+                                        lines.Add(control.lcd.text5);
                                         break;
                                 }
-                                List<string> list7 = new List<string>();
-                                list7.Add(control.lcd.color1);
-                                list7.Add(control.lcd.color2);
-                                list7.Add(control.lcd.color3);
-                                list7.Add(control.lcd.color4);
-                                list7.Add(control.lcd.color5);
-                                List<string> list8 = new List<string>();
-                                list8.Add(control.lcd.disMode1);
-                                list8.Add(control.lcd.disMode2);
-                                list8.Add(control.lcd.disMode3);
-                                list8.Add(control.lcd.disMode4);
-                                list8.Add(control.lcd.disMode5);
-                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, list, list7, list8, false);
-                                list.Clear();
+                                List<string> fontColors = new List<string>();
+                                fontColors.Add(control.lcd.color1);
+                                fontColors.Add(control.lcd.color2);
+                                fontColors.Add(control.lcd.color3);
+                                fontColors.Add(control.lcd.color4);
+                                fontColors.Add(control.lcd.color5);
+                                List<string> fontSizes = new List<string>();
+                                fontSizes.Add(control.lcd.disMode1);
+                                fontSizes.Add(control.lcd.disMode2);
+                                fontSizes.Add(control.lcd.disMode3);
+                                fontSizes.Add(control.lcd.disMode4);
+                                fontSizes.Add(control.lcd.disMode5);
+                                QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, lines, fontColors, fontSizes, false);
+                                lines.Clear();
                             }
                             else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                             {
@@ -3494,30 +3494,30 @@ namespace Park_charge.unit
                                 {
                                     sysText = "请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元";
                                 }
-                                List<string> list6 = new List<string>();
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
-                                list6.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
-                                Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(list6, control.controlOther.lcdDeviceMac, control.cName);
+                                List<string> lcdLines = new List<string>();
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail1, control.lcd.text1, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail2, control.lcd.text2, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail3, control.lcd.text3, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail4, control.lcd.text4, sysText, msgInfo, control.cIOType));
+                                lcdLines.Add(GetMsgNumberToStr(control.lcd.androidLCDDetail5, control.lcd.text5, sysText, msgInfo, control.cIOType));
+                                Park_charge.unit.AndroidLCD.AndroidLCDUtil.SendInOutMsg(lcdLines, control.controlOther.lcdDeviceMac, control.cName);
                             }
                             switch (control.cLedType)
                             {
                                 case 2:
-                                    list.Add(msgInfo.plateNumber + " 停车时长:" + msgInfo.parkHourStr);
+                                    lines.Add(msgInfo.plateNumber + " 停车时长:" + msgInfo.parkHourStr);
                                     if (msgInfo.payCharge)
                                     {
-                                        list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                        lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.authTypeStr);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 6:
                                     {
@@ -3531,9 +3531,9 @@ namespace Park_charge.unit
                                         {
                                             item += "无需缴费";
                                         }
-                                        list.Add(item);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(item);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     }
                                 case 7:
@@ -3548,88 +3548,88 @@ namespace Park_charge.unit
                                         {
                                             item += "无需缴费";
                                         }
-                                        list.Add(item);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(item);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     }
                                 case 5:
-                                    list.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.plateNumber);
                                     if (msgInfo.payCharge)
                                     {
-                                        list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                        lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.authTypeStr);
+                                        lines.Add(msgInfo.authTypeStr);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
                                     break;
                                 case 4:
                                     if (control.cLEDRelation == 1)
                                     {
-                                        list.Add(control.led.text1);
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
-                                        list.Add(msgInfo.plateNumber);
+                                        lines.Add(control.led.text1);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add(msgInfo.plateNumber);
                                         if (msgInfo.payCharge)
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.authTypeStr);
+                                            lines.Add(msgInfo.authTypeStr);
                                         }
                                     }
                                     else
                                     {
-                                        list.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.plateNumber);
                                         if (msgInfo.payCharge)
                                         {
-                                            list.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
+                                            lines.Add("请交费" + ((msgInfo.money > 0m) ? Math.Round(msgInfo.money, 2) : 0m) + "元");
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.authTypeStr);
+                                            lines.Add(msgInfo.authTypeStr);
                                         }
-                                        list.Add("停车时长:" + msgInfo.parkHourStr);
-                                        list.Add("出场时间:" + msgInfo.outTime);
+                                        lines.Add("停车时长:" + msgInfo.parkHourStr);
+                                        lines.Add("出场时间:" + msgInfo.outTime);
                                     }
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                     break;
                             }
                             if (CheckQrCode(control.index))
                             {
                                 MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
-                                for (int i = 0; i < list.Count; i++)
+                                for (int i = 0; i < lines.Count; i++)
                                 {
-                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                                 }
-                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                             }
                             MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
@@ -3643,13 +3643,13 @@ namespace Park_charge.unit
                                 if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                                 {
                                     LcdRTAudioPlayInfo lcdRTAudioPlayInfo = new LcdRTAudioPlayInfo();
-                                    List<byte> list4 = new List<byte>();
+                                    List<byte> playMode = new List<byte>();
                                     if (ParkConfig.ParkVoice_InPark_NoPlate != 1)
                                     {
-                                        list4.Add(1);
+                                        playMode.Add(1);
                                         lcdRTAudioPlayInfo.plateNumber = msgInfo.plateNumber.Replace("卡", "");
                                     }
-                                    lcdRTAudioPlayInfo.ucPlayMode = list4.ToArray();
+                                    lcdRTAudioPlayInfo.ucPlayMode = playMode.ToArray();
                                     QYLCDUtil.SendLcdRTAudioPlay(cameraInfo, lcdRTAudioPlayInfo);
                                 }
                                 if (control.cVoiceType != 1)
@@ -3730,63 +3730,63 @@ namespace Park_charge.unit
                                             }
                                         case 2:
                                         case 3:
-                                            bytes2 = Encoding.Default.GetBytes(msgInfo.plateNumber);
+                                            plateBytes = Encoding.Default.GetBytes(msgInfo.plateNumber);
                                             // The array is the plate bytes plus two codes: the
                                             // reason code, then the trailing 43 on every branch.
-                                            bytes = new byte[bytes2.Length + 2];
-                                            for (int i = 0; i < bytes2.Length; i++)
+                                            bytes = new byte[plateBytes.Length + 2];
+                                            for (int i = 0; i < plateBytes.Length; i++)
                                             {
-                                                bytes[i] = bytes2[i];
+                                                bytes[i] = plateBytes[i];
                                             }
                                             if (msgInfo.content.Contains("无权限"))
                                             {
-                                                bytes[bytes2.Length] = 7;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 7;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("黑名单"))
                                             {
-                                                bytes[bytes2.Length] = 21;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 21;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("车牌不合法"))
                                             {
-                                                bytes[bytes2.Length] = 7;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 7;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("未入场车"))
                                             {
-                                                bytes[bytes2.Length] = 6;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 6;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("已入场车"))
                                             {
-                                                bytes[bytes2.Length] = 5;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 5;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("车位已满"))
                                             {
-                                                bytes[bytes2.Length] = 10;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 10;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("请刷卡"))
                                             {
-                                                bytes[bytes2.Length] = 63;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 63;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("请识别车牌"))
                                             {
-                                                bytes[bytes2.Length] = 63;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 63;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else if (msgInfo.content.Contains("刷卡和识别"))
                                             {
-                                                bytes[bytes2.Length] = 63;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 63;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             else
                                             {
-                                                bytes[bytes2.Length] = 105;
-                                                bytes[bytes2.Length + 1] = 43;
+                                                bytes[plateBytes.Length] = 105;
+                                                bytes[plateBytes.Length + 1] = 43;
                                             }
                                             break;
                                     }
@@ -3814,34 +3814,34 @@ namespace Park_charge.unit
                                 msgInfo.content = text;
                                 if (ParkConfig.ParkLCD_OpenQYLCD == 1 && control.controlOther.openLCD == 1)
                                 {
-                                    list.Add(msgInfo.plateNumber);
-                                    list.Add(msgInfo.authTypeStr);
-                                    list.Add(msgInfo.content);
-                                    list.Add(control.lcd.text4);
+                                    lines.Add(msgInfo.plateNumber);
+                                    lines.Add(msgInfo.authTypeStr);
+                                    lines.Add(msgInfo.content);
+                                    lines.Add(control.lcd.text4);
                                     string nowText = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
                                     switch (control.lcd.text5)
                                     {
                                         case "当前时间":
-                                            list.Add(nowText);
+                                            lines.Add(nowText);
                                             break;
                                         default:
-                                            list.Add(control.lcd.text5);
+                                            lines.Add(control.lcd.text5);
                                             break;
                                     }
-                                    List<string> list7 = new List<string>();
-                                    list7.Add(control.lcd.color1);
-                                    list7.Add(control.lcd.color2);
-                                    list7.Add(control.lcd.color3);
-                                    list7.Add(control.lcd.color4);
-                                    list7.Add(control.lcd.color5);
-                                    List<string> list8 = new List<string>();
-                                    list8.Add(control.lcd.disMode1);
-                                    list8.Add(control.lcd.disMode2);
-                                    list8.Add(control.lcd.disMode3);
-                                    list8.Add(control.lcd.disMode4);
-                                    list8.Add(control.lcd.disMode5);
-                                    QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, list, list7, list8, false);
-                                    list.Clear();
+                                    List<string> fontColors = new List<string>();
+                                    fontColors.Add(control.lcd.color1);
+                                    fontColors.Add(control.lcd.color2);
+                                    fontColors.Add(control.lcd.color3);
+                                    fontColors.Add(control.lcd.color4);
+                                    fontColors.Add(control.lcd.color5);
+                                    List<string> fontSizes = new List<string>();
+                                    fontSizes.Add(control.lcd.disMode1);
+                                    fontSizes.Add(control.lcd.disMode2);
+                                    fontSizes.Add(control.lcd.disMode3);
+                                    fontSizes.Add(control.lcd.disMode4);
+                                    fontSizes.Add(control.lcd.disMode5);
+                                    QYLCDUtil.SendLcdDInfoRtime(cameraInfo, ParkConfig.ParkLCD_QYLCD_Time, lines, fontColors, fontSizes, false);
+                                    lines.Clear();
                                 }
                                 else if (ParkConfig.ParkLCD_OpenAndroidLCD == 1 && control.controlOther.openLCD2 == 1 && control.lcd != null)
                                 {
@@ -3857,77 +3857,77 @@ namespace Park_charge.unit
                                 switch (control.cLedType)
                                 {
                                     case 2:
-                                        list.Add(msgInfo.plateNumber);
-                                        list.Add(msgInfo.content);
-                                        list3.Add(control.led.color1);
-                                        list3.Add(control.led.color2);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
+                                        lines.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.content);
+                                        colors.Add(control.led.color1);
+                                        colors.Add(control.led.color2);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
                                         break;
                                     case 6:
-                                        list.Add(msgInfo.plateNumber + msgInfo.content);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(msgInfo.plateNumber + msgInfo.content);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     case 7:
-                                        list.Add(msgInfo.plateNumber + msgInfo.content);
-                                        list3.Add(control.led.color1);
-                                        list2.Add(control.led.disMode1);
+                                        lines.Add(msgInfo.plateNumber + msgInfo.content);
+                                        colors.Add(control.led.color1);
+                                        modes.Add(control.led.disMode1);
                                         break;
                                     case 5:
-                                        list.Add(msgInfo.plateNumber);
-                                        list.Add(msgInfo.content);
-                                        list3.Add(control.led.color1);
-                                        list3.Add(control.led.color2);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
+                                        lines.Add(msgInfo.plateNumber);
+                                        lines.Add(msgInfo.content);
+                                        colors.Add(control.led.color1);
+                                        colors.Add(control.led.color2);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
                                         break;
                                     case 4:
                                         if (control.cLEDRelation == 1)
                                         {
-                                            list.Add(control.led.text1);
-                                            list.Add(control.led.text2);
-                                            list.Add(msgInfo.plateNumber);
-                                            list.Add(msgInfo.content);
+                                            lines.Add(control.led.text1);
+                                            lines.Add(control.led.text2);
+                                            lines.Add(msgInfo.plateNumber);
+                                            lines.Add(msgInfo.content);
                                         }
                                         else
                                         {
-                                            list.Add(msgInfo.plateNumber);
-                                            list.Add(msgInfo.content);
-                                            list.Add(control.led.text3);
-                                            list.Add(control.led.text4);
+                                            lines.Add(msgInfo.plateNumber);
+                                            lines.Add(msgInfo.content);
+                                            lines.Add(control.led.text3);
+                                            lines.Add(control.led.text4);
                                         }
-                                        list3.Add(control.led.color1);
-                                        list3.Add(control.led.color2);
-                                        list3.Add(control.led.color3);
-                                        list3.Add(control.led.color4);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        colors.Add(control.led.color1);
+                                        colors.Add(control.led.color2);
+                                        colors.Add(control.led.color3);
+                                        colors.Add(control.led.color4);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                         if (control.small_cLedType == 8 && cLEDRelation == 0)
                                         {
-                                            list.Add(control.led.text5);
-                                            list.Add(control.led.text6);
-                                            list.Add(control.led.text7);
-                                            list.Add(control.led.text8);
-                                            list3.Add(control.led.color5);
-                                            list3.Add(control.led.color6);
-                                            list3.Add(control.led.color7);
-                                            list3.Add(control.led.color8);
-                                            list2.Add(control.led.disMode1);
-                                            list2.Add(control.led.disMode2);
-                                            list2.Add(control.led.disMode3);
-                                            list2.Add(control.led.disMode4);
+                                            lines.Add(control.led.text5);
+                                            lines.Add(control.led.text6);
+                                            lines.Add(control.led.text7);
+                                            lines.Add(control.led.text8);
+                                            colors.Add(control.led.color5);
+                                            colors.Add(control.led.color6);
+                                            colors.Add(control.led.color7);
+                                            colors.Add(control.led.color8);
+                                            modes.Add(control.led.disMode1);
+                                            modes.Add(control.led.disMode2);
+                                            modes.Add(control.led.disMode3);
+                                            modes.Add(control.led.disMode4);
                                         }
                                         break;
                                 }
                                 MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
-                                for (int i = 0; i < list.Count; i++)
+                                for (int i = 0; i < lines.Count; i++)
                                 {
-                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                                 }
-                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 DateUtil.Delay(200);
                                 MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
@@ -3986,39 +3986,39 @@ namespace Park_charge.unit
                                 // still call SendLED, with empty lists.
                                 if (control.cLedType == 4)
                                 {
-                                    list.Add(msgInfo.carDetail.plateNo + "," + msgInfo.carDetail.plateType + text);
-                                    list.Add("车牌颜色:车头-" + CarDetailDao.GetValByName(msgInfo.carDetail.plateColor.ToString(), "plateColor") + ",车尾-" + CarDetailDao.GetValByName(msgInfo.carDetail.tailPlateColor.ToString(), "tailPlateColor"));
-                                    list.Add("具体车型:" + CarDetailDao.GetValByName(msgInfo.carDetail.vehicleTypeBySide.ToString(), "vehicleTypeBySide") + ",收费车型:" + msgInfo.carDetail.vehicleType + ",车轮数:" + msgInfo.carDetail.wheelCount);
-                                    list.Add("轴数:" + msgInfo.carDetail.axleCount + ",轴距:" + Math.Round(msgInfo.carDetail.axleDist, 2) + "米,车厢长:" + Math.Round(msgInfo.carDetail.vehicleCarriageLength, 2) + "米,车辆长:" + Math.Round(msgInfo.carDetail.vehicleLengthMeter, 2) + "米");
-                                    list3.Add(control.led.color1);
-                                    list3.Add(control.led.color2);
-                                    list3.Add(control.led.color3);
-                                    list3.Add(control.led.color4);
-                                    list2.Add(control.led.disMode1);
-                                    list2.Add(control.led.disMode2);
-                                    list2.Add(control.led.disMode3);
-                                    list2.Add(control.led.disMode4);
+                                    lines.Add(msgInfo.carDetail.plateNo + "," + msgInfo.carDetail.plateType + text);
+                                    lines.Add("车牌颜色:车头-" + CarDetailDao.GetValByName(msgInfo.carDetail.plateColor.ToString(), "plateColor") + ",车尾-" + CarDetailDao.GetValByName(msgInfo.carDetail.tailPlateColor.ToString(), "tailPlateColor"));
+                                    lines.Add("具体车型:" + CarDetailDao.GetValByName(msgInfo.carDetail.vehicleTypeBySide.ToString(), "vehicleTypeBySide") + ",收费车型:" + msgInfo.carDetail.vehicleType + ",车轮数:" + msgInfo.carDetail.wheelCount);
+                                    lines.Add("轴数:" + msgInfo.carDetail.axleCount + ",轴距:" + Math.Round(msgInfo.carDetail.axleDist, 2) + "米,车厢长:" + Math.Round(msgInfo.carDetail.vehicleCarriageLength, 2) + "米,车辆长:" + Math.Round(msgInfo.carDetail.vehicleLengthMeter, 2) + "米");
+                                    colors.Add(control.led.color1);
+                                    colors.Add(control.led.color2);
+                                    colors.Add(control.led.color3);
+                                    colors.Add(control.led.color4);
+                                    modes.Add(control.led.disMode1);
+                                    modes.Add(control.led.disMode2);
+                                    modes.Add(control.led.disMode3);
+                                    modes.Add(control.led.disMode4);
                                     if (control.small_cLedType == 8 && cLEDRelation == 0)
                                     {
-                                        list.Add(control.led.text5);
-                                        list.Add(control.led.text6);
-                                        list.Add(control.led.text7);
-                                        list.Add(control.led.text8);
-                                        list3.Add(control.led.color5);
-                                        list3.Add(control.led.color6);
-                                        list3.Add(control.led.color7);
-                                        list3.Add(control.led.color8);
-                                        list2.Add(control.led.disMode1);
-                                        list2.Add(control.led.disMode2);
-                                        list2.Add(control.led.disMode3);
-                                        list2.Add(control.led.disMode4);
+                                        lines.Add(control.led.text5);
+                                        lines.Add(control.led.text6);
+                                        lines.Add(control.led.text7);
+                                        lines.Add(control.led.text8);
+                                        colors.Add(control.led.color5);
+                                        colors.Add(control.led.color6);
+                                        colors.Add(control.led.color7);
+                                        colors.Add(control.led.color8);
+                                        modes.Add(control.led.disMode1);
+                                        modes.Add(control.led.disMode2);
+                                        modes.Add(control.led.disMode3);
+                                        modes.Add(control.led.disMode4);
                                     }
                                 }
-                                for (int i = 0; i < list.Count; i++)
+                                for (int i = 0; i < lines.Count; i++)
                                 {
-                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{list[i]}");
+                                    HLog.Save($"{control.cName}[{str}]:第{i + 1}行:{lines[i]}");
                                 }
-                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, list, list2, list3, control.controlAddress, cLEDRelation, ref array);
+                                HandWare.HandUtil.SendLED(cameraInfo, control.cPanelType, lines, modes, colors, control.controlAddress, cLEDRelation, ref array);
                                 HLog.Save(control.cName + "[" + str + "-显示屏]:" + HandWare.HandUtil.ByteToHexStr(array));
                                 MainWindow.controlList[control.index].DisplayFreeTime = DateTime.Now;
                                 DateUtil.Delay(200);
