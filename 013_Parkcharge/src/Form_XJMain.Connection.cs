@@ -1027,12 +1027,12 @@ namespace Park_charge
 									if (ParkConfig.ParkCamera_videoSize == 0)
 									{
 										int ret = -1;
-										int value = 0;
+										int boardType = 0;
 										// The board type decides how video is configured. Type 3
 										// uses a single encode-parameter structure, and other
 										// types use the individual setters below.
-										Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetHwBoardType(hand_r, ref value);
-										if (value == 3)
+										Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_GetHwBoardType(hand_r, ref boardType);
+										if (boardType == 3)
 										{
 											int defaultStream = 0;
 											Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPRC_R_ENCODE_PARAM param_ = new Park_cameraSDK.CaltaVik.VzClientSDK_C3.VZ_LPRC_R_ENCODE_PARAM
@@ -1061,7 +1061,7 @@ namespace Park_charge
 										{
 											// Type 2 boards use the extended frame-size call with
 											// a parameter id. Other boards use size index 1.
-											if (value == 2)
+											if (boardType == 2)
 											{
 												int param_id = 41943400;
 												ret = Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetVideoFrameSizeIndexEx(hand_r, param_id);
@@ -1178,10 +1178,10 @@ namespace Park_charge
 									int cb = Marshal.SizeOf(osd_Param);
 									// The OSD structure is copied to unmanaged memory for the call
 									// and freed right after it.
-									IntPtr intPtr = Marshal.AllocHGlobal(cb);
-									Marshal.StructureToPtr(osd_Param, intPtr, fDeleteOld: true);
-									Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetOsdParam(hand_r, intPtr);
-									Marshal.FreeHGlobal(intPtr);
+									IntPtr pInput = Marshal.AllocHGlobal(cb);
+									Marshal.StructureToPtr(osd_Param, pInput, fDeleteOld: true);
+									Park_cameraSDK.CaltaVik.VzClientSDK_C3.VzLPRClient_SetOsdParam(hand_r, pInput);
+									Marshal.FreeHGlobal(pInput);
 									int ret = 0;
 									if (ParkConfig.ParkCameraAutoSet == 1)
 									{
@@ -1268,9 +1268,9 @@ namespace Park_charge
 									if (ParkConfig.ParkCamera_videoSize == 0)
 									{
 										int ret = -1;
-										int value3 = 0;
-										Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetHwBoardType(hand_r, ref value3);
-										if (value3 == 3)
+										int boardType = 0;
+										Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_GetHwBoardType(hand_r, ref boardType);
+										if (boardType == 3)
 										{
 											int default_stream = 0;
 											Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPRC_R_ENCODE_PARAM param_2 = default(Park_cameraSDK.CaltaVik.VzClientSDK.VZ_LPRC_R_ENCODE_PARAM);
@@ -1293,7 +1293,7 @@ namespace Park_charge
 										}
 										else
 										{
-											if (value3 == 2)
+											if (boardType == 2)
 											{
 												int param_id2 = 41943400;
 												ret = Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetVideoFrameSizeIndexEx(hand_r, param_id2);
@@ -1510,10 +1510,10 @@ namespace Park_charge
 									osd_Param2.dateFormat = 0;
 									osd_Param2.timeFormat = 1;
 									int cb2 = Marshal.SizeOf(osd_Param2);
-									IntPtr intPtr14 = Marshal.AllocHGlobal(cb2);
-									Marshal.StructureToPtr(osd_Param2, intPtr14, fDeleteOld: true);
-									Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetOsdParam(hand_r, intPtr14);
-									Marshal.FreeHGlobal(intPtr14);
+									IntPtr pInput = Marshal.AllocHGlobal(cb2);
+									Marshal.StructureToPtr(osd_Param2, pInput, fDeleteOld: true);
+									Park_cameraSDK.CaltaVik.VzClientSDK.VzLPRClient_SetOsdParam(hand_r, pInput);
+									Marshal.FreeHGlobal(pInput);
 									int ret = 0;
 									if (ParkConfig.ParkCameraAutoSet == 1)
 									{
@@ -1986,9 +1986,9 @@ namespace Park_charge
 								Park_cameraSDK.CHCNetSDK.NET_DVR_SetCapturePictureMode(1);
 								Park_cameraSDK.CHCNetSDK.NET_DVR_PICCFG_V40 lpSoureData = default(Park_cameraSDK.CHCNetSDK.NET_DVR_PICCFG_V40);
 								lpSoureData.dwShowChanName = 1u;
-								byte[] bytes6 = Encoding.Default.GetBytes(controlList[cameraCInfo.index].cName);
+								byte[] chanNameBytes = Encoding.Default.GetBytes(controlList[cameraCInfo.index].cName);
 								lpSoureData.sChanName = new byte[32];
-								Array.Copy(bytes6, lpSoureData.sChanName, Math.Min(bytes6.Length, lpSoureData.sChanName.Length));
+								Array.Copy(chanNameBytes, lpSoureData.sChanName, Math.Min(chanNameBytes.Length, lpSoureData.sChanName.Length));
 								lpSoureData.wShowNameTopLeftX = ushort.Parse("40");
 								lpSoureData.wShowNameTopLeftY = ushort.Parse("90");
 								lpSoureData.dwShowOsd = 1u;
@@ -2000,15 +2000,15 @@ namespace Park_charge
 								lpSoureData.wOSDTopLeftX = ushort.Parse("8");
 								lpSoureData.wOSDTopLeftY = ushort.Parse("32");
 								int iInBufferLen = Marshal.SizeOf(lpSoureData);
-								IntPtr intPtr15 = Marshal.AllocHGlobal(iInBufferLen);
-								Marshal.StructureToPtr(lpSoureData, intPtr15, fDeleteOld: false);
+								IntPtr lpInBuffer = Marshal.AllocHGlobal(iInBufferLen);
+								Marshal.StructureToPtr(lpSoureData, lpInBuffer, fDeleteOld: false);
 								// Command 6180 writes the picture config with this OSD to the
 								// start channel. The unmanaged buffer is freed after the call.
-								if (!Park_cameraSDK.CHCNetSDK.NET_DVR_SetDVRConfig(hand_hk_user_id, 6180u, struDeviceInfoV.struDeviceV30.byStartChan, intPtr15, (uint)iInBufferLen))
+								if (!Park_cameraSDK.CHCNetSDK.NET_DVR_SetDVRConfig(hand_hk_user_id, 6180u, struDeviceInfoV.struDeviceV30.byStartChan, lpInBuffer, (uint)iInBufferLen))
 								{
 									RunLog.Save("车牌相机 " + cameraCInfo.IP + " |OSD设置失败: " + Park_cameraSDK.CHCNetSDK.NET_DVR_GetLastError());
 								}
-								Marshal.FreeHGlobal(intPtr15);
+								Marshal.FreeHGlobal(lpInBuffer);
 							}
 						}
 					}
