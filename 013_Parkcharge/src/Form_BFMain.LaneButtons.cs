@@ -358,12 +358,12 @@ namespace Park_charge
 					net_MANUAL_SNAP_PARAMETER.byReserved = new byte[60];
 					net_MANUAL_SNAP_PARAMETER.nChannel = 0;
 					net_MANUAL_SNAP_PARAMETER.bySequence = "";
-					bool flag = false;
-					IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.OEM.NET_MANUAL_SNAP_PARAMETER)));
-					Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER, intPtr, true);
-					flag = Park_cameraSDK.DaHua.OEM.NETClient.ControlDevice(Form_BFMain.DHHandles[index], Park_cameraSDK.DaHua.OEM.EM_CtrlType.EM_CTRLTYPE_TRIGGER_SNAP, intPtr, 5000);
-					Marshal.FreeHGlobal(intPtr);
-					if (flag)
+					bool ok = false;
+					IntPtr snapParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.OEM.NET_MANUAL_SNAP_PARAMETER)));
+					Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER, snapParam, true);
+					ok = Park_cameraSDK.DaHua.OEM.NETClient.ControlDevice(Form_BFMain.DHHandles[index], Park_cameraSDK.DaHua.OEM.EM_CtrlType.EM_CTRLTYPE_TRIGGER_SNAP, snapParam, 5000);
+					Marshal.FreeHGlobal(snapParam);
+					if (ok)
 					{
 						RunLog.Save(string.Concat(new string[]
 						{
@@ -386,10 +386,10 @@ namespace Park_charge
 					net_MANUAL_SNAP_PARAMETER2.nChannel = 0;
 					net_MANUAL_SNAP_PARAMETER2.bySequence = "";
 					bool ok = false;
-					IntPtr intPtr2 = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
-					Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER2, intPtr2, true);
-					ok = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_BFMain.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.EM_CTRLTYPE_TRIGGER_SNAP, intPtr2, 5000);
-					Marshal.FreeHGlobal(intPtr2);
+					IntPtr snapParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
+					Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER2, snapParam, true);
+					ok = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_BFMain.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.EM_CTRLTYPE_TRIGGER_SNAP, snapParam, 5000);
+					Marshal.FreeHGlobal(snapParam);
 					if (ok)
 					{
 						RunLog.Save(string.Concat(new string[]
@@ -589,14 +589,14 @@ namespace Park_charge
 				if (Form_BFMain.ICEHandles[index] != IntPtr.Zero)
 				{
 					uint picLen = 0u;
-					byte[] array = new byte[1048576];
-					uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_BFMain.ICEHandles[index], array, 1048576u, ref picLen);
+					byte[] buffer = new byte[1048576];
+					uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_BFMain.ICEHandles[index], buffer, 1048576u, ref picLen);
 					if (1u == ret && picLen != 0u && picLen != 0u)
 					{
-						byte[] array2 = new byte[(int)picLen];
-						Array.Copy(array, 0, array2, 0, array2.Length);
-						result = this.SaveImg(array2, Form_BFMain.controlList[index].cCameraIP, "ZP", false, 0u);
-						array2 = null;
+						byte[] dataBuf = new byte[(int)picLen];
+						Array.Copy(buffer, 0, dataBuf, 0, dataBuf.Length);
+						result = this.SaveImg(dataBuf, Form_BFMain.controlList[index].cCameraIP, "ZP", false, 0u);
+						dataBuf = null;
 						RunLog.Save(string.Concat(new string[]
 						{
 							"操作者：",
@@ -607,7 +607,7 @@ namespace Park_charge
 							Form_BFMain.controlList[index].cCameraIP
 						}));
 					}
-					array = null;
+					buffer = null;
 				}
 			}
 			else if (Form_BFMain.controlList[index].cCameraType == 3)

@@ -424,14 +424,14 @@ namespace Park_charge
 							structure.byReserved = new byte[60];
 							structure.nChannel = 0;
 							structure.bySequence = "";
-							bool flag = false;
+							bool ok = false;
 							// The unmanaged copy of the parameter block is freed right after
 							// ControlDevice returns. The call waits up to 5000 ms.
-							IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.OEM.NET_MANUAL_SNAP_PARAMETER)));
-							Marshal.StructureToPtr(structure, intPtr, true);
-							flag = Park_cameraSDK.DaHua.OEM.NETClient.ControlDevice(Form_Main.DHHandles[index], Park_cameraSDK.DaHua.OEM.EM_CtrlType.TRIGGER_SNAP, intPtr, 5000);
-							Marshal.FreeHGlobal(intPtr);
-							if (flag)
+							IntPtr snapParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.OEM.NET_MANUAL_SNAP_PARAMETER)));
+							Marshal.StructureToPtr(structure, snapParam, true);
+							ok = Park_cameraSDK.DaHua.OEM.NETClient.ControlDevice(Form_Main.DHHandles[index], Park_cameraSDK.DaHua.OEM.EM_CtrlType.TRIGGER_SNAP, snapParam, 5000);
+							Marshal.FreeHGlobal(snapParam);
+							if (ok)
 							{
 								RunLog.Save(string.Concat(new string[]
 								{
@@ -454,10 +454,10 @@ namespace Park_charge
 							structure2.nChannel = 0;
 							structure2.bySequence = "";
 							bool ok = false;
-							IntPtr intPtr2 = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
-							Marshal.StructureToPtr(structure2, intPtr2, true);
-							ok = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_Main.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.TRIGGER_SNAP, intPtr2, 5000);
-							Marshal.FreeHGlobal(intPtr2);
+							IntPtr snapParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
+							Marshal.StructureToPtr(structure2, snapParam, true);
+							ok = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_Main.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.TRIGGER_SNAP, snapParam, 5000);
+							Marshal.FreeHGlobal(snapParam);
 							if (ok)
 							{
 								RunLog.Save(string.Concat(new string[]

@@ -389,12 +389,12 @@ namespace Park_charge
                         net_MANUAL_SNAP_PARAMETER.byReserved = new byte[60];
                         net_MANUAL_SNAP_PARAMETER.nChannel = 0;
                         net_MANUAL_SNAP_PARAMETER.bySequence = "";
-                        bool value = false;
-                        IntPtr intPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.OEM.NET_MANUAL_SNAP_PARAMETER)));
-                        Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER, intPtr, true);
-                        value = Park_cameraSDK.DaHua.OEM.NETClient.ControlDevice(Form_XJMain.DHHandles[index], Park_cameraSDK.DaHua.OEM.EM_CtrlType.MANUAL_SNAP, intPtr, 5000);
-                        Marshal.FreeHGlobal(intPtr);
-                        if (value)
+                        bool ok = false;
+                        IntPtr snapParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.OEM.NET_MANUAL_SNAP_PARAMETER)));
+                        Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER, snapParam, true);
+                        ok = Park_cameraSDK.DaHua.OEM.NETClient.ControlDevice(Form_XJMain.DHHandles[index], Park_cameraSDK.DaHua.OEM.EM_CtrlType.MANUAL_SNAP, snapParam, 5000);
+                        Marshal.FreeHGlobal(snapParam);
+                        if (ok)
                         {
                             Park_charge.logs.RunLog.Save(string.Concat(new string[]
 							{
@@ -416,12 +416,12 @@ namespace Park_charge
                         net_MANUAL_SNAP_PARAMETER2.byReserved = new byte[60];
                         net_MANUAL_SNAP_PARAMETER2.nChannel = 0;
                         net_MANUAL_SNAP_PARAMETER2.bySequence = "";
-                        bool value2 = false;
-                        IntPtr intPtr2 = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
-                        Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER2, intPtr2, true);
-                        value2 = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_XJMain.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.MANUAL_SNAP, intPtr2, 5000);
-                        Marshal.FreeHGlobal(intPtr2);
-                        if (value2)
+                        bool ok = false;
+                        IntPtr snapParam = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(Park_cameraSDK.DaHua.NET_MANUAL_SNAP_PARAMETER)));
+                        Marshal.StructureToPtr(net_MANUAL_SNAP_PARAMETER2, snapParam, true);
+                        ok = Park_cameraSDK.DaHua.NETClient.ControlDevice(Form_XJMain.DHHandles[index], Park_cameraSDK.DaHua.EM_CtrlType.MANUAL_SNAP, snapParam, 5000);
+                        Marshal.FreeHGlobal(snapParam);
+                        if (ok)
                         {
                             Park_charge.logs.RunLog.Save(string.Concat(new string[]
 							{
@@ -716,16 +716,16 @@ namespace Park_charge
                     return result;
                 }
                 uint picLen = 0u;
-                byte[] array2 = new byte[1048576];
-                uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_XJMain.ICEHandles[index], array2, 1048576u, ref picLen);
+                byte[] buffer = new byte[1048576];
+                uint ret = Park_cameraSDK.ValvaRio.ipcsdk.ICE_IPCSDK_Capture(Form_XJMain.ICEHandles[index], buffer, 1048576u, ref picLen);
                 // Success is a return of 1 with a non-zero length. Only that many bytes are copied
                 // out of the 1 MiB buffer before saving.
                 if (1u == ret && picLen != 0u && picLen != 0u)
                 {
-                    byte[] array3 = new byte[picLen];
-                    Array.Copy(array2, 0, array3, 0, array3.Length);
-                    result = SaveImg(array3, Form_XJMain.controlList[index].cCameraIP, "ZP", false, 0u);
-                    array3 = null;
+                    byte[] dataBuf = new byte[picLen];
+                    Array.Copy(buffer, 0, dataBuf, 0, dataBuf.Length);
+                    result = SaveImg(dataBuf, Form_XJMain.controlList[index].cCameraIP, "ZP", false, 0u);
+                    dataBuf = null;
                     Park_charge.logs.RunLog.Save(string.Concat(new string[]
 					{
 						"操作者：",
@@ -736,7 +736,7 @@ namespace Park_charge
 						Form_XJMain.controlList[index].cCameraIP
 					}));
                 }
-                array2 = null;
+                buffer = null;
             }
             else if (Form_XJMain.controlList[index].cCameraType == 3)
             {
