@@ -581,31 +581,31 @@ namespace Park_charge
 			if ("1".Equals(commonValue))
 			{
 				DateTime now = DateTime.Now;
-				string commonValue2 = CommonDao.getCommonValue("openGate_time1beginTime", 51000, Form_Main.user.id.ToString());
-				string commonValue3 = CommonDao.getCommonValue("openGate_time1endTime", 51000, Form_Main.user.id.ToString());
-				DateTime dateTime;
+				string time1BeginText = CommonDao.getCommonValue("openGate_time1beginTime", 51000, Form_Main.user.id.ToString());
+				string time1EndText = CommonDao.getCommonValue("openGate_time1endTime", 51000, Form_Main.user.id.ToString());
+				DateTime time1Begin;
 				// Each bound is today's date plus a stored time of day. If parsing fails, the out
 				// value is DateTime.MinValue. A window that then has end not after begin can never
 				// match.
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue2, out dateTime);
-				DateTime dateTime2;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue3, out dateTime2);
-				string commonValue4 = CommonDao.getCommonValue("openGate_time2beginTime", 51000, Form_Main.user.id.ToString());
-				string commonValue5 = CommonDao.getCommonValue("openGate_time2endTime", 51000, Form_Main.user.id.ToString());
-				DateTime dateTime3;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue4, out dateTime3);
-				DateTime dateTime4;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue5, out dateTime4);
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time1BeginText, out time1Begin);
+				DateTime time1End;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time1EndText, out time1End);
+				string time2BeginText = CommonDao.getCommonValue("openGate_time2beginTime", 51000, Form_Main.user.id.ToString());
+				string time2EndText = CommonDao.getCommonValue("openGate_time2endTime", 51000, Form_Main.user.id.ToString());
+				DateTime time2Begin;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time2BeginText, out time2Begin);
+				DateTime time2End;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time2EndText, out time2End);
 				bool flag = false;
 				// Both bounds are inclusive, and the end must be strictly later than the begin. A
 				// window that crosses midnight, such as 22:00 to 06:00, is therefore never
 				// satisfied. Example: begin 08:00 and end 18:00 allow 08:00 through 18:00 today.
-				if (dateTime2 > dateTime && now >= dateTime && now <= dateTime2)
+				if (time1End > time1Begin && now >= time1Begin && now <= time1End)
 				{
 					flag = true;
 				}
 				// The two windows are alternatives. Being inside either one permits the action.
-				if (dateTime4 > dateTime3 && now >= dateTime3 && now <= dateTime4)
+				if (time2End > time2Begin && now >= time2Begin && now <= time2End)
 				{
 					flag = true;
 				}
@@ -737,24 +737,24 @@ namespace Park_charge
 			if ("1".Equals(commonValue))
 			{
 				DateTime now = DateTime.Now;
-				string commonValue2 = CommonDao.getCommonValue("openGate_time1beginTime", 51000, Form_Main.user.id.ToString());
-				string commonValue3 = CommonDao.getCommonValue("openGate_time1endTime", 51000, Form_Main.user.id.ToString());
-				DateTime dateTime;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue2, out dateTime);
-				DateTime dateTime2;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue3, out dateTime2);
-				string commonValue4 = CommonDao.getCommonValue("openGate_time2beginTime", 51000, Form_Main.user.id.ToString());
-				string commonValue5 = CommonDao.getCommonValue("openGate_time2endTime", 51000, Form_Main.user.id.ToString());
-				DateTime dateTime3;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue4, out dateTime3);
-				DateTime dateTime4;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue5, out dateTime4);
+				string time1BeginText = CommonDao.getCommonValue("openGate_time1beginTime", 51000, Form_Main.user.id.ToString());
+				string time1EndText = CommonDao.getCommonValue("openGate_time1endTime", 51000, Form_Main.user.id.ToString());
+				DateTime time1Begin;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time1BeginText, out time1Begin);
+				DateTime time1End;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time1EndText, out time1End);
+				string time2BeginText = CommonDao.getCommonValue("openGate_time2beginTime", 51000, Form_Main.user.id.ToString());
+				string time2EndText = CommonDao.getCommonValue("openGate_time2endTime", 51000, Form_Main.user.id.ToString());
+				DateTime time2Begin;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time2BeginText, out time2Begin);
+				DateTime time2End;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time2EndText, out time2End);
 				bool flag = false;
-				if (dateTime2 > dateTime && now >= dateTime && now <= dateTime2)
+				if (time1End > time1Begin && now >= time1Begin && now <= time1End)
 				{
 					flag = true;
 				}
-				if (dateTime4 > dateTime3 && now >= dateTime3 && now <= dateTime4)
+				if (time2End > time2Begin && now >= time2Begin && now <= time2End)
 				{
 					flag = true;
 				}
@@ -842,24 +842,24 @@ namespace Park_charge
 			if ("1".Equals(commonValue))
 			{
 				DateTime now = DateTime.Now;
-				string commonValue2 = CommonDao.getCommonValue("openGate_time1beginTime", 51000, Form_Main.user.id.ToString());
-				string commonValue3 = CommonDao.getCommonValue("openGate_time1endTime", 51000, Form_Main.user.id.ToString());
-				DateTime dateTime;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue2, out dateTime);
-				DateTime dateTime2;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue3, out dateTime2);
-				string commonValue4 = CommonDao.getCommonValue("openGate_time2beginTime", 51000, Form_Main.user.id.ToString());
-				string commonValue5 = CommonDao.getCommonValue("openGate_time2endTime", 51000, Form_Main.user.id.ToString());
-				DateTime dateTime3;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue4, out dateTime3);
-				DateTime dateTime4;
-				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + commonValue5, out dateTime4);
+				string time1BeginText = CommonDao.getCommonValue("openGate_time1beginTime", 51000, Form_Main.user.id.ToString());
+				string time1EndText = CommonDao.getCommonValue("openGate_time1endTime", 51000, Form_Main.user.id.ToString());
+				DateTime time1Begin;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time1BeginText, out time1Begin);
+				DateTime time1End;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time1EndText, out time1End);
+				string time2BeginText = CommonDao.getCommonValue("openGate_time2beginTime", 51000, Form_Main.user.id.ToString());
+				string time2EndText = CommonDao.getCommonValue("openGate_time2endTime", 51000, Form_Main.user.id.ToString());
+				DateTime time2Begin;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time2BeginText, out time2Begin);
+				DateTime time2End;
+				DateTime.TryParse(now.ToString("yyyy-MM-dd") + " " + time2EndText, out time2End);
 				bool flag = false;
-				if (dateTime2 > dateTime && now >= dateTime && now <= dateTime2)
+				if (time1End > time1Begin && now >= time1Begin && now <= time1End)
 				{
 					flag = true;
 				}
-				if (dateTime4 > dateTime3 && now >= dateTime3 && now <= dateTime4)
+				if (time2End > time2Begin && now >= time2Begin && now <= time2End)
 				{
 					flag = true;
 				}
