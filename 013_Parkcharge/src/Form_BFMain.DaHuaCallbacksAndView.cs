@@ -138,10 +138,10 @@ namespace Park_charge
                             {
                                 byte[] sourceArray = new byte[dHEventInfo.OffSet];
                                 Array.Copy(dHEventInfo.Buffer, 0L, sourceArray, 0L, (long)((ulong)(dHEventInfo.OffSet - 1u)));
-                                byte[] array = new byte[dHEventInfo.FileLenth];
-                                Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), array, 0L, (long)((ulong)dHEventInfo.FileLenth));
+                                byte[] plateImage = new byte[dHEventInfo.FileLenth];
+                                Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), plateImage, 0L, (long)((ulong)dHEventInfo.FileLenth));
                                 FileStream fileStream2 = new FileStream(fileUrl2, FileMode.Create, FileAccess.Write);
-                                fileStream2.Write(array, 0, array.Length);
+                                fileStream2.Write(plateImage, 0, plateImage.Length);
                                 fileStream2.Close();
                                 fileStream2.Dispose();
                                 if (File.Exists(fileUrl2))
@@ -279,12 +279,12 @@ namespace Park_charge
                     {
                         try
                         {
-                            byte[] sourceArray2 = new byte[dHEventInfo2.OffSet];
-                            Array.Copy(dHEventInfo2.Buffer, 0L, sourceArray2, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1u)));
-                            byte[] array2 = new byte[dHEventInfo2.FileLenth];
-                            Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), array2, 0L, (long)((ulong)dHEventInfo2.FileLenth));
+                            byte[] sourceArray = new byte[dHEventInfo2.OffSet];
+                            Array.Copy(dHEventInfo2.Buffer, 0L, sourceArray, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1u)));
+                            byte[] plateImage = new byte[dHEventInfo2.FileLenth];
+                            Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), plateImage, 0L, (long)((ulong)dHEventInfo2.FileLenth));
                             FileStream fileStream4 = new FileStream(fileUrl4, FileMode.Create, FileAccess.Write);
-                            fileStream4.Write(array2, 0, array2.Length);
+                            fileStream4.Write(plateImage, 0, plateImage.Length);
                             fileStream4.Close();
                             fileStream4.Dispose();
                             if (File.Exists(fileUrl4))

@@ -182,14 +182,14 @@ namespace Park_charge
 								// so the full snapshot already shown still stands.
 								try
 								{
-									byte[] array = new byte[dHEventInfo.OffSet];
-									Array.Copy(dHEventInfo.Buffer, 0L, array, 0L, (long)((ulong)(dHEventInfo.OffSet - 1U)));
-									byte[] array2 = new byte[dHEventInfo.FileLenth];
+									byte[] sourceArray = new byte[dHEventInfo.OffSet];
+									Array.Copy(dHEventInfo.Buffer, 0L, sourceArray, 0L, (long)((ulong)(dHEventInfo.OffSet - 1U)));
+									byte[] plateImage = new byte[dHEventInfo.FileLenth];
 									// The close-up is the FileLenth bytes that start at OffSet,
 									// written on its own as the second image.
-									Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), array2, 0L, (long)((ulong)dHEventInfo.FileLenth));
+									Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), plateImage, 0L, (long)((ulong)dHEventInfo.FileLenth));
 									FileStream fileStream2 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
-									fileStream2.Write(array2, 0, array2.Length);
+									fileStream2.Write(plateImage, 0, plateImage.Length);
 									fileStream2.Close();
 									fileStream2.Dispose();
 									if (File.Exists(plateFileUrl))
@@ -340,12 +340,12 @@ namespace Park_charge
 						{
 							try
 							{
-								byte[] array3 = new byte[dHEventInfo2.OffSet];
-								Array.Copy(dHEventInfo2.Buffer, 0L, array3, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1U)));
-								byte[] array4 = new byte[dHEventInfo2.FileLenth];
-								Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), array4, 0L, (long)((ulong)dHEventInfo2.FileLenth));
+								byte[] sourceArray = new byte[dHEventInfo2.OffSet];
+								Array.Copy(dHEventInfo2.Buffer, 0L, sourceArray, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1U)));
+								byte[] plateImage = new byte[dHEventInfo2.FileLenth];
+								Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), plateImage, 0L, (long)((ulong)dHEventInfo2.FileLenth));
 								FileStream fileStream4 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
-								fileStream4.Write(array4, 0, array4.Length);
+								fileStream4.Write(plateImage, 0, plateImage.Length);
 								fileStream4.Close();
 								fileStream4.Dispose();
 								if (File.Exists(plateFileUrl))
@@ -507,12 +507,12 @@ namespace Park_charge
 							{
 								try
 								{
-									byte[] array = new byte[dHEventInfo.OffSet];
-									Array.Copy(dHEventInfo.Buffer, 0L, array, 0L, (long)((ulong)(dHEventInfo.OffSet - 1U)));
-									byte[] array2 = new byte[dHEventInfo.FileLenth];
-									Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), array2, 0L, (long)((ulong)dHEventInfo.FileLenth));
+									byte[] sourceArray = new byte[dHEventInfo.OffSet];
+									Array.Copy(dHEventInfo.Buffer, 0L, sourceArray, 0L, (long)((ulong)(dHEventInfo.OffSet - 1U)));
+									byte[] plateImage = new byte[dHEventInfo.FileLenth];
+									Array.Copy(dHEventInfo.Buffer, (long)((ulong)dHEventInfo.OffSet), plateImage, 0L, (long)((ulong)dHEventInfo.FileLenth));
 									FileStream fileStream2 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
-									fileStream2.Write(array2, 0, array2.Length);
+									fileStream2.Write(plateImage, 0, plateImage.Length);
 									fileStream2.Close();
 									fileStream2.Dispose();
 									if (File.Exists(plateFileUrl))
@@ -661,12 +661,12 @@ namespace Park_charge
 						{
 							try
 							{
-								byte[] array3 = new byte[dHEventInfo2.OffSet];
-								Array.Copy(dHEventInfo2.Buffer, 0L, array3, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1U)));
-								byte[] array4 = new byte[dHEventInfo2.FileLenth];
-								Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), array4, 0L, (long)((ulong)dHEventInfo2.FileLenth));
+								byte[] sourceArray = new byte[dHEventInfo2.OffSet];
+								Array.Copy(dHEventInfo2.Buffer, 0L, sourceArray, 0L, (long)((ulong)(dHEventInfo2.OffSet - 1U)));
+								byte[] plateImage = new byte[dHEventInfo2.FileLenth];
+								Array.Copy(dHEventInfo2.Buffer, (long)((ulong)dHEventInfo2.OffSet), plateImage, 0L, (long)((ulong)dHEventInfo2.FileLenth));
 								FileStream fileStream4 = new FileStream(plateFileUrl, FileMode.Create, FileAccess.Write);
-								fileStream4.Write(array4, 0, array4.Length);
+								fileStream4.Write(plateImage, 0, plateImage.Length);
 								fileStream4.Close();
 								fileStream4.Dispose();
 								if (File.Exists(plateFileUrl))
@@ -826,10 +826,10 @@ namespace Park_charge
 					{
 						try
 						{
-							byte[] array = new byte[structure.dwPicLen];
-							Marshal.Copy(structure.pBuffer1, array, 0, (int)structure.dwPicLen);
+							byte[] picture = new byte[structure.dwPicLen];
+							Marshal.Copy(structure.pBuffer1, picture, 0, (int)structure.dwPicLen);
 							FileStream fileStream = new FileStream(fileUrl, FileMode.Create, FileAccess.Write);
-							fileStream.Write(array, 0, (int)structure.dwPicLen);
+							fileStream.Write(picture, 0, (int)structure.dwPicLen);
 							fileStream.Close();
 							fileStream.Dispose();
 						}
@@ -842,10 +842,10 @@ namespace Park_charge
 					{
 						try
 						{
-							byte[] array2 = new byte[structure.dwPicPlateLen];
-							Marshal.Copy(structure.pBuffer2, array2, 0, (int)structure.dwPicPlateLen);
+							byte[] plateImage = new byte[structure.dwPicPlateLen];
+							Marshal.Copy(structure.pBuffer2, plateImage, 0, (int)structure.dwPicPlateLen);
 							FileStream fileStream2 = new FileStream(fileUrl2, FileMode.Create, FileAccess.Write);
-							fileStream2.Write(array2, 0, (int)structure.dwPicPlateLen);
+							fileStream2.Write(plateImage, 0, (int)structure.dwPicPlateLen);
 							fileStream2.Close();
 							fileStream2.Dispose();
 						}
@@ -976,10 +976,10 @@ namespace Park_charge
 						{
 							try
 							{
-								byte[] array = new byte[structure.struPicInfo[i].dwDataLen];
-								Marshal.Copy(structure.struPicInfo[i].pBuffer, array, 0, (int)structure.struPicInfo[i].dwDataLen);
+								byte[] picture = new byte[structure.struPicInfo[i].dwDataLen];
+								Marshal.Copy(structure.struPicInfo[i].pBuffer, picture, 0, (int)structure.struPicInfo[i].dwDataLen);
 								FileStream fileStream = new FileStream(fileUrl, FileMode.Create, FileAccess.Write);
-								fileStream.Write(array, 0, (int)structure.struPicInfo[i].dwDataLen);
+								fileStream.Write(picture, 0, (int)structure.struPicInfo[i].dwDataLen);
 								fileStream.Close();
 								fileStream.Dispose();
 							}
@@ -996,10 +996,10 @@ namespace Park_charge
 						{
 							try
 							{
-								byte[] array2 = new byte[structure.struPicInfo[i].dwDataLen];
-								Marshal.Copy(structure.struPicInfo[i].pBuffer, array2, 0, (int)structure.struPicInfo[i].dwDataLen);
+								byte[] plateImage = new byte[structure.struPicInfo[i].dwDataLen];
+								Marshal.Copy(structure.struPicInfo[i].pBuffer, plateImage, 0, (int)structure.struPicInfo[i].dwDataLen);
 								FileStream fileStream2 = new FileStream(fileUrl2, FileMode.Create, FileAccess.Write);
-								fileStream2.Write(array2, 0, (int)structure.struPicInfo[i].dwDataLen);
+								fileStream2.Write(plateImage, 0, (int)structure.struPicInfo[i].dwDataLen);
 								fileStream2.Close();
 								fileStream2.Dispose();
 							}
