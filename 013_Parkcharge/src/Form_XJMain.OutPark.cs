@@ -590,14 +590,14 @@ namespace Park_charge
                         }
                         else if (ParkConfig.ParkServer_DingZhi_JieKou66_Open == 1 && plate.isVIP == false)
                         {
-                            otherPay.定制项目._2023.接口66_智慧伊吾闸机系统接口.DingZhi_JieKou66_Upload.ResultVO result2 = otherPay.定制项目._2023.接口66_智慧伊吾闸机系统接口.DingZhi_JieKou66_Upload.UploadOutPark(plate);
+                            otherPay.定制项目._2023.接口66_智慧伊吾闸机系统接口.DingZhi_JieKou66_Upload.ResultVO res66 = otherPay.定制项目._2023.接口66_智慧伊吾闸机系统接口.DingZhi_JieKou66_Upload.UploadOutPark(plate);
                             // A null reply leaves the decision to the checks below. "NO" refuses;
                             // any other open value only stores the message and carries on.
-                            if (result2 != null)
+                            if (res66 != null)
                             {
-                                if ("NO".Equals(result2.open))
+                                if ("NO".Equals(res66.open))
                                 {
-                                    msgInfo.content = result2.msg;
+                                    msgInfo.content = res66.msg;
                                     ThreadInOutUtil.SaveDB_InOutRecord(plate, plate.controlInfo, EnumUtil.TPARK_INOUT_EVENT.禁止通行, msgInfo.content);
 
                                     RunLog.Save(plate.plateNumber + "|" + msgInfo.content);
@@ -609,7 +609,7 @@ namespace Park_charge
                                 }
                                 else
                                 {
-                                    msgInfo.content = result2.msg;
+                                    msgInfo.content = res66.msg;
                                     plate.resultContent = msgInfo.content;
                                     RunLog.Save(plate.plateNumber + "|允许出场：" + plate.resultContent);
                                 }
@@ -697,20 +697,20 @@ namespace Park_charge
                                 cardOrPlateList.Add(index, plateObj);
                             }
                         }
-                        // result1 codes: 0 paired, 1 card missing, 2 plate missing, 3 halves more
-                        // than 5 minutes apart.
-                        int result1 = 0;
+                        // controlCardType codes: 0 paired, 1 card missing, 2 plate missing, 3 halves
+                        // more than 5 minutes apart.
+                        int controlCardType = 0;
                         if (cardOrPlateList.ContainsKey(index))
                         {
                             //刷卡和识别车牌都到齐，并且间隔在5分钟内，才放行
                             CardOrPlate plateObj = cardOrPlateList[index];
                             if (string.IsNullOrEmpty(plateObj.cardNumber))
                             {
-                                result1 = 1;
+                                controlCardType = 1;
                             }
                             else if (string.IsNullOrEmpty(plateObj.plateNumber))
                             {
-                                result1 = 2;
+                                controlCardType = 2;
                             }
                             else if (!string.IsNullOrEmpty(plateObj.cardNumber) && !string.IsNullOrEmpty(plateObj.plateNumber))
                             {
@@ -720,7 +720,7 @@ namespace Park_charge
                                     //判断时间间隔是否小于5分钟
                                     if ((plateObj.plateTime - plateObj.cardTime).TotalMinutes > 5)
                                     {
-                                        result1 = 3;
+                                        controlCardType = 3;
                                         cardOrPlateList.Remove(index);
                                     }
                                 }
@@ -729,13 +729,13 @@ namespace Park_charge
                                     //判断时间间隔是否小于5分钟
                                     if ((plateObj.cardTime - plateObj.plateTime).TotalMinutes > 5)
                                     {
-                                        result1 = 3;
+                                        controlCardType = 3;
                                         cardOrPlateList.Remove(index);
                                     }
                                 }
                             }
 
-                            if (result1 == 0)
+                            if (controlCardType == 0)
                             {
                                 // The pairing is consumed before re-entry, so the next car on this
                                 // lane starts a fresh pair.
@@ -772,9 +772,9 @@ namespace Park_charge
                             }
                         }
 
-                        if (result1 > 0)
+                        if (controlCardType > 0)
                         {
-                            switch (result1)
+                            switch (controlCardType)
                             {
                                 case 1: msgInfo.content = "请刷卡"; break;
                                 case 2: msgInfo.content = "请识别车牌"; break;
@@ -846,25 +846,25 @@ namespace Park_charge
                         }
 
 
-                        // result1 codes: 0 matched, 1 no code yet (codeColor below 0), 4 code
+                        // codeType codes: 0 matched, 1 no code yet (codeColor below 0), 4 code
                         // colour other than 1 (refused), 2 no plate yet, 3 halves more than 5
                         // minutes apart.
-                        int result1 = 0;
+                        int codeType = 0;
                         if (healthCodeOrPlateList.ContainsKey(index))
                         {
                             //只有当2个同时识别到，并且在5分钟内，才能门栏抬起
                             healthCodeOrPlate plateObj = healthCodeOrPlateList[index];
                             if (plateObj.codeColor < 0)
                             {
-                                result1 = 1;
+                                codeType = 1;
                             }
                             else if (plateObj.codeColor >= 0 && plateObj.codeColor != 1)
                             {
-                                result1 = 4;
+                                codeType = 4;
                             }
                             else if (string.IsNullOrEmpty(plateObj.plateNumber))
                             {
-                                result1 = 2;
+                                codeType = 2;
                             }
                             else if (plateObj.codeColor >= 0 && !string.IsNullOrEmpty(plateObj.plateNumber))
                             {
@@ -874,7 +874,7 @@ namespace Park_charge
                                     //判断时间间隔是否小于5分钟
                                     if ((plateObj.plateTime - plateObj.cardTime).TotalMinutes > 5)
                                     {
-                                        result1 = 3;
+                                        codeType = 3;
                                         healthCodeOrPlateList.Remove(index);
                                     }
                                 }
@@ -883,7 +883,7 @@ namespace Park_charge
                                     //判断时间间隔是否小于5分钟
                                     if ((plateObj.cardTime - plateObj.plateTime).TotalMinutes > 5)
                                     {
-                                        result1 = 3;
+                                        codeType = 3;
                                         healthCodeOrPlateList.Remove(index);
                                     }
                                 }
@@ -891,7 +891,7 @@ namespace Park_charge
 
                             // Unlike card pairing, the entry is kept here. The inWay 20 re-entry
                             // reads the code data from it and removes it.
-                            if (result1 == 0)
+                            if (codeType == 0)
                             {
                                 PlateInfo plate1 = new PlateInfo();
                                 if (plate.inWay == 19)
@@ -919,9 +919,9 @@ namespace Park_charge
                             }
                         }
 
-                        if (result1 > 0)
+                        if (codeType > 0)
                         {
-                            switch (result1)
+                            switch (codeType)
                             {
                                 case 1: msgInfo.content = "请扫健康码"; break;
                                 // Cases 2 and 4 put the code colour text into plateNumber, so the
