@@ -259,15 +259,15 @@ namespace Park_charge
                             case 3:
                                 if (Park_common.entity.otherPay.bolian.BoLianYunInfo.IsOpenAutoPay == 1)
                                 {
-                                    Park_common.entity.otherPay.bolian.BoLianGetPayStatu result3 = otherPay.bolian.Upload_BL.GetPayStatus(plate.inParkId, plate.plateNumber, plate.InParkTime);
-                                    if (result3 != null && result3.net_status == 1)
+                                    Park_common.entity.otherPay.bolian.BoLianGetPayStatu payStatus = otherPay.bolian.Upload_BL.GetPayStatus(plate.inParkId, plate.plateNumber, plate.InParkTime);
+                                    if (payStatus != null && payStatus.net_status == 1)
                                     {
                                         decimal walletAmount = 0;
-                                        decimal.TryParse(result3.balance, out walletAmount);
+                                        decimal.TryParse(payStatus.balance, out walletAmount);
                                         // Payment goes from the wallet only if the parsed balance
                                         // covers the charge or the service reports autopay. A
                                         // balance that cannot be parsed counts as 0.
-                                        if (walletAmount >= plate.nowPayMoney || result3.autopay == 1)
+                                        if (walletAmount >= plate.nowPayMoney || payStatus.autopay == 1)
                                         {
                                             otherPay.bolian.Upload_BL.UploadCarOut(plate, "wallet");
                                         }
@@ -568,10 +568,10 @@ namespace Park_charge
 
                     if (ParkConfig.ParkPlate_ControlReadCode_Open == 1 && plate.nowPayMoney > 0)
                     {
-                        List<string> list1 = new List<string>();
-                        list1.Add("请交费" + Math.Round(plate.nowPayMoney, 2).ToString() + "元");
-                        list1.Add(ParkConfig.ParkPlate_ControlReadCode_MS_Text2);
-                        ReadCodeServer.SendLedMsg(plate.controlInfo.id, list1, list1[0]);
+                        List<string> textList = new List<string>();
+                        textList.Add("请交费" + Math.Round(plate.nowPayMoney, 2).ToString() + "元");
+                        textList.Add(ParkConfig.ParkPlate_ControlReadCode_MS_Text2);
+                        ReadCodeServer.SendLedMsg(plate.controlInfo.id, textList, textList[0]);
                     }
                     break;
                 case 4://第三方接口出入场

@@ -425,13 +425,13 @@ namespace Park_charge
             {
                 string imgUrl = this.ICECapture(index);
                 RunLog.Save("远程开闸|通道：" + controlList[index].cName + "|相机：" + controlList[index].cCameraIP);
-                ResultVO resultVO1 = OtherDao.SaveBrakeOpLog(controlList[index], ((Park_common.unit.EnumUtil.TPARK_BREAK_TYPE)1).ToString(), "远程开闸", user.userName, imgUrl);
+                ResultVO deResult = OtherDao.SaveBrakeOpLog(controlList[index], ((Park_common.unit.EnumUtil.TPARK_BREAK_TYPE)1).ToString(), "远程开闸", user.userName, imgUrl);
                 // The gate-log id is kept on the lane only when the save reports code 1 with data.
                 // If that data does not parse, TryParse leaves BrakeID at 0.
-                if (resultVO1.Code == 1&&resultVO1.data!=null)
+                if (deResult.Code == 1&&deResult.data!=null)
                 {
                     long BrakeID;
-                    long.TryParse(resultVO1.data.ToString(),out BrakeID);
+                    long.TryParse(deResult.data.ToString(),out BrakeID);
                     controlList[index].BrakeID = BrakeID;
                     controlList[index].BrakeCount = controlList[index].controlOther.breakCount;
                 }
@@ -460,11 +460,11 @@ namespace Park_charge
             {
                 string imgUrl = this.ICECapture(index);
                 RunLog.Save("车队模式开闸通知|通道：" + controlList[index].cName + "|相机：" + controlList[index].cCameraIP);
-                ResultVO resultVO1 = OtherDao.SaveBrakeOpLog(controlList[index], ((Park_common.unit.EnumUtil.TPARK_BREAK_TYPE)3).ToString(), "车队模式远程开闸", user.userName, imgUrl);
-                if (resultVO1.Code == 1 && resultVO1.data != null)
+                ResultVO deResult = OtherDao.SaveBrakeOpLog(controlList[index], ((Park_common.unit.EnumUtil.TPARK_BREAK_TYPE)3).ToString(), "车队模式远程开闸", user.userName, imgUrl);
+                if (deResult.Code == 1 && deResult.data != null)
                 {
                     long BrakeID;
-                    long.TryParse(resultVO1.data.ToString(), out BrakeID);
+                    long.TryParse(deResult.data.ToString(), out BrakeID);
                     controlList[index].BrakeID = BrakeID;
                     controlList[index].BrakeCount = controlList[index].controlOther.breakCount;
                 }

@@ -205,8 +205,8 @@ namespace Park_charge
                         plate.balanceMoney = backMoneyZhiKouBalance;
 
                         //保存预付记录
-                        ResultVO resultVO2 = ParkPlateDao.SavePrePayByPlate(plate, "", backMoneyZhiKouBalance, 8, user.userName, "", enterTime, useType);
-                        if (resultVO2.Code == 1)
+                        ResultVO prePayRes = ParkPlateDao.SavePrePayByPlate(plate, "", backMoneyZhiKouBalance, 8, user.userName, "", enterTime, useType);
+                        if (prePayRes.Code == 1)
                         {
                             // The balance is either shared by everything under one personId or kept
                             // per plate number. This must match how the balance was read into
@@ -234,7 +234,7 @@ namespace Park_charge
                         }
                         else
                         {
-                            Park_charge.logs.RunLog.Save(plate.plateNumber + "|储值车余额抵扣失败，余额：" + plate.personInfo.plate.balance + "|抵扣金额：" + backMoneyZhiKouBalance + "|剩余现付金额：" + plate.nowPayMoney + "|失败原因：" + resultVO2.Message);
+                            Park_charge.logs.RunLog.Save(plate.plateNumber + "|储值车余额抵扣失败，余额：" + plate.personInfo.plate.balance + "|抵扣金额：" + backMoneyZhiKouBalance + "|剩余现付金额：" + plate.nowPayMoney + "|失败原因：" + prePayRes.Message);
                             // Nothing was deducted, so the amount stays payable.
                             plate.nowPayMoney += backMoneyZhiKouBalance;
                             plate.prePayMoney -= backMoneyZhiKouBalance;

@@ -863,8 +863,8 @@ namespace Park_charge
                 }
             }
             //删除此入口的入场记录避免重新识别后有重复入场记录
-            int result1 = DBHelper.ExecuteNonQuery("delete from Sys_Park_InParkRecords where InParkControlName='" + (plate.InParkControlName ?? "").Replace("'", "''") + "' and datediff(ss, InParkTime,GETDATE())>300");
-            RunLog.Save(plate.InParkControlName + "|因设置入口收费，自动删除此入口的场内记录：" + result1 + "条");
+            int deleteNum = DBHelper.ExecuteNonQuery("delete from Sys_Park_InParkRecords where InParkControlName='" + (plate.InParkControlName ?? "").Replace("'", "''") + "' and datediff(ss, InParkTime,GETDATE())>300");
+            RunLog.Save(plate.InParkControlName + "|因设置入口收费，自动删除此入口的场内记录：" + deleteNum + "条");
         }
     }
 }
