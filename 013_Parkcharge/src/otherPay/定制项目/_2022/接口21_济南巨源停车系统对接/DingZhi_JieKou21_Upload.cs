@@ -543,23 +543,23 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
                     ParkPlateInfo parkPlateInfo = new ParkPlateInfo();
                     parkPlateInfo.plateNumber = dataTable.Rows[i]["plateNumber"].ToString();
                     parkPlateInfo.parkInOutOrder = dataTable.Rows[i]["parkInOutOrder"].ToString();
-                    long result;
+                    long inParkId;
                     // Each cell that fails to parse leaves its default value: 0 for the ids and
                     // codes, and DateTime.MinValue for the times.
-                    long.TryParse(dataTable.Rows[i]["id"].ToString(), out result);
-                    parkPlateInfo.inParkId = result;
-                    int result2;
-                    int.TryParse(dataTable.Rows[i]["inWay"].ToString(), out result2);
-                    parkPlateInfo.inWay = result2;
-                    DateTime result3;
-                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out result3);
-                    parkPlateInfo.InParkTime = result3;
-                    int result4;
-                    int.TryParse(dataTable.Rows[i]["authType"].ToString(), out result4);
-                    parkPlateInfo.authType = result4;
-                    int result5;
-                    int.TryParse(dataTable.Rows[i]["visitorType"].ToString(), out result5);
-                    parkPlateInfo.visitorType = result5;
+                    long.TryParse(dataTable.Rows[i]["id"].ToString(), out inParkId);
+                    parkPlateInfo.inParkId = inParkId;
+                    int inWay;
+                    int.TryParse(dataTable.Rows[i]["inWay"].ToString(), out inWay);
+                    parkPlateInfo.inWay = inWay;
+                    DateTime inParkTime;
+                    DateTime.TryParse(dataTable.Rows[i]["InParkTime"].ToString(), out inParkTime);
+                    parkPlateInfo.InParkTime = inParkTime;
+                    int authType;
+                    int.TryParse(dataTable.Rows[i]["authType"].ToString(), out authType);
+                    parkPlateInfo.authType = authType;
+                    int visitorType;
+                    int.TryParse(dataTable.Rows[i]["visitorType"].ToString(), out visitorType);
+                    parkPlateInfo.visitorType = visitorType;
                     parkPlateInfo.visitorOrder = dataTable.Rows[i]["visitorOrder"].ToString();
                     // The state is forced to 授权入场 because a re-sent row carries no state of its
                     // own.
@@ -579,37 +579,37 @@ namespace Park_charge.otherPay.定制项目._2022.接口21_济南巨源停车系
             {
                 for (int j = 0; j < dataTable.Rows.Count; j++)
                 {
-                    ParkPlateInfo parkPlateInfo2 = new ParkPlateInfo();
-                    parkPlateInfo2.plateNumber = dataTable.Rows[j]["plateNumber"].ToString();
-                    parkPlateInfo2.parkInOutOrder = dataTable.Rows[j]["parkInOutOrder"].ToString();
-                    long result6;
-                    long.TryParse(dataTable.Rows[j]["id"].ToString(), out result6);
-                    parkPlateInfo2.outParkId = result6;
-                    int result7;
-                    int.TryParse(dataTable.Rows[j]["inWay"].ToString(), out result7);
-                    parkPlateInfo2.inWay = result7;
-                    int result8;
-                    int.TryParse(dataTable.Rows[j]["authType"].ToString(), out result8);
-                    parkPlateInfo2.authType = result8;
-                    int result9;
-                    int.TryParse(dataTable.Rows[j]["visitorType"].ToString(), out result9);
-                    parkPlateInfo2.visitorType = result9;
-                    parkPlateInfo2.visitorOrder = dataTable.Rows[j]["visitorOrder"].ToString();
-                    long result10;
+                    ParkPlateInfo parkPlateInfo = new ParkPlateInfo();
+                    parkPlateInfo.plateNumber = dataTable.Rows[j]["plateNumber"].ToString();
+                    parkPlateInfo.parkInOutOrder = dataTable.Rows[j]["parkInOutOrder"].ToString();
+                    long outParkId;
+                    long.TryParse(dataTable.Rows[j]["id"].ToString(), out outParkId);
+                    parkPlateInfo.outParkId = outParkId;
+                    int inWay;
+                    int.TryParse(dataTable.Rows[j]["inWay"].ToString(), out inWay);
+                    parkPlateInfo.inWay = inWay;
+                    int authType;
+                    int.TryParse(dataTable.Rows[j]["authType"].ToString(), out authType);
+                    parkPlateInfo.authType = authType;
+                    int visitorType;
+                    int.TryParse(dataTable.Rows[j]["visitorType"].ToString(), out visitorType);
+                    parkPlateInfo.visitorType = visitorType;
+                    parkPlateInfo.visitorOrder = dataTable.Rows[j]["visitorOrder"].ToString();
+                    long inParkId;
                     // An outbound row supplies both its own id and the linked inbound id, so
                     // either record can be updated.
-                    long.TryParse(dataTable.Rows[j]["inParkID"].ToString(), out result10);
-                    parkPlateInfo2.inParkId = result10;
-                    DateTime result11;
-                    DateTime.TryParse(dataTable.Rows[j]["InParkTime"].ToString(), out result11);
-                    parkPlateInfo2.InParkTime = result11;
-                    DateTime result12;
-                    DateTime.TryParse(dataTable.Rows[j]["OutParkTime"].ToString(), out result12);
-                    parkPlateInfo2.OutParkTime = result12;
-                    parkPlateInfo2.plateState = EnumUtil.TPARK_PLATE_STATE.授权入场;
-                    if (!string.IsNullOrEmpty(parkPlateInfo2.visitorOrder))
+                    long.TryParse(dataTable.Rows[j]["inParkID"].ToString(), out inParkId);
+                    parkPlateInfo.inParkId = inParkId;
+                    DateTime inParkTime;
+                    DateTime.TryParse(dataTable.Rows[j]["InParkTime"].ToString(), out inParkTime);
+                    parkPlateInfo.InParkTime = inParkTime;
+                    DateTime outParkTime;
+                    DateTime.TryParse(dataTable.Rows[j]["OutParkTime"].ToString(), out outParkTime);
+                    parkPlateInfo.OutParkTime = outParkTime;
+                    parkPlateInfo.plateState = EnumUtil.TPARK_PLATE_STATE.授权入场;
+                    if (!string.IsNullOrEmpty(parkPlateInfo.visitorOrder))
                     {
-                        DingZhi_JieKou21_Upload.outPark(parkPlateInfo2);
+                        DingZhi_JieKou21_Upload.outPark(parkPlateInfo);
                     }
                     DateUtil.Delay(200);
                 }
