@@ -90,19 +90,19 @@ namespace Park_charge.otherPay.bolian
                             // gates 1 and 2 gives "P_channels_1_2". Adding or removing a gate
                             // changes this id.
                             string local_id = Park_common.entity.otherPay.bolian.BoLianYunInfo.ParkID + "_channels";
-                            DataTable dt1 = null;
+                            DataTable gateRows = null;
                             try
                             {
-                                // A failed query leaves dt1 null. The id then carries no gate
+                                // A failed query leaves gateRows null. The id then carries no gate
                                 // numbers, and no QR codes are fetched later.
-                                dt1 = Park_common.unit.DBHelper.ExecuteDataTable("select cNumber,cIOType from V_Park_Control where cCameraState<>3");
+                                gateRows = Park_common.unit.DBHelper.ExecuteDataTable("select cNumber,cIOType from V_Park_Control where cCameraState<>3");
                             }
                             catch (Exception) { }
-                            if (dt1 != null && dt1.Rows.Count > 0)
+                            if (gateRows != null && gateRows.Rows.Count > 0)
                             {
-                                for (int i = 0; i < dt1.Rows.Count; i++)
+                                for (int i = 0; i < gateRows.Rows.Count; i++)
                                 {
-                                    local_id += "_" + dt1.Rows[i]["cNumber"].ToString();
+                                    local_id += "_" + gateRows.Rows[i]["cNumber"].ToString();
                                 }
                             }
                             data1.Add("local_id", local_id);
@@ -165,16 +165,16 @@ namespace Park_charge.otherPay.bolian
                                             #region 获取二维码
                                             if (Park_common.config.ParkConfig.GetQrCodeState == 1)
                                             {
-                                                if (dt1 != null && dt1.Rows.Count > 0)
+                                                if (gateRows != null && gateRows.Rows.Count > 0)
                                                 {
-                                                    for (int i = 0; i < dt1.Rows.Count; i++)
+                                                    for (int i = 0; i < gateRows.Rows.Count; i++)
                                                     {
                                                         long cNumber = 0;
                                                         // A cNumber or cIOType that cannot be parsed is sent
                                                         // as 0.
-                                                        long.TryParse(dt1.Rows[i]["cNumber"].ToString(), out cNumber);
+                                                        long.TryParse(gateRows.Rows[i]["cNumber"].ToString(), out cNumber);
                                                         int ioType = 0;
-                                                        int.TryParse(dt1.Rows[i]["cIOType"].ToString(), out ioType);
+                                                        int.TryParse(gateRows.Rows[i]["cIOType"].ToString(), out ioType);
                                                         GetQrCodeUrl(cNumber, ioType);
                                                     }
                                                 }

@@ -1637,7 +1637,7 @@ namespace Park_charge.otherPay.pay.rrybyun
                             data.Add("MasterName", dt.Rows[i]["pName"].ToString());
                             data.Add("HomeAddress", dt.Rows[i]["pAddress"].ToString());
                             data.Add("MobilePhone", dt.Rows[i]["pPhone"].ToString());
-                            System.Data.DataTable dt2 = null;
+                            System.Data.DataTable plateRows = null;
                             string pWhere = "";
                             if(!string.IsNullOrEmpty(plateNumberS))
                             {
@@ -1645,13 +1645,13 @@ namespace Park_charge.otherPay.pay.rrybyun
                             }
                             try
                             {
-                                dt2 = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where 1=1  and  authType>0  "+ pWhere+ "  and personId=" + personId);
+                                plateRows = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where 1=1  and  authType>0  "+ pWhere+ "  and personId=" + personId);
                             }
                             catch (Exception) { }
                             List<Dictionary<string,object>> PlateList = new List<Dictionary<string, object>>();
-                            if (dt2 != null && dt2.Rows.Count > 0)
+                            if (plateRows != null && plateRows.Rows.Count > 0)
                             {
-                                data.Add("PlateCount", dt2.Rows.Count);
+                                data.Add("PlateCount", plateRows.Rows.Count);
                                 // PlateToPlace is 1 when the person has at most one space and 2
                                 // otherwise.
                                 if (pParkSpaceCount <= 1)
@@ -1661,19 +1661,19 @@ namespace Park_charge.otherPay.pay.rrybyun
                                 else {
                                     data.Add("PlateToPlace", 2);
                                 }
-                                for (int j = 0; j < dt2.Rows.Count; j++)
+                                for (int j = 0; j < plateRows.Rows.Count; j++)
                                 {
                                     long plateId;
-                                    long.TryParse(dt2.Rows[j]["plateId"].ToString(), out plateId);
+                                    long.TryParse(plateRows.Rows[j]["plateId"].ToString(), out plateId);
                                     long plateStandard;
-                                    long.TryParse(dt2.Rows[j]["plateStandard"].ToString(), out plateStandard);
+                                    long.TryParse(plateRows.Rows[j]["plateStandard"].ToString(), out plateStandard);
 
                                     int authTypeCode = 0,  authTypeCode2 = 0;
-                                    int.TryParse(dt2.Rows[j]["authTypeCode"].ToString(), out authTypeCode);
-                                    int.TryParse(dt2.Rows[j]["authType"].ToString(), out authTypeCode2);
+                                    int.TryParse(plateRows.Rows[j]["authTypeCode"].ToString(), out authTypeCode);
+                                    int.TryParse(plateRows.Rows[j]["authType"].ToString(), out authTypeCode2);
 
                                     int noNetPay;//1车辆禁此次续费
-                                    int.TryParse(dt2.Rows[j]["noNetPay"].ToString(),out noNetPay);
+                                    int.TryParse(plateRows.Rows[j]["noNetPay"].ToString(),out noNetPay);
                                     // Plates barred from online renewal are left out of PlateList.
                                     // Once one is found, the whole reply reports OperateResult 0,
                                     // even if other plates are listed.
@@ -1682,15 +1682,15 @@ namespace Park_charge.otherPay.pay.rrybyun
                                         continue;
                                     }
                                     DateTime createTime;
-                                    DateTime.TryParse(dt2.Rows[j]["beginTime"].ToString(),out createTime);
+                                    DateTime.TryParse(plateRows.Rows[j]["beginTime"].ToString(),out createTime);
                                     DateTime endTime;
-                                    DateTime.TryParse(dt2.Rows[j]["endTime"].ToString(), out endTime);
+                                    DateTime.TryParse(plateRows.Rows[j]["endTime"].ToString(), out endTime);
                                     // Price is the pMoney of the plate's own standard. A missing
                                     // standard gives whatever ExecuteDecimal returns for no row.
                                     price = DBHelper.ExecuteDecimal("select pMoney from Sys_Park_PlateStandard where id=" + plateStandard);
                                     Dictionary<string, object> dict = new Dictionary<string, object>();
-                                    dict.Add("PlateNumber", dt2.Rows[j]["plateNumber"].ToString());//车牌号
-                                    dict.Add("ParkingSpaceNum", dt2.Rows[j]["plateParkingSpaceName"].ToString());//月卡名称
+                                    dict.Add("PlateNumber", plateRows.Rows[j]["plateNumber"].ToString());//车牌号
+                                    dict.Add("ParkingSpaceNum", plateRows.Rows[j]["plateParkingSpaceName"].ToString());//月卡名称
                                     dict.Add("VehicleType", (int)TPARK_yunVehicleType.TPARK_VehicleType_large);//车辆类型：1小型车2大型车
                                     dict.Add("InternetCharge", (int)TPARK_yunChargeType.TPARK_Normal);//是否允许网上充值1月卡2补偿3临卡4临卡车位差
                                     // Maps the local authTypeCode to the platform AxisType: 0→1,

@@ -710,15 +710,15 @@ namespace Park_charge.otherPay.定制项目._2022.接口25_河南新乡城管监
                     pc.factMoney = 0;
                     pc.remark = "平台下发车辆信息";
                     pc.orderNumber = "M" + DateTime.Now.ToString("yyyyMMddHHmmss");
-                    DateTime dt1 = new DateTime();
-                    DateTime.TryParse(startDate, out dt1);
-                    DateTime dt2 = new DateTime();
-                    DateTime.TryParse(endDate, out dt2);
+                    DateTime start = new DateTime();
+                    DateTime.TryParse(startDate, out start);
+                    DateTime end = new DateTime();
+                    DateTime.TryParse(endDate, out end);
 
 
-                    if (dt2 > dt1)
+                    if (end > start)
                     {
-                        int[] retItem = DateUtil.toResult(dt1, dt2, DateUtil.diffResultFormat.month);
+                        int[] retItem = DateUtil.toResult(start, end, DateUtil.diffResultFormat.month);
                         int tCount = retItem[0];
 
                         pc.payCount = tCount;

@@ -344,13 +344,13 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                                             pc.remark = "平台下发车辆信息";
                                             pc.orderNumber = "M" + DateTime.Now.ToString("yyyyMMddHHmmss");
 
-                                            DateTime dt1;
-                                            DateTime.TryParse(beginTime, out dt1);
-                                            DateTime dt2;
-                                            DateTime.TryParse(endTime, out dt2);
-                                            if (dt2 > dt1)
+                                            DateTime beginDate;
+                                            DateTime.TryParse(beginTime, out beginDate);
+                                            DateTime endDate;
+                                            DateTime.TryParse(endTime, out endDate);
+                                            if (endDate > beginDate)
                                             {
-                                                int[] sDiffArr = DateUtil.toResult(dt1, dt2, DateUtil.diffResultFormat.month);
+                                                int[] sDiffArr = DateUtil.toResult(beginDate, endDate, DateUtil.diffResultFormat.month);
                                                 int payCount = sDiffArr[0];
                                                 pc.payCount = payCount;
                                             }
@@ -381,53 +381,53 @@ namespace Park_charge.otherPay.定制项目._2023.接口45_车辆授权接口
                                     plateId = DBHelper.ExecuteScalar("select id from Sys_Park_Plate where plateNumber='" + SqlValue(plateNumber) + "'");
                                     if (plateId > 0)
                                     {
-                                        DataTable dt1 = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where plateId=" + plateId + "");
-                                        if (dt1 != null && dt1.Rows.Count > 0)
+                                        DataTable plateRows = DBHelper.ExecuteDataTable("select * from V_Park_PlateList where plateId=" + plateId + "");
+                                        if (plateRows != null && plateRows.Rows.Count > 0)
                                         {
                                             long delPersonId = 0;
-                                            for (int i1 = 0; i1 < dt1.Rows.Count; i1++)
+                                            for (int i1 = 0; i1 < plateRows.Rows.Count; i1++)
                                             {
                                                 //添加操作记录
                                                 PlateOperationRecord pr = new PlateOperationRecord();
-                                                pr.personIdStr = dt1.Rows[i1]["personIdStr"].ToString();
-                                                pr.plateIdStr = dt1.Rows[i1]["plateIdStr"].ToString();
-                                                pr.personName = dt1.Rows[i1]["pName"].ToString();
-                                                pr.personPhone = dt1.Rows[i1]["pPhone"].ToString();
-                                                pr.personAddress = dt1.Rows[i1]["pAddress"].ToString();
-                                                pr.plateNumber = dt1.Rows[i1]["plateNumber"].ToString();
-                                                pr.beginTime = dt1.Rows[i1]["beginTime"].ToString();
-                                                pr.endTime = dt1.Rows[i1]["endTime"].ToString();
+                                                pr.personIdStr = plateRows.Rows[i1]["personIdStr"].ToString();
+                                                pr.plateIdStr = plateRows.Rows[i1]["plateIdStr"].ToString();
+                                                pr.personName = plateRows.Rows[i1]["pName"].ToString();
+                                                pr.personPhone = plateRows.Rows[i1]["pPhone"].ToString();
+                                                pr.personAddress = plateRows.Rows[i1]["pAddress"].ToString();
+                                                pr.plateNumber = plateRows.Rows[i1]["plateNumber"].ToString();
+                                                pr.beginTime = plateRows.Rows[i1]["beginTime"].ToString();
+                                                pr.endTime = plateRows.Rows[i1]["endTime"].ToString();
                                                 long rowPersonId = 0;
-                                                long.TryParse(dt1.Rows[i1]["personId"].ToString(), out rowPersonId);
+                                                long.TryParse(plateRows.Rows[i1]["personId"].ToString(), out rowPersonId);
                                                 pr.personId = rowPersonId;
                                                 delPersonId = rowPersonId;
                                                 long rowPlateId = 0;
-                                                long.TryParse(dt1.Rows[i1]["plateId"].ToString(), out rowPlateId);
+                                                long.TryParse(plateRows.Rows[i1]["plateId"].ToString(), out rowPlateId);
                                                 pr.plateId = rowPlateId;
-                                                pr.pSex = dt1.Rows[i1]["pSex"].ToString();
+                                                pr.pSex = plateRows.Rows[i1]["pSex"].ToString();
                                                 int intNum = 0;
-                                                int.TryParse(dt1.Rows[i1]["departId"].ToString(), out intNum);
+                                                int.TryParse(plateRows.Rows[i1]["departId"].ToString(), out intNum);
                                                 pr.departId = intNum;
-                                                int.TryParse(dt1.Rows[i1]["pParkSpaceCount"].ToString(), out intNum);
+                                                int.TryParse(plateRows.Rows[i1]["pParkSpaceCount"].ToString(), out intNum);
                                                 pr.pParkSpaceCount = intNum;
-                                                pr.pNumber = dt1.Rows[i1]["pNumber"].ToString();
+                                                pr.pNumber = plateRows.Rows[i1]["pNumber"].ToString();
 
-                                                int.TryParse(dt1.Rows[i1]["plateType"].ToString(), out intNum);
+                                                int.TryParse(plateRows.Rows[i1]["plateType"].ToString(), out intNum);
                                                 pr.plateType = intNum;
-                                                pr.plateParkingSpaceName = dt1.Rows[i1]["plateParkingSpaceName"].ToString();
-                                                int.TryParse(dt1.Rows[i1]["authType"].ToString(), out intNum);
+                                                pr.plateParkingSpaceName = plateRows.Rows[i1]["plateParkingSpaceName"].ToString();
+                                                int.TryParse(plateRows.Rows[i1]["authType"].ToString(), out intNum);
                                                 pr.authType = intNum;
-                                                int.TryParse(dt1.Rows[i1]["pChargeId"].ToString(), out intNum);
+                                                int.TryParse(plateRows.Rows[i1]["pChargeId"].ToString(), out intNum);
                                                 pr.pChargeId = intNum;
-                                                int.TryParse(dt1.Rows[i1]["plateStandard"].ToString(), out intNum);
+                                                int.TryParse(plateRows.Rows[i1]["plateStandard"].ToString(), out intNum);
                                                 pr.plateStandard = intNum;
                                                 decimal decNum = 0M;
-                                                decimal.TryParse(dt1.Rows[i1]["balance"].ToString(), out decNum);
+                                                decimal.TryParse(plateRows.Rows[i1]["balance"].ToString(), out decNum);
                                                 pr.balance = decNum;
-                                                pr.cNumber = dt1.Rows[i1]["cNumber"].ToString();
-                                                pr.pRemark = dt1.Rows[i1]["pRemark"].ToString();
-                                                pr.cardNumber = dt1.Rows[i1]["cardNumber"].ToString();
-                                                pr.groupName = dt1.Rows[i1]["groupName"].ToString();
+                                                pr.cNumber = plateRows.Rows[i1]["cNumber"].ToString();
+                                                pr.pRemark = plateRows.Rows[i1]["pRemark"].ToString();
+                                                pr.cardNumber = plateRows.Rows[i1]["cardNumber"].ToString();
+                                                pr.groupName = plateRows.Rows[i1]["groupName"].ToString();
                                                 pr.OpName = Form_Main.user.userName;
                                                 pr.OpType = 3;
                                                 pr.OpContent = "平台-车辆删除";

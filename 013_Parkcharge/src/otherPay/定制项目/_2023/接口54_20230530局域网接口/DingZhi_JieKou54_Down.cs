@@ -368,14 +368,14 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
                                     
 
                                     plateCharge.orderNumber = "M" + DateTime.Now.ToString("yyyyMMddHHmmss");
-                                    DateTime dateTime1888;
-                                    DateTime.TryParse(beginTime, out dateTime1888);
-                                    DateTime dateTime1999;
-                                    DateTime.TryParse(endTime, out dateTime1999);
-                                    if (dateTime1999 > dateTime1888)
+                                    DateTime beginDate;
+                                    DateTime.TryParse(beginTime, out beginDate);
+                                    DateTime endDate;
+                                    DateTime.TryParse(endTime, out endDate);
+                                    if (endDate > beginDate)
                                     {
                                         //时间差
-                                        int[] jg2 = DateUtil.toResult(dateTime1888, dateTime1999,DateUtil.diffResultFormat.month);
+                                        int[] jg2 = DateUtil.toResult(beginDate, endDate,DateUtil.diffResultFormat.month);
                                         int jg1 = jg2[0];
                                         plateCharge.payCount = jg1;
                                     }
