@@ -200,9 +200,9 @@ namespace Park_charge.inout
 						DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
 						if (DBHelper.ExecuteScalar("select count(1) from Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'") <= 0)
 						{
-							string value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+							string beginTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
 							// This ban always lasts 60 days from now.
-							string value2 = DateTime.Now.AddDays(60.0).ToString("yyyy-MM-dd HH:mm:ss");
+							string endTime = DateTime.Now.AddDays(60.0).ToString("yyyy-MM-dd HH:mm:ss");
 							DBHelper.ExecuteNonQuery(string.Concat(new object[]
 							{
 								"insert into Sys_Park_BlackPlate(plateNumber,remark,createName,createTime,beginTime,endTime) values('",
@@ -210,9 +210,9 @@ namespace Park_charge.inout
 								"','30天内出现超时停车,次数达到：",
 								longStays,
 								"次','系统自动',GetDate(),'",
-								value,
+								beginTime,
 								"','",
-								value2,
+								endTime,
 								"')"
 							}));
 						}
@@ -306,11 +306,11 @@ namespace Park_charge.inout
 				if (plateInfo.plateState == EnumUtil.TPARK_PLATE_STATE.Staff && plateInfo.personInfo != null && !plateInfo.isVIP)
 				{
 					DateTime dateTime = DateTime.Now;
-					DateTime dateTime2 = dateTime.AddMonths(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_fixMonth);
+					DateTime windowStart = dateTime.AddMonths(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_fixMonth);
 					// Counts staff overtime exits (authType 1 to 19999) within the last fixMonth
 					// months. overCount > 0 keeps a fixCount of 0 from firing when there are no
 					// records.
-					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where  plateNumber='" + plateNumberSql + "' and parkHoursOver=1 and authType>0 and authType<20000 and OutParkTime >='" + dateTime2.ToString("yyyy-MM-dd HH:mm:ss") + "'");
+					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where  plateNumber='" + plateNumberSql + "' and parkHoursOver=1 and authType>0 and authType<20000 and OutParkTime >='" + windowStart.ToString("yyyy-MM-dd HH:mm:ss") + "'");
 					if (overCount > 0 && overCount >= ParkConfig.ParkServer_DingZhi_JieKou56_fixCount)
 					{
 						DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");
@@ -333,8 +333,8 @@ namespace Park_charge.inout
 				{
 					DateTime dateTime = DateTime.Now;
 					// Same check for temporary vehicles, over the last tempDay days.
-					DateTime dateTime3 = dateTime.AddDays(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_tempDay);
-					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where parkHoursOver=1  and plateNumber='" + plateNumberSql + "' and authType=0  and OutParkTime >='" + dateTime3.ToString("yyyy-MM-dd HH:mm:ss") + "'");
+					DateTime windowStart = dateTime.AddDays(-1 * ParkConfig.ParkServer_DingZhi_JieKou56_tempDay);
+					int overCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords where parkHoursOver=1  and plateNumber='" + plateNumberSql + "' and authType=0  and OutParkTime >='" + windowStart.ToString("yyyy-MM-dd HH:mm:ss") + "'");
 					if (overCount > 0 && overCount >= ParkConfig.ParkServer_DingZhi_JieKou56_tempCount)
 					{
 						DBHelper.ExecuteNonQuery("delete from  Sys_Park_BlackPlate where plateNumber='" + plateNumberSql + "'");

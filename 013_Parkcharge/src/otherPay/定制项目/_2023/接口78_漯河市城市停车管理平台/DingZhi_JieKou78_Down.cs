@@ -680,21 +680,21 @@ namespace Park_charge.otherPay.定制项目._2023.接口78_漯河市城市停车
                             personYun.plate.personId = (resultnameHasOne.data as Person).id;
                             personYun.id = personYun.plate.personId;
                         }
-                        ResultVO result2 = null;
+                        ResultVO plateResult = null;
                         if (dealPlateId > 0)
                         {
-                            result2 = PlateDao.Update(personYun.plate);
+                            plateResult = PlateDao.Update(personYun.plate);
                         }
                         else
                         {
-                            result2 = PlateDao.Save(personYun.plate);
+                            plateResult = PlateDao.Save(personYun.plate);
                         }
 
-                        // plateId is read from result2.data before Code is checked.
-                        plateId = (result2.data as Plate).id;
-                        if (result2.Code != 1)
+                        // plateId is read from plateResult.data before Code is checked.
+                        plateId = (plateResult.data as Plate).id;
+                        if (plateResult.Code != 1)
                         {
-                            Log.Debug("车牌操作失败：" + result2.Message);
+                            Log.Debug("车牌操作失败：" + plateResult.Message);
                             message = "车牌操作失败";
                         }
                         else

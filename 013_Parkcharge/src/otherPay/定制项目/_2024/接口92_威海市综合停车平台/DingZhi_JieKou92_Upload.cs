@@ -927,25 +927,25 @@ namespace Park_charge.otherPay.定制项目._2024.接口92_威海市综合停车
                     list.Remove("file");
                 }
                 string    s= JsonConvert.SerializeObject(list);
-                Dictionary<string, object> list2 = new Dictionary<string, object>();
+                Dictionary<string, object> body = new Dictionary<string, object>();
             // The JSON is encrypted with the platform's public key, and the resulting cipher text
             // is signed with the park's private key. Changing either key in config breaks every
             // call.
             string cipher = DingZhi_JieKou112_RsaEncryptUtil.Encrypt(s, ParkConfig.ParkServer_DingZhi_JieKou92_pubKey);
 
-            list2.Add("cipher", cipher);
-                list2.Add("sign", DingZhi_JieKou112_RsaEncryptUtil.Sign(cipher, ParkConfig.ParkServer_DingZhi_JieKou92_priKey));
+            body.Add("cipher", cipher);
+                body.Add("sign", DingZhi_JieKou112_RsaEncryptUtil.Sign(cipher, ParkConfig.ParkServer_DingZhi_JieKou92_priKey));
                 // The value from GetTimeSpan is multiplied by 1000 before sending. requestID is a
                 // fresh 32-hex-digit GUID on every call, so retries are never de-duplicated by
                 // this ID.
-                list2.Add("timeStamp", DateUtil.GetTimeSpan(DateTime.Now) * 1000);
-                list2.Add("requestID", Guid.NewGuid().ToString("N"));
+                body.Add("timeStamp", DateUtil.GetTimeSpan(DateTime.Now) * 1000);
+                body.Add("requestID", Guid.NewGuid().ToString("N"));
                 if (!string.IsNullOrEmpty(base64String))
                 {
-                    list2.Add("file", base64String);
+                    body.Add("file", base64String);
                 }
 
-                s = JsonConvert.SerializeObject(list2);
+                s = JsonConvert.SerializeObject(body);
                 byte[] bs = System.Text.Encoding.UTF8.GetBytes(s);
                 request.ContentLength = bs.Length;
 
