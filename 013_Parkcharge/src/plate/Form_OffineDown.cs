@@ -302,13 +302,13 @@ namespace Park_charge.plate {
                             //正识
                             case 3:
                                 DataTable dtTemp = OpenCSV(filePath);
-                                int result1 = -1;
+                                int importResult = -1;
                                 if (camera.zsc3 == 1) {
-                                    result1 = dtToWL_C3(dtTemp, camera);
+                                    importResult = dtToWL_C3(dtTemp, camera);
                                 } else if (camera.zsc3 != 4) {
-                                    result1 = dtToWL(dtTemp, camera);
+                                    importResult = dtToWL(dtTemp, camera);
                                 }
-                                if (result1 == 0) {
+                                if (importResult == 0) {
                                     this.BeginInvoke(this.msgDelegate, new object[] { camera.cCameraIP + "|导入白名单成功" });
                                     ifRunSDK = false;
                                 } else {

@@ -425,12 +425,12 @@ namespace Park_charge.plate
                                                     // DEL type and then with the PUT type. The handle
                                                     // returned by the first call is handed to the second
                                                     // as its input object.
-                                                    IntPtr intPtr = Park_cameraSDK.DaHua.OEM.NETClient.FileTransmit(Form_Main.DHHandles[controlInfo.index], EM_FIELTRANSMIT_TYPE.EM_FIELTRANSMIT_TYPE_BLACKWHITE_LIST_DEL, listInfo, null, IntPtr.Zero, ch);
-                                                    IntPtr intPtr2 = Park_cameraSDK.DaHua.OEM.NETClient.FileTransmit(Form_Main.DHHandles[controlInfo.index], EM_FIELTRANSMIT_TYPE.EM_FIELTRANSMIT_TYPE_BLACKWHITE_LIST_PUT, intPtr, null, IntPtr.Zero, ch);
+                                                    IntPtr startHandle = Park_cameraSDK.DaHua.OEM.NETClient.FileTransmit(Form_Main.DHHandles[controlInfo.index], EM_FIELTRANSMIT_TYPE.EM_FIELTRANSMIT_TYPE_BLACKWHITE_LIST_DEL, listInfo, null, IntPtr.Zero, ch);
+                                                    IntPtr fileTransHandle = Park_cameraSDK.DaHua.OEM.NETClient.FileTransmit(Form_Main.DHHandles[controlInfo.index], EM_FIELTRANSMIT_TYPE.EM_FIELTRANSMIT_TYPE_BLACKWHITE_LIST_PUT, startHandle, null, IntPtr.Zero, ch);
                                                     // Success is judged only by the PUT call returning a
                                                     // non-zero handle. The DEL call's result is not
                                                     // checked.
-                                                    if (intPtr2 != IntPtr.Zero)
+                                                    if (fileTransHandle != IntPtr.Zero)
                                                     {
                                                         WLog.Save(controlInfo.cCameraIP + "|" + "导入白名单成功");
                                                         flag = false;
@@ -453,8 +453,8 @@ namespace Park_charge.plate
                                                     // types. ch is passed as the last argument to both
                                                     // transfers.
                                                     IntPtr startHandle = Park_cameraSDK.DaHua.NETClient.FileTransmit(Form_Main.DHHandles[controlInfo.index], Park_cameraSDK.DaHua.EM_FIELTRANSMIT_TYPE.EM_FIELTRANSMIT_TYPE_BLACKWHITE_LIST_DEL, listInfo, null, IntPtr.Zero, ch);
-                                                    IntPtr zero2 = Park_cameraSDK.DaHua.NETClient.FileTransmit(Form_Main.DHHandles[controlInfo.index], Park_cameraSDK.DaHua.EM_FIELTRANSMIT_TYPE.EM_FIELTRANSMIT_TYPE_BLACKWHITE_LIST_PUT, startHandle, null, IntPtr.Zero, ch);
-                                                    if (zero2 != IntPtr.Zero)
+                                                    IntPtr fileTransHandle = Park_cameraSDK.DaHua.NETClient.FileTransmit(Form_Main.DHHandles[controlInfo.index], Park_cameraSDK.DaHua.EM_FIELTRANSMIT_TYPE.EM_FIELTRANSMIT_TYPE_BLACKWHITE_LIST_PUT, startHandle, null, IntPtr.Zero, ch);
+                                                    if (fileTransHandle != IntPtr.Zero)
                                                     {
                                                         WLog.Save(controlInfo.cCameraIP + "|" + "导入白名单成功");
                                                         flag = false;
