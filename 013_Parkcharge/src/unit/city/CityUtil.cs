@@ -29,8 +29,8 @@ namespace Park_charge.unit.city
                         JObject o = (JObject)JToken.ReadFrom(reader);
                         string results = o["CodeInfo"].ToString();
                         JArray items = JArray.Parse(results);
-                        List<CityInfo> list2 = items.ToObject<List<CityInfo>>();
-                        foreach (CityInfo it in list2)
+                        List<CityInfo> cities = items.ToObject<List<CityInfo>>();
+                        foreach (CityInfo it in cities)
                         {
                             //匹配车牌前缀
                             if (str.Contains(it.Hp))

@@ -20,10 +20,10 @@ namespace Park_charge.unit.copyFile
             if (ParkConfig.AutoCopyToServer == 1)
             {
                 //本地照片路径配置正确
-                bool result1 = (!string.IsNullOrEmpty(ParkConfig.ParkImgUrl) && ParkConfig.ParkImgUrl.Length > 2 && (!"\\\\".Equals(ParkConfig.ParkImgUrl.Substring(0, 2))));
+                bool localPathOk = (!string.IsNullOrEmpty(ParkConfig.ParkImgUrl) && ParkConfig.ParkImgUrl.Length > 2 && (!"\\\\".Equals(ParkConfig.ParkImgUrl.Substring(0, 2))));
                 //上传主机配置正确
-                bool result2 = ((!string.IsNullOrEmpty(ParkConfig.ServerParkImgUrl) && ParkConfig.ServerParkImgUrl.Length > 2 && ("\\\\".Equals(ParkConfig.ServerParkImgUrl.Substring(0, 2)))));
-                if (result1 && result2)
+                bool serverPathOk = ((!string.IsNullOrEmpty(ParkConfig.ServerParkImgUrl) && ParkConfig.ServerParkImgUrl.Length > 2 && ("\\\\".Equals(ParkConfig.ServerParkImgUrl.Substring(0, 2)))));
+                if (localPathOk && serverPathOk)
                 {
                     Copy(fileName);
                 }

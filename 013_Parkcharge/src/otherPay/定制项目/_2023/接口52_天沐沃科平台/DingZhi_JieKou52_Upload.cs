@@ -1315,8 +1315,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
                                                 DateTime.TryParse(expireTime, out endTimeDate);
                                                 if (endTimeDate > beginTimeDate)
                                                 {
-                                                    int[] result1 = DateUtil.toResult(beginTimeDate, endTimeDate, DateUtil.diffResultFormat.天);
-                                                    int dayCount = result1[0];
+                                                    int[] dayDiff = DateUtil.toResult(beginTimeDate, endTimeDate, DateUtil.diffResultFormat.天);
+                                                    int dayCount = dayDiff[0];
                                                     plateCharge.payCount = dayCount;
                                                 }
                                                 else

@@ -181,8 +181,8 @@ namespace Park_charge.otherPay.定制项目._2024.接口117_norralin无感支付
                                         if (iPayStatus == 3) {
                                             PayState = "支付中";
                                         }
-                                        Park_common.entity.unit.ResultVO result1 = Park_charge_dao.plate.ParkPlateDao.SavePrePayByPlate(billInfo1, transOrderNo, api.Money, payType, PayState, transOrderNo, dealTime, prePayType);
-                                        if (result1.Code != 1)
+                                        Park_common.entity.unit.ResultVO prePayRes = Park_charge_dao.plate.ParkPlateDao.SavePrePayByPlate(billInfo1, transOrderNo, api.Money, payType, PayState, transOrderNo, dealTime, prePayType);
+                                        if (prePayRes.Code != 1)
                                         {
                                             str = "数据库保存失败";
                                         }
