@@ -55,29 +55,29 @@ namespace Park_charge
                 //是否在时间段内
                 DateTime current = DateTime.Now;
 
-                string b1 = CommonDao.getCommonValue("openGate_time1beginTime", 51000, user.id.ToString());
-                string e1 = CommonDao.getCommonValue("openGate_time1endTime", 51000, user.id.ToString());
+                string time1BeginText = CommonDao.getCommonValue("openGate_time1beginTime", 51000, user.id.ToString());
+                string time1EndText = CommonDao.getCommonValue("openGate_time1endTime", 51000, user.id.ToString());
                 // Each window is built from today's date plus the configured clock time. If
                 // TryParse fails the out value is DateTime.MinValue, so a window with an
                 // unparsable end is never greater than its begin and that window never grants
                 // access.
-                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + b1, out DateTime bb1);
-                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + e1, out DateTime ee1);
+                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + time1BeginText, out DateTime time1Begin);
+                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + time1EndText, out DateTime time1End);
 
-                string b2 = CommonDao.getCommonValue("openGate_time2beginTime", 51000, user.id.ToString());
-                string e2 = CommonDao.getCommonValue("openGate_time2endTime", 51000, user.id.ToString());
-                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + b2, out DateTime bb2);
-                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + e2, out DateTime ee2);
+                string time2BeginText = CommonDao.getCommonValue("openGate_time2beginTime", 51000, user.id.ToString());
+                string time2EndText = CommonDao.getCommonValue("openGate_time2endTime", 51000, user.id.ToString());
+                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + time2BeginText, out DateTime time2Begin);
+                DateTime.TryParse(current.ToString("yyyy-MM-dd") + " " + time2EndText, out DateTime time2End);
 
                 bool ctrue = false;
                 // A window only counts when its end is later than its begin, so a window that
                 // crosses midnight (e.g. 22:00 to 06:00) never matches; the bounds are inclusive
                 // at both ends.
-                if(ee1 > bb1 && (current >= bb1 && current <= ee1))
+                if(time1End > time1Begin && (current >= time1Begin && current <= time1End))
                 {
                     ctrue = true;
                 }
-                if (ee2 > bb2 && (current >= bb2 && current <= ee2))
+                if (time2End > time2Begin && (current >= time2Begin && current <= time2End))
                 {
                      ctrue = true;
                 }
