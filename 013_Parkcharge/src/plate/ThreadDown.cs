@@ -1007,17 +1007,17 @@ namespace Park_charge.plate
                                                 // over end the string. A plate longer than 16
                                                 // encoded bytes makes CopyTo throw, which ends the
                                                 // whole pass.
-                                                byte[] paBytes2 = Encoding.Default.GetBytes(childdt.Rows[i]["plateNumber"].ToString());
+                                                byte[] plateBytes = Encoding.Default.GetBytes(childdt.Rows[i]["plateNumber"].ToString());
                                                 m_stnatestLpr.LprResult = new byte[16];
-                                                paBytes2.CopyTo(m_stnatestLpr.LprResult, 0);
+                                                plateBytes.CopyTo(m_stnatestLpr.LprResult, 0);
                                                 // yyyyMMddHHmmss is 14 characters, so 2 zero bytes
                                                 // remain in each 16-byte time buffer.
-                                                byte[] bytes02 = Encoding.Default.GetBytes(qycBeginTim2e.ToString("yyyyMMddHHmmss"));
+                                                byte[] startTimeBytes = Encoding.Default.GetBytes(qycBeginTim2e.ToString("yyyyMMddHHmmss"));
                                                 m_stnatestLpr.StartTime = new byte[16];
-                                                bytes02.CopyTo(m_stnatestLpr.StartTime, 0);
-                                                byte[] bytes01 = Encoding.Default.GetBytes(qycEndTim2e.ToString("yyyyMMddHHmmss"));
+                                                startTimeBytes.CopyTo(m_stnatestLpr.StartTime, 0);
+                                                byte[] endTimeBytes = Encoding.Default.GetBytes(qycEndTim2e.ToString("yyyyMMddHHmmss"));
                                                 m_stnatestLpr.EndTime = new byte[16];
-                                                bytes01.CopyTo(m_stnatestLpr.EndTime, 0);
+                                                endTimeBytes.CopyTo(m_stnatestLpr.EndTime, 0);
                                                 QYNetSDK.T_BlackWhiteListCount m_stBlackWhiteListCount = new QYNetSDK.T_BlackWhiteListCount();
                                                 // One entry per file, because each plate gets its
                                                 // own file below.
@@ -1590,16 +1590,16 @@ namespace Park_charge.plate
                                                 DateTime.TryParse(childdt.Rows[i]["endTime"].ToString(), out qycEndTim2e);
 
                                                 QYNetSDK.T_LprResult m_stnatestLpr = new QYNetSDK.T_LprResult();
-                                                byte[] paBytes2 = Encoding.Default.GetBytes(childdt.Rows[i]["plateNumber"].ToString());
+                                                byte[] plateBytes = Encoding.Default.GetBytes(childdt.Rows[i]["plateNumber"].ToString());
                                                 m_stnatestLpr.LprResult = new byte[16];
-                                                paBytes2.CopyTo(m_stnatestLpr.LprResult, 0);
+                                                plateBytes.CopyTo(m_stnatestLpr.LprResult, 0);
 
-                                                byte[] bytes02 = Encoding.Default.GetBytes(qycBeginTim2e.ToString("yyyyMMddHHmmss"));
+                                                byte[] startTimeBytes = Encoding.Default.GetBytes(qycBeginTim2e.ToString("yyyyMMddHHmmss"));
                                                 m_stnatestLpr.StartTime = new byte[16];
-                                                bytes02.CopyTo(m_stnatestLpr.StartTime, 0);
-                                                byte[] bytes01 = Encoding.Default.GetBytes(qycEndTim2e.ToString("yyyyMMddHHmmss"));
+                                                startTimeBytes.CopyTo(m_stnatestLpr.StartTime, 0);
+                                                byte[] endTimeBytes = Encoding.Default.GetBytes(qycEndTim2e.ToString("yyyyMMddHHmmss"));
                                                 m_stnatestLpr.EndTime = new byte[16];
-                                                bytes01.CopyTo(m_stnatestLpr.EndTime, 0);
+                                                endTimeBytes.CopyTo(m_stnatestLpr.EndTime, 0);
                                                 QYNetSDK.T_BlackWhiteListCount m_stBlackWhiteListCount = new QYNetSDK.T_BlackWhiteListCount();
                                                 m_stBlackWhiteListCount.uiCount = 1;
 
@@ -1909,19 +1909,19 @@ namespace Park_charge.plate
 
                             else {
                                 QYNetSDK.T_LprResult m_stnatestLpr = new QYNetSDK.T_LprResult();
-                                byte[] paBytes2 = Encoding.Default.GetBytes(childdt.Rows[i]["车牌号"].ToString());
+                                byte[] plateBytes = Encoding.Default.GetBytes(childdt.Rows[i]["车牌号"].ToString());
                                 m_stnatestLpr.LprResult = new byte[16];
-                                paBytes2.CopyTo(m_stnatestLpr.LprResult, 0);
+                                plateBytes.CopyTo(m_stnatestLpr.LprResult, 0);
                                 DateTime qyBeginTim = new DateTime();
                                 DateTime.TryParse(childdt.Rows[i]["beginTime"].ToString(), out qyBeginTim);
                                 DateTime qyEndTim = new DateTime();
                                 DateTime.TryParse(childdt.Rows[i]["endTime"].ToString(), out qyEndTim);
-                                byte[] bytes02 = Encoding.Default.GetBytes(qyBeginTim.ToString("yyyyMMddHHmmss"));
+                                byte[] startTimeBytes = Encoding.Default.GetBytes(qyBeginTim.ToString("yyyyMMddHHmmss"));
                                 m_stnatestLpr.StartTime = new byte[16];
-                                bytes02.CopyTo(m_stnatestLpr.StartTime, 0);
-                                byte[] bytes01 = Encoding.Default.GetBytes(qyEndTim.ToString("yyyyMMddHHmmss"));
+                                startTimeBytes.CopyTo(m_stnatestLpr.StartTime, 0);
+                                byte[] endTimeBytes = Encoding.Default.GetBytes(qyEndTim.ToString("yyyyMMddHHmmss"));
                                 m_stnatestLpr.EndTime = new byte[16];
-                                bytes01.CopyTo(m_stnatestLpr.EndTime, 0);
+                                endTimeBytes.CopyTo(m_stnatestLpr.EndTime, 0);
                                 QYNetSDK.T_BlackWhiteListCount m_stBlackWhiteListCount = new QYNetSDK.T_BlackWhiteListCount();
                                 m_stBlackWhiteListCount.uiCount = 1;
                                 byte[] paBytes3 = Encoding.Default.GetBytes(m_strURl);//这里必须采用默认编码
