@@ -18,31 +18,32 @@ namespace Park_charge.quartz
                 return;
             }
 
-            // s1 is false when the handle for the configured camera type is unset, so the SDK is
-            // never queried with an invalid handle; that case counts as disconnected.
-            bool s1 = true;
+            // hasHandle is false when the handle for the configured camera type is unset, so the
+            // SDK is never queried with an invalid handle; that case counts as disconnected.
+            bool hasHandle = true;
             if (Form_Main.QYHandles[i] < 0 && Form_Main.controlList[i].cCameraType == 1)
             {
-                s1 = false;
+                hasHandle = false;
             }
             if (Form_Main.ICEHandles[i] == IntPtr.Zero && Form_Main.controlList[i].cCameraType == 2)
             {
-                s1 = false;
+                hasHandle = false;
             }
             if (Form_Main.VcHandles[i] <= 0 && Form_Main.controlList[i].cCameraType == 3)
             {
-                s1 = false;
+                hasHandle = false;
             }
             if (Form_Main.DHHandles[i] == IntPtr.Zero && Form_Main.controlList[i].cCameraType == 4)
             {
-                s1 = false;
+                hasHandle = false;
             }
-            // s0 stays true for camera types other than 1 to 4, so those cameras are never probed
-            // or reconnected here and are always marked online; type 4 only checks its handle.
-            bool s0 = true;
+            // connected stays true for camera types other than 1 to 4, so those cameras are
+            // never probed or reconnected here and are always marked online; type 4 only checks
+            // its handle.
+            bool connected = true;
             if (Form_Main.controlList[i].cCameraType == 1)
             {
-                if (s1)
+                if (hasHandle)
                 {
                     int r = 0;
                     if (Form_Main.controlList[i].zsc3 == 3)
@@ -57,35 +58,35 @@ namespace Park_charge.quartz
                     // as disconnected.
                     if (r != 0)
                     {
-                        s0 = false;
+                        connected = false;
                     }
                 }
                 else
                 {
-                    s0 = false;
+                    connected = false;
                 }
-                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测："+(s0?"连接正常":"断开连接"));
+                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测："+(connected?"连接正常":"断开连接"));
             }
             else if (Form_Main.controlList[i].cCameraType == 2)
             {
-                if (s1)
+                if (hasHandle)
                 {
                     uint r = HuaXia.ipcsdk.ICE_IPCSDK_GetStatus(Form_Main.ICEHandles[i]);
                     // Here the meaning is inverted: a status of 0 means disconnected.
                     if (r == 0)
                     {
-                        s0 = false;
+                        connected = false;
                     }
                 }
                 else
                 {
-                    s0 = false;
+                    connected = false;
                 }
-                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测：" + (s0 ? "连接正常" : "断开连接"));
+                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测：" + (connected ? "连接正常" : "断开连接"));
             }
             else if (Form_Main.controlList[i].cCameraType == 3)
             {
-                if (s1)
+                if (hasHandle)
                 {
                     // r2 starts at 0, so if the SDK call never writes it the camera reads as
                     // disconnected.
@@ -106,25 +107,25 @@ namespace Park_charge.quartz
                     }
                     if (r2 == 0)
                     {
-                        s0 = false;
+                        connected = false;
                     }
                 }
                 else
                 {
-                    s0 = false;
+                    connected = false;
                 }
-                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测：" + (s0 ? "连接正常" : "断开连接"));
+                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测：" + (connected ? "连接正常" : "断开连接"));
             }
             else if (Form_Main.controlList[i].cCameraType == 4)
             {
-                if (!s1)
+                if (!hasHandle)
                 {
-                    s0 = false;
+                    connected = false;
                 }
-                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测：" + (s0 ? "连接正常" : "断开连接"));
+                RunLog.Save("车牌相机 " + Form_Main.controlList[i].cCameraIP + "|连接状态检测：" + (connected ? "连接正常" : "断开连接"));
             }
 
-            if (!s0)
+            if (!connected)
             {
                 // While a reconnect is already running (reconnectState 1), no second one is
                 // started and state is left unchanged.
