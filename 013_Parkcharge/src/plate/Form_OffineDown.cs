@@ -1710,8 +1710,8 @@ namespace Park_charge.plate {
                 Park_cameraSDK.DaHua.OEM.EM_NET_RECORD_TYPE emNetRecordType1 = Park_cameraSDK.DaHua.OEM.EM_NET_RECORD_TYPE.TRAFFICREDLIST;
                 IntPtr ptrFind = IntPtr.Zero;
 
-                bool b1 = Park_cameraSDK.DaHua.OEM.NETClient.FindRecord(m_LoginID, emNetRecordType1, objInfo, objInfo.GetType(), ref ptrFind, waittime);
-                if (b1) {
+                bool found = Park_cameraSDK.DaHua.OEM.NETClient.FindRecord(m_LoginID, emNetRecordType1, objInfo, objInfo.GetType(), ref ptrFind, waittime);
+                if (found) {
                     int nFindCount = 1;
                     List<object> lstFindInfo = new List<object>();
                     for (int i = 0; i < nFindCount; i++) {
@@ -1746,8 +1746,8 @@ namespace Park_charge.plate {
                 Park_cameraSDK.DaHua.EM_NET_RECORD_TYPE emNetRecordType1 = Park_cameraSDK.DaHua.EM_NET_RECORD_TYPE.TRAFFICREDLIST;
                 IntPtr ptrFind = IntPtr.Zero;
 
-                bool b1 = Park_cameraSDK.DaHua.NETClient.FindRecord(m_LoginID, emNetRecordType1, objInfo, objInfo.GetType(), ref ptrFind, waittime);
-                if (b1) {
+                bool found = Park_cameraSDK.DaHua.NETClient.FindRecord(m_LoginID, emNetRecordType1, objInfo, objInfo.GetType(), ref ptrFind, waittime);
+                if (found) {
                     int nFindCount = 1;
                     List<object> lstFindInfo = new List<object>();
                     for (int i = 0; i < nFindCount; i++) {
