@@ -227,9 +227,9 @@ namespace Park_charge
                 // Full screen uses the bounds of the monitor the window is on, not the primary
                 // screen's working area. MaximumSize must be raised before maximising, or the
                 // earlier working-area cap would still limit the window.
-                IntPtr hBar = this.Handle;
-                Screen scr = Screen.FromHandle(hBar);
-                this.MaximumSize = new System.Drawing.Size(scr.Bounds.Width, scr.Bounds.Height);
+                IntPtr handle = this.Handle;
+                Screen currentScreen = Screen.FromHandle(handle);
+                this.MaximumSize = new System.Drawing.Size(currentScreen.Bounds.Width, currentScreen.Bounds.Height);
 
                 WindowState = FormWindowState.Maximized;
 

@@ -453,9 +453,9 @@ namespace Park_charge
             {
                 // Reading Handle forces the window handle to be created. This matters when this
                 // runs from the constructor before the form is shown.
-                IntPtr ptr1 = this.Handle;
-                Screen S1 = Screen.FromHandle(ptr1);
-                this.MaximumSize = new System.Drawing.Size(S1.Bounds.Width, S1.Bounds.Height);
+                IntPtr handle = this.Handle;
+                Screen currentScreen = Screen.FromHandle(handle);
+                this.MaximumSize = new System.Drawing.Size(currentScreen.Bounds.Width, currentScreen.Bounds.Height);
                 this.WindowState = FormWindowState.Maximized;
                 // The flag is set here as well as by the caller, so the constructor path, which
                 // does not toggle, still leaves m_IsFullScreen true. The next click then exits
