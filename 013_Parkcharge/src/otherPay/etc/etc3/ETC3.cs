@@ -666,8 +666,8 @@ namespace Park_charge.otherPay.etc.etc3
         {
             // The signature is taken over the Base64 of the UTF-8 JSON, not over the raw JSON.
             String msg = JsonConvert.SerializeObject(list);
-            byte[] bytes2 = Encoding.UTF8.GetBytes(msg);
-            msg = Convert.ToBase64String(bytes2);
+            byte[] msgBytes = Encoding.UTF8.GetBytes(msg);
+            msg = Convert.ToBase64String(msgBytes);
             msg = otherPay.定制项目._2024.接口112_天津市重点用车单位门禁视频监控系统.DingZhi_JieKou112_RsaEncryptUtil.Sign(msg, priKey);
             // PostForm URL-encodes values, so the signature is returned unescaped.
             return msg;

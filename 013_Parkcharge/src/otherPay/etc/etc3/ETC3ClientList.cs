@@ -340,15 +340,15 @@ namespace Park_charge.otherPay.etc.etc3
                                         // The PSAM terminal ID is taken from bytes 6 to 11, the
                                         // PSAM number from bytes 12 to 21 and the random from
                                         // bytes 32 to 39, all as hex without spaces.
-                                        byte[] bytes1 = new byte[6];
-                                        Array.Copy(bytes, 6, bytes1, 0, bytes1.Length);
-                                        String str_psamID = HandUtil.ByteToHexStr(bytes1).Replace(" ", "");
-                                        byte[] bytes2 = new byte[10];
-                                        Array.Copy(bytes, 12, bytes2, 0, bytes2.Length);
-                                        String str_psamNo = HandUtil.ByteToHexStr(bytes2).Replace(" ", "");
-                                        byte[] bytes3 = new byte[8];
-                                        Array.Copy(bytes, 32, bytes3, 0, bytes3.Length);
-                                        String str_rand = HandUtil.ByteToHexStr(bytes3).Replace(" ", "");
+                                        byte[] psamIdBytes = new byte[6];
+                                        Array.Copy(bytes, 6, psamIdBytes, 0, psamIdBytes.Length);
+                                        String str_psamID = HandUtil.ByteToHexStr(psamIdBytes).Replace(" ", "");
+                                        byte[] psamNoBytes = new byte[10];
+                                        Array.Copy(bytes, 12, psamNoBytes, 0, psamNoBytes.Length);
+                                        String str_psamNo = HandUtil.ByteToHexStr(psamNoBytes).Replace(" ", "");
+                                        byte[] randBytes = new byte[8];
+                                        Array.Copy(bytes, 32, randBytes, 0, randBytes.Length);
+                                        String str_rand = HandUtil.ByteToHexStr(randBytes).Replace(" ", "");
                                         if (sAMINFOList == null)
                                         {
                                             sAMINFOList = new Dictionary<long, ETC3.PSAMINFO>();
