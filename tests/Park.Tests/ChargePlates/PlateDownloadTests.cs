@@ -80,6 +80,7 @@ namespace Park.Tests.ChargePlates
             {
                 window.Show();
                 BackgroundWorker worker = (BackgroundWorker)typeof(Form_OffineDown).GetField("bw", Any).GetValue(window);
+                ManagePlates.Forms.PostHere();
                 typeof(Form_OffineDown).GetMethod("btn_import_Click", Any).Invoke(window, new object[] { null, EventArgs.Empty });
                 for (int i = 0; i < 300 && worker.IsBusy; i++)
                 {

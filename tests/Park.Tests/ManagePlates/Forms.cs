@@ -38,6 +38,7 @@ namespace Park.Tests.ManagePlates
         /// </summary>
         public static void Click(Form form, string button, Func<Form, bool> dialog = null, Func<bool> busy = null)
         {
+            PostHere();
             Run(() =>
             {
                 Get<Button>(form, button).PerformClick();
@@ -46,6 +47,17 @@ namespace Park.Tests.ManagePlates
                     Application.DoEvents();
                 }
             }, dialog);
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts to one control, made on the first thread that opened a
+        /// window; a worker started by a test on another thread would stay busy, as its completion never came.
+        /// </summary>
+        public static void PostHere()
+        {
+            Control control = new Control();
+            control.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, control);
         }
 
         /// <summary>
