@@ -17,7 +17,8 @@ dotnet build Park.sln -nologo -v q -clp:ErrorsOnly || exit 1
 [ "$1" = test ] || exit 0
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 run() { if [ -z "$DISPLAY" ]; then xvfb-run -a "$@"; else "$@"; fi; }
-tests() { MONO_IOMAP=all run mono "$runner" tests/Park.Tests/bin/Park.Tests.dll -noshadow -parallel none 2>&1; }
+# a run still going after 30 minutes hangs: it is stopped and counts as failed
+tests() { MONO_IOMAP=all run timeout 1800 mono "$runner" tests/Park.Tests/bin/Park.Tests.dll -noshadow -parallel none 2>&1; }
 out=$(tests)
 # Mono 6.8 now and then aborts in its garbage collector (README, Tests): only then, never on a failed test, run once more
 if ! echo "$out" | grep -q 'Total: ' && echo "$out" | grep -q 'Native Crash Reporting'; then
