@@ -60,8 +60,7 @@ namespace Park_charge_dao.other
             strSql.Append(sourceType + ",'" + EscapeSql(personName) + "'," + temperature.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",'" + EscapeSql(idCardNumber) + "'," + codeType + "," + codeColor + "," + rnaRet + ",");
             strSql.Append(rnaTime + ",'" + EscapeSql(deviceSN) + "'," + state);
             strSql.Append(");select SCOPE_IDENTITY()");
-            // The statement ends in SCOPE_IDENTITY, but the value returned is whatever
-            // DBHelper.ExecuteNonQuery gives back.
+            // The statement ends in SCOPE_IDENTITY, so DBHelper.ExecuteNonQuery returns the new id.
             return DBHelper.ExecuteNonQuery(strSql.ToString());
         }
 

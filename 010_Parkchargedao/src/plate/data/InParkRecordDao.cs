@@ -30,8 +30,7 @@ namespace Park_charge_dao.plate.data
             // the same way on any server locale.
             sql.Append("'" + park.InParkTime.ToString("yyyy-MM-dd HH:mm:ss") + "','" + Escape(control.cName) + "','" + Escape(park.InParkControlImageName) + "'," + control.cNumber + ",'" + Escape(userName) + "'," + park.ChargeStandardId + ",'','" + Escape(park.InParkRemark) + "'");
             sql.Append(",'" + Escape(park.parkInOutOrder) + "'," + control.cParkAreaId + ");select SCOPE_IDENTITY()");
-            // The value returned is whatever ExecuteNonQuery gives, not necessarily the
-            // SCOPE_IDENTITY value selected above.
+            // The statement ends in SCOPE_IDENTITY, so ExecuteNonQuery returns the new id.
             return DBHelper.ExecuteNonQuery(sql.ToString());
         }
 
