@@ -200,13 +200,13 @@ namespace Park_charge.otherPay.定制项目._2022.接口18_全友家居接口
                     channel_name = jsonObj.GetValue("channel_name").ToString();
                 }
 
-                //操作类型：operate_type
+                //操作类型：operate_type（0=开闸；1=关闸），缺少或无法识别时不操作
                 string operate_type = "";
                 if (jsonObj.ContainsKey("operate_type"))
                 {
                     operate_type = jsonObj.GetValue("operate_type").ToString();
                 }
-                int.TryParse(operate_type, out int oType);
+                bool typeOk = int.TryParse(operate_type, out int oType);
 
                 //通道ID：channel_id
                 string channel_id = "";
@@ -230,7 +230,11 @@ namespace Park_charge.otherPay.定制项目._2022.接口18_全友家居接口
                     }
                 }
 
-                if (iGate >= 0)
+                if (!typeOk)
+                {
+                    result.msg = "操作类型" + operate_type + "无法识别";
+                }
+                else if (iGate >= 0)
                 {
                     result.code = 1;
                     result.msg = "成功";
