@@ -60,8 +60,6 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
         /// </summary>
         public static void UploadInOutData(Park_common.entity.chargeSys.ParkPlateInfo plate, int ioType, int index)
         {
-            plateInfo = plate;
-            cindex = index;
             if (CInfoList == null || CInfoList.Count == 0)
             {
                 initCInfo();
@@ -103,7 +101,13 @@ namespace Park_charge.otherPay.定制项目._2023.接口44_日照临港闸口对
             NetWorkLog.Save("发送服务器明文数据|IP："+ ServerIP + " "+toSend);
             toSend = AesEncrypt(toSend, ParkConfig.ParkServer_DingZhi_JieKou44_key);
 
-            SendMsg(toSend);
+            //服务器回复不带车牌和车道：本车的车牌和车道在发送锁内（发送及等待回复期间）设置，其他车道的上传不能覆盖
+            lock (syncRoot)
+            {
+                plateInfo = plate;
+                cindex = index;
+                SendMsg(toSend);
+            }
         }
 
         /// <summary>
