@@ -559,7 +559,11 @@ namespace Park_charge.otherPay.定制项目._2023.接口43_铁运货场对接
 
                
                 int actionType = 0;
-                int.TryParse(action, out actionType);
+                if (!int.TryParse(action, out actionType))
+                {
+                    resultVO.msg = "action不正确";
+                    return resultVO;
+                }
 
                 resultVO.msg = "成功";
                 
