@@ -58,5 +58,15 @@ namespace Park.Tests.ChargeDingZhi
 
             Assert.False(entered);
         }
+
+        [Theory]
+        [InlineData("接口54_20230530局域网接口.DingZhi_JieKou54_Down")]
+        [InlineData("接口58_20230725局域网接口.DingZhi_JieKou58_Down")]
+        public void LanOperateTypeOneOpensTheBarrier(string type)
+        {
+            Call(type, "operate_liftrod", JObject.Parse("{\"service_name\":\"operate_liftrod\",\"channel_id\":\"9043\",\"operate_type\":\"1\"}"), "onReceiveRemoteOpen");
+
+            Assert.Equal(0, remoteType);
+        }
     }
 }

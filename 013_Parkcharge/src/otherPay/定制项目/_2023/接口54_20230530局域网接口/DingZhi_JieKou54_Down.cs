@@ -544,6 +544,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口54_20230530局域网接�
                 if (json.ContainsKey("operate_type")) { soperateType = json.GetValue("operate_type").ToString(); }
                 int operateType = 0;
                 int.TryParse(soperateType, out operateType);
+                //转为本机的 0开闸 1关闸
+                operateType -= 1;
                 //查询通道是否存在
                 int idNum = -1;
                 for (int i = 0; i < Form_Main.controlList.Count; i++)

@@ -558,6 +558,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口58_20230725局域网接�
                 }
                 int operate_typeInt = 0;
                 int.TryParse(operate_type, out operate_typeInt);
+                //1开闸 2关闸，转为本机的 0开闸 1关闸
+                operate_typeInt -= 1;
 
                 //查询本机最新的通道是否是已有缓存通道
                 int n = -1;
