@@ -266,7 +266,10 @@ namespace Park_charge
                     vp.Btn3Visible = false;
 
                     //新建右键菜单，Menu最大值忘记为多少了
-                    dSkinContextMenuStrip1.Items.Clear();
+                    // A type 1 tile gets a strip of its own, so the shared strip of the camera
+                    // tiles keeps all its items.
+                    ContextMenuStrip laneMenu = new DSkin.Controls.DSkinContextMenuStrip();
+                    laneMenu.Opening += this.dSkinContextMenuStrip1_Opening;
                     ToolStripMenuItem item = null;
                     
                         
@@ -278,7 +281,7 @@ namespace Park_charge
                         item.Name = "开闸";
                         item.Text = "开闸";
                         item.Click += ContextMenuStripClick;
-                        this.dSkinContextMenuStrip1.Items.Add(item);
+                        laneMenu.Items.Add(item);
                     }
                     //入场
                     if (user.rolePermission.Exists(o => o.menuId == 1024))
@@ -287,7 +290,7 @@ namespace Park_charge
                         item.Name = "入场";
                         item.Text = "入场";
                         item.Click += ContextMenuStripClick;
-                        this.dSkinContextMenuStrip1.Items.Add(item);
+                        laneMenu.Items.Add(item);
                     }
                     //出场
                     if (user.rolePermission.Exists(o => o.menuId == 1025))
@@ -296,12 +299,10 @@ namespace Park_charge
                         item.Name = "出场";
                         item.Text = "出场";
                         item.Click += ContextMenuStripClick;
-                        this.dSkinContextMenuStrip1.Items.Add(item);
+                        laneMenu.Items.Add(item);
                     }
 
-                    // The shared strip is assigned here, so this tile shows whatever the strip
-                    // holds after the last rebuild.
-                    vp.PanelViewContextMenuStrip = dSkinContextMenuStrip1;
+                    vp.PanelViewContextMenuStrip = laneMenu;
 
                     vp.LabelTitle = v.cName;
                     vp.labelName.Tag = v.cName;

@@ -268,10 +268,10 @@ namespace Park_charge
 					myPanel.videoBy4 = is4;
 					myPanel.Btn3Title = "关闸";
 					myPanel.Btn3Visible = false;
-					// Every panel points at the same dSkinContextMenuStrip1 object. Rebuilding its
-					// items here changes the menu for all earlier panels too, and the last rebuild
-					// in the loop wins.
-					dSkinContextMenuStrip1.Items.Clear();
+					// A type 1 lane gets a menu of its own with gate, entry and exit only, so the
+					// shared dSkinContextMenuStrip1 of the camera lanes keeps all its items.
+					ContextMenuStrip laneMenu = new DSkin.Controls.DSkinContextMenuStrip();
+					laneMenu.Opening += this.dSkinContextMenuStrip1_Opening;
 					ToolStripMenuItem menuItem2 = null;
 					if (user.rolePermission.Exists(o => o.menuId == 1022))
 					{
@@ -279,7 +279,7 @@ namespace Park_charge
 						menuItem2.Name = "开闸";
 						menuItem2.Text = "开闸";
 						menuItem2.Click += this.ContextMenuStripClick;
-						dSkinContextMenuStrip1.Items.Add(menuItem2);
+						laneMenu.Items.Add(menuItem2);
 					}
 
 					if (user.rolePermission.Exists(o => o.menuId == 1024))
@@ -288,7 +288,7 @@ namespace Park_charge
 						menuItem2.Name = "入场";
 						menuItem2.Text = "入场";
 						menuItem2.Click += this.ContextMenuStripClick;
-						dSkinContextMenuStrip1.Items.Add(menuItem2);
+						laneMenu.Items.Add(menuItem2);
 					}
 					if (user.rolePermission.Exists(o => o.menuId == 1025))
 					{
@@ -296,12 +296,12 @@ namespace Park_charge
 						menuItem2.Name = "出场";
 						menuItem2.Text = "出场";
 						menuItem2.Click += this.ContextMenuStripClick;
-						dSkinContextMenuStrip1.Items.Add(menuItem2);
+						laneMenu.Items.Add(menuItem2);
 					}
 
 					// Type 1 lanes only play video: they get no CameraCInfo entry, so InItCamera
 					// never opens them.
-					myPanel.PanelViewContextMenuStrip = this.dSkinContextMenuStrip1;
+					myPanel.PanelViewContextMenuStrip = laneMenu;
 					myPanel.LabelTitle = kv.Value.cName;
 					myPanel.labelName.Tag = kv.Value.cName;
 
@@ -397,9 +397,8 @@ namespace Park_charge
 				}
 				else
 				{
-					// menuFirst is set once an earlier lane has rebuilt the menu with only
-					// gate/entry items. In that case the full menu is restored before this lane
-					// uses it.
+					// menuFirst is set once an earlier lane of type 1 or 2 has been laid out. In
+					// that case the full menu is built again before this lane uses it.
 					if (menuFirst)
 					{
 						this.dSkinContextMenuStrip1.Items.Clear();

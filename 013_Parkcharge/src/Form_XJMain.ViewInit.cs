@@ -297,10 +297,10 @@ namespace Park_charge
                     viewPanel.Btn3Title = "关闸";
                     viewPanel.Btn3Visible = false;
 
-                    // The shared context menu is cleared and rebuilt with only open gate, entry
-                    // and exit. This same menu object is also assigned to every other panel, so
-                    // whichever branch runs last decides the menu items for every panel.
-                    this.dSkinContextMenuStrip1.Items.Clear();
+                    // A type 1 lane gets a menu of its own with only open gate, entry and exit,
+                    // so the shared context menu of the camera lanes keeps all its items.
+                    ContextMenuStrip laneMenu = new DSkin.Controls.DSkinContextMenuStrip();
+                    laneMenu.Opening += this.dSkinContextMenuStrip1_Opening;
                     ToolStripMenuItem addMenu = null;
                     if (user.rolePermission.Exists(o => o.menuId == 1022))
                     {
@@ -308,7 +308,7 @@ namespace Park_charge
                         addMenu.Name = "开闸";
                         addMenu.Text = "开闸";
                         addMenu.Click += ContextMenuStripClick;
-                        this.dSkinContextMenuStrip1.Items.Add(addMenu);
+                        laneMenu.Items.Add(addMenu);
                     }
 
                     if (user.rolePermission.Exists(o => o.menuId == 1024))
@@ -317,7 +317,7 @@ namespace Park_charge
                         addMenu.Name = "入场";
                         addMenu.Text = "入场";
                         addMenu.Click += ContextMenuStripClick;
-                        this.dSkinContextMenuStrip1.Items.Add(addMenu);
+                        laneMenu.Items.Add(addMenu);
                     }
 
                     if (user.rolePermission.Exists(o => o.menuId == 1025))
@@ -326,10 +326,10 @@ namespace Park_charge
                         addMenu.Name = "出场";
                         addMenu.Text = "出场";
                         addMenu.Click += ContextMenuStripClick;
-                        this.dSkinContextMenuStrip1.Items.Add(addMenu);
+                        laneMenu.Items.Add(addMenu);
                     }
 
-                    viewPanel.PanelViewContextMenuStrip = this.dSkinContextMenuStrip1;
+                    viewPanel.PanelViewContextMenuStrip = laneMenu;
                     viewPanel.LabelTitle = keyValue.Value.cName;
                     viewPanel.labelName.Tag = keyValue.Value.cName;
                     // The lane's index is set to its dictionary key. The camera layer and the
@@ -428,9 +428,8 @@ namespace Park_charge
                 else
                 {
                     #region
-                    // Once a camera lane has been seen, the shared menu is rebuilt with the full
-                    // permission set again. This undoes the reduced menu a type 1 lane put in
-                    // place, including reconnect.
+                    // Once a lane of type 1 or 2 has been seen, the shared menu is built again
+                    // with the full permission set, including reconnect.
                     if (hasCamera)
                     {
                         this.dSkinContextMenuStrip1.Items.Clear();

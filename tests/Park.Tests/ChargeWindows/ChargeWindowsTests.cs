@@ -118,6 +118,27 @@ namespace Park.Tests.ChargeWindows
         }
 
         /// <summary>
+        /// A lane of type 1 laid out after a camera lane keeps its own short menu: the camera lane's menu still
+        /// holds the snapshot entry, in each of the three windows.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Form_Main))]
+        [InlineData(typeof(Form_XJMain))]
+        [InlineData(typeof(Form_BFMain))]
+        public void ATypeOneLaneAfterACameraLaneLeavesTheCameraLanesMenuWhole(Type type)
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,computerName,controlType,isDel) values('道闸',2,1,1,1,'"
+                + Environment.MachineName + "',1,0);insert into Sys_Park_Control_Other(controlId,inControlPayCharge) values(2,0)");
+            type.GetField("user").SetValue(null, new User { userName = "admin", rolePermission = new List<RoleMenu> { new RoleMenu { menuId = 1021 }, new RoleMenu { menuId = 1022 } } });
+            using (Form window = Window(type, ControlDao.QueryAll()))
+            {
+                type.GetMethod("InItView", Own).Invoke(window, null);
+                ContextMenuStrip menu = (ContextMenuStrip)type.GetField("dSkinContextMenuStrip1", Own).GetValue(window);
+                Assert.True(menu.Items.ContainsKey("抓拍"));
+            }
+        }
+
+        /// <summary>
         /// The ICE camera of a weighbridge lane reads a plate: the SDK callbacks that the window's InitSDK and
         /// InitDelegates register (shared with the warehouse window) and Connection hands to the camera bring it
         /// to the window's ReceivePlate, and the vehicle enters.
