@@ -147,6 +147,12 @@ namespace Park_charge
                     {
                         time -= hasFreeHour;
                     }
+                    // Minutes already covered by last month's balance or earlier deductions leave
+                    // nothing to deduct, never a negative deduction that adds to the balance.
+                    if (time < 0)
+                    {
+                        time = 0;
+                    }
                     bool isHour = true;
                     long newBalance = 0;
                     long dikouBalance = 0;

@@ -119,6 +119,30 @@ namespace Park.Tests.ChargeWindows
         }
 
         /// <summary>
+        /// A stored-time car whose earlier deductions for this stay already exceed its minutes has nothing
+        /// more deducted: its stored time does not grow.
+        /// </summary>
+        [Fact]
+        public void StoredTimeAlreadyDeductedBeyondTheStayLeavesTheBalanceAsItIs()
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Plate(plateNumber,freeTime) values('粤B12345',50);insert into Sys_Park_OutParkRecords_FreeDetails(InParkID,plateNumber,freeType,freeTitle,freeTime) values(7,'粤B12345',1,'储时车',100)");
+            Form_Main.user = new User { userName = "admin" };
+            Form_Main.controlList = ControlDao.QueryAll();
+            ParkPlateInfo plate = ParkPlateDao.GetPlateInfo(Form_Main.controlList[0], new PlateInfo { VNumber = "粤B12345", PlateColor = "蓝色" }, "admin");
+            plate.plateState = EnumUtil.TPARK_PLATE_STATE.StoreTimeOut;
+            plate.nowPayMoney = 5;
+            plate.parkHourMinutes = 10;
+            plate.authType = 1;
+            plate.inParkId = 7;
+            plate.personInfo = new ParkPersonInfo { plate = new Park_common.entity.plate.Plate { plateNumber = "粤B12345", freeTime = 50 } };
+            using (Form_Main window = new Form_Main())
+            {
+                typeof(Form_Main).GetMethod("PayCharge", Own).Invoke(window, new object[] { plate, 0 });
+            }
+            Assert.Equal(50, DBHelper.ExecuteScalar("select freeTime from Sys_Park_Plate where plateNumber='粤B12345'"));
+        }
+
+        /// <summary>
         /// A temporary car read at the entry while the platform at the address given to point answers the path so;
         /// it gets no entry record.
         /// </summary>
