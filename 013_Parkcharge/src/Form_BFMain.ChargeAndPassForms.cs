@@ -444,7 +444,7 @@ namespace Park_charge
                 else
                 {
                     //是否开启按入场订单分配窗口
-                    int myIndex = index + ((int)plate.inParkId % 3);
+                    int myIndex = index * 3 + ((int)plate.inParkId % 3);
                     if (form_Pays[myIndex] == null)
                     {
                         //创建出口收费员窗口

@@ -80,7 +80,7 @@ namespace Park_charge
         /// <summary>
         /// 正在缴费的车辆
         /// </summary>
-        public static Form_Pay[] form_Pays = new Form_Pay[32];
+        public static Form_Pay[] form_Pays = new Form_Pay[32 * 3];
 
         /// <summary>
         /// 车辆/Form_Pay关系映射集合集合

@@ -142,10 +142,10 @@ namespace Park_charge
         /// <summary>
         /// 收费界面界面显示数组
         /// </summary>
-        public static Form_Pay[] form_Pays = new Form_Pay[32];
+        public static Form_Pay[] form_Pays = new Form_Pay[32 * 3];
         /// <summary>
-        /// Keyed by the same index as form_Pays. form_Pays has 32 slots, so an index of 32 or more
-        /// has no pay window.
+        /// Keyed by lane index. form_Pays has three slots for each of 32 lanes, so a lane index of
+        /// 32 or more has no pay window.
         /// </summary>
         public static Dictionary<int, string> PayFormList = new Dictionary<int, string>();
 

@@ -210,11 +210,11 @@ namespace Park_charge
                 }
                 else
                 {
-                    // Each lane can own up to three payment windows: the slot is the lane index
-                    // plus inParkId modulo 3, so consecutive entries on one lane rotate through
-                    // three windows. For example, lane 2 with inParkId 7 uses slot 3, and with
-                    // inParkId 8 it uses slot 4.
-                    int j = index + (int)plate.inParkId % 3;
+                    // Each lane owns three payment windows of its own: the slot is three times the
+                    // lane index plus inParkId modulo 3, so consecutive entries on one lane rotate
+                    // through its three windows. For example, lane 2 with inParkId 7 uses slot 7,
+                    // and with inParkId 8 it uses slot 8.
+                    int j = index * 3 + (int)plate.inParkId % 3;
                     if (form_Pays[j] == null)
                     {
                         Form_Pay _form_Pay = new Form_Pay(controlList[index].cName, controlList[index].outNumber, isMulitPayControl);

@@ -729,10 +729,10 @@ namespace Park_charge
                 }
                 else
                 {
-                    // Otherwise the window slot is offset by inParkId modulo 3. Example: lane 2
-                    // with inParkId 7 uses slot 3. Slots can reach index + 2, so form_Pays must be
-                    // large enough for that, and cars from different lanes may share a window.
-                    int c = index + (int)plate.inParkId % 3;
+                    // Otherwise each lane has three window slots of its own, picked by inParkId
+                    // modulo 3. Example: lane 2 with inParkId 7 uses slot 7. Slots can reach
+                    // index * 3 + 2, so form_Pays must be large enough for that.
+                    int c = index * 3 + (int)plate.inParkId % 3;
                     if (form_Pays[c] == null)
                     {
                         Form_Pay form_Pay = new Form_Pay(controlList[index].cName, controlList[index].outNumber, isMulitPayControl);

@@ -41,7 +41,7 @@ namespace Park_charge
 
         #region 进出场车辆
         public static Dictionary<int, ParkPlateInfo> InOutPlateList = new Dictionary<int, ParkPlateInfo>();//正在出入口的车辆
-        public static Form_Pay[] form_Pays = new Form_Pay[32];//正在缴费的车辆
+        public static Form_Pay[] form_Pays = new Form_Pay[32 * 3];//正在缴费的车辆
         public static Dictionary<int, string> PayFormList = new Dictionary<int, string>();
         private static bool isMulitPayControl = false;//多缴费通道
         private static Dictionary<int, PlateInfo> PlateInfoList = new Dictionary<int, PlateInfo>();//接收到的车辆信息

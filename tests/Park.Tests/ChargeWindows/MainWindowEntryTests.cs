@@ -143,6 +143,29 @@ namespace Park.Tests.ChargeWindows
         }
 
         /// <summary>
+        /// Two adjacent lanes that both ask for payment get a payment window each, whatever their entry ids.
+        /// </summary>
+        [Fact]
+        public void TwoAdjacentLanesAskingForPaymentGetAWindowEach()
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,computerName,isDel) values('出口',2,2,1,1,'"
+                + Environment.MachineName + "',0);insert into Sys_Park_Control_Other(controlId,inControlPayCharge) values(2,0)");
+            Form_Main.user = new User { userName = "admin" };
+            Form_Main.controlList = ControlDao.QueryAll();
+            using (Form_Main window = new Form_Main())
+            {
+                MethodInfo open = typeof(Form_Main).GetMethod("OpenOutParkForm", Own);
+                open.Invoke(window, new object[] { new ParkPlateInfo { plateNumber = "粤B11111", inParkId = 1 }, 0 });
+                open.Invoke(window, new object[] { new ParkPlateInfo { plateNumber = "粤B22222", inParkId = 3 }, 1 });
+                Form_Pay[] shown = Array.FindAll(Form_Main.form_Pays, f => f != null);
+                Array.ForEach(shown, f => f.Dispose());
+                Array.Clear(Form_Main.form_Pays, 0, Form_Main.form_Pays.Length);
+                Form_Main.PayFormList.Clear();
+                Assert.Equal(2, shown.Length);
+            }
+        }
+
+        /// <summary>
         /// A temporary car read at the entry while the platform at the address given to point answers the path so;
         /// it gets no entry record.
         /// </summary>
