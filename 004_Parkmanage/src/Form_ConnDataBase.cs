@@ -261,7 +261,7 @@ namespace Park_manage
                             Process Pro1 = null;
                             try
                             {
-                                string url = string.Format(pathHaosql + "MSSQL\\Binn\\", null);
+                                string url = string.Format(pathHaosql + "MSSQL\\Binn\\", "");
                                 Console.WriteLine(pathHaosql + "MSSQL\\Binn\\");
                                 // The server batch file is optional; when it exists this thread
                                 // blocks until it exits.
@@ -270,7 +270,7 @@ namespace Park_manage
                                     Pro1 = new Process();
                                     Pro1.StartInfo.WorkingDirectory = url;
                                     Pro1.StartInfo.FileName = "server.bat";
-                                    Pro1.StartInfo.Arguments = string.Format("10", null);
+                                    Pro1.StartInfo.Arguments = string.Format("10", "");
                                     Pro1.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                                     Pro1.Start();
                                     Pro1.WaitForExit();
@@ -284,13 +284,13 @@ namespace Park_manage
 
                             try
                             {
-                                string url2 = string.Format(Application.StartupPath + "\\", null);
+                                string url2 = string.Format(Application.StartupPath + "\\", "");
                                 Process Pro2 = new Process();
                                 Pro2.StartInfo.WorkingDirectory = url2;
                                 // StartSql.bat is looked up next to this application. It runs in a
                                 // visible window and this thread waits for it to finish.
                                 Pro2.StartInfo.FileName = "StartSql.bat";
-                                Pro2.StartInfo.Arguments = string.Format("10", null);
+                                Pro2.StartInfo.Arguments = string.Format("10", "");
                                 Pro2.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                                 Pro2.Start();
                                 Pro2.WaitForExit();
