@@ -518,21 +518,29 @@ namespace Park_manage
                 string tableCount = Park_common.unit.DBHelper.ExecuteValueBy5("select count(1) from Sys_Park_User");
                 int number;
                 int.TryParse(tableCount, out number);
-                if (number > 0)
+                try
                 {
-                    notConnected = false;
-                    // Jumping straight to maxCount makes setProgress take its finished branch on
-                    // this same update.
-                    count = maxCount;
-                    this.BeginInvoke(onProgress, count);
+                    if (number > 0)
+                    {
+                        notConnected = false;
+                        // Jumping straight to maxCount makes setProgress take its finished branch on
+                        // this same update.
+                        count = maxCount;
+                        this.BeginInvoke(onProgress, count);
+                    }
+                    else
+                    {
+                        this.BeginInvoke(onProgress, count);
+                    }
+                    if (count < maxCount)
+                    {
+                        timer1.Change(1000, -1);
+                    }
                 }
-                else
+                catch (InvalidOperationException)
                 {
-                    this.BeginInvoke(onProgress, count);
-                }
-                if (count < maxCount)
-                {
-                    timer1.Change(1000, -1);
+                    // The form was closed while the query ran: its handle is gone and its timer
+                    // disposed (ObjectDisposedException), so the poll ends here.
                 }
             }
         }

@@ -480,25 +480,33 @@ namespace Park_charge
                 string result = Park_common.unit.DBHelper.ExecuteValueBy5("select count(1) from Sys_Park_User");
                 int sacc;
                 int.TryParse(result, out sacc);
-                if (sacc > 0)
+                try
                 {
-                    notConnected = false;
-                    // Jumping count to maxCount stops further re-arming and tells setProgress to
-                    // close with OK.
-                    count = maxCount;
-                    // The tick runs on a thread-pool thread, so UI updates must be marshalled
-                    // through BeginInvoke.
-                    this.BeginInvoke(onProgress, count);
+                    if (sacc > 0)
+                    {
+                        notConnected = false;
+                        // Jumping count to maxCount stops further re-arming and tells setProgress to
+                        // close with OK.
+                        count = maxCount;
+                        // The tick runs on a thread-pool thread, so UI updates must be marshalled
+                        // through BeginInvoke.
+                        this.BeginInvoke(onProgress, count);
+                    }
+                    else
+                    {
+                        this.BeginInvoke(onProgress, count);
+                    }
+                    // Re-armed only while the poll goes on: after a success the queued update closes the
+                    // form, whose FormClosing disposes the timer, and polling ends after maxCount tries.
+                    if (count < maxCount)
+                    {
+                        timer1.Change(1000, Timeout.Infinite);
+                    }
                 }
-                else
+                catch (InvalidOperationException)
                 {
-                    this.BeginInvoke(onProgress, count);
-                }
-                // Re-armed only while the poll goes on: after a success the queued update closes the
-                // form, whose FormClosing disposes the timer, and polling ends after maxCount tries.
-                if (count < maxCount)
-                {
-                    timer1.Change(1000, Timeout.Infinite);
+                    // The form was closed while the query ran: its handle is gone and its timer
+                    // disposed (ObjectDisposedException), so the poll ends here.
                 }
             }
         }

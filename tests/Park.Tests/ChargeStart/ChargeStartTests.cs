@@ -201,6 +201,17 @@ namespace Park.Tests.ChargeStart
         }
 
         [Fact]
+        public void ATickWhoseQueryEndsAfterTheWaitIsLeftEndsQuietly()
+        {
+            DatabaseConfig.Init(new IniFiles(Path.Combine(SchemaDatabase.Root, "setup", "Config.ini")));
+            Park_charge.Form_ConnDataBase wait = new Park_charge.Form_ConnDataBase();
+            wait.Shown += (s, e) => Click(wait, "退出");
+            Assert.Equal(DialogResult.Cancel, wait.ShowDialog());
+            // the tick that was still querying when 退出 was clicked
+            typeof(Park_charge.Form_ConnDataBase).GetMethod("timer1_Tick", Own).Invoke(wait, new object[] { 0 });
+        }
+
+        [Fact]
         public void AManualEntryRecordsTheVehicleAtItsLaneAndTheLotListShowsIt()
         {
             Window(Admin());

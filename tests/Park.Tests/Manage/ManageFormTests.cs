@@ -68,6 +68,18 @@ namespace Park.Tests.Manage
         }
 
         [Fact]
+        public void ATickWhoseQueryEndsAfterTheWaitIsLeftEndsQuietly()
+        {
+            SchemaDatabase.Create();
+            Park_common.config.DatabaseConfig.Init(new IniFiles(System.IO.Path.Combine(SchemaDatabase.Root, "setup", "Config.ini")));
+            Form_ConnDataBase wait = new Form_ConnDataBase();
+            wait.Shown += (s, e) => Get<Button>(wait, "btn_canle").PerformClick();
+            Assert.Equal(DialogResult.Cancel, wait.ShowDialog());
+            // the tick that was still querying when 退出 was clicked
+            typeof(Form_ConnDataBase).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(wait, new object[] { 0 });
+        }
+
+        [Fact]
         public void ChangingAPlateRenamesItsRowAndWritesAnOperationRecord()
         {
             SchemaDatabase.Create();
