@@ -58,9 +58,9 @@ namespace DevExpress.XtraDiagram {
 				case Diagram.Core.Native.DiagramCursor.AdjustmentControl: return SizeWECursor;
 				case Diagram.Core.Native.DiagramCursor.SizeVertical:
 				case Diagram.Core.Native.DiagramCursor.Connection: return SizeNSCursor;
-				case Diagram.Core.Native.DiagramCursor.SizeDiagonalFromBottomRightToTopLeft:
-				case Diagram.Core.Native.DiagramCursor.Connector: return SizeNESWCursor;
 				case Diagram.Core.Native.DiagramCursor.SizeDiagonalFromTopRightToBottomLeft:
+				case Diagram.Core.Native.DiagramCursor.Connector: return SizeNESWCursor;
+				case Diagram.Core.Native.DiagramCursor.SizeDiagonalFromBottomRightToTopLeft:
 				case Diagram.Core.Native.DiagramCursor.Corner: return SizeNWSECursor;
 				case Diagram.Core.Native.DiagramCursor.ScrollAll: return SizeAllCursor;
 				case Diagram.Core.Native.DiagramCursor.DrawConnection: return CrossCursor;
