@@ -61,9 +61,9 @@ namespace Park_charge_dao.plate
                         lastChannel = channel;
                     }
                 }
-                // A trailing open stretch is counted up to now only when no closed stretch was
-                // found at all. If even one pair closed, a later unmatched entry adds nothing.
-                if (result == 0L && lastPassTime > DateTime.MinValue)
+                // A trailing open stretch (an entry with no later pass) is counted up to now,
+                // after any stretches that closed before it.
+                if (lastPassTime > DateTime.MinValue)
                 {
                     result += (long)(DateTime.Now - lastPassTime).TotalSeconds;
                     Park_common.logs.Log.Debug(park.plateNumber + "|计算地库停车时长：前通道：" + lastChannel + "|后通道：当前出口|前时间：" + lastPassTime.ToString("yyyy-MM-dd HH:mm:ss") + "|后时间：" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "|说明只有一次经过地库入口通道，直接到了出口");
@@ -152,8 +152,7 @@ namespace Park_charge_dao.plate
                     lastPassTime = passTime;
                     lastChannel = channel;
                 }
-                // As in GetSmallParkHour, time open up to now is only added when nothing else was
-                // counted.
+                // Time open up to now is only added when nothing else was counted.
                 if (seconds == 0L && lastPassTime > DateTime.MinValue)
                 {
                     seconds += (long)(DateTime.Now - lastPassTime).TotalSeconds;

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using Park.Tests.Database;
 using Park_charge_dao.plate;
 using Park_common.config;
@@ -117,6 +118,23 @@ namespace Park.Tests.Libs
             {
                 ParkConfig.prepayFreeTime = 0;
             }
+        }
+
+        /// <summary>
+        /// Underground from 60 to 50 minutes ago, then back in 20 minutes ago and straight to the exit:
+        /// both stretches count, 600 s and the 1200 s still open.
+        /// </summary>
+        [Fact]
+        public void AStretchBackInTheUndergroundAreaCountsUpToTheExit()
+        {
+            ParkPlateInfo plate = AtExit("粤B12345", 120);
+            foreach (object[] row in new[] { new object[] { "地库入口", 60 }, new object[] { "地库出口", 50 }, new object[] { "地库入口", 20 } })
+            {
+                DBHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords_small(InParkRecordId,plateNumber,InOutTime,InOutControlName) values(" + plate.inParkId + ",'粤B12345','"
+                    + DateTime.Now.AddMinutes(-(int)row[1]).ToString("yyyy-MM-dd HH:mm:ss") + "','" + row[0] + "')");
+            }
+            long seconds = (long)typeof(ParkPlateDao).GetMethod("GetSmallParkHour", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { plate });
+            Assert.InRange(seconds, 1800L, 1860L);
         }
 
         [Fact]
