@@ -214,8 +214,8 @@ namespace Park_bill
             catch (Exception ex)
             {
                 Log.Error("收费标准计算异常：" + ex.Message);
-                result.code = 1;
-                result.message = "计费成功";
+                result.code = 0;
+                result.message = "计费失败";
                 result.receiveMoney = 0;
                 result.freeMoney = 0;
                 result.prePayMoney = 0;

@@ -75,6 +75,16 @@ namespace Park.Tests.Libs
         }
 
         [Fact]
+        public void Type3WithACrossingPriceButNoCrossingHourChosenFailsToCharge()
+        {
+            // Form_ChargeAdd saves the hour it was not given as -1
+            int id = Standard(3, 0, "", "basic_3_type", 1, "basic_3_money", 5, "add_3_money2", 2, "add_3_time2", -1);
+            ChargeResult result = Charge(id, "2025-03-01 10:00:00", "2025-03-02 12:00:00");
+            Assert.Equal(0, result.code);
+            Assert.Equal("计费失败", result.message);
+        }
+
+        [Fact]
         public void Type2TakesTheHighestLadderStepReached()
         {
             int id = Standard(2, 0, "", "basic_2_time", 15, "basic_2_money", 5, "basic_2_JieTi2", 1, "basic_2_JieTi2_Time", 120, "basic_2_JieTi2_Money", 10,
