@@ -1056,8 +1056,8 @@ namespace Park_charge_dao.plate
             insertsql.Append(freeDiscount + "," + freeTime + "," + freeAMoney + ",'" + EscapeSql(freeTitle) + "','" + EscapeSql(freeNum) + "'," + limitTime + ",'" + EscapeSql(freeRemark) + "',0");
             insertsql.Append(");select SCOPE_IDENTITY()");
 
-            // ExecuteNonQuery reports affected rows and not the selected identity, so vo.data
-            // holds the value returned by the helper.
+            // For SQL that selects SCOPE_IDENTITY, ExecuteNonQuery returns that identity, so
+            // vo.data holds the new record's id.
             int re = DBHelper.ExecuteNonQuery(insertsql.ToString());
             if (re > 0)
             {
