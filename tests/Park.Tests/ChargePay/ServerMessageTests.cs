@@ -1,9 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using Park.Tests.Database;
+using Park.Tests.Libs;
 using Park_common.entity.chargeSys;
 using Park_common.entity.otherPay;
+using Park_common.entity.otherPay.bolian;
 using Park_common.entity.otherPay.jtcyun;
 using Park_common.unit;
 using Xunit;
@@ -12,8 +15,8 @@ using Form_Main = Park_charge.Form_Main;
 namespace Park.Tests.ChargePay
 {
     /// <summary>
-    /// The booth's LAN server for lane stations and the messages that the JTC and PAS clouds push to it, handed to
-    /// the receivers as the server and the MQTT clients hand them on.
+    /// The booth's LAN server for lane stations and the messages that the JTC, PAS and Bolian clouds push to it, handed
+    /// to the receivers as the server and the MQTT clients hand them on.
     /// </summary>
     public class ServerMessageTests
     {
@@ -47,6 +50,21 @@ namespace Park.Tests.ChargePay
             receive.Invoke(null, new object[] { PreExit("京A34001", 2), "127.0.0.1" });
 
             Assert.Equal(new long[] { 1, 2 }, new List<long>(pending.Keys).ToArray());
+        }
+
+        [Fact]
+        public void DiscountTicketSentTwiceIsSavedOnce()
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(parkInOutOrder,plateNumber,plateColor,plateType,authType,inWay,InParkTime,InParkControlName,InParkControlNumber,ChargeStandardId) values('O26','京A34026','蓝色',1,0,0,'"
+                + DateTime.Now.AddMinutes(-210).ToString("yyyy-MM-dd HH:mm:ss") + "','入口',1," + BillTests.Type1() + ")");
+            BoLianYunInfo.ParkID = "P26";
+            MethodInfo ticket = Method("otherPay.bolian.Down_BL", "DiscountTicket");
+            JObject notice = JObject.Parse("{\"park_id\":\"P26\",\"car_number\":\"京A34026\",\"ticket_id\":\"T26\",\"ticket_type\":\"0\",\"money\":\"5\"}");
+
+            ticket.Invoke(null, new object[] { notice });
+            ticket.Invoke(null, new object[] { notice });
+
+            Assert.Equal(1, DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords_FreeDetails where freeNum='T26'"));
         }
 
         [Fact]

@@ -1471,9 +1471,11 @@ namespace Park_charge.otherPay.bolian
                         // intime is added only when pricing succeeds, so failed replies lack this
                         // key.
                         res.Add("intime", Park_common.unit.DateUtil.GetTimeSpan(result.InParkTime));
-                        // No duplicate check on ticket_id is made here, so a repeated ticket
-                        // notice saves a second discount.
-                        ResultVO vo = Park_charge_dao.plate.ParkPlateDao.SaveFreeByPlate(result, "", FreeMsgObj.freeValue, ticket_id, shopName, day_num, freeType, remark, Form_Main.user.userName);
+                        // A repeat of a ticket notice with the same ticket_id for this stay is
+                        // acknowledged without saving again.
+                        int checkBillCount = DBHelper.ExecuteScalar("select count(1) from Sys_Park_OutParkRecords_FreeDetails where freeNum=@ticketId and InParkID=@inParkId",
+                            new System.Data.SqlClient.SqlParameter("@ticketId", ticket_id), new System.Data.SqlClient.SqlParameter("@inParkId", result.inParkId));
+                        ResultVO vo = checkBillCount > 0 ? new ResultVO { Code = 1 } : Park_charge_dao.plate.ParkPlateDao.SaveFreeByPlate(result, "", FreeMsgObj.freeValue, ticket_id, shopName, day_num, freeType, remark, Form_Main.user.userName);
                         if (vo.Code != 1)
                         {
                             dataMsg = "保存失败";
