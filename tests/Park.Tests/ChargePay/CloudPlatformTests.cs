@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
+using System.Reflection;
 using Newtonsoft.Json.Linq;
 using Park.Tests.Database;
 using Park.Tests.ChargeDingZhi;
 using Park_charge.otherPay.pay.bsyun;
+using Park_common.config;
 using Park_common.entity.control;
 using Park_common.entity.otherPay.bayshuncyun;
 using Park_common.unit;
@@ -15,7 +18,8 @@ namespace Park.Tests.ChargePay
 {
     /// <summary>
     /// Cloud payment platforms of the booth: the merchant balance that the booth pushes to its platform, a vehicle
-    /// that the online platform pushes, and an unplated car that the cloud asks to enter.
+    /// that the online platform pushes, an unplated car that the cloud asks to enter, and the exit photo that the
+    /// rryb cloud asks for.
     /// </summary>
     public class CloudPlatformTests
     {
@@ -79,6 +83,35 @@ namespace Park.Tests.ChargePay
                 onEnter.SetValue(null, null);
             }
             Assert.False(entered);
+        }
+
+        [Fact]
+        public void ExitPhotoAskedForWithoutItsNameIsUploaded()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "park_" + Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(folder, "20260102"));
+            File.WriteAllText(Path.Combine(folder, "20260102", "Plate-20260102100000-京A28002Out.JPG"), "exit");
+            long exit = (long)(new DateTime(2026, 1, 2, 10, 0, 0).ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc)).TotalSeconds;
+            string imageFolder = ParkConfig.ParkImgUrl;
+            ParkConfig.ParkImgUrl = folder;
+            try
+            {
+                using (LocalPlatform platform = new LocalPlatform(context => { }))
+                {
+                    JObject json = JObject.Parse("{\"PlateNumber\":\"京A28002\",\"PhotoType\":\"2\",\"EnterTime\":\"" + (exit - 3600) + "\",\"ExitTime\":\"" + exit
+                        + "\",\"RedirectUrl\":\"" + platform.Url + "/photo\"}");
+                    typeof(Form_Main).Assembly.GetType("Park_charge.otherPay.pay.rrybyun.Down_rrybYun").GetMethod("upload_image", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { json });
+
+                    string[] request = platform.Next(10000);
+                    Assert.NotNull(request);
+                    Assert.Contains("Out.JPG", request[1]);
+                }
+            }
+            finally
+            {
+                ParkConfig.ParkImgUrl = imageFolder;
+                Directory.Delete(folder, true);
+            }
         }
 
         public void Enter(string plateNumber, string noLicenceUserId, int index, int type)

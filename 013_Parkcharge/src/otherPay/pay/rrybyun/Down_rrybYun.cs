@@ -176,9 +176,9 @@ namespace Park_charge.otherPay.pay.rrybyun
                 string EnterTime = GetValue(json, "EnterTime");//入场时间
                 string ExitTime = GetValue(json, "ExitTime");//离场时间
                 DateTime inOutTime = DateTime.MinValue;
-                // PhotoType 1 and 2 both use EnterTime and the "In" suffix. Any other type,
-                // including a missing one parsed as 0, uses ExitTime and the "Out" suffix.
-                if (photoTypeInt == 1 || photoTypeInt == 2)
+                // PhotoType 1 uses EnterTime and the "In" suffix. Any other type, including a
+                // missing one parsed as 0, uses ExitTime and the "Out" suffix.
+                if (photoTypeInt == 1)
                 {
                     if (!string.IsNullOrEmpty(EnterTime))
                     {
