@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using Park.Tests.Database;
 using Park_charge;
 using Park_charge.otherPay.dravalor;
@@ -82,6 +83,35 @@ namespace Park.Tests.ChargePay
                 Call("otherPay.myClient.SocketClient", "UnConnection");
                 Call("otherPay.myServer.SocketService", "UnConnection");
                 QuartzBase.StopAll();
+            }
+        }
+
+        [Fact]
+        public void LaneMessageSplitAcrossReadsReachesTheServerRouting()
+        {
+            ushort port = FreePort();
+            Call("otherPay.myServer.SocketService", "Init");
+            Call("otherPay.myServer.SocketService", "Connection", "127.0.0.1", port);
+            try
+            {
+                var entries = (Dictionary<long, ParkPlateInfo>)Call("otherPay.myServer.ReceiveClientAllMsg", "CLientPlateList_In");
+                entries.Remove(8);
+                byte[] message = Encoding.UTF8.GetBytes("{\"MsgNumber\":\"1\",\"MsgType\":1,\"Data\":{\"EnterExitType\":1,\"plateNumber\":\"京A48001\",\"InParkControlNumber\":8}}");
+                // the first read ends inside the three bytes of 京
+                int split = Array.IndexOf(message, (byte)'A') - 1;
+                using (TcpClient lane = new TcpClient("127.0.0.1", port))
+                {
+                    lane.GetStream().Write(message, 0, split);
+                    Thread.Sleep(300);
+                    lane.GetStream().Write(message, split, message.Length - split);
+
+                    WaitFor(() => entries.ContainsKey(8));
+                    Assert.Equal("京A48001", entries[8].plateNumber);
+                }
+            }
+            finally
+            {
+                Call("otherPay.myServer.SocketService", "UnConnection");
             }
         }
 

@@ -3,6 +3,7 @@ using Newtonsoft.Json;
 using Park_charge.logs;
 using Park_common.unit;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
@@ -230,11 +231,56 @@ namespace Park_charge.otherPay.myServer
         }
 
 
+        /// <summary>
+        /// Length in bytes of the first whole JSON object in the bytes received so far, or 0 while it has not all
+        /// arrived. Braces inside string values are not counted; a '}' with no '{' before it ends a piece of its own.
+        /// </summary>
+        internal static int JsonLength(List<byte> bytes)
+        {
+            int depth = 0;
+            bool inString = false;
+            for (int i = 0; i < bytes.Count; i++)
+            {
+                if (inString)
+                {
+                    if (bytes[i] == '\\')
+                    {
+                        i++;
+                    }
+                    else if (bytes[i] == '"')
+                    {
+                        inString = false;
+                    }
+                }
+                else if (bytes[i] == '"')
+                {
+                    inString = true;
+                }
+                else if (bytes[i] == '{')
+                {
+                    depth++;
+                }
+                else if (bytes[i] == '}' && --depth <= 0)
+                {
+                    return i + 1;
+                }
+            }
+            return 0;
+        }
+
+        // The bytes of each connection that do not yet make a whole message: a message may come in several reads.
+        private static readonly ConcurrentDictionary<IntPtr, List<byte>> received = new ConcurrentDictionary<IntPtr, List<byte>>();
+
         private static HandleResult OnReceive(IntPtr connId, byte[] bytes)
         {
             try
             {
-                string msg = Encoding.UTF8.GetString(bytes);
+                List<byte> buffer = received.GetOrAdd(connId, id => new List<byte>());
+                buffer.AddRange(bytes);
+                for (int length; (length = JsonLength(buffer)) > 0;)
+                {
+                string msg = Encoding.UTF8.GetString(buffer.GetRange(0, length).ToArray());
+                buffer.RemoveRange(0, length);
 
                 ushort port = 0;
                 String ip = string.Empty;
@@ -246,6 +292,7 @@ namespace Park_charge.otherPay.myServer
                 else
                 {
                     NetWorkLog.Save("收到分机数据 未知IP  " + msg);
+                }
                 }
 
 
@@ -275,6 +322,7 @@ namespace Park_charge.otherPay.myServer
             {
                 Form_Main.delClient(connId);
             }
+            received.TryRemove(connId, out _);
             return HandleResult.Ok;
         }
 
