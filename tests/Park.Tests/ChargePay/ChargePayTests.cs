@@ -11,6 +11,7 @@ using Park_charge;
 using Park_charge.otherPay.dravalor;
 using Park_common.config;
 using Park_common.entity.chargeSys;
+using Park_common.entity.otherPay;
 using Park_common.otherPay.dravalor.entity;
 using Park_common.unit;
 using Park_middleWare;
@@ -24,6 +25,7 @@ namespace Park.Tests.ChargePay
     /// </summary>
     public class ChargePayTests
     {
+        private readonly List<string> discounts = new List<string>();
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
 
         /// <summary>
@@ -112,6 +114,48 @@ namespace Park.Tests.ChargePay
             finally
             {
                 Call("otherPay.myServer.SocketService", "UnConnection");
+            }
+        }
+
+        [Fact]
+        public void ServerRepliesJoinedAndSplitInReadsAreEachHandled()
+        {
+            Form_Main.onFormSetAppState = (state, type) => { };
+            QuartzBase.init();
+            FieldInfo onDiscount = typeof(Form_Main).Assembly.GetType("Park_charge.otherPay.common.MyDelegate").GetField("onReceiveDiscountTicket");
+            onDiscount.SetValue(null, Delegate.CreateDelegate(onDiscount.FieldType, this, "Discount"));
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            try
+            {
+                Call("otherPay.myClient.SocketClient", "Init");
+                Call("otherPay.myClient.SocketClient", "Connection", "127.0.0.1", (ushort)((IPEndPoint)server.LocalEndpoint).Port);
+                using (TcpClient booth = server.AcceptTcpClient())
+                {
+                    byte[] replies = Encoding.UTF8.GetBytes("{\"Code\":1,\"MsgType\":2,\"Data\":{\"PlateNumber\":\"京A27001\"}}{\"Code\":1,\"MsgType\":2,\"Data\":{\"PlateNumber\":\"京A27002\"}}");
+                    int split = replies.Length - 10;
+                    booth.GetStream().Write(replies, 0, split);
+                    Thread.Sleep(300);
+                    booth.GetStream().Write(replies, split, replies.Length - split);
+
+                    WaitFor(() => discounts.Count == 2);
+                    Assert.Equal(new[] { "京A27001", "京A27002" }, discounts.ToArray());
+                }
+            }
+            finally
+            {
+                onDiscount.SetValue(null, null);
+                Call("otherPay.myClient.SocketClient", "UnConnection");
+                server.Stop();
+                QuartzBase.StopAll();
+            }
+        }
+
+        public void Discount(FreeMsg freeMsg)
+        {
+            lock (discounts)
+            {
+                discounts.Add(freeMsg.PlateNumber);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using HPSocketCS;
 using Park_charge.logs;
@@ -142,6 +143,7 @@ namespace Park_charge.otherPay.myClient
 
         private static HandleResult OnConnect(TcpClient sender)
         {
+            received.Clear();
             NetWorkLog.Save("连接收费主机 " + ServerIP + " 成功");
 
             Form_Main.onFormSetAppState(Form_Main.AppState.Started, 0);
@@ -163,14 +165,20 @@ namespace Park_charge.otherPay.myClient
         }
 
 
+        // The bytes that do not yet make a whole message: a message may come in several reads, or several in one.
+        private static readonly List<byte> received = new List<byte>();
+
         private static HandleResult OnReceive(TcpClient sender, byte[] bytes)
         {
-           
-
-            string msg = Encoding.UTF8.GetString(bytes);
+            received.AddRange(bytes);
+            for (int length; (length = myServer.SocketService.JsonLength(received)) > 0;)
+            {
+            string msg = Encoding.UTF8.GetString(received.GetRange(0, length).ToArray());
+            received.RemoveRange(0, length);
             NetWorkLog.Save("收到收费主机数据  " + ServerIP + " " + msg);
 
             ReceiveServerAllMsg.Receive(msg);
+            }
 
             return HandleResult.Ok;
         }
