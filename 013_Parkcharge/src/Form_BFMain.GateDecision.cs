@@ -127,10 +127,11 @@ namespace Park_charge
                                 else
                                 {
                                     // At an exit, a plateless car always needs the operator to
-                                    // enter the plate in a modal dialog. This branch always
-                                    // returns -1, so the normal flow below never runs for it.
+                                    // enter the plate in a modal dialog, which lets go of the lock
+                                    // while it is open. This branch always returns -1, so the
+                                    // normal flow below never runs for it.
                                     Park_charge.handInOut.Form_HandOutPark form = new Park_charge.handInOut.Form_HandOutPark(controlList[plate.Index].id, true);
-                                    if (form.ShowDialog() == DialogResult.OK)
+                                    if (form.ShowDialog(syncReceivePlate) == DialogResult.OK)
                                     {
 
                                         int panelIndex = -1;

@@ -241,10 +241,10 @@ namespace Park_charge
                                     else
                                     {
                                         // A modal dialog opens on the thread running ReceivePlate.
-                                        // The receive lock stays held until the operator closes
-                                        // it, so other readings wait.
+                                        // The receive lock is let go until the operator closes
+                                        // it, so other lanes' readings go on.
                                         Park_charge.handInOut.Form_HandOutPark form = new Park_charge.handInOut.Form_HandOutPark(controlList[info.Index].id, true);
-                                        if (form.ShowDialog() == DialogResult.OK)
+                                        if (form.ShowDialog(syncReceivePlate) == DialogResult.OK)
                                         {
                                             int index2 = -1;
                                             // This looks up controlList by position 0..Count-1. It

@@ -525,10 +525,10 @@ namespace Park_charge
                                     //出场
                                     Form_HandOutPark form_HandIn = new Form_HandOutPark(controlList[info.Index].id, true);
                                     // Exit needs the operator to type the plate in a modal dialog
-                                    // shown while the lock is held, and other camera reads wait
-                                    // until it closes. The method always returns -1 on this path,
+                                    // that lets go of the lock while open, so other lanes' camera
+                                    // reads go on. The method always returns -1 on this path,
                                     // so the normal flow below never runs for it.
-                                    if (form_HandIn.ShowDialog() == DialogResult.OK)
+                                    if (form_HandIn.ShowDialog(syncReceivePlate) == DialogResult.OK)
                                     {
                                         int nindex = -1;
                                         for (int i = 0; i < controlList.Count; i++)

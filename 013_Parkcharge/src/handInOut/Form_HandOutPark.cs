@@ -1,7 +1,9 @@
 using Park_common.unit;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Park_charge.handInOut
@@ -20,6 +22,11 @@ namespace Park_charge.handInOut
         /// 车牌号码
         /// </summary>
         public string plateNumber;
+
+        /// <summary>
+        /// 正在输入无牌车出场的通道id；只在调用处的识别锁内读写
+        /// </summary>
+        private static readonly HashSet<int> openLanes = new HashSet<int>();
 
         private ComboBox comboBox_ControlNames;
         private ComboBox comboBox_plateNumber;
@@ -58,6 +65,29 @@ namespace Park_charge.handInOut
                     comboBox_ControlNames.SelectedValue = this.controlId;
                 }
             };
+        }
+
+        /// <summary>
+        /// 识别线程里弹出：框开着时放开调用处的识别锁receiveLock，其他通道的车牌照常处理；
+        /// 同一通道在框开着时再识别到的（如其双相机的另一台）不再弹框，返回Cancel
+        /// </summary>
+        public DialogResult ShowDialog(object receiveLock)
+        {
+            int lane = controlId;
+            if (!openLanes.Add(lane))
+            {
+                return DialogResult.Cancel;
+            }
+            Monitor.Exit(receiveLock);
+            try
+            {
+                return ShowDialog();
+            }
+            finally
+            {
+                Monitor.Enter(receiveLock);
+                openLanes.Remove(lane);
+            }
         }
 
         private void btn_outPark_Click(object sender, EventArgs e)

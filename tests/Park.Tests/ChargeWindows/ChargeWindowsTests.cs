@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Park.Tests.Database;
 using Park.Tests.Libs;
@@ -51,6 +54,8 @@ namespace Park.Tests.ChargeWindows
             ParkConfig.ParkTemp_narmal_InWay = 0;
             ParkConfig.ParkSpaceFull_InLimit = 0;
             ParkConfig.ParkSpaceFull_NoInWay = 0;
+            ParkConfig.ParkTemp_WuPaiChe_AutoReceive = 0;
+            ParkConfig.ParkTemp_WuPaiChe_DiffTime = 60;
         }
 
         /// <summary>
@@ -135,6 +140,46 @@ namespace Park.Tests.ChargeWindows
                 type.GetMethod("InItView", Own).Invoke(window, null);
                 ContextMenuStrip menu = (ContextMenuStrip)type.GetField("dSkinContextMenuStrip1", Own).GetValue(window);
                 Assert.True(menu.Items.ContainsKey("抓拍"));
+            }
+        }
+
+        /// <summary>
+        /// A plateless car read at an exit lane with auto-receive on waits in the operator's plate dialog; a car
+        /// read meanwhile at the entry lane still enters, in each of the three windows.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(Form_Main))]
+        [InlineData(typeof(Form_XJMain))]
+        [InlineData(typeof(Form_BFMain))]
+        public void ACarAtTheEntryEntersWhileThePlateOfAPlatelessCarAtTheExitIsAskedFor(Type type)
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,ChargeStandardId,computerName,isDel) values('出口',2,2,1,1,"
+                + BillTests.Type1() + ",'" + Environment.MachineName + "',0);insert into Sys_Park_Control_Other(controlId,inControlPayCharge) values(2,0)");
+            ParkConfig.ParkTemp_WuPaiChe_AutoReceive = 1;
+            ParkConfig.ParkTemp_WuPaiChe_DiffTime = 0;
+            type.GetField("user").SetValue(null, new User { userName = "admin" });
+            Dictionary<int, ControlInfo> lanes = ControlDao.QueryAll();
+            MethodInfo receive = type.GetMethod("ReceivePlate", Own);
+            using (Form window = Window(type, lanes))
+            {
+                Thread exit = new Thread(() => receive.Invoke(window, new object[] { new PlateInfo { Index = lanes.First(l => l.Value.cIOType == 2).Key, VNumber = "无牌车" } }));
+                exit.SetApartmentState(ApartmentState.STA);
+                exit.Start();
+                Form dialog = null;
+                for (int i = 0; i < 200 && dialog == null; i++)
+                {
+                    Thread.Sleep(50);
+                    dialog = Application.OpenForms.OfType<Park_charge.handInOut.Form_HandOutPark>().FirstOrDefault(f => f.Visible);
+                }
+                Assert.NotNull(dialog);
+                Task entry = Task.Run(() => receive.Invoke(window, new object[] { new PlateInfo { Index = lanes.First(l => l.Value.cIOType == 1).Key, VNumber = "粤B12345", PlateColor = "蓝色" } }));
+                bool entered = entry.Wait(5000);
+                dialog.BeginInvoke(new Action(() => dialog.DialogResult = DialogResult.Cancel));
+                exit.Join();
+                entry.Wait();
+                for (int i = 0; i < 3; i++) Application.DoEvents();
+                Assert.True(entered);
+                Assert.Equal(1, InParkRecords("粤B12345"));
             }
         }
 
