@@ -260,11 +260,9 @@ namespace Park_charge
                             }
                         }
                     }
-                    // Polls the opposite lane's newest decision for this plate at exactly this
-                    // entry time; the approve button matches a window of plus or minus 30 seconds
-                    // instead, so the label may show "not yet reviewed" while the button still
-                    // finds a decision.
-                    int checkState = Park_common.unit.DBHelper.ExecuteScalar("select Top 1 checkState from Sys_Park_CheckBfLog where plateNumber='" + SqlText(plateInfo.plateNumber) + "' and inParkTime='" + plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and controlNumber= " + controlNumber2 + " order by checkTime desc");
+                    // Polls the opposite lane's newest decision for this plate within 30 seconds
+                    // either side of this entry time, the window the approve button matches.
+                    int checkState = Park_common.unit.DBHelper.ExecuteScalar("select Top 1 checkState from Sys_Park_CheckBfLog where plateNumber='" + SqlText(plateInfo.plateNumber) + "' and (inParkTime between '" + plateInfo.InParkTime.AddSeconds(-30).ToString("yyyy-MM-dd HH:mm:ss") + "' and '" + plateInfo.InParkTime.AddSeconds(30).ToString("yyyy-MM-dd HH:mm:ss") + "') and controlNumber= " + controlNumber2 + " order by checkTime desc");
                     if (checkState == 1)
                     {
                         this.checkStateAll = 1;

@@ -1,6 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Park.Tests.Database;
 using Park.Tests.Libs;
 using Park_cameraSDK;
@@ -8,6 +13,7 @@ using Park_charge;
 using Park_charge.loading;
 using Park_common.config;
 using Park_common.entity;
+using Park_common.entity.chargeSys;
 using Park_common.entity.control;
 using Park_common.unit;
 using Park_manage_dao.control;
@@ -31,6 +37,37 @@ namespace Park.Tests.ChargeWindows
         public void Dispose()
         {
             ParkConfig.ParkServer_DingZhi_DorveVanOpen = 0;
+        }
+
+        /// <summary>
+        /// The entry check of lane 1: the opposite lane 2 logged its approval with an entry time five seconds off,
+        /// which the approve button takes as the car's; the window's state shows it approved.
+        /// </summary>
+        [Fact]
+        public void TheEntryCheckShowsTheOppositeLanesApprovalLoggedAFewSecondsOff()
+        {
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cParkType,cParkAreaId,computerName,isDel) values('西侧',2,1,1,1,'"
+                + Environment.MachineName + "',0);insert into Sys_Park_Control_Other(controlId,inControlPayCharge) values(2,0)");
+            DateTime entered = new DateTime(2026, 12, 18, 8, 0, 10);
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_CheckBfLog(controlName,controlNumber,plateNumber,inParkTime,remark,checkState,checkTime) values('西侧',2,'粤B12345','"
+                + entered.AddSeconds(5).ToString("yyyy-MM-dd HH:mm:ss") + "','',1,GetDate())");
+            string picture = Path.Combine(Path.GetTempPath(), "park_" + Path.GetRandomFileName() + ".png");
+            using (Bitmap image = new Bitmap(4, 4))
+            {
+                image.Save(picture, ImageFormat.Png);
+            }
+            ParkPlateInfo plate = new ParkPlateInfo { plateNumber = "粤B12345", InParkControlNumber = 1, InParkTime = entered, controlInfo = ControlDao.QueryAll()[0], InParkControlImageName = picture, monitoringInPic = picture };
+            using (Form_InPark_DorveVan check = new Form_InPark_DorveVan(plate))
+            {
+                check.Show();
+                Label state = (Label)typeof(Form_InPark_DorveVan).GetField("labelState", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(check);
+                Stopwatch watch = Stopwatch.StartNew();
+                while (state.Text != "西侧已同意" && watch.ElapsedMilliseconds < 5000)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal("西侧已同意", state.Text);
+            }
         }
 
         /// <summary>
