@@ -42,12 +42,12 @@ namespace Park_charge
                     {
                         path = theprocess.MainModule.FileName;
                         path = path.Replace("HaoSQL.exe", "");
+                        Console.WriteLine(theprocess.MainModule.FileName);
                     }
                     catch (Exception e)
                     {
                         path = "";
                     }
-                    Console.WriteLine(theprocess.MainModule.FileName);
 
                     break;
                 }
