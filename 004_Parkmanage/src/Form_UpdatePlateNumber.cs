@@ -90,10 +90,10 @@ namespace Park_manage
                 // Answering No leaves both records unchanged and keeps the dialog open.
                 if (System.Windows.Forms.MessageBox.Show("新车牌 [" + newPlate + "]已存在,以下是他的授权信息：\n\r开始时间：" + beginTime + "\n\r截止时间：" + endTime + "\n\r" + msg + "是否删除这个车牌,并把此车牌的授权信息赋予给当前修改的车牌记录？", "温馨提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
                 {
-                    // The existing entry is deleted before the edited record takes its plate, so
-                    // for a moment neither record holds the authorization; if the update below
-                    // fails, the deleted entry is not restored and only an error is shown.
-                    result = DBHelper.ExecuteNonQuery("delete from Sys_Park_Plate where id=" + pid);
+                    // The existing entry is deleted only while the edited record still exists, so
+                    // an update below that finds no record to take the plate loses nothing; if it
+                    // fails otherwise, the deleted entry is not restored and only an error is shown.
+                    result = DBHelper.ExecuteNonQuery("delete from Sys_Park_Plate where id=" + pid + " and exists(select 1 from Sys_Park_Plate where id=@plateId)", new System.Data.SqlClient.SqlParameter("@plateId", plateId));
                     if (result > 0)
                     {
 

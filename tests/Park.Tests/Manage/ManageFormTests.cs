@@ -103,6 +103,24 @@ namespace Park.Tests.Manage
         }
 
         [Fact]
+        public void TakingOverAPlateForARecordDeletedMeanwhileKeepsTheOtherAuthorization()
+        {
+            SchemaDatabase.Create();
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Person(id,pName,departId) values(8,'李四',1)");
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_Plate(id,personId,plateNumber,authType,beginTime,endTime,balance) values(10,8,'鲁B22222',1,'2026-02-01 00:00:00','2027-01-31 23:59:59',0)");
+            Form_Main.user = LogIn("admin", "123456");
+            // the list still shows 鲁A11111 (id 9), which another operator has deleted meanwhile
+            using (AnswerMessageBoxes())
+            using (Form_UpdatePlateNumber form = new Form_UpdatePlateNumber("鲁A11111", 9))
+            {
+                form.Show();
+                Get<TextBox>(form, "textBox_newPlate").Text = "鲁B22222";
+                Get<Button>(form, "btn_save").PerformClick();
+            }
+            Assert.Equal("鲁B22222|2027-01-31 23:59:59", DBHelper.ExecuteValue("select plateNumber||'|'||endTime from Sys_Park_Plate where id=10"));
+        }
+
+        [Fact]
         public void AssigningGroupsReplacesEachPersonsGroupsAndQueuesTheUpload()
         {
             SchemaDatabase.Create();
