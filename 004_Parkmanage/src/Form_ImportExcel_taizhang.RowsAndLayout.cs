@@ -137,7 +137,7 @@ namespace Park_manage
 
                 // pNumber is a running counter for the form. It reads MAX(pNumber)+1 from the
                 // table once and then increments in memory, so rows in one import get consecutive
-                // numbers without querying again.
+                // numbers; a row for an existing person only raises it to the table's MAX.
                 if (pid <= 0)
                 {
                     if (pNumber > 0)
@@ -161,7 +161,7 @@ namespace Park_manage
                 else
                 {
                     //已存在的人员
-                    pNumber = DBHelper.ExecuteScalar("select pNumber from Sys_Park_Person where id=" + pid) + 1;
+                    pNumber = Math.Max(pNumber, DBHelper.ExecuteScalar("select MAX(pNumber) from Sys_Park_Person"));
                     person.id = pid;
                     resultVO = Park_manage_dao.plate.PersonDao.Update(person);
                 }
