@@ -1,5 +1,7 @@
 using System;
 using System.Reflection;
+using System.Text;
+using Park.Tests.ChargeDingZhi;
 using Park.Tests.Database;
 using Park_charge;
 using Park_charge.inout;
@@ -29,6 +31,8 @@ namespace Park.Tests.ChargeQuartz
             ParkConfig.ParkTemp_blackByQuartz = 0;
             ParkConfig.ParkTemp_InParkHourToBlack = 0;
             ParkConfig.ParkTemp_InParkHour24 = 0;
+            ParkConfig.ParkServer_DingZhi_JieKou8_Open = 0;
+            ParkConfig.ParkServer_DingZhi_JieKou9_Open = 0;
             Form_Main.onRefreshSit = null;
             ForgetAreas();
         }
@@ -79,6 +83,35 @@ namespace Park.Tests.ChargeQuartz
             Run("RefreshSitQuartz");
             Assert.Equal(100, shown);
             Assert.Equal(100, SysParkPlateDao.AllTotalCount);
+        }
+
+        /// <summary>
+        /// The upload job with interfaces 8 and 9 on: an entry that interface 8 has already taken still goes to
+        /// interface 9 (a listener here), which marks it as sent.
+        /// </summary>
+        [Fact]
+        public void EntryTakenByInterface8StillGoesToInterface9()
+        {
+            using (LocalPlatform platform = new LocalPlatform(context =>
+            {
+                byte[] reply = Encoding.UTF8.GetBytes("{\"return_code\":\"0\"}");
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+            }))
+            {
+                ParkConfig.ParkNetPay_Type = 0;
+                ParkConfig.ParkYunPayType = 0;
+                ParkConfig.ParkYunPayType_PAS = 0;
+                ParkConfig.ParkServer_DingZhi_JieKou8_Open = 1;
+                ParkConfig.ParkServer_DingZhi_JieKou9_Open = 1;
+                ParkConfig.ParkServer_DingZhi_JieKou9_httpUrl1 = platform.Url + "/in";
+                DBHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(id,plateNumber,plateColor,InParkTime,upload_third) values(91,'吉A00091','蓝色','"
+                    + DateTime.Now.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss") + "','{lkkk}')");
+
+                ((IJob)Activator.CreateInstance(Charge.GetType("Park_charge.quartz.netPay.UploadInOutToServerQuartz"))).Execute(null);
+
+                Assert.Equal("/in", platform.Next(1000)?[0]);
+                Assert.Equal(1, DBHelper.ExecuteScalar("select upload_yun from Sys_Park_InParkRecords where id=91"));
+            }
         }
     }
 }

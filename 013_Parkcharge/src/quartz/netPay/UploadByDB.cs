@@ -87,6 +87,7 @@ namespace Park_charge.quartz.netPay
                 //九、吉林平台
                 if (Park_common.config.ParkConfig.ParkServer_DingZhi_JieKou9_Open == 1)
                 {
+                    DB = DBHelper.ExecuteDataTable("select Top 10 * from V_Park_InParkRecords where datediff(ss, InParkTime,GETDATE())>10 and (upload_yun=0 or upload_yun is null) ORDER BY InParkTime desc");
                     Park_charge.otherPay.定制项目.接口9_吉林平台.DingZhi_JieKou9_Upload.UploadInOutData(DB, 1);
                 }
                 //十、通道相机
