@@ -119,5 +119,40 @@ namespace Park.Tests.ChargeDingZhi
                 platform.Stop();
             }
         }
+
+        /// <summary>
+        /// Interface 118 (a listener here) logs in and takes a stored entry with its entry time.
+        /// </summary>
+        [Fact]
+        public void EntryTimeReachesInterface118()
+        {
+            using (LocalPlatform platform = new LocalPlatform(context =>
+            {
+                string path = context.Request.Url.AbsolutePath;
+                byte[] reply = Encoding.UTF8.GetBytes(path.EndsWith("/oauth/token") ? "{\"code\":{\"code\":\"0\"},\"result\":{\"access_token\":\"T118\"}}"
+                    : "{\"code\":{\"code\":\"0\"},\"result\":{\"tenant_id\":\"118\"}}");
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+            }))
+            {
+                ParkConfig.ParkServer_DingZhi_JieKou118_httpUrl = platform.Url;
+                ParkConfig.ParkServer_DingZhi_JieKou118_Open = 1;
+                try
+                {
+                    StoreEntry(0);
+                    string[] request;
+                    do
+                    {
+                        request = platform.Next(10000);
+                    } while (request != null && !request[0].EndsWith("/sendDeviceData.json"));
+
+                    Assert.NotNull(request);
+                    Assert.Equal(InTime, (string)JObject.Parse(request[1])["data"]["intoDateTime"]);
+                }
+                finally
+                {
+                    ParkConfig.ParkServer_DingZhi_JieKou118_Open = 0;
+                }
+            }
+        }
     }
 }

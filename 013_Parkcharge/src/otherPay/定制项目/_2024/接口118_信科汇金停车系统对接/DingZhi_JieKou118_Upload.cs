@@ -319,7 +319,7 @@ namespace Park_charge.otherPay.定制项目._2024.接口118_信科汇金停车�
                 data.Add("laneName", plateInfo.InParkControlName);
 
                 // Entry time is sent under this exact key. Exit time goes under exitDateTime.
-                data.Add("IntegeroDateTime", plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                data.Add("intoDateTime", plateInfo.InParkTime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             else
             {
