@@ -11,7 +11,9 @@ using Park.Tests.Database;
 using Park.Tests.Libs;
 using Park_common.config;
 using Park_common.entity.chargeSys;
+using Park_common.entity.control;
 using Park_common.unit;
+using Park_manage.定制项目._2024;
 using Xunit;
 using Form_Main = Park_charge.Form_Main;
 
@@ -144,6 +146,47 @@ namespace Park.Tests.ChargeDingZhi
             finally
             {
                 Call("接口3_江西鹰潭海康接口.DingZhi_JieKou3_Down", "Stop");
+            }
+        }
+
+        /// <summary>
+        /// Interface 104 (a listener here) takes a scanned ledger at an inner-park entry whose car has no outer entry:
+        /// the entry can't be saved, so the booth shows the save message and not that the car may pass.
+        /// </summary>
+        [Fact]
+        public void LedgerTakenButEntryNotSavedShowsTheSaveFailure()
+        {
+            const string configKey = "0123456789abcdef", sessionKey = "fedcba9876543210";
+            using (LocalPlatform platform = new LocalPlatform(context =>
+            {
+                byte[] reply = Encoding.UTF8.GetBytes(context.Request.Url.AbsolutePath == "/token"
+                    ? DingZhi_JieKou104_Sign.AesEncrypt("{\"code\":\"1\",\"data\":{\"token\":\"T1\",\"secretKey\":\"" + sessionKey + "\"}}", configKey)
+                    : DingZhi_JieKou104_Sign.AesEncrypt("{\"code\":\"1\"}", sessionKey));
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+            }))
+            {
+                ParkConfig.ParkServer_DingZhi_JieKou104_httpUrl = platform.Url;
+                ParkConfig.ParkServer_DingZhi_JieKou104_enterpriseCode = "E104";
+                ParkConfig.ParkServer_DingZhi_JieKou104_appId = "A1";
+                ParkConfig.ParkServer_DingZhi_JieKou104_secretKey = configKey;
+                int lane = Form_Main.controlList.Count;
+                Form_Main.controlList[lane] = new ControlInfo { cName = "内场入口", cNumber = 9104, cIOType = 1, cParkType = 2 };
+                Form_Main.InOutPlateList[lane] = new ParkPlateInfo { plateNumber = "晋M00104", controlInfo = Form_Main.controlList[lane] };
+                string shown = null;
+                Form_Main.onInOutParkUI_Public = (plate, index) => shown = plate.resultContent;
+                try
+                {
+                    Call("_2024.DingZhi_JieKou104_Upload", "UploadVehicleByCheckJson", JObject.Parse("{\"plateNumber\":\"晋M00104\",\"paiFangDuan\":\"国6\"}"));
+
+                    Assert.Equal("操作失败", shown);
+                }
+                finally
+                {
+                    Form_Main.onInOutParkUI_Public = null;
+                    ParkConfig.ParkServer_DingZhi_JieKou104_enterpriseCode = "";
+                    Form_Main.controlList.Remove(lane);
+                    Form_Main.InOutPlateList.Remove(lane);
+                }
             }
         }
 }

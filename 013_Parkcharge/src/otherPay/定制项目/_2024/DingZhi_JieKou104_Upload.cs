@@ -476,7 +476,7 @@ namespace Park_charge.otherPay.定制项目._2024
                         if (saveInRetMsgInfoVO.Code == 1) {
                             unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, parkPlateInfo.controlInfo, retMsgInfo);
                         } else {
-                            parkPlateInfo.resultContent = saveInRetMsgInfoVO.Message;
+                            retMsgInfo.content = retMsgInfo.contentList[1] = saveInRetMsgInfoVO.Message;
                         }
                     } else {
                         parkPlateInfo.OutParkTime = DateTime.Now;
@@ -484,11 +484,11 @@ namespace Park_charge.otherPay.定制项目._2024
                         if (saveOutRetMsgInfoVO.Code == 1) {
                             unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.开闸, parkPlateInfo.controlInfo, retMsgInfo);
                         } else {
-                            parkPlateInfo.resultContent = saveOutRetMsgInfoVO.Message;
+                            retMsgInfo.content = retMsgInfo.contentList[1] = saveOutRetMsgInfoVO.Message;
                         }
                     }
-                    // The LED display is updated even when the save failed, and resultContent is
-                    // then replaced by the success text.
+                    // The LED display and the booth show the success text, or the save message when
+                    // the save failed.
                     unit.ThreadHardUtil.SendHardMsg(unit.ThreadHardUtil.MSG_TYPE.自定义行LED显示台账, parkPlateInfo.controlInfo, retMsgInfo);
                     parkPlateInfo.resultContent = retMsgInfo.content;
                     Form_Main.onInOutParkUI_Public(parkPlateInfo, index);

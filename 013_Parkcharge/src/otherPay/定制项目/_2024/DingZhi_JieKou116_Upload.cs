@@ -642,8 +642,8 @@ namespace Park_charge.otherPay.定制项目._2024
             else if (inControlIndex >= 0)//识别到对应的车牌
             {
                 // The gate opens only when the entry or exit record is saved with Code 1. The LED
-                // text and UI update happen in either case, and a save failure replaces
-                // resultContent only until the line that resets it below.
+                // text and UI update happen in either case, and a save failure shows the save
+                // message there.
                 if (ruzhangSuccess)
                 {
                     NetWorkLog.Save("小程序已扫码录入台账,允许通行：" + plateNumber);
@@ -684,7 +684,7 @@ namespace Park_charge.otherPay.定制项目._2024
                         ResultVO resultVO = SysParkPlateDao.SaveInPark(lastPlateInfo, Form_Main.controlList[inControlIndex]);
                         if (resultVO.Code != 1)
                         {
-                            lastPlateInfo.resultContent = resultVO.Message;
+                            msgInfo.content = msgInfo.contentList[1] = resultVO.Message;
                         }
                         else
                         {
@@ -697,7 +697,7 @@ namespace Park_charge.otherPay.定制项目._2024
                         ResultVO resultVO = SysParkPlateDao.SaveOutPark(lastPlateInfo, Form_Main.controlList[inControlIndex]);
                         if (resultVO.Code != 1)
                         {
-                            lastPlateInfo.resultContent = resultVO.Message;
+                            msgInfo.content = msgInfo.contentList[1] = resultVO.Message;
                         }
                         else
                         {
