@@ -43,7 +43,7 @@ namespace Park_middleWare.other
         /// <summary>
         /// 通道信息缓存
         /// </summary>
-        public static Dictionary<int, CInfo> CInfoList = null;
+        public static Dictionary<int, CInfo> CInfoList = new Dictionary<int, CInfo>();
         /// <summary>
         /// 通道信息 对象
         /// </summary>
@@ -311,8 +311,7 @@ namespace Park_middleWare.other
                     int.TryParse(dataTable.Rows[i]["cNumber"].ToString(), out controlNumber);
                     // Existing keys are never overwritten, so a channel already cached keeps its
                     // first values until the dictionary is replaced. Unparsable cNumber values all
-                    // fall on key 0, and only the first is kept. CInfoList must be non-null before
-                    // this runs.
+                    // fall on key 0, and only the first is kept.
                     if (CInfoList.ContainsKey(controlNumber) == false)
                     {
                         CInfo cInfo = new CInfo();

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Park.Tests.ChargeDingZhi;
 using Park.Tests.Database;
 using Park_common.unit;
 using Park_middleWare;
@@ -41,6 +42,15 @@ namespace Park.Tests.MiddleWare
             };
             timer.Start();
             return timer;
+        }
+
+        private static Action<HttpListenerContext> Reply(string json)
+        {
+            return context =>
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(json);
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            };
         }
 
         [Fact]
@@ -156,6 +166,36 @@ namespace Park.Tests.MiddleWare
             finally
             {
                 platform.Close();
+            }
+        }
+
+        /// <summary>
+        /// Platform 3 (合肥智慧社区): the upload job's start caches the lanes, and a pass sends the entry of lane 1 and
+        /// marks it {3}.
+        /// </summary>
+        [Fact]
+        public void Platform3UploadSendsTheEntryOfACachedLaneAndMarksIt()
+        {
+            string oldSource = SQLiteHelper.DataSource;
+            int oldType = DBHelper.SQLType;
+            SchemaDatabase.Create();
+            using (LocalPlatform platform = new LocalPlatform(Reply("{\"code\":\"0\"}")))
+            {
+                try
+                {
+                    middleConfig.SysUpload3_Url = platform.Url;
+                    SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cCameraState,third_str2,third_str3) values('东门入口',1,1,1,'TP_0001_1','TP_0091')");
+                    SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(plateNumber,InParkTime,InParkControlNumber,InParkControlImageName) values('鲁B00001','2024-05-06 07:00:00',1,'in.jpg')");
+                    Type upload3 = typeof(Form_Main).Assembly.GetType("Park_middleWare.other.Upload_3");
+                    upload3.GetMethod("initCInfo").Invoke(null, null);
+                    upload3.GetMethod("upload").Invoke(null, null);
+                    Assert.Equal("{3}", DBHelper.ExecuteValue("select upload_third from Sys_Park_InParkRecords where plateNumber='鲁B00001'"));
+                }
+                finally
+                {
+                    SQLiteHelper.DataSource = oldSource;
+                    DBHelper.SQLType = oldType;
+                }
             }
         }
 
