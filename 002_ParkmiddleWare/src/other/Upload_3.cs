@@ -69,6 +69,9 @@ namespace Park_middleWare.other
         public static void upload()
         {
             DataTable dataTable = null;
+            // Adds the lanes set up since the last pass, so that only rows of lanes that are not
+            // there are marked below without sending.
+            initCInfo();
             try
             {
                 // Picks up to five of the newest entry rows this target has not marked. CHARINDEX
@@ -99,11 +102,12 @@ namespace Park_middleWare.other
                         continue;
                     }
 
-                    // CInfoList must already be filled by initCInfo. A row whose channel is not
-                    // cached is left unmarked and is selected again on every pass.
+                    // A row whose channel is not cached can't be sent. It is marked like a listed
+                    // plate, so that it does not keep older rows out of the top five every pass.
                     if (CInfoList.ContainsKey(controlNumber) == false)
                     {
                         Log.Debug("不存在" + controlNumber + "这个通道编号的通道,无法上传此条记录");
+                        Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id);
                         Park_common.unit.DateUtil.Delay(200);
                         continue;
                     }
@@ -214,6 +218,7 @@ namespace Park_middleWare.other
                     if (CInfoList.ContainsKey(controlNumber) == false)
                     {
                         Log.Debug("不存在" + controlNumber + "这个通道编号的通道,无法上传此条记录");
+                        Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id);
                         Park_common.unit.DateUtil.Delay(200);
                         continue;
                     }
@@ -296,7 +301,7 @@ namespace Park_middleWare.other
             try
             {
                 // Only channels with cCameraState below 3 are cached. A channel outside this set
-                // makes its records skip in upload.
+                // has its records marked in upload without sending.
                 dataTable = Park_common.unit.DBHelper.ExecuteDataTable("select third_str1,third_str2,third_str3,cNumber,cName from V_Park_Control where cCameraState<3");
             }
             catch (Exception e1)

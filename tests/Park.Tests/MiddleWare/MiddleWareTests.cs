@@ -170,11 +170,11 @@ namespace Park.Tests.MiddleWare
         }
 
         /// <summary>
-        /// Platform 3 (合肥智慧社区): the upload job's start caches the lanes, and a pass sends the entry of lane 1 and
-        /// marks it {3}.
+        /// Platform 3 (合肥智慧社区): the upload job's start caches the lanes; the five newest entries come from lane 9,
+        /// which is not set up, and the next pass still sends the older entry of lane 1 and marks it {3}.
         /// </summary>
         [Fact]
-        public void Platform3UploadSendsTheEntryOfACachedLaneAndMarksIt()
+        public void Platform3UploadSendsTheEntryOfACachedLanePastFiveOfAnUnknownLane()
         {
             string oldSource = SQLiteHelper.DataSource;
             int oldType = DBHelper.SQLType;
@@ -186,8 +186,13 @@ namespace Park.Tests.MiddleWare
                     middleConfig.SysUpload3_Url = platform.Url;
                     SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cCameraState,third_str2,third_str3) values('东门入口',1,1,1,'TP_0001_1','TP_0091')");
                     SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(plateNumber,InParkTime,InParkControlNumber,InParkControlImageName) values('鲁B00001','2024-05-06 07:00:00',1,'in.jpg')");
+                    for (int i = 1; i <= 5; i++)
+                    {
+                        SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(plateNumber,InParkTime,InParkControlNumber,InParkControlImageName) values('鲁B0001" + i + "','2024-05-06 08:00:0" + i + "',9,'in.jpg')");
+                    }
                     Type upload3 = typeof(Form_Main).Assembly.GetType("Park_middleWare.other.Upload_3");
                     upload3.GetMethod("initCInfo").Invoke(null, null);
+                    upload3.GetMethod("upload").Invoke(null, null);
                     upload3.GetMethod("upload").Invoke(null, null);
                     Assert.Equal("{3}", DBHelper.ExecuteValue("select upload_third from Sys_Park_InParkRecords where plateNumber='鲁B00001'"));
                 }
