@@ -44,15 +44,6 @@ namespace Park.Tests.MiddleWare
             return timer;
         }
 
-        private static Action<HttpListenerContext> Reply(string json)
-        {
-            return context =>
-            {
-                byte[] bytes = Encoding.UTF8.GetBytes(json);
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            };
-        }
-
         [Fact]
         public void PlateNotUploadedToIsSavedAndReadBackByTheUploads()
         {
@@ -170,31 +161,33 @@ namespace Park.Tests.MiddleWare
         }
 
         /// <summary>
-        /// Platform 3 (合肥智慧社区): the upload job's start caches the lanes; the five newest entries come from lane 9,
-        /// which is not set up, and the next pass still sends the older entry of lane 1 and marks it {3}.
+        /// Platforms 3 (合肥智慧社区) and 7 (深圳城安院): the five newest entries come from lane 9, which is not set up,
+        /// and the next pass still sends the older entry of lane 1 and marks it for the platform.
         /// </summary>
-        [Fact]
-        public void Platform3UploadSendsTheEntryOfACachedLanePastFiveOfAnUnknownLane()
+        [Theory]
+        [InlineData(3, "Park_middleWare.other.Upload_3", "upload", "{\"code\":\"0\"}")]
+        [InlineData(7, "Park_middleWare.other._7.Upload_7", "UploadInOutData", "{\"Code\":\"00000\",\"Content\":\"k\"}")]
+        public void UploadSendsTheEntryOfALaneSetUpPastFiveOfAnUnknownLane(int number, string type, string pass, string reply)
         {
             string oldSource = SQLiteHelper.DataSource;
             int oldType = DBHelper.SQLType;
             SchemaDatabase.Create();
-            using (LocalPlatform platform = new LocalPlatform(Reply("{\"code\":\"0\"}")))
+            using (LocalPlatform platform = new LocalPlatform(context => context.Response.OutputStream.Write(Encoding.UTF8.GetBytes(reply), 0, Encoding.UTF8.GetByteCount(reply))))
             {
                 try
                 {
-                    middleConfig.SysUpload3_Url = platform.Url;
-                    SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cCameraState,third_str2,third_str3) values('东门入口',1,1,1,'TP_0001_1','TP_0091')");
+                    typeof(middleConfig).GetProperty("SysUpload" + number + "_Url").SetValue(null, platform.Url);
+                    SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_Control(cName,cNumber,cIOType,cCameraState,third_str1,third_str2,third_str3) values('东门入口',1,1,1,'G1','TP_0001_1','TP_0091')");
                     SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(plateNumber,InParkTime,InParkControlNumber,InParkControlImageName) values('鲁B00001','2024-05-06 07:00:00',1,'in.jpg')");
                     for (int i = 1; i <= 5; i++)
                     {
                         SQLiteHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(plateNumber,InParkTime,InParkControlNumber,InParkControlImageName) values('鲁B0001" + i + "','2024-05-06 08:00:0" + i + "',9,'in.jpg')");
                     }
-                    Type upload3 = typeof(Form_Main).Assembly.GetType("Park_middleWare.other.Upload_3");
-                    upload3.GetMethod("initCInfo").Invoke(null, null);
-                    upload3.GetMethod("upload").Invoke(null, null);
-                    upload3.GetMethod("upload").Invoke(null, null);
-                    Assert.Equal("{3}", DBHelper.ExecuteValue("select upload_third from Sys_Park_InParkRecords where plateNumber='鲁B00001'"));
+                    Type upload = typeof(Form_Main).Assembly.GetType(type);
+                    upload.GetMethod("initCInfo").Invoke(null, null);
+                    upload.GetMethod(pass).Invoke(null, null);
+                    upload.GetMethod(pass).Invoke(null, null);
+                    Assert.Equal("{" + number + "}", DBHelper.ExecuteValue("select upload_third from Sys_Park_InParkRecords where plateNumber='鲁B00001'"));
                 }
                 finally
                 {

@@ -144,9 +144,9 @@ namespace Park_middleWare.other._7
                         Dictionary<string, Object> reqObj = new Dictionary<string, object>();
                         int InParkControlNumber;
                         int.TryParse(dt.Rows[i]["InParkControlNumber"].ToString(), out InParkControlNumber);
-                        // Records from lanes missing in CInfoList are neither uploaded nor marked,
-                        // and they are not counted as success or failure. They keep being selected
-                        // on every pass.
+                        // Records from lanes missing in CInfoList are marked without being uploaded,
+                        // like listed plates, and are not counted as success or failure, so that
+                        // they do not keep older records out of the top five.
                         if (CInfoList.ContainsKey(InParkControlNumber))
                         {
                             #region 入场事件上报
@@ -228,6 +228,11 @@ namespace Park_middleWare.other._7
                                 Form_Main.uploadResult.result_7.FailCount++;
                             }
                             #endregion
+                        }
+                        else
+                        {
+                            DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index
+                            + "' where id=" + rowid);
                         }
 
                     }
@@ -326,6 +331,11 @@ namespace Park_middleWare.other._7
                                 Form_Main.uploadResult.result_7.FailCount++;
                             }
                             #endregion
+                        }
+                        else
+                        {
+                            DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index
+                            + "' where id=" + rowid);
                         }
 
                     }
