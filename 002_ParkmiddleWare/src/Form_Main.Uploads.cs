@@ -48,9 +48,9 @@ namespace Park_middleWare
                         //系统类型8
                         if (middleConfig.SysUpload8 == 1)
                         {
-                            // ushort.Parse throws on text that is not a number in 0..65535. The
-                            // finally block still changes the caption, and the services after this
-                            // one are not started.
+                            // ushort.Parse throws on a port outside 0..65535. The catch below shows
+                            // the error, the finally block still changes the caption, and the
+                            // services after this one are not started.
                             Park_middleWare.other._8.tcp.WebSocket_8.Connection(middleConfig.SysUpload8_serverIP, ushort.Parse(middleConfig.SysUpload8_serverPort.ToString()));
                         }
                         //系统类型9
@@ -92,6 +92,17 @@ namespace Park_middleWare
                         {
                             Park_middleWare.other._18_潍坊环保局台账数据上传.Upload_18.keepalive();
                         }
+                    }
+                    catch (Exception ex)
+                    {
+                        // A start call that throws ends the start there: the error is logged and
+                        // shown, and the platforms after it are not started.
+                        Log.Error("开始上传异常：" + ex.Message);
+                        MessageBox.Show("开始上传异常：" + ex.Message,
+                            "提示信息",
+                            MessageBoxButtons.OK,
+                            MessageBoxIcon.Warning
+                            );
                     }
                     finally
                     {

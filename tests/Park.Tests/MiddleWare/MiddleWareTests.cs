@@ -28,15 +28,16 @@ namespace Park.Tests.MiddleWare
         }
 
         /// <summary>
-        /// Closes the message boxes that the forms show, so that a click returns.
+        /// Closes the message boxes that the forms show, so that a click returns, and keeps their captions.
         /// </summary>
-        private static Timer CloseMessageBoxes()
+        private static Timer CloseMessageBoxes(List<string> captions = null)
         {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
+                    captions?.Add(f.Text);
                     f.Close();
                 }
             };
@@ -236,16 +237,26 @@ namespace Park.Tests.MiddleWare
             }
         }
 
+        /// <summary>
+        /// Shows the main window on a new ini file whose [ParkMiddle] section has platform 8 on at the given address.
+        /// </summary>
+        private static Form_Main ShowMainForm(string serverIP, out string path)
+        {
+            path = Path.Combine(Path.GetTempPath(), "middleware_" + Path.GetRandomFileName() + ".ini");
+            File.WriteAllText(path, "[ParkMiddle]\r\nSysAutoUpload=0\r\nSysUpload8=1\r\nSysUpload8_serverIP=" + serverIP + "\r\nSysUpload8_serverPort=9000\r\n");
+            Form_Main.ini = new IniFiles(path);
+            Form_Main form = new Form_Main();
+            form.Show();
+            return form;
+        }
+
         [Fact]
         public void MainFormShowsTheSettingsAndSavesThemBack()
         {
-            string path = Path.Combine(Path.GetTempPath(), "middleware_" + Path.GetRandomFileName() + ".ini");
-            File.WriteAllText(path, "[ParkMiddle]\r\nSysAutoUpload=0\r\nSysUpload8=1\r\nSysUpload8_serverIP=127.0.0.1\r\nSysUpload8_serverPort=9000\r\n");
-            Form_Main.ini = new IniFiles(path);
-            Form_Main form = new Form_Main();
+            string path;
+            Form_Main form = ShowMainForm("127.0.0.1", out path);
             try
             {
-                form.Show();
                 TextBox ip = Get<TextBox>(form, "textBox_SysUpload8_serverIP");
                 Assert.Equal("127.0.0.1", ip.Text);
                 Assert.Equal(9000, Get<NumericUpDown>(form, "numeric_SysUpload8_serverPort").Value);
@@ -265,6 +276,34 @@ namespace Park.Tests.MiddleWare
             finally
             {
                 // Closing would end the process (Form_Main_FormClosed), so the form is only hidden.
+                form.Hide();
+                File.Delete(path);
+            }
+        }
+
+        /// <summary>
+        /// 开始上传 with platform 8 ticked and no server address: the click returns and shows the start's error; the next
+        /// click stops the uploads.
+        /// </summary>
+        [Fact]
+        public void StartWithPlatform8WithoutAnAddressShowsTheError()
+        {
+            string path;
+            Form_Main form = ShowMainForm("", out path);
+            List<string> captions = new List<string>();
+            try
+            {
+                Button upload = Get<Button>(form, "btn_upload");
+                using (Timer timer = CloseMessageBoxes(captions))
+                {
+                    upload.PerformClick();
+                }
+                Assert.Equal(new[] { "提示信息" }, captions);
+                upload.PerformClick();
+                Assert.Equal("开始上传", upload.Text);
+            }
+            finally
+            {
                 form.Hide();
                 File.Delete(path);
             }
