@@ -112,6 +112,50 @@ namespace Park.Tests.MiddleWare
         }
 
         /// <summary>
+        /// Platform 8's TCP client: the server's vip.create message comes in two reads cut inside 张; the vehicle is
+        /// added once the message is whole, with its owner's name.
+        /// </summary>
+        [Fact]
+        public void VehicleAddedByPlatform8OverTcpKeepsANameCutBetweenReads()
+        {
+            string oldSource = SQLiteHelper.DataSource;
+            int oldType = DBHelper.SQLType;
+            SchemaDatabase.Create();
+            Type quartzBase = typeof(QuartzBase);
+            quartzBase.GetMethod("init").Invoke(null, null);
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            Type client = typeof(Form_Main).Assembly.GetType("Park_middleWare.other._8.SocketClient_8");
+            try
+            {
+                client.GetMethod("Connection").Invoke(null, new object[] { "127.0.0.1", (ushort)((IPEndPoint)server.LocalEndpoint).Port });
+                using (Socket socket = server.AcceptSocket())
+                {
+                    byte[] message = Encoding.UTF8.GetBytes("{\"service\":\"service.parking.vip.create\",\"plate\":\"鲁B77777\",\"realname\":\"张三\",\"mobile\":\"13800000077\",\"charge_type\":\"1\",\"start_time\":\"2024-01-01 00:00:00\",\"end_time\":\"2024-12-31 23:59:59\"}");
+                    int cut = Encoding.UTF8.GetByteCount("{\"service\":\"service.parking.vip.create\",\"plate\":\"鲁B77777\",\"realname\":\"") + 1;
+                    // after the client's connect handler, which waits half a second before it reads
+                    System.Threading.Thread.Sleep(1500);
+                    socket.Send(message, 0, cut, SocketFlags.None);
+                    System.Threading.Thread.Sleep(500);
+                    socket.Send(message, cut, message.Length - cut, SocketFlags.None);
+                    for (int i = 0; i < 50 && DBHelper.ExecuteValue("select pName from Sys_Park_Person where pPhone='13800000077'") == ""; i++)
+                    {
+                        System.Threading.Thread.Sleep(200);
+                    }
+                }
+                Assert.Equal("张三", DBHelper.ExecuteValue("select pName from Sys_Park_Person where pPhone='13800000077'"));
+            }
+            finally
+            {
+                client.GetMethod("UnConnection").Invoke(null, null);
+                server.Stop();
+                quartzBase.GetMethod("StopAll").Invoke(null, null);
+                SQLiteHelper.DataSource = oldSource;
+                DBHelper.SQLType = oldType;
+            }
+        }
+
+        /// <summary>
         /// Platform 5's park upload (Form_Info5): the count typed beside 可预订总车位数 goes out as totalBooklotNum,
         /// the one beside 可预订剩余车位数 as leftBookParklotNum.
         /// </summary>

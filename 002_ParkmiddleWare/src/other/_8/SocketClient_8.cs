@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using HPSocketCS;
 using Park_common.logs;
@@ -15,6 +16,12 @@ namespace Park_middleWare.other._8
         public static TcpClient client;
 
         private static string ServerIP;
+        /// <summary>
+        /// Per connection: the decoder keeps the first bytes of a character that a read cuts, and
+        /// pending the text of a JSON object that has not ended yet.
+        /// </summary>
+        private static Decoder decoder;
+        private static string pending;
         /// <summary>
         /// Builds a fresh client and wires its events. A second call replaces the static client,
         /// and the handlers are bound to the new instance only.
@@ -119,6 +126,8 @@ namespace Park_middleWare.other._8
         private static HandleResult OnConnect(TcpClient sender)
         {
             Log.Debug("连接服务端 " + ServerIP + " 成功");
+            decoder = Encoding.UTF8.GetDecoder();
+            pending = "";
             Quartz_8.Start();
             Park_common.unit.DateUtil.Delay(500);
             return HandleResult.Ok;
@@ -131,8 +140,16 @@ namespace Park_middleWare.other._8
 
         private static HandleResult OnReceive(TcpClient sender, byte[] bytes)
         {
-            // Each received chunk is decoded on its own as UTF-8 and passed on whole to Down_8.
-            string message = Encoding.UTF8.GetString(bytes);
+            // A read may end inside a character or a message, so the text is passed on to Down_8,
+            // which takes the JSON objects out of it, once its braces balance.
+            char[] chars = new char[decoder.GetCharCount(bytes, 0, bytes.Length)];
+            pending += new string(chars, 0, decoder.GetChars(bytes, 0, bytes.Length, chars, 0));
+            if (pending.Count(c => c == '{') > pending.Count(c => c == '}'))
+            {
+                return HandleResult.Ok;
+            }
+            string message = pending;
+            pending = "";
             Log.Debug("接收服务端数据  " + ServerIP + " " + message);
             Down_8.ReceiveAll(message);
 
