@@ -107,7 +107,7 @@ namespace Park_middleWare.other
                     if (CInfoList.ContainsKey(controlNumber) == false)
                     {
                         Log.Debug("不存在" + controlNumber + "这个通道编号的通道,无法上传此条记录");
-                        Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id);
+                        Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=@id", new System.Data.SqlClient.SqlParameter("@id", id));
                         Park_common.unit.DateUtil.Delay(200);
                         continue;
                     }
@@ -218,7 +218,7 @@ namespace Park_middleWare.other
                     if (CInfoList.ContainsKey(controlNumber) == false)
                     {
                         Log.Debug("不存在" + controlNumber + "这个通道编号的通道,无法上传此条记录");
-                        Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=" + id);
+                        Park_common.unit.DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index + "' where id=@id", new System.Data.SqlClient.SqlParameter("@id", id));
                         Park_common.unit.DateUtil.Delay(200);
                         continue;
                     }

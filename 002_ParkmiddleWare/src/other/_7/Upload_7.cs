@@ -145,8 +145,9 @@ namespace Park_middleWare.other._7
                         int InParkControlNumber;
                         int.TryParse(dt.Rows[i]["InParkControlNumber"].ToString(), out InParkControlNumber);
                         // Records from lanes missing in CInfoList are marked without being uploaded,
-                        // like listed plates, and are not counted as success or failure, so that
-                        // they do not keep older records out of the top five.
+                        // like listed plates, when no such lane is set up now (a lane added after
+                        // the map was built keeps its records), and are not counted as success or
+                        // failure, so that they do not keep older records out of the top five.
                         if (CInfoList.ContainsKey(InParkControlNumber))
                         {
                             #region 入场事件上报
@@ -229,10 +230,10 @@ namespace Park_middleWare.other._7
                             }
                             #endregion
                         }
-                        else
+                        else if (DBHelper.ExecuteScalar("select count(1) from V_Park_Control where cCameraState<3 and cNumber=@cNumber", new System.Data.SqlClient.SqlParameter("@cNumber", InParkControlNumber)) == 0)
                         {
                             DBHelper.ExecuteNonQuery("update Sys_Park_InParkRecords set upload_third=ISNULL(upload_third,'')+'" + index
-                            + "' where id=" + rowid);
+                            + "' where id=@id", new System.Data.SqlClient.SqlParameter("@id", rowid));
                         }
 
                     }
@@ -332,10 +333,10 @@ namespace Park_middleWare.other._7
                             }
                             #endregion
                         }
-                        else
+                        else if (DBHelper.ExecuteScalar("select count(1) from V_Park_Control where cCameraState<3 and cNumber=@cNumber", new System.Data.SqlClient.SqlParameter("@cNumber", OutParkControlNumber)) == 0)
                         {
                             DBHelper.ExecuteNonQuery("update Sys_Park_OutParkRecords set upload_third=ISNULL(upload_third,'')+'" + index
-                            + "' where id=" + rowid);
+                            + "' where id=@id", new System.Data.SqlClient.SqlParameter("@id", rowid));
                         }
 
                     }
