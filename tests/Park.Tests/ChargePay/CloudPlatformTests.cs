@@ -6,9 +6,12 @@ using System.Reflection;
 using Newtonsoft.Json.Linq;
 using Park.Tests.Database;
 using Park.Tests.ChargeDingZhi;
+using Park.Tests.Libs;
 using Park_charge.otherPay.pay.bsyun;
 using Park_common.config;
 using Park_common.entity.control;
+using Park_common.entity.otherPay;
+using Park_common.entity.otherPay.rryb;
 using Park_common.entity.otherPay.bayshuncyun;
 using Park_common.unit;
 using Form_Main = Park_charge.Form_Main;
@@ -19,7 +22,7 @@ namespace Park.Tests.ChargePay
     /// <summary>
     /// Cloud payment platforms of the booth: the merchant balance that the booth pushes to its platform, a vehicle
     /// that the online platform pushes, an unplated car that the cloud asks to enter, and the exit photo that the
-    /// rryb cloud asks for.
+    /// rryb cloud asks for, and the coupon that the rryb cloud sends.
     /// </summary>
     public class CloudPlatformTests
     {
@@ -112,6 +115,30 @@ namespace Park.Tests.ChargePay
                 ParkConfig.ParkImgUrl = imageFolder;
                 Directory.Delete(folder, true);
             }
+        }
+
+        [Fact]
+        public void CouponFromTheRrybCloudTellsItsFreeType()
+        {
+            SchemaDatabase.Create();
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(parkInOutOrder,plateNumber,plateColor,plateType,authType,inWay,InParkTime,InParkControlName,InParkControlNumber,ChargeStandardId) values('c52','京A05201','蓝色',1,0,0,'"
+                + DateTime.Now.AddHours(-3).ToString("yyyy-MM-dd HH:mm:ss") + "','入口',1," + BillTests.Type1() + ")");
+            rrybYunInfo.parkId = 52;
+            FreeMsg told = null;
+            FieldInfo onDiscount = typeof(Form_Main).Assembly.GetType("Park_charge.otherPay.common.MyDelegate").GetField("onReceiveDiscountTicket");
+            onDiscount.SetValue(null, Delegate.CreateDelegate(onDiscount.FieldType, (Action<FreeMsg>)(free => told = free), "Invoke"));
+            try
+            {
+                JObject json = JObject.Parse("{\"PlateNumber\":\"京A05201\",\"ParkNumber\":\"52\",\"SessionId\":\"s52\",\"FreeMode\":\"2\",\"FreeMoney\":\"5\"}");
+                typeof(Form_Main).Assembly.GetType("Park_charge.otherPay.pay.rrybyun.Down_rrybYun").GetMethod("discount", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { json, "t" });
+            }
+            finally
+            {
+                onDiscount.SetValue(null, null);
+            }
+            Assert.Equal("成功", told.Message);
+            Assert.Equal(2, told.FreeType);
+            Assert.Equal(Enum.GetName(typeof(EnumUtil.TPARK_FreeType), 2), told.FreeTypeStr);
         }
 
         public void Enter(string plateNumber, string noLicenceUserId, int index, int type)

@@ -594,8 +594,6 @@ namespace Park_charge.otherPay.pay.rrybyun
                         int useFreeType = 0;
                         FreeMsg free = new FreeMsg();
                         free.PlateNumber = plateNumber;//需要优惠的车牌号码
-                        free.FreeType = useFreeType;//优惠类型
-                        free.FreeTypeStr =Enum.GetName(typeof(EnumUtil.TPARK_FreeType),free.FreeType);
                         free.freeValue = "0";
                         // Maps the platform mode to the local free type: 1→1 (time), 2→2 (money),
                         // 5→3 (proportion), 3→5. Any other mode leaves 0, which is rejected below.
@@ -624,6 +622,8 @@ namespace Park_charge.otherPay.pay.rrybyun
                                 free.freeValue = "0";
                                 break;
                         }
+                        free.FreeType = useFreeType;//优惠类型
+                        free.FreeTypeStr =Enum.GetName(typeof(EnumUtil.TPARK_FreeType),free.FreeType);
                         if (useFreeType <= 0)
                         {
                             result = "优惠类型错误";
