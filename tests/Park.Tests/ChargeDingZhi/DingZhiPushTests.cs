@@ -53,6 +53,18 @@ namespace Park.Tests.ChargeDingZhi
         }
 
         [Fact]
+        public void FixedCarAddedWithoutEndTimeIsNotExpired()
+        {
+            ParkConfig.ParkServer_DingZhi_JieKou28_passWord = "0123456789abcdef";
+            string message = (string)Call("_2022.接口28_涂鸦智慧社区对接.DingZhi_JieKou28_Upload", "AesEncrypt",
+                "{\"reqId\":\"R28\",\"reqType\":5,\"data\":{\"id\":\"P28\",\"cars\":[{\"plateNo\":\"浙A00028\"}]}}", ParkConfig.ParkServer_DingZhi_JieKou28_passWord);
+
+            Call("_2022.接口28_涂鸦智慧社区对接.DingZhi_JieKou28_Upload", "ReceiveJson", message, "gateway/vehicle/in/C28");
+
+            Assert.True(DateTime.Parse(DBHelper.ExecuteValue("select endTime from Sys_Park_Plate where plateNumber='浙A00028'")) > DateTime.Now.AddYears(1));
+        }
+
+        [Fact]
         public void MonthlyCardRechargeRecordsThePaidAmountAndMonths()
         {
             JObject message = JObject.Parse("{\"ServiceType\":\"MonthlyCard\",\"Datas\":{\"MessageId\":\"M1\",\"PlateId\":\"闽C00002\",\"CarOwner\":\"张三\","

@@ -1472,13 +1472,13 @@ namespace Park_charge.otherPay.定制项目._2022.接口28_涂鸦智慧社区对
                     beginT = DateUtil.GetDateTime(bT / 1000);
                 }
 
-                // 非必传，固定⻋有效截至时间
+                // 非必传，固定⻋有效截至时间，不传时为十年后
                 String endTime = "";
                 if (data.ContainsKey("endTime"))
                 {
                     endTime = data.GetValue("endTime").ToString();
                 }
-                DateTime endT = DateTime.MinValue;
+                DateTime endT = DateTime.Now.Date.AddYears(10);
                 if (!string.IsNullOrEmpty(endTime))
                 {
                     long.TryParse(endTime, out long eT);
