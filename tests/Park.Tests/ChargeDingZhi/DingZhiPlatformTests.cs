@@ -10,8 +10,10 @@ using Park.Tests.Libs;
 using Park_common.config;
 using Park_common.entity;
 using Park_common.entity.chargeSys;
+using Park_common.entity.control;
 using Park_common.entity.otherPay;
 using Park_common.unit;
+using Park_charge_dao.plate;
 using Park_middleWare;
 using Form_Main = Park_charge.Form_Main;
 using Xunit;
@@ -140,6 +142,30 @@ namespace Park.Tests.ChargeDingZhi
                     return answer;
                 }
             }
+        }
+
+        /// <summary>
+        /// Interface 52 (a listener here) gives a coupon of a fixed 3600 seconds: the 3 h 30 min stay is billed as 2 h 30 min.
+        /// </summary>
+        [Fact]
+        public void FixedDurationCouponTakesItsSecondsOffTheStay()
+        {
+            SchemaDatabase.Create();
+            DBHelper.ExecuteNonQuery("insert into Sys_Park_InParkRecords(parkInOutOrder,plateNumber,plateColor,plateType,authType,inWay,InParkTime,InParkControlName,InParkControlNumber,ChargeStandardId) values('O52','京A00052','蓝色',1,0,0,'"
+                + DateTime.Now.AddMinutes(-210).ToString("yyyy-MM-dd HH:mm:ss") + "','入口',1," + BillTests.Type1() + ")");
+            using (LocalPlatform platform = new LocalPlatform(context =>
+            {
+                byte[] reply = Encoding.UTF8.GetBytes("{\"code\":200,\"data\":{\"couponType\":1,\"couponValue\":3600}}");
+                context.Response.OutputStream.Write(reply, 0, reply.Length);
+            }))
+            {
+                ParkConfig.ParkServer_DingZhi_JieKou52_httpUrl = platform.Url;
+
+                Assert.True((bool)Call("_2023.接口52_天沐沃科平台.DingZhi_JieKou52_Upload", "GetCouponInfo", "京A00052"));
+            }
+
+            ParkPlateInfo plate = ParkPlateDao.GetPlateInfo(new ControlInfo { cIOType = 2 }, new PlateInfo { VNumber = "京A00052", PlateColor = "蓝色", inWay = 1 }, "admin", true);
+            Assert.Equal(9m, plate.nowPayMoney);
         }
 
         [Fact]

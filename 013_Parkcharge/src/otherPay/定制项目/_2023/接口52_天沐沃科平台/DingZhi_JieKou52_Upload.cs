@@ -964,8 +964,8 @@ namespace Park_charge.otherPay.定制项目._2023.接口52_天沐沃科平台
                             switch (cType)
                             {
                                 case 1:
-                                    freeType = 2;
-                                    free.freeValue = couponValue;//以分钟进行计算
+                                    freeType = 1;
+                                    free.freeValue = (cValue / 60) + "";//以分钟进行计算
                                     break;
                                 case 2:
                                 case 5://固定价格
