@@ -96,10 +96,11 @@ namespace Park_common.unit
         public static int ExecuteImage(string safeSql, string Parameter, byte[] bytes)
         {
             SqlConnection connection = getSqlConnection();
-            SqlTransaction trans = connection.BeginTransaction();
+            SqlTransaction trans = null;
             int result = 0;
             try
             {
+                trans = connection.BeginTransaction();
                 using (SqlCommand command = new SqlCommand(safeSql, connection))
                 {
                     command.Transaction = trans;
@@ -112,7 +113,7 @@ namespace Park_common.unit
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                trans?.Rollback();
                 Log.Error("ExecuteImage异常，sql：" + safeSql + "  详情：" + e.Message);
             }
             finally
@@ -124,10 +125,11 @@ namespace Park_common.unit
         public static int ExecuteNonQuery(string safeSql)
         {
             SqlConnection connection = getSqlConnection();
-            SqlTransaction trans = connection.BeginTransaction();
+            SqlTransaction trans = null;
             int result = 0;
             try
             {
+                trans = connection.BeginTransaction();
                 using (SqlCommand command = new SqlCommand(safeSql, connection))
                 {
                     command.Transaction = trans;
@@ -147,7 +149,7 @@ namespace Park_common.unit
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                trans?.Rollback();
                 Log.Error("ExecuteNonQuery异常，sql：" + safeSql + "  详情：" + e.Message);
             }
             finally
@@ -159,10 +161,11 @@ namespace Park_common.unit
         public static int ExecuteNonQuery(string safeSql, int CommandTimeout)
         {
             SqlConnection connection = getSqlConnection();
-            SqlTransaction trans = connection.BeginTransaction();
+            SqlTransaction trans = null;
             int result = 0;
             try
             {
+                trans = connection.BeginTransaction();
                 using (SqlCommand command = new SqlCommand(safeSql, connection))
                 {
                     command.Transaction = trans;
@@ -182,7 +185,7 @@ namespace Park_common.unit
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                trans?.Rollback();
                 Log.Error("ExecuteNonQuery异常，sql：" + safeSql + "  详情：" + e.Message);
             }
             finally
@@ -214,10 +217,11 @@ namespace Park_common.unit
         public static int ExecuteNonQueryReturnKey(string safeSql)
         {
             SqlConnection connection = getSqlConnection();
-            SqlTransaction trans = connection.BeginTransaction();
+            SqlTransaction trans = null;
             int result = 0;
             try
             {
+                trans = connection.BeginTransaction();
                 using (SqlCommand command = new SqlCommand(safeSql, connection))
                 {
                     command.Transaction = trans;
@@ -228,7 +232,7 @@ namespace Park_common.unit
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                trans?.Rollback();
                 Log.Error("ExecuteNonQueryReturnKey异常，sql：" + safeSql + "  详情：" + e.Message);
             }
             finally
@@ -240,10 +244,11 @@ namespace Park_common.unit
         public static int ExecuteNonQueryReturnKey(string sql, params SqlParameter[] values)
         {
             SqlConnection connection = getSqlConnection();
-            SqlTransaction trans = connection.BeginTransaction();
+            SqlTransaction trans = null;
             int result = 0;
             try
             {
+                trans = connection.BeginTransaction();
                 using (SqlCommand command = new SqlCommand(sql, connection))
                 {
                     command.Transaction = trans;
@@ -255,7 +260,7 @@ namespace Park_common.unit
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                trans?.Rollback();
                 Log.Error("ExecuteNonQueryReturnKey异常，sql：" + sql + "  详情：" + e.Message);
             }
             finally
@@ -267,10 +272,11 @@ namespace Park_common.unit
         public static int ExecuteNonQuery(string sql, params SqlParameter[] values)
         {
             SqlConnection connection = getSqlConnection();
-            SqlTransaction trans = connection.BeginTransaction();
+            SqlTransaction trans = null;
             int result = 0;
             try
             {
+                trans = connection.BeginTransaction();
                 using (SqlCommand command = new SqlCommand(sql, connection))
                 {
                     command.Transaction = trans;
@@ -282,7 +288,7 @@ namespace Park_common.unit
             }
             catch (Exception e)
             {
-                trans.Rollback();
+                trans?.Rollback();
                 Log.Error("ExecuteNonQuery异常，sql：" + sql + "  详情：" + e.Message);
             }
             finally

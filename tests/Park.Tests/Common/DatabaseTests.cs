@@ -1,5 +1,7 @@
 using System.Data;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using Park_common.unit;
 using Xunit;
 
@@ -24,6 +26,26 @@ namespace Park.Tests.Common
             Assert.Equal(1, dt.Rows.Count);
             Assert.Equal("30", dt.Rows[0]["cValue"].ToString());
             File.Delete(path);
+        }
+
+        [Fact]
+        public void SqlServerStatementGivesZeroWhenTheDatabaseCannotBeReached()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            try
+            {
+                DBHelper.SQLType = 1;
+                SqlServerDBHelper.connectionString = "Data Source=127.0.0.1," + port + ";Initial Catalog=Park_DB;User ID=sa;Password=x;Connect Timeout=1;";
+                Assert.Equal(0, DBHelper.ExecuteNonQuery("update Sys_Park_Common set cValue='40' where id=8"));
+            }
+            finally
+            {
+                DBHelper.SQLType = 2;
+                SqlServerDBHelper.connectionString = "";
+            }
         }
     }
 }
