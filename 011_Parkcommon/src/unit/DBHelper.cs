@@ -319,7 +319,7 @@ namespace Park_common.unit
             DataTable dt = null;
             if (SQLType == 1)
             {
-                return SqlServerDBHelper.ExecuteDataTable(safeSql);
+                return SqlServerDBHelper.ExecuteDataTable(safeSql, DBName);
             }
             else if (SQLType == 2)
             {
